@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using Microsoft.AspNetCore.Components;
+using System.Runtime.CompilerServices;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using FenvaVan.Blazor.Controls;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+    /// <summary>
+    /// Description of the value-changed event arguments. It has no serialized properties of its
+    /// own.
+    /// </summary>
+    [DontObfuscate]
+    [DontHide]
+    public class MultiColumnComboBoxValueChangedEventArgsDescription : Description
+    {
+
+        /// <summary>
+        /// This must equal the name used in
+        /// MultiColumnComboBoxValueChangedEventArgsDescriptionMetadata.Register.
+        /// </summary>
+        public virtual string Type => "MultiColumnComboBoxValueChangedEventArgs";
+    }
+}

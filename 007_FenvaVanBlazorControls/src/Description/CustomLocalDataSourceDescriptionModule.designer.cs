@@ -1,0 +1,18 @@
+using Microsoft.Extensions.Logging;
+using Microsoft.AspNetCore.Components;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using FenvaVan.Blazor.Controls;
+using System.Collections.Concurrent;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+	[System.Runtime.CompilerServices.DontObfuscate]
+	public class CustomLocalDataSourceDescriptionModule
+	{
+		public static void Register(TypeDescriptionContext context)
+		{
+			CustomLocalDataSourceDescriptionMetadata.Register(context);
+		}
+	}
+}

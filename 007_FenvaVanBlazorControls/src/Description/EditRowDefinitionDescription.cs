@@ -1,0 +1,98 @@
+namespace FenvaVan.Blazor.Controls.Description
+{
+    using System;
+    using System.Collections.Generic;
+    using global::System.Runtime.CompilerServices;
+    using global::System.Text;
+#line 1 "EditRowDefinitionDescription.jfrag"
+    using FenvaVan.Blazor.Controls.Internal;
+    using FenvaVan.Blazor.Controls.Internal.Converters;
+    using System.Text.Json;
+
+#line default
+#line hidden
+    using Microsoft.AspNetCore.Components;
+    /// <summary>
+    /// Adds no properties over DefinitionBaseDescription and is registered as "EditRowDefinition".
+    /// </summary>
+    [DontHide]
+    [DontObfuscate]
+    public class EditRowDefinitionDescription : FenvaVan.Blazor.Controls.Description.DefinitionBaseDescription
+    {
+        public override string Type
+        {
+            get
+            {
+                return "EditRowDefinition";
+            }
+        }
+
+        public EditRowDefinitionDescription()
+    : base()
+        {
+        }
+
+        [DontObfuscate]
+        private static bool __canMarshalByValue = true;
+        [DontObfuscate]
+        private static string __marshalByValueAlias = "EditRowDefinition";
+    }
+}
+namespace FenvaVan.Blazor.Controls.Description
+{
+    using System;
+    using System.Collections.Generic;
+    using global::System.Runtime.CompilerServices;
+    public class EditRowDefinitionDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+        /// <summary>
+        /// Builds the dictionary once per process. No dependent types are registered when the
+        /// context first sees it.
+        /// </summary>
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+
+            context.MarkSeen(_metadata);
+        }
+
+        internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+        {
+            // Holds exactly the base definition's keys. The base type's own metadata is not
+            // registered by this class.
+            DefinitionBaseDescriptionMetadata.FillMetadata(metadata);
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EditRowDefinitionDescriptionMetadata.EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("EditRowDefinition", () => new Controls.Description.EditRowDefinitionDescription());
+            context.Register("EditRowDefinition", _metadata);
+        }
+    }
+}
+namespace FenvaVan.Blazor.Controls.Description
+{
+    using System;
+    using System.Collections.Generic;
+    using global::System.Runtime.CompilerServices;
+    [DontObfuscate]
+    public class EditRowDefinitionDescriptionModule
+    {
+        public static void Register(TypeDescriptionContext context)
+        {
+            // The module registers only this one type.
+            EditRowDefinitionDescriptionMetadata.Register(context);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.ComponentModel;
+using FenvaVan.Blazor.Controls.DataQuery;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+    /// <summary>
+    /// Wrapper expression with no properties of its own. Type, the alias field and the registration
+    /// key all hold the same name.
+    /// </summary>
+    [DontHide]
+    [DontObfuscate]
+    public class Q1ExpressionDescription : WrapperExpressionDescription
+    {
+
+        public override string Type
+        {
+            get
+            {
+                return "Q1Expression";
+            }
+        }
+        public Q1ExpressionDescription()
+        {
+        }
+
+        [DontObfuscate]
+        static bool __marshalByValue = true;
+
+        [DontObfuscate]
+        static string __marshalByValueAlias = "Q1Expression";
+    }
+}

@@ -1,0 +1,40 @@
+namespace FenvaVan.Blazor.Controls.Description
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Represents helper logic to describe and register the <see cref="ToolActionCheckboxInfoDescription"/> object.
+    /// </summary>
+    public class ToolActionCheckboxInfoDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata = null;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+			{
+			    _metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+			}
+			context.MarkSeen(_metadata);
+        }
+        
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			ToolActionInfoDescriptionMetadata.FillMetadata(metadata);
+            metadata["IsChecked"] = "Boolean";
+		}
+        public static void Register(TypeDescriptionContext context)
+		{
+		    EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("ToolActionCheckboxInfo", () => new ToolActionCheckboxInfoDescription());
+            context.Register("ToolActionCheckboxInfo", _metadata);
+        }
+    }
+}

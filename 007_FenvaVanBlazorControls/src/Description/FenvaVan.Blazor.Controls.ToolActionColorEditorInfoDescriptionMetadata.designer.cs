@@ -1,0 +1,40 @@
+namespace FenvaVan.Blazor.Controls.Description
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Represents helper logic to describe and register the <see cref="ToolActionColorEditorInfoDescription"/> object.
+    /// </summary>
+    public class ToolActionColorEditorInfoDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata = null;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+			{
+			    _metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+			}
+			context.MarkSeen(_metadata);
+        }
+        
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			ToolActionInfoDescriptionMetadata.FillMetadata(metadata);
+            metadata["Value"] = "String";
+		}
+        public static void Register(TypeDescriptionContext context)
+		{
+		    EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("ToolActionColorEditorInfo", () => new ToolActionColorEditorInfoDescription());
+            context.Register("ToolActionColorEditorInfo", _metadata);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using Microsoft.AspNetCore.Components.Web;
+using System.Collections.Generic;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+	/// <summary>
+	/// Holds only the inherited host entries. Nothing else is registered for this abstract type.
+	/// </summary>
+	public class GeographicXYTriangulatingSeriesBaseDescriptionMetadata
+	{
+		static Dictionary<string, string> _metadata;
+
+		static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+			}
+
+			context.MarkSeen(_metadata);
+
+		}
+
+		internal static void FillMetadata(Dictionary<string, string> metadata)  {
+			GeographicMapSeriesHostDescriptionMetadata.FillMetadata(metadata);
+		}
+
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+
+			context.Register("GeographicXYTriangulatingSeriesBase", _metadata);
+		}
+	}
+
+}

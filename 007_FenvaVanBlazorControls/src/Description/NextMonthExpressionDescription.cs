@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.CompilerServices;
+using FenvaVan.Blazor.Controls.Compatibility;
+
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+    /// <summary>
+    /// Adds only a Type name to WrapperExpressionDescription; __marshalByValueAlias repeats that
+    /// same name.
+    /// </summary>
+    [DontHide]
+    [DontObfuscate]
+    public class NextMonthExpressionDescription : WrapperExpressionDescription
+    {
+        public override string Type
+        {
+            get { return "NextMonthExpression"; }
+        }
+
+        [DontObfuscate]
+        private static bool __marshalByValue = true;
+        [DontObfuscate]
+        private static string __marshalByValueAlias = "NextMonthExpression";
+
+        public NextMonthExpressionDescription() : base()
+        {
+        }
+    }
+}

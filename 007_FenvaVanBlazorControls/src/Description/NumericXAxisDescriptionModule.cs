@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using Microsoft.AspNetCore.Components.Web;
+using System.Runtime.CompilerServices;
+using global::FenvaVan.Blazor.Controls;
+namespace FenvaVan.Blazor.Controls.Description
+{
+    [DontObfuscate]
+    public partial class NumericXAxisDescriptionModule
+    {
+        /// <summary>
+        /// Registers the metadata for the current module.
+        /// </summary>
+        /// <param name="context">The context in which the metadata is to be registered.</param>
+        public static void Register(TypeDescriptionContext context)
+        {
+            // Only forwards to NumericXAxisDescriptionMetadata.Register; the module adds no
+            // registration of its own.
+            NumericXAxisDescriptionMetadata.Register(context);
+        }
+    }
+}

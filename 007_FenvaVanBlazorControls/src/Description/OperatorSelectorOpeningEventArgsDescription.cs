@@ -1,0 +1,33 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Microsoft.AspNetCore.Components.RenderTree;
+using System.Text.Json;
+using System.Text.Encodings;
+using Microsoft.AspNetCore.Components;
+using System.CodeDom.Compiler;
+using global::FenvaVan.Blazor.Controls;
+namespace FenvaVan.Blazor.Controls.Description
+{
+    [DontHide]
+    [DontObfuscate]
+    public partial class OperatorSelectorOpeningEventArgsDescription : Description
+    {
+        /// <summary>
+        /// Gets the type name for the description element.
+        /// </summary>
+        public virtual string Type {
+            // Matches the name under which OperatorSelectorOpeningEventArgsDescriptionMetadata
+            // registers the constructor and metadata. This class adds no properties.
+            get { return "OperatorSelectorOpeningEventArgs"; }
+        }
+        #pragma warning disable
+        /// <summary>
+        /// Initializes a new instance of the <see cref="OperatorSelectorOpeningEventArgsDescription" />class.
+        /// </summary>
+        public OperatorSelectorOpeningEventArgsDescription()
+        {
+        }
+        #pragma warning restore
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using FenvaVan.Blazor.Controls.Description;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+    public class SlowStochasticOscillatorIndicatorDescriptionMetadata
+    {
+		static Dictionary<string, string> _metadata;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+			if (_metadata == null)
+            {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+            }
+
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+			}
+
+			context.MarkSeen(_metadata);
+        }
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			StrategyBasedIndicatorDescriptionMetadata.FillMetadata(metadata);
+			metadata["Period"] = "Number:int";
+		}
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("SlowStochasticOscillatorIndicator", () => new SlowStochasticOscillatorIndicatorDescription());
+            context.Register("SlowStochasticOscillatorIndicator", _metadata);
+        }
+    }
+}

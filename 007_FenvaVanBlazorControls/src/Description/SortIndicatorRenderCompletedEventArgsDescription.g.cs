@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using FenvaVan.Blazor.Controls.Description;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+    public class SortIndicatorRenderCompletedEventArgsDescriptionMetadata
+    {
+		static Dictionary<string, string> _metadata;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+			if (_metadata == null)
+            {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+            }
+
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+			}
+
+			context.MarkSeen(_metadata);
+        }
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+		}
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("SortIndicatorRenderCompletedEventArgs", () => new SortIndicatorRenderCompletedEventArgsDescription());
+            context.Register("SortIndicatorRenderCompletedEventArgs", _metadata);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+#nullable enable
+namespace FenvaVan.Blazor.Controls.Description
+{
+    public partial class TriangulationDataSourceDescriptionMetadata
+    {
+        private static System.Collections.Generic.Dictionary<string, string>? _metadata;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new System.Collections.Generic.Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+            AsyncCompletedEventArgsDescriptionMetadata.Register(context);
+        }
+        internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+        {
+            metadata["ImportCompletedRef"] = @"EventRef::importCompleted";
+        }
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("TriangulationDataSource",
+                () => new TriangulationDataSourceDescription()
+            );
+            context.Register("TriangulationDataSource", _metadata);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Text.Json;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+#pragma warning disable
+public class WebActiveStepChangedEventArgsDescriptionMetadata
+{
+    private static Dictionary<string, string> _metadata;
+
+    private static void EnsureMetadata(TypeDescriptionContext context)
+    {
+        if (_metadata == null)
+        {
+            _metadata = new Dictionary<string, string>();
+            FillMetadata(_metadata);
+        }
+
+        if (context.HasMetadata(_metadata))
+        {
+            return;
+        }
+        context.MarkSeen(_metadata);
+        // Detail is named as an ExportedType, so its type is registered here, after MarkSeen, once
+        // per context.
+        WebActiveStepChangedEventArgsDetailDescriptionMetadata.Register(context);
+    }
+
+    internal static void FillMetadata(Dictionary<string, string> metadata)
+    {
+        metadata["__qualifiedNameTS"] = "String:ActiveStepChangedEventArgs";
+        metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+        metadata["__importTypesWebComponents"] = "String:fenvavan-webcomponents";
+        // Unlike its detail type, this entry set has no __skipSuffix key.
+        metadata["__marshalByValue"] = "Boolean";
+        metadata["Detail"] = "ExportedType:WebActiveStepChangedEventArgsDetail";
+    }
+
+    /// <summary>
+    /// Both registrations below run on every call, even when the context has already seen the type.
+    /// </summary>
+    public static void Register(TypeDescriptionContext context)
+    {
+        EnsureMetadata(context);
+        context.RegisterDescriptionConstructor("WebActiveStepChangedEventArgs", () => new WebActiveStepChangedEventArgsDescription());
+        context.Register("WebActiveStepChangedEventArgs", _metadata);
+    }
+}
+}

@@ -1,0 +1,21 @@
+using System.ComponentModel;
+using FenvaVan.Blazor.Controls;
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+
+#nullable enable
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+    [DontObfuscate]
+    public class WebCardHeaderDescriptionModule
+    {
+        /// <summary>
+        /// Registers the header part separately from the card.
+        /// </summary>
+        public static void Register(TypeDescriptionContext context)
+        {
+            WebCardHeaderDescriptionMetadata.Register(context);
+        }
+    }
+}

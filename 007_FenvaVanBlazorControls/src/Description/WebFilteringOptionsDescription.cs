@@ -1,0 +1,22 @@
+using System;
+using System.Text.Json.Serialization;
+using Microsoft.AspNetCore.Components;
+using System.ComponentModel;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+    /// <summary>
+    /// Declares no properties. Only its registration key is carried.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.DontHide]
+    [global::System.Runtime.CompilerServices.DontObfuscate]public class WebFilteringOptionsDescription : Description 
+    
+    
+{
+		public virtual string Type {get {return "WebFilteringOptions";}}
+		public WebFilteringOptionsDescription(){
+}
+#pragma warning disable 67
+
+}
+}

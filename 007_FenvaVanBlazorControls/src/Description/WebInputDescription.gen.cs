@@ -1,0 +1,7 @@
+using System.ComponentModel;
+using System.Text.Json.Serialization;
+using System.Runtime.CompilerServices;
+using FenvaVan.Blazor.Controls.Serialization;
+
+namespace FenvaVan.Blazor.Controls.Description{
+}

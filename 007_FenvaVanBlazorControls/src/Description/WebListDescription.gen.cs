@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel;
+using System.Text.Json.Serialization;
+using System.Runtime.CompilerServices;
+using FenvaVan.Blazor.Controls.Serialization;
+
+namespace FenvaVan.Blazor.Controls.Description{
+
+    /// <summary>
+    /// Has no properties. Only its Type name tells it apart from a bare Description.
+    /// </summary>
+    [DontHide]
+    [DontObfuscate]
+    public  class WebListDescription : Description
+    {
+        public virtual string Type{get{return "WebList";}}
+        
+    }
+
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Runtime.CompilerServices;
+using FenvaVan.Blazor.Controls.Description;
+using FenvaVan.Blazor.Controls;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.JSInterop;
+
+namespace FenvaVan.Blazor.Controls.Description
+{
+        /// <summary>
+        /// Date-filter expression that adds nothing to the wrapper base except its Type name,
+        /// "YearToDateExpression".
+        /// </summary>
+        [DontHide]
+        [DontObfuscate]
+        public class YearToDateExpressionDescription : WrapperExpressionDescription
+        {
+            #region Public properties
+
+            public override string Type
+            {
+                get
+                {
+                    return "YearToDateExpression";
+                }
+            }
+            #endregion Public properties
+
+            public YearToDateExpressionDescription()
+                : base()
+            {
+            }
+    
+            /// <summary>
+            /// The alias equals the Type string and the registered type name. Keep all three
+            /// identical.
+            /// </summary>
+            [DontObfuscate]
+            static bool __marshalByValue = true;
+    
+            [DontObfuscate]
+            static string __marshalByValueAlias = "YearToDateExpression";
+    }
+}

@@ -1,0 +1,10 @@
+global using FenvaVan.Blazor.Controls;
+global using System;
+global using System.Collections;
+global using System.Collections.Generic;
+global using System.Linq;
+global using System.Threading.Tasks;
+global using Microsoft.AspNetCore.Components;
+global using Microsoft.AspNetCore.Components.Web;
+global using Microsoft.JSInterop;
+global using System.Drawing;

@@ -1,0 +1,82 @@
+using System;
+using System.ComponentModel;
+using System.Collections.Generic;
+using System.Text.Json;
+using FenvaVan.Blazor.Controls.Events;
+using Microsoft.JSInterop;
+
+#pragma warning disable 1573, 1591
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// Event data for shape styling. It sits under the series shape base, so stroke thickness, dash
+    /// pattern and both radii are available, unlike on the shape marker variant.
+    /// </summary>
+    public class IgbAssigningShapeStyleEventArgs : IgbAssigningSeriesShapeStyleEventArgsBase
+	{
+        #region Constructors
+        public IgbAssigningShapeStyleEventArgs() : base()
+        {
+        }
+
+        #endregion
+        #region Properties
+        public override string Type
+        {
+            get
+            {
+                return "AssigningShapeStyleEventArgs";
+            }
+        }
+
+        #endregion
+        #region Methods
+
+        /// <summary>
+        /// Finds a Blazor Component by its name.
+        /// </summary>
+        public override object FindByName(string name)
+		{
+            var baseResult = base.FindByName(name);
+            if (null != baseResult)
+            {
+                return baseResult;
+            }
+			object result = null;
+            if (null != result)
+            {
+                return result;
+            }
+            return null;
+        }
+        internal override void SerializeCore(RendererSerializer ser)
+        {
+            base.SerializeCore(ser);
+        }
+		#endregion
+
+        #region EventHandlers
+
+        /// <summary>
+        /// Serializes the AssigningShapeStyleEventArgs to a JSON object.
+        /// </summary>
+		protected internal override void ToEventJson(BaseRendererControl control, Dictionary<string, object> args)
+		{
+			base.ToEventJson(control, args);
+		}
+        /// <summary>
+        /// Deserializes a AssigningShapeStyleEventArgs from a JSON object.
+        /// </summary>
+        protected internal override void FromEventJson(BaseRendererControl control, Dictionary<string, object> args)
+		{
+			// Only the values the base classes know about are read. This class adds none to apply
+			// under suppression.
+			base.FromEventJson(control, args);
+			SuppressParentNotify = true;
+			SuppressParentNotify = false;
+		}
+
+        #endregion
+    }
+}
+#pragma warning restore 1573, 1591

@@ -1,0 +1,36 @@
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// Module for loading required scripts and stylesheets for the IgbDocumentsCoreLocaleBgModule control.
+    /// </summary>
+    public class IgbDocumentsCoreLocaleBgModule
+    {
+        /// <summary>
+        /// Loads required scripts and stylesheets for this module.
+        /// </summary>
+        public static void Register(IFenvaVanBlazor runtime)
+        {
+            // The key string must match in all three methods, since each refers to the module by
+            // it.
+            Infragistics.Web.ModuleLoader.Load(runtime, "DocumentsCoreLocaleBgModule");
+        }
+
+        /// <summary>
+        /// Indicated that the scripts/style of the control were loaded dynamically. 
+        /// </summary>
+        public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
+        {
+            Infragistics.Web.ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleBgModule");
+        }
+
+        /// <summary>
+        /// Indicates that the scripts/styles were loaded dynamically. 
+        /// </summary>
+        public static bool IsLoadRequested(IFenvaVanBlazor runtime)
+        {
+            // Reports whether a load was requested for this runtime. Checking it first avoids a
+            // second Register call.
+            return Infragistics.Web.ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleBgModule");
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System.Runtime.CompilerServices;
+using Infragistics.Controls.Charts;
+using Infragistics.Controls.Gauges;
+using Infragistics.Controls.Maps;
+using Infragistics.NativeChart;
+using Infragistics.NativeChart.Annotations;
+using Infragistics.NativeChart.Utilities;
+using FenvaVan.Blazor.Controls.Internal;
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+namespace FenvaVan.Blazor.Controls
+{
+	/// <summary>
+	/// The module name is the one key shared by all three methods: Register loads the script
+	/// module, MarkIsLoadRequested only records a request, and IsLoadRequested checks that record.
+	/// </summary>
+	public class IgbGeographicProportionalSymbolSeriesModule
+	{
+		public static void Register(IFenvaVanBlazor runtime)
+		{
+			ModuleLoader.Load(runtime, "GeographicProportionalSymbolSeriesModule");
+		}
+
+		public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
+		{
+			ModuleLoader.MarkIsLoadRequested(runtime, "GeographicProportionalSymbolSeriesModule");
+		}
+
+		public static bool IsLoadRequested(IFenvaVanBlazor runtime)
+		{
+			return ModuleLoader.IsLoadRequested(runtime, "GeographicProportionalSymbolSeriesModule");
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System.Runtime.CompilerServices;
+using Infragistics.Controls.Charts;
+using Infragistics.Controls.Gauges;
+using Infragistics.Controls.Maps;
+using Infragistics.NativeChart;
+using Infragistics.NativeChart.Annotations;
+using Infragistics.NativeChart.Utilities;
+using FenvaVan.Blazor.Controls.Internal;
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+namespace FenvaVan.Blazor.Controls
+{
+	/// <summary>
+	/// Follows the same pattern as the other module classes: one name key that Register loads,
+	/// MarkIsLoadRequested flags, and IsLoadRequested checks.
+	/// </summary>
+	public class IgbGeographicShapeSeriesModule
+	{
+		public static void Register(IFenvaVanBlazor runtime)
+		{
+			ModuleLoader.Load(runtime, "GeographicShapeSeriesModule");
+		}
+
+		public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
+		{
+			ModuleLoader.MarkIsLoadRequested(runtime, "GeographicShapeSeriesModule");
+		}
+
+		public static bool IsLoadRequested(IFenvaVanBlazor runtime)
+		{
+			return ModuleLoader.IsLoadRequested(runtime, "GeographicShapeSeriesModule");
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using Microsoft.AspNetCore.Components;
+using FenvaVan.Blazor.Controls;
+using FenvaVan.Blazor.Controls.Markup;
+
+
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// Static helpers keyed by the module name. Register loads the module, while
+    /// MarkIsLoadRequested only records the request.
+    /// </summary>
+    public class IgbGridColumnGroupOptionsModule
+    {
+        public static void Register(IFenvaVanBlazor runtime) {
+            ModuleLoader.Load(runtime, "GridColumnGroupOptionsModule");
+        }
+
+        public static void MarkIsLoadRequested(IFenvaVanBlazor runtime) {
+            ModuleLoader.MarkIsLoadRequested(runtime, "GridColumnGroupOptionsModule");
+        }
+
+        public static bool IsLoadRequested(IFenvaVanBlazor runtime) {
+            return ModuleLoader.IsLoadRequested(runtime, "GridColumnGroupOptionsModule");
+        }
+    }
+}

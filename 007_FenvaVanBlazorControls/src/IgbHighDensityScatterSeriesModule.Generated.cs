@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq.Expressions;
+using System.Text.Encodings.Web;
+using System.Text.Json;
+
+using Console = System.Console;
+using DropDownPosition = FenvaVan.Blazor.Controls.DropDownPosition;
+using DropDownNavigationDemarcation = FenvaVan.Blazor.Controls.DropDownNavigationDemarcation;
+using IBlazorTemplatingComponent = FenvaVan.Blazor.Controls.IBlazorTemplatingComponent;
+using FenvaVanBlazor = FenvaVan.Blazor.Controls.FenvaVanBlazor;
+
+namespace FenvaVan.Blazor.Controls
+{
+/// <summary>
+/// Static helpers that load, or only mark as requested, the high-density scatter script module by
+/// name for one runtime.
+/// </summary>
+public class IgbHighDensityScatterSeriesModule
+{
+	public static void Register(IFenvaVanBlazor runtime)
+	{
+		ModuleLoader.Load(runtime, "HighDensityScatterSeriesModule");
+	}
+	
+	public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
+	{
+		ModuleLoader.MarkIsLoadRequested(runtime, "HighDensityScatterSeriesModule");
+	}
+
+	/// <summary>
+	/// Series check this before calling Register, to avoid requesting the module twice.
+	/// </summary>
+	public static bool IsLoadRequested(IFenvaVanBlazor runtime)
+	{
+		return ModuleLoader.IsLoadRequested(runtime, "HighDensityScatterSeriesModule");
+	}
+
+}
+}

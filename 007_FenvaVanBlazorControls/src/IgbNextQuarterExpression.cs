@@ -1,0 +1,50 @@
+using System;
+using FenvaVan.Blazor.Controls;
+
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// A relative-date filter with no settings of its own. The type name is all it adds, and
+    /// serialization and event JSON defer entirely to IgbWrapperExpression.
+    /// </summary>
+    public class IgbNextQuarterExpression : IgbWrapperExpression
+    {
+        public override string Type { get { return "NextQuarterExpression"; } }
+
+
+        public IgbNextQuarterExpression() : base()
+        {
+        }
+
+        public override object FindByName(string name)
+        {
+            object result = base.FindByName(name);
+            if (result != null)
+            {
+                return result;
+            }
+
+            return null;
+        }
+
+        internal override void SerializeCore(RendererSerializer ser)
+        {
+            base.SerializeCore(ser);
+        }
+
+        protected internal override void ToEventJson(BaseRendererControl control, System.Collections.Generic.Dictionary<string, object> args)
+        {
+            base.ToEventJson(control, args);
+        }
+
+        protected internal override void FromEventJson(BaseRendererControl control, System.Collections.Generic.Dictionary<string, object> args)
+        {
+            base.FromEventJson(control, args);
+            // Nothing is read from args here beyond what base.FromEventJson has already read.
+            SuppressParentNotify = true;
+            
+            SuppressParentNotify = false;
+        }
+        private static bool _marshalByValue = true;
+    }
+}

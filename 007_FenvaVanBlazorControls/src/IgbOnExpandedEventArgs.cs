@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.AspNetCore.Components;
+using System.Dynamic;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// Event arguments passed to the igcCollapsed and igcExpanded events.
+    /// </summary>
+    public class IgbOnExpandedEventArgs : BaseRendererElement
+    {
+        override public string Type
+        {
+            get
+            {
+                return "OnExpandedEventArgs";
+            }
+        }
+        public IgbOnExpandedEventArgs() : base()
+        {
+        }
+        /// <summary>
+        /// Defers to the base only, because these arguments add no named children.
+        /// </summary>
+        override public object FindByName(string name)
+        {
+            // call base implementation
+            object baseResult = base.FindByName(name);
+            if (baseResult != null)
+                return baseResult;
+
+            object propResult = null;
+            if (propResult != null)
+                return propResult;
+
+            return null;
+        }
+        internal override void SerializeCore (RendererSerializer ser)
+        {
+            base.SerializeCore(ser);
+       }
+        
+        /// <summary>
+        /// No fields of its own, so the event payload is exactly the base payload.
+        /// </summary>
+        protected internal override void ToEventJson (BaseRendererControl control, Dictionary<string, object> args) {
+            base.ToEventJson(control, args);
+        }
+        
+        protected internal override void FromEventJson (BaseRendererControl control, Dictionary<string, object> args) {
+            base.FromEventJson(control, args);
+            // Nothing runs between these two lines, because this type reads no keys of its own.
+            SuppressParentNotify = true;
+            SuppressParentNotify = false;
+       }
+    }
+
+}

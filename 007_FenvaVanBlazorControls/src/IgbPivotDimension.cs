@@ -1,0 +1,487 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Components;
+using System.Diagnostics.CodeAnalysis;
+
+
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// Server-side description of one pivot grid dimension. Setters record which properties
+    /// changed, and SerializeCore and ToEventJson send only those to the browser-side grid.
+    /// </summary>
+    public class IgbPivotDimension : BaseRendererElement
+    {
+        /// <summary>
+        /// Returns a string containing the name of the web component type.
+        /// </summary>
+        public override string Type => "WebPivotDimension";
+
+        public IgbPivotDimension() : base() { }
+
+        private IgbPivotDimension _childLevel;
+        /// <summary>
+        /// Specifies the next level of the pivot grid dimension.
+        /// </summary>
+        [Parameter]
+        public IgbPivotDimension ChildLevel
+        {
+            get { return this._childLevel; }
+            // Marks the property dirty on every assignment, even when the same instance is
+            // assigned again. The old level is detached before the new one is attached, so only
+            // the current level stays a child. Assigning null only detaches.
+            set
+            {
+                MarkPropDirty("ChildLevel");
+                if (this._childLevel != null)
+                    DetachChild(this._childLevel);
+                if (value != null)
+                    AttachChild(value);
+
+                _childLevel = value;
+            }
+        }
+
+        private string _memberName;
+        /// <summary>
+        /// Specifies the name used to identify the dimension.
+        /// </summary>
+        [Parameter]
+        public string MemberName
+        {
+            get => _memberName;
+            set
+            {
+                // The first assignment marks the property dirty even when the value does not
+                // change, so a value set explicitly is still sent. Later assignments mark it only
+                // when the value differs.
+                if (_memberName != value || !IsPropDirty("MemberName"))
+                    MarkPropDirty("MemberName");
+
+                _memberName = value;
+            }
+        }
+
+        private string _displayName;
+        /// <summary>
+        /// Specifies the displayed name of the dimension.
+        /// </summary>
+        [Parameter]
+        public string DisplayName
+        {
+            get => _displayName;
+            set
+            {
+                if (_displayName != value || !IsPropDirty("DisplayName"))
+                    MarkPropDirty("DisplayName");
+
+                _displayName = value;
+            }
+        }
+
+        private bool _enabled = false;
+        /// <summary>
+        /// Specifies whether the dimension is available to the user.
+        /// </summary>
+        [Parameter]
+        public bool Enabled
+        {
+            get => _enabled;
+            set
+            {
+                // Example: Enabled starts as false. Assigning false once marks "Enabled" dirty,
+                // and "enabled": false is serialized. Assigning false again adds nothing.
+                if (_enabled != value || !IsPropDirty("Enabled"))
+                    MarkPropDirty("Enabled");
+
+                _enabled = value;
+            }
+        }
+
+        private IgbFilteringExpressionsTree _filter;
+        /// <summary>
+        /// Specifies the combinations of conditions applied to filter the data.
+        /// </summary>
+        [Parameter]
+        public IgbFilteringExpressionsTree Filter
+        {
+            get { return this._filter; }
+            // Follows the same rule as ChildLevel. It is dirty on every assignment, and the
+            // previous tree is detached before the new one is attached.
+            set
+            {
+                MarkPropDirty("Filter");
+                if (this._filter != null)
+                    DetachChild(this._filter);
+                if (value != null)
+                    AttachChild(value);
+
+                _filter = value;
+            }
+        }
+
+        private bool _sortable = false;
+        /// <summary>
+        /// Specifies whether the data can be sorted according to the dimension.
+        /// </summary>
+        [Parameter]
+        public bool Sortable
+        {
+            get => _sortable;
+            set
+            {
+                if (_sortable != value || !IsPropDirty("Sortable"))
+                    MarkPropDirty("Sortable");
+
+                _sortable = value;
+            }
+        }
+
+        private SortingDirection _sortDirection;
+        /// <summary>
+        /// Specifies the type of sorting that will apply to the dimension by default.
+        /// </summary>
+        [Parameter]
+        public SortingDirection SortDirection
+        {
+            get => _sortDirection;
+            set
+            {
+                if (_sortDirection != value || !IsPropDirty("SortDirection"))
+                    MarkPropDirty("SortDirection");
+
+                _sortDirection = value;
+            }
+        }
+
+        private GridColumnDataType _dataType;
+        /// <summary>
+        /// Specifies the data type of values.
+        /// </summary>
+        [Parameter]
+        public GridColumnDataType DataType
+        {
+            get => _dataType;
+            set
+            {
+                if (_dataType != value || !IsPropDirty("DataType"))
+                    MarkPropDirty("DataType");
+
+                _dataType = value;
+            }
+        }
+
+        private string _width;
+        /// <summary>
+        /// Specifies the width of the dimension.
+        /// </summary>
+        [Parameter]
+        public string Width
+        {
+            get => _width;
+            set
+            {
+                if (_width != value || !IsPropDirty("Width"))
+                    MarkPropDirty("Width");
+
+                _width = value;
+            }
+        }
+
+        private double _level;
+        /// <summary>
+        /// Specifies the target level of the dimension.
+        /// </summary>
+        [Parameter]
+        public double Level
+        {
+            get => _level;
+            set
+            {
+                // Compared as a double, so any difference marks the property dirty, including one
+                // between 1 and 1.0000001.
+                if (_level != value || !IsPropDirty("Level"))
+                    MarkPropDirty("Level");
+
+                _level = value;
+            }
+        }
+
+        private bool _horizontalSummary = false;
+        /// <summary>
+        /// Specifies whether the summary is displayed horizontally.
+        /// </summary>
+        [Parameter]
+        public bool HorizontalSummary
+        {
+            get => _horizontalSummary;
+            set
+            {
+                if (_horizontalSummary != value || !IsPropDirty("HorizontalSummary"))
+                    MarkPropDirty("HorizontalSummary");
+
+                _horizontalSummary = value;
+            }
+        }
+
+        /// <summary>
+        /// Returns only what the base class finds. This dimension adds no named items of its own,
+        /// so a miss returns null.
+        /// </summary>
+        public override Object FindByName(string name)
+        {
+            Object found = base.FindByName(name);
+            if (found != null)
+                return found;
+
+            found = null;
+            if(found != null)
+                return found;
+
+            return null;
+        }
+
+        /// *@hide
+        public async Task SetNativeElementAsync(Object element)
+        { await InvokeMethod("setNativeElement", new object[] { ObjectToParam(element) }, new string[] { "Json" }, null); }
+        /// <summary>
+        /// Blocking form of SetNativeElementAsync. The element travels as a Json-typed argument.
+        /// </summary>
+        public void SetNativeElement(Object element)
+        { InvokeMethodSync("setNativeElement", new object[] { ObjectToParam(element) }, new string[] { "Json" }, null); }
+
+        private string _memberFunctionRef;
+        private string _memberFunctionScript;
+        [Parameter]
+        public string MemberFunctionScript
+        {
+            get { return _memberFunctionScript; }
+            // The script is passed to OnRefChanged. The callback stores the resulting reference
+            // name and dirties MemberFunctionRef, so the browser receives the reference name
+            // rather than the script text.
+            set 
+            {
+                OnRefChanged("MemberFunction", null, value, true, false, (refName, oldValue, newValue) =>
+                {
+                    _memberFunctionRef = refName;
+                    MarkPropDirty("MemberFunctionRef");
+                });
+            }
+        }
+
+        internal override void SerializeCore(RendererSerializer ser)
+        {
+            // Base properties are written first. After that only dirty properties are added, so a
+            // property never assigned is left out rather than sent as its default.
+            base.SerializeCore(ser);
+
+            if (this.IsPropDirty("ChildLevel"))
+            {
+                ser.AddSerializableProp("childLevel", _childLevel);
+            }
+
+            if (this.IsPropDirty("MemberName"))
+            {
+                ser.AddStringProp("memberName", _memberName);
+            }
+
+            if (this.IsPropDirty("DisplayName"))
+            {
+                ser.AddStringProp("displayName", _displayName);
+            }
+
+            if (this.IsPropDirty("Enabled"))
+            {
+                ser.AddBooleanProp("enabled", _enabled);
+            }
+
+            if (this.IsPropDirty("Filter"))
+            {
+                ser.AddSerializableProp("filter", _filter);
+            }
+
+            if (this.IsPropDirty("Sortable"))
+            {
+                ser.AddBooleanProp("sortable", _sortable);
+            }
+
+            if (this.IsPropDirty("SortDirection"))
+            {
+                ser.AddEnumProp("sortDirection", _sortDirection);
+            }
+
+            if (this.IsPropDirty("DataType"))
+            {
+                ser.AddEnumProp("dataType", _dataType);
+            }
+
+            if (this.IsPropDirty("Width"))
+            {
+                ser.AddStringProp("width", _width);
+            }
+
+            if (this.IsPropDirty("Level"))
+            {
+                ser.AddNumberProp("level", _level);
+            }
+
+            if (this.IsPropDirty("HorizontalSummary"))
+            {
+                ser.AddBooleanProp("horizontalSummary", _horizontalSummary);
+            }
+
+
+            // Dirtied only by the MemberFunctionScript callback, never by a setter of its own.
+            if (IsPropDirty("MemberFunctionRef"))
+            {
+                ser.AddStringProp("memberFunctionRef", _memberFunctionRef);
+            }
+        }
+
+        /// *@hide
+        ///
+        protected internal override void ToEventJson(BaseRendererControl control, Dictionary<string, Object> args)
+        {
+            // Values are sent as text. Booleans become lowercase ("true", not "True"). Enums go
+            // through EnumToString. Level goes through ToString, so 2.0 becomes "2".
+            base.ToEventJson(control, args);
+
+            if (IsPropDirty("ChildLevel")) 
+            {
+                args["childLevel"] = ObjectToParam(_childLevel);
+            }
+
+            if (IsPropDirty("MemberName")) 
+            {
+                args["memberName"] = _memberName;
+            }
+
+            if (IsPropDirty("DisplayName")) 
+            {
+                args["displayName"] = _displayName;
+            }
+
+            if (IsPropDirty("Enabled")) 
+            {
+                args["enabled"] = this._enabled.ToString().ToLower();
+            }
+
+            if (IsPropDirty("Filter")) 
+            {
+                args["filter"] = ObjectToParam(_filter);
+            }
+
+            if (IsPropDirty("Sortable")) 
+            {
+                args["sortable"] = this._sortable.ToString().ToLower();
+            }
+
+            if (IsPropDirty("SortDirection")) 
+            {
+                args["sortDirection"] = EnumToString<SortingDirection>(_sortDirection);
+            }
+
+            if (IsPropDirty("DataType")) 
+            {
+                args["dataType"] = EnumToString<GridColumnDataType>(_dataType);
+            }
+
+            if (IsPropDirty("Width")) 
+            {
+                args["width"] = _width;
+            }
+
+            if (IsPropDirty("Level")) 
+            {
+                args["level"] = _level.ToString();
+            }
+
+            if (IsPropDirty("HorizontalSummary")) 
+            {
+                args["horizontalSummary"] = this._horizontalSummary.ToString().ToLower();
+            }
+
+
+        }
+
+        /// *@hide
+        ///
+        protected internal override void FromEventJson(BaseRendererControl control, Dictionary<string, Object> args)
+        {
+            base.FromEventJson(control, args);
+
+            // The assignments below go through the public setters, so they still mark properties
+            // dirty and attach children. This flag keeps them from notifying the parent. A key
+            // missing from args leaves the current value as it is.
+            this.SuppressParentNotify = true;
+
+            if (args.ContainsKey("childLevel"))
+            {
+                 ChildLevel = (IgbPivotDimension)ConvertReturnValue(args["childLevel"], "PivotDimension", true);
+            }
+
+            if (args.ContainsKey("memberName"))
+            {
+                 MemberName = ReturnToString(args["memberName"]);
+            }
+
+            if (args.ContainsKey("displayName"))
+            {
+                 DisplayName = ReturnToString(args["displayName"]);
+            }
+
+            if (args.ContainsKey("enabled"))
+            {
+                 Enabled = ReturnToBoolean(args["enabled"]);
+            }
+
+            if (args.ContainsKey("filter"))
+            {
+                 Filter = (IgbFilteringExpressionsTree)ConvertReturnValue(args["filter"], "FilteringExpressionsTree", true);
+            }
+
+            if (args.ContainsKey("sortable"))
+            {
+                 Sortable = ReturnToBoolean(args["sortable"]);
+            }
+
+            if (args.ContainsKey("sortDirection"))
+            {
+                 // The enum arrives as text and is parsed back with StringToEnum, the reverse of
+                 // EnumToString in ToEventJson.
+                 SortDirection = StringToEnum<SortingDirection>(args["sortDirection"]);
+            }
+            if (args.ContainsKey("dataType"))
+            {
+                 DataType = StringToEnum<GridColumnDataType>(args["dataType"]);
+            }
+
+            if (args.ContainsKey("width"))
+            {
+                 Width = ReturnToString(args["width"]);
+            }
+
+            if (args.ContainsKey("level"))
+            {
+                 Level = ReturnToDouble(args["level"]);
+            }
+
+            if (args.ContainsKey("horizontalSummary"))
+            {
+                 HorizontalSummary = ReturnToBoolean(args["horizontalSummary"]);
+            }
+
+            // A script from event data takes the same reference path as a direct assignment and
+            // ends up dirtying MemberFunctionRef.
+            if (args.ContainsKey("memberFunctionScript"))
+                MemberFunctionScript = ReturnToString(args["memberFunctionScript"]);
+
+            // Cleared only after every key is applied, so changes made outside event handling
+            // notify the parent again.
+            this.SuppressParentNotify = false;
+        }
+
+        private static bool _marshalByValue = true;
+    }
+}

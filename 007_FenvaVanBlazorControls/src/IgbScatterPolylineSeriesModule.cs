@@ -1,0 +1,28 @@
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// Static helpers keyed by one module name string. All three methods must use the same name.
+    /// </summary>
+    public class  IgbScatterPolylineSeriesModule  
+    {
+        
+        /// <summary>
+        /// Called from the series' EnsureModulesLoaded only when IsLoadRequested returned false.
+        /// </summary>
+        public static void Register(IFenvaVanBlazor runtime) 
+        {
+            ModuleLoader.Load(runtime, "ScatterPolylineSeriesModule");
+        }
+        
+        public static void MarkIsLoadRequested(IFenvaVanBlazor runtime) 
+        {
+            ModuleLoader.MarkIsLoadRequested(runtime, "ScatterPolylineSeriesModule");
+        }
+        
+        public static bool IsLoadRequested(IFenvaVanBlazor runtime) 
+        {
+            return ModuleLoader.IsLoadRequested(runtime, "ScatterPolylineSeriesModule");
+        }
+    }
+
+}

@@ -1,0 +1,32 @@
+using Microsoft.AspNetCore.Components.Web;
+using Microsoft.AspNetCore.Components;
+using System.Collections.Concurrent;
+using System.Text.Json;
+using Microsoft.JSInterop;
+using System.Dynamic;
+using System.Buffers;
+using System.Runtime.CompilerServices;
+
+namespace FenvaVan.Blazor.Controls
+{
+/// <summary>
+/// Loads the browser module for tab header elements. All three methods use the same module name.
+/// </summary>
+public class IgbTabHeaderElementModule {
+public static void Register(IFenvaVanBlazor runtime)
+{
+ModuleLoader.Load(runtime, "WebTabHeaderElementModule");
+}
+
+public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
+{
+ModuleLoader.MarkIsLoadRequested(runtime, "WebTabHeaderElementModule");
+}
+
+public static bool IsLoadRequested(IFenvaVanBlazor runtime)
+{
+return ModuleLoader.IsLoadRequested(runtime, "WebTabHeaderElementModule");
+}
+
+}
+}

@@ -1,0 +1,31 @@
+using Microsoft.JSInterop;
+using Microsoft.AspNetCore.Components;
+using System.Diagnostics.CodeAnalysis;
+using FenvaVan.Blazor.Controls.Internal;
+using FenvaVan.Blazor.Controls.Helpers;
+
+namespace FenvaVan.Blazor.Controls
+{
+	public partial class IgbTimeAxisLabelFormatModule
+	{
+		/// <summary>
+		/// Loads the script module by this name. Elements check IsLoadRequested first to avoid
+		/// loading it twice.
+		/// </summary>
+		public static void Register(IFenvaVanBlazor runtime)
+        {
+            ModuleLoader.Load(runtime, "TimeAxisLabelFormatModule");
+        }
+        /// <summary>
+        /// Records the module as requested without loading it.
+        /// </summary>
+        public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
+        {
+            ModuleLoader.MarkIsLoadRequested(runtime, "TimeAxisLabelFormatModule");
+        }
+        public static bool IsLoadRequested(IFenvaVanBlazor runtime)
+        {
+            return ModuleLoader.IsLoadRequested(runtime, "TimeAxisLabelFormatModule");
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+using System.Text.Json;
+using System.Dynamic;
+using FenvaVan.Blazor.Controls;
+
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// Typed collection of tool actions. The parent and property name go to the base collection.
+    /// </summary>
+    public class IgbToolActionCollection : BaseCollection<IgbToolAction>
+    {
+        public IgbToolActionCollection(object parent, string propertyName) : base(parent, propertyName)
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+using FenvaVan.Blazor.Controls;
+
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// All three methods pass the same module name. It must stay identical so that IsLoadRequested
+    /// matches what Register loaded.
+    /// </summary>
+    public class IgbToolActionComboModule
+    {
+        public static void Register(IFenvaVanBlazor runtime)
+        {
+            ModuleLoader.Load(runtime, "ToolActionComboModule");
+        }
+
+        public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
+        {
+            ModuleLoader.MarkIsLoadRequested(runtime, "ToolActionComboModule");
+        }
+        
+        public static bool IsLoadRequested(IFenvaVanBlazor runtime)
+        {
+            return ModuleLoader.IsLoadRequested(runtime, "ToolActionComboModule");
+        }
+    }
+}

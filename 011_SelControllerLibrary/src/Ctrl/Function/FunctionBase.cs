@@ -1,0 +1,79 @@
+using SelControllerLibrary.Ctrl.IO;
+using SelControllerLibrary.Data;
+using SelControllerLibrary.EventArges;
+using SelControllerLibrary.IO.File;
+
+namespace SelControllerLibrary.Ctrl.Function
+{
+    /// <summary>
+    /// SEL-Controller 命令関連API
+    /// </summary>
+    public class FunctionBase<TTypeTask>
+    {
+        /// <summary>
+        /// SEL-Controller間のUDP通信のクラスインスタンス
+        /// </summary>
+        protected IOCommunication m_ioCommunication;
+
+        /// <summary>
+        /// テキストファイル取扱いのクラスインスタンス
+        /// </summary>
+        protected IOFileText m_ioTextFile;
+
+        /// <summary>
+        /// SEL-Controller 全体情報
+        /// </summary>
+        protected InfoCtrl m_infoSelCtrl;
+
+        /// <summary>
+        /// 現在、実行しているタスク情報（列挙子）
+        /// </summary>
+        public TTypeTask? ExecutingTask { get; set; }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public FunctionBase(IOCommunication ioCommunication, InfoCtrl infoSelCtrl)
+        {
+            // Both arguments are required, because the constructor subscribes to the communication
+            // object and the finalizer disconnects it.
+            if (ioCommunication == null || infoSelCtrl == null)
+            {
+                throw new NullReferenceException();
+            }
+
+            m_ioCommunication = ioCommunication;
+            m_infoSelCtrl = infoSelCtrl;
+            // Each instance creates its own text-file helper rather than receiving one from the
+            // caller.
+            m_ioTextFile = new IOFileText();
+
+            // コマンド受信の受け取りを登録する
+            m_ioCommunication.Received_Command += Received_Command;
+        }
+
+        /// <summary>
+        /// 終了時に破棄する
+        /// </summary>
+        ~FunctionBase()
+        {
+            // The handler is removed before disconnecting, so replies arriving during shutdown are
+            // no longer routed to this instance.
+            m_ioCommunication.Received_Command -= Received_Command;
+
+            // Releasing this feature also closes the shared controller connection for any other
+            // user of the same communication object.
+            m_ioCommunication.Disconnect();
+        }
+
+        /// <summary>
+        /// 受信したコマンドの分解
+        /// </summary>
+        /// <param name="sender">UDP通信クラスインスタンス</param>
+        /// <param name="e">受信したコマンド情報の構造体</param>
+        protected virtual void Received_Command(object? sender, ReceivedCommandEventArgs? e)
+        {
+            // 継承先で記述する
+        }
+    }
+}

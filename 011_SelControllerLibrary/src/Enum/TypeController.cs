@@ -1,0 +1,16 @@
+namespace SelControllerLibrary.Enum
+{
+    /// <summary>
+    /// Types of Controller
+    /// </summary>
+    public enum TypeController
+    {
+        /// <summary>
+        /// Controller codes start at 220. UNDEF (0) means no controller is identified.
+        /// </summary>
+        UNDEF = 0,
+        RSEL = 220,
+        XSEL2_TS_TL = 221,
+        XSEL2_TSX_TLX = 222,
+    }
+}

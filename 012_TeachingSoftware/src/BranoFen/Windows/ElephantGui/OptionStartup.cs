@@ -1,0 +1,11 @@
+namespace BranoFen.Windows.ElephantGui
+{
+    public enum OptionStartup
+    {
+        /// <summary>
+        /// Normal startup or trigger startup.
+        /// </summary>
+        Normal = 0,
+        Trigger = 1
+    }
+}

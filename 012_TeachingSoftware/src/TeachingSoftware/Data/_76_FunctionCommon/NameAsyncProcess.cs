@@ -1,0 +1,66 @@
+namespace TeachingSoftware.Data._76_FunctionCommon
+{
+    /// <summary>
+    /// None is 0 and the default, so an unset process name reads as None. The remaining values
+    /// follow declaration order, so insert new names only at the end if these numbers are stored or
+    /// compared.
+    /// </summary>
+    public enum NameAsyncProcess
+    {
+        None,
+        ConnectController,
+        PrepareSoftwareReset,
+        ExecuteSoftwareReset,
+        LoadUserParameter,
+        TransferUserParameter,
+        UpdatePosition,
+        TransferPosition,
+        ClearPosition,
+        UpdateStatusMonitor,
+        SwitchServo,
+        ResetAlarm,
+        ReturnHome,
+        OperateJog,
+        OperateInching,
+        OperatePosition,
+        ChangeJogSwitch,
+        StopActuator,
+        StopRealTimeMonitor,
+        UpdateCodeAlarm,
+        OccurErrorAlarmMonitor,
+        OccurErrorActuatorMonitor,
+        OccurErrorRealTimeMonitor,
+        ListAlarm,
+        ModeAction,
+        CheckCountCommentValidPosition,
+        InqInfoMntCtl,
+        InqInfoMntAct,
+        InqInfoMntAREG,
+        NotifRefuel,
+        SetInfoMntActTfan,
+        InqDatetime,
+        SetInfoMntActOdom,
+        ChngActInfoMnt,
+        SetInfoMntCtl,
+        SetInfoMntAct,
+        InitInfoMnt,
+        InitAREGInfoMnt,
+        InqStatInfoMntCmn,
+        InqStatInfoMntAct,
+        WriteFROM,
+        UpdateSystemMonitor,
+        OccurredErrorSystemMonitor,
+        LoadSystemError,
+        SndSlvCmndDrv,
+        InqAxisError,
+        ExecuteErrorResetControl,
+        ExecuteRequestResetPower,
+        ExecuteRequestResumeAction,
+        ExecuteSetFunctionControl1,
+        ExecuteSetComplianceMode,
+        ExecuteCommandSetComplianceMode,
+        ExecuteInitializeMemory,
+        ExecuteInitializePosition,
+        GetSystemStatus
+    }
+}

@@ -1,0 +1,13 @@
+using BranoFen.Windows.ElephantGui;
+
+namespace TeachingSoftware.Data._95_MaintenanceMonitor
+{
+    /// <summary>
+    /// Pairs a maintenance data code with its data kept as text.
+    /// </summary>
+    public class MaintenanceInformation
+    {
+        public CodeMaintenanceData CodeMaintenanceData { get; set; }
+        public string Data { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using BranoFen.Windows.ElephantGui;
+using System.Collections.Immutable;
+using TeachingSoftware.Model.Monitor.Servo;
+
+namespace TeachingSoftware.Store.Monitor.Servo.BufferingMonitor {
+	/// <summary>
+	/// Exception is null when clearing the chart raised no failure.
+	/// </summary>
+	public record ChartClearResultAction( Exception? Exception );
+}
