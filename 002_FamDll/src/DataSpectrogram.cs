@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ClassLibraryGeneralPurposeCalculation;
+using GeneralPurposeCalculation;
 
 namespace FamDll
 {

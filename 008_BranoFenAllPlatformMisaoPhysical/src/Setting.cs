@@ -54,6 +54,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
         DataReceiving,
         ResponseAnalizing,
         Timeout,
+        InvalidResponse,
     }
 
     /// <summary>type file operation exception enum</summary>
@@ -104,6 +105,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
         Connecting,
         Connection,
         Disconnecting,
+        ConnectError,
     }
 
     /// <summary>method communication enum</summary>

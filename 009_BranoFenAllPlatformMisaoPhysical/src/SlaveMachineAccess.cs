@@ -358,7 +358,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
             // Only a fully disconnected route is reconnected. In ConnectError this does nothing.
             // Control state and the in-flight packet are reset so a sequence left over from the
             // last connection cannot block sending.
-            if (this.communicationProfile.StatusConnection == StatusConnection.Disconnect)
+            if (this.communicationProfile.StatusConnection == StatusConnection.Disconnection)
             {
                 this.communicationProfile.Connect();
                 this.statusCommunicationControl = StatusCommunicationControl.Idle;
@@ -373,7 +373,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
         {
             // Nothing is done when already disconnected or in ConnectError, so no log message is
             // issued in those states.
-            if ((this.communicationProfile.StatusConnection != StatusConnection.Disconnect) && (this.communicationProfile.StatusConnection != StatusConnection.ConnectError))
+            if ((this.communicationProfile.StatusConnection != StatusConnection.Disconnection) && (this.communicationProfile.StatusConnection != StatusConnection.ConnectError))
             {
                 /*
                  * 送信待ちパケットを削除する
@@ -430,7 +430,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
             lock (this.objectLockProcessingPause)
             {
                 //接続ステータスが接続か、通信制御が休止中のとき受け付ける
-                if ((StatusConnection.Connect == this.communicationProfile.StatusConnection) ||
+                if ((StatusConnection.Connection == this.communicationProfile.StatusConnection) ||
                     (StatusCommunicationControl.PausingCommunication == this.statusCommunicationControl) ||
                     (StatusCommunicationControl.PausingConnection == this.statusCommunicationControl))
                 {
@@ -559,7 +559,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
         public void OperateSignal(Signal signal, bool isOn)
         {
             // Signal operations are ignored unless the route is connected.
-            if (StatusConnection.Connect == this.communicationProfile.StatusConnection)
+            if (StatusConnection.Connection == this.communicationProfile.StatusConnection)
             {
                 this.communicationProfile.OperateSignal(signal, isOn);
             }
