@@ -576,15 +576,6 @@ namespace FenvaVan.Blazor.Controls
         RemoteResource = 4,
     }
 
-    /// <summary>
-    /// None is 2, so an unset value is Uniform.
-    /// </summary>
-    public enum ImageStretchOptions
-    {
-        Uniform = 0,
-        Fill = 1,
-        None = 2,
-    }
 
     public enum IndicatorDisplayType
     {

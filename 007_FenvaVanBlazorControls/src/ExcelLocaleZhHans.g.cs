@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using FenvaVan.Blazor.Controls;
-using FenvaVan.Blazor.Controls.About;
 using Microsoft.AspNetCore.Components;
 
 namespace FenvaVan.Blazor.Controls

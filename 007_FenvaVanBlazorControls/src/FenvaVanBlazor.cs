@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Internal;
 using Microsoft.JSInterop;
 using System.Collections.Concurrent;
 using System.Reflection;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Text.Json;
-using FenvaVan.Blazor.Controls.Events;
 using Microsoft.JSInterop;
 
 #pragma warning disable 1573, 1591

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Text.Json;
-using FenvaVan.Blazor.Controls.Events;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 

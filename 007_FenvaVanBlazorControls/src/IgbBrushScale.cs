@@ -6,7 +6,6 @@ using System.Text.Json.Serialization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 
-using FenvaVan.Blazor.Controls.OutputTemplates;
 
 namespace FenvaVan.Blazor.Controls
 {

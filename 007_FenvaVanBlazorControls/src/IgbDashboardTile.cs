@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Interfaces;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
 using System.Threading.Tasks;

@@ -1,7 +1,6 @@
 using System;
 using System.Text.Json;
 using Microsoft.AspNetCore.Components;
-using FenvaVan.Blazor.Controls.Services;
 
 namespace FenvaVan.Blazor.Controls
 {

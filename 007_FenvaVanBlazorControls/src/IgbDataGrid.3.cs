@@ -3,11 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Text.Json;
 using System.Threading.Tasks;
-using FenvaVan.Blazor.Controls.Base;
-using FenvaVan.Blazor.Controls.Converters;
-using FenvaVan.Blazor.Controls.Base.Charts;
 
-using Infragistics.Controls.Charts;
 
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;

@@ -1,11 +1,9 @@
 using System;
 using Microsoft.AspNetCore.Components;
-using FenvaVan.Blazor.Controls.Integration;
 
 using System.Threading.Tasks;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using static FenvaVan.Blazor.Controls.RenderingHelpers;
 
 namespace FenvaVan.Blazor.Controls
 {

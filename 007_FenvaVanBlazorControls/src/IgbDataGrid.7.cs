@@ -5,7 +5,6 @@ using System.Text.Json.Serialization.Metadata;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
-using FenvaVan.Blazor.Controls.Serializers;
 
 namespace FenvaVan.Blazor.Controls
 {

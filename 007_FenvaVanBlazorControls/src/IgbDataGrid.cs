@@ -58,7 +58,6 @@ namespace FenvaVan.Blazor.Controls
         double _summaryRootValueFontSize = 14.0;
         double _summarySectionValueFontSize = 14.0;
         double _headerFontSize = 14.0;
-        DateTime _todayOverride = DateTime.MinValue;
 
         /// <summary>
         /// Setup runs first. The public change callbacks then start as no-op delegates, so they can
@@ -116,15 +115,7 @@ namespace FenvaVan.Blazor.Controls
             CustomFilterRequestedInternal = OnCustomFilterRequested;
         }
         
-        /// <summary>
-        /// Gets or sets the data source for the grid.
-        /// </summary>
-        public object DataSource { get; set; }
 
-        /// <summary>
-        /// Gets or sets whether edits are accepted automatically.
-        /// </summary>
-        public bool AutoAcceptEdits { get; set; }
 
         string _rowEditEndedRef;
         System.Action<IgbGridRowEditEndedEventArgs> _rowEditEndedInternal;
@@ -182,10 +173,6 @@ namespace FenvaVan.Blazor.Controls
                 await CancelEditsAsync();
         }
 
-        /// <summary>
-        /// Gets or sets the primary key for the grid. This can be a single key or a list of fields to construct a composite key.
-        /// </summary>
-        public string[] PrimaryKey { get; set; }
 
         string _dataCommittingRef;
         System.Action<IgbGridDataCommittingEventArgs> _dataCommittingInternal;
@@ -847,55 +834,12 @@ namespace FenvaVan.Blazor.Controls
         private bool _isActiveCellStyleEnabled;
 
         private IgbResponsiveStatesCollection _responsiveStates;
-        string[] _primaryKey;
-        string[] _actualPrimaryKey;
-        IgbGridColumnCollection _actualColumns;
-        private IgbGridColumnCollection _columns;
         IgbColumnSortDescriptionCollection _initialSortDescriptions;
         IgbColumnGroupDescriptionCollection _initialGroupDescriptions;
         IgbColumnSummaryDescriptionCollection _initialSummaryDescriptions;
 
-        string _initialSorts;
-        string _initialGroups;
-        string _initialSummaries;
-        private bool _reactsToSortChanges;
-        private bool _reactsToGroupChanges;
-        private bool _reactsToFilterChanges;
 
-        IgbColumnSortDescriptionCollection _sortDescriptions;
-        IgbColumnGroupDescriptionCollection _groupDescriptions;
-        IgbFilterExpressionCollection _filterExpressions;
-        IgbColumnSummaryDescriptionCollection _summaryDescriptions;
 
-        private SummaryScope _summaryScope;
-        private bool _isGroupCollapsable;
-        private GroupHeaderDisplayMode _groupHeaderDisplayMode;
-        private bool _isGroupExpandedDefault;
-        private GroupSummaryDisplayMode _groupSummaryDisplayMode;
-        private bool _autoAcceptEdits;
-        private EnterKeyBehaviors _enterBehavior;
-        private EnterKeyBehaviorAfterEdit _enterBehaviorAfterEdit;
-        private bool _isColumnOptionsSummariesEnabled;
-        private bool _isColumnOptionsGroupingEnabled;
-        private MergedCellMode _mergedCellMode;
-        private MergedCellEvaluationCriteria _mergedCellEvaluationCriteria;
-        private CellContentVerticalAlignment _mergedCellVerticalAlignment;
-        private FilterUIType _filterUIType;
-        private FilterLogicalOperator _filterLogicalOperator;
-        private FilterComparisonType _filterComparisonType;
-        private bool _clearSelectionOnEscape;
-        private int _pageSize;
-        private bool _isToolbarColumnChooserVisible;
-        private bool _isToolbarColumnPinningVisible;
-        private string _toolbarTitle;
-        private string _toolbarColumnChooserText;
-        private string _toolbarColumnChooserTitle;
-        private string _toolbarColumnPinningText;
-        private string _toolbarColumnPinningTitle;
-        private ScrollbarStyle _scrollbarStyle;
-        private string _scrollbarBackground;
-        private bool _allowCopyOperation;
-        private bool _deferEventForRowDragSelection;
 
         string _filterExpressionsChangingRef;
         string _filterExpressionsChangingScript;
@@ -990,49 +934,13 @@ namespace FenvaVan.Blazor.Controls
 
         #endregion //Event Hooks
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the filterExpressions property changed.
-        /// </summary>
-        public Action<IgbGridFilterExpressionsEventArgs> FilterExpressionsChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the sortDescriptions property changed.
-        /// </summary>
-        public Action<IgbGridSortDescriptionsChangedEventArgs> SortDescriptionsChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the groupDescriptions property changed.
-        /// </summary>
-        public Action<IgbGridGroupDescriptionsChangedEventArgs> GroupDescriptionsChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the summaryDescriptions property changed.
-        /// </summary>
-        public Action<IgbGridSummaryDescriptionsChangedEventArgs> SummaryDescriptionsChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the actualColumns property changed.
-        /// </summary>
-        public Action<IgbGridColumnsChangedEventArgs> ActualColumnsChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the selectedItems property changed.
-        /// </summary>
-        public Action<IgbGridSelectedItemsChangedEventArgs> SelectedItemsChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the selectedKeys property changed.
-        /// </summary>
-        public Action<IgbGridSelectedKeysChangedEventArgs> SelectedKeysChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the selectedCells property changed.
-        /// </summary>
-        public Action<IgbGridSelectedCellsChangedEventArgs> SelectedCellsChanged { get; set; }
 
-        /// <summary>
-        /// Gets or sets the callback to execute when the selectedCellRanges property changed.
-        /// </summary>
-        public Action<IgbGridSelectedCellRangesChangedEventArgs> SelectedCellRangesChanged { get; set; }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using Microsoft.AspNetCore.Components;
-using static FenvaVan.Blazor.Controls.IgbCustomTypes;
-using static FenvaVan.Blazor.Controls.IgbEnums;
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using System.Text.Json;
 using Microsoft.AspNetCore.Components;
-using static FenvaVan.Blazor.Controls.IgbCustomTypes;
-using static FenvaVan.Blazor.Controls.IgbEnums;
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Models;
 using Microsoft.AspNetCore.Components;
 using System;
 using System.Dynamic;

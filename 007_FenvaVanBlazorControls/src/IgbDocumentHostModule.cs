@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // Loads by the key "WebDocumentHostModule". All three methods here must use the same
             // key, since each refers to the module by it.
-            Infragistics.Web.ModuleLoader.Load(runtime, "WebDocumentHostModule");
+            ModuleLoader.Load(runtime, "WebDocumentHostModule");
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
         {
-            Infragistics.Web.ModuleLoader.MarkIsLoadRequested(runtime, "WebDocumentHostModule");
+            ModuleLoader.MarkIsLoadRequested(runtime, "WebDocumentHostModule");
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // IgbDocumentHost checks this before calling Register, so it does not register the
             // module again.
-            return Infragistics.Web.ModuleLoader.IsLoadRequested(runtime, "WebDocumentHostModule");
+            return ModuleLoader.IsLoadRequested(runtime, "WebDocumentHostModule");
         }
     }
 }

@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // The key string must match in all three methods, since each refers to the module by
             // it.
-            Infragistics.Web.ModuleLoader.Load(runtime, "DocumentsCoreLocaleBgModule");
+            ModuleLoader.Load(runtime, "DocumentsCoreLocaleBgModule");
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
         {
-            Infragistics.Web.ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleBgModule");
+            ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleBgModule");
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // Reports whether a load was requested for this runtime. Checking it first avoids a
             // second Register call.
-            return Infragistics.Web.ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleBgModule");
+            return ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleBgModule");
         }
     }
 }

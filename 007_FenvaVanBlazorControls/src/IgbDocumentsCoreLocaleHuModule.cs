@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // All three methods must pass this same key; a mismatch would make them refer to
             // different modules.
-            Infragistics.Web.ModuleLoader.Load(runtime, "DocumentsCoreLocaleHuModule");
+            ModuleLoader.Load(runtime, "DocumentsCoreLocaleHuModule");
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
         {
-            Infragistics.Web.ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleHuModule");
+            ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleHuModule");
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // Reports whether a load was requested for this runtime. Check it before Register to
             // avoid registering twice.
-            return Infragistics.Web.ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleHuModule");
+            return ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleHuModule");
         }
     }
 }

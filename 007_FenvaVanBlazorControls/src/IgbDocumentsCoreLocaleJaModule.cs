@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // All three methods must pass this same key; a mismatch would make them refer to
             // different modules.
-            Infragistics.Web.ModuleLoader.Load(runtime, "DocumentsCoreLocaleJaModule");
+            ModuleLoader.Load(runtime, "DocumentsCoreLocaleJaModule");
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
         {
-            Infragistics.Web.ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleJaModule");
+            ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleJaModule");
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // Reports whether a load was requested for this runtime. Check it before Register to
             // avoid registering twice.
-            return Infragistics.Web.ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleJaModule");
+            return ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleJaModule");
         }
     }
 }

@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // All three methods must pass this same key; a mismatch would make them refer to
             // different modules.
-            Infragistics.Web.ModuleLoader.Load(runtime, "DocumentsCoreLocaleRuModule");
+            ModuleLoader.Load(runtime, "DocumentsCoreLocaleRuModule");
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
         {
-            Infragistics.Web.ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleRuModule");
+            ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleRuModule");
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // Reports whether a load was requested for this runtime. Check it before Register to
             // avoid registering twice.
-            return Infragistics.Web.ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleRuModule");
+            return ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleRuModule");
         }
     }
 }

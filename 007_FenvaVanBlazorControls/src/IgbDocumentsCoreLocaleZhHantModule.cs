@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // All three methods must pass this same key; a mismatch would make them refer to
             // different modules.
-            Infragistics.Web.ModuleLoader.Load(runtime, "DocumentsCoreLocaleZhHantModule");
+            ModuleLoader.Load(runtime, "DocumentsCoreLocaleZhHantModule");
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         public static void MarkIsLoadRequested(IFenvaVanBlazor runtime)
         {
-            Infragistics.Web.ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleZhHantModule");
+            ModuleLoader.MarkIsLoadRequested(runtime, "DocumentsCoreLocaleZhHantModule");
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace FenvaVan.Blazor.Controls
         {
             // Reports whether a load was requested for this runtime. Check it before Register to
             // avoid registering twice.
-            return Infragistics.Web.ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleZhHantModule");
+            return ModuleLoader.IsLoadRequested(runtime, "DocumentsCoreLocaleZhHantModule");
         }
     }
 }

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 
 namespace FenvaVan.Blazor.Controls
 {
-    using Rendering;
 
     /// <summary>
     /// IgbDomainChart

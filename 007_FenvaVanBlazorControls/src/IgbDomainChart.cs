@@ -82,7 +82,6 @@ namespace FenvaVan.Blazor.Controls
         string _dataToolTipValueFormatCulture;
         bool _dataToolTipValueFormatUseGrouping;
         string _dataToolTipValueFormatString;
-        IgbFormatSpecifierCollection _dataToolTipValueFormatSpecifiers;
         double _dataToolTipValueRowMarginBottom= 0d;
         double _dataToolTipValueRowMarginLeft= 0d;
         double _dataToolTipValueRowMarginRight= 0d;
@@ -99,7 +98,6 @@ namespace FenvaVan.Blazor.Controls
         string _dataToolTipValueTextFontStyle;
         string _dataToolTipValueTextFontWeight;
         string _dataToolTipHeaderFormatString;
-        IgbFormatSpecifierCollection _dataToolTipHeaderFormatSpecifiers;
         string _dataToolTipHeaderFormatCulture;
         DataLegendHeaderDateMode _dataToolTipHeaderFormatDate;
         DataLegendHeaderTimeMode _dataToolTipHeaderFormatTime;
@@ -230,7 +228,7 @@ namespace FenvaVan.Blazor.Controls
         string _legendRef;
         IgbLegendBase _legend = null;
         string _legendScript;
-        bool _isHorizontalZoomEnabled= false;
+        bool _isHorizontalZoomEnabled = true;
         bool _isVerticalZoomEnabled= false;
         bool _shouldDisplayMockData= false;
         bool _shouldUseSkeletonStyleForMockData= false;
@@ -261,15 +259,15 @@ namespace FenvaVan.Blazor.Controls
         TrendLineType _trendLineType;
         double _trendLineThickness;
         IgbTrendLineTypeCollection _trendLineTypes;
-        bool _trendLineLayerUseLegend= false;
+        bool _trendLineLayerUseLegend = true;
         bool _alignsGridLinesToPixels;
         double _plotAreaMarginLeft;
         double _plotAreaMarginTop;
         double _plotAreaMarginRight;
         double _plotAreaMarginBottom;
-        int _highlightingDismissDelayMilliseconds= 0;
-        int _focusDismissDelayMilliseconds= 0;
-        int _selectionDismissDelayMilliseconds= 0;
+        int _highlightingDismissDelayMilliseconds = 1000;
+        int _focusDismissDelayMilliseconds = 1000;
+        int _selectionDismissDelayMilliseconds = 1000;
         ComputedPlotAreaMarginMode _computedPlotAreaMarginMode;
         SeriesPlotAreaMarginHorizontalMode _seriesPlotAreaMarginHorizontalMode;
         SeriesPlotAreaMarginVerticalMode _seriesPlotAreaMarginVerticalMode;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Linq.Expressions;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
-using FenvaVan.Blazor.Controls.Adapters;
 using Microsoft.JSInterop;
 using System.Text.Json;
 

@@ -67,7 +67,6 @@ namespace FenvaVan.Blazor.Controls
                         return _retVal;
         }
 
-        IgbChartSelectedItemCollection? _focusedSeriesItems;
         
         /// <summary>
         /// Represents the focused series items of a chart.
@@ -148,11 +147,6 @@ namespace FenvaVan.Blazor.Controls
                         return _retVal;
         }
 
-        /// <summary>
-        /// The Initial* collections have protected setters and no [Parameter]. Pages fill the
-        /// collection returned by the getter instead of replacing it.
-        /// </summary>
-        IgbChartSortDescriptionCollection? _initialSortDescriptions;
         
         /// <summary>
         /// Returns the initial sort descriptions as a list of IgbChartSortDescription.
@@ -182,7 +176,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        IgbChartSortDescriptionCollection? _initialGroupSortDescriptions;
         
         /// <summary>
         /// Returns the initial group sort descriptions as a list of IgbChartSortDescription.
@@ -210,7 +203,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        IgbChartSortDescriptionCollection? _initialGroupDescriptions;
         
         /// <summary>
         /// Returns the initial group descriptions as a list of IgbChartSortDescription.
@@ -238,7 +230,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        IgbFilterExpressionCollection? _initialFilterExpressions;
         
         /// <summary>
         /// Returns the initial filter expressions as a list of FilterExpression.
@@ -266,7 +257,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        IgbFilterExpressionCollection? _initialHighlightFilterExpressions;
         
         /// <summary>
         /// Returns the initial highlight filter expressions as a list of FilterExpression.
@@ -294,7 +284,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        IgbChartSummaryDescriptionCollection? _initialSummaryDescriptions;
         
         /// <summary>
         /// Returns the initial summary descriptions as a list of IgbChartSummaryDescription.
@@ -322,11 +311,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        /// <summary>
-        /// The JSON is kept as plain text and compared as a string, so formatting alone counts as a
-        /// change. For example, {"a":1} and { "a": 1 } differ and mark the property dirty.
-        /// </summary>
-        string? _initialSorts;
 
         ///<summary>
         ///Returns or sets an JSON string, containing the initial sorts to apply to the chart.
@@ -350,7 +334,6 @@ namespace FenvaVan.Blazor.Controls
                 _initialSorts = value;
             }
         }
-        string? _groupSorts;
 
         ///<summary>
         ///Returns or sets an JSON string, containing the group sorts to apply to the chart.
@@ -372,7 +355,6 @@ namespace FenvaVan.Blazor.Controls
                 _groupSorts = value;
             }
         }
-        string? _initialGroups;
 
         ///<summary>
         ///Returns or sets an JSON string, containing the initial group-by to apply to the chart.
@@ -394,7 +376,6 @@ namespace FenvaVan.Blazor.Controls
                 _initialGroups = value;
             }
         }
-        string? _initialFilter;
 
         ///<summary>
         ///Returns or sets an JSON string, containing the filtering to apply to the chart.
@@ -416,7 +397,6 @@ namespace FenvaVan.Blazor.Controls
                 _initialFilter = value;
             }
         }
-        string? _initialHighlightFilter;
 
         ///<summary>
         ///Returns or sets an JSON string, containing the filtering to apply to the highlighted chart.
@@ -438,7 +418,6 @@ namespace FenvaVan.Blazor.Controls
                 _initialHighlightFilter = value;
             }
         }
-        string? _initialSummaries;
 
         ///<summary>
         ///Returns or sets an JSON string, containing the summaries to apply to the chart.
@@ -460,7 +439,6 @@ namespace FenvaVan.Blazor.Controls
                 _initialSummaries = value;
             }
         }
-        object? _dataSource;
 
         ///<summary>
         ///Returns or sets the item source for the chart data. Can be IEnumerable or an object implementing IBaseDataSource.
@@ -539,7 +517,6 @@ namespace FenvaVan.Blazor.Controls
             }
         }
         
-        string _dataSourceScript;
 
         ///<summary>
         ///Returns or sets the item source for the chart data. Can be IEnumerable or an object implementing IBaseDataSource.
@@ -571,7 +548,6 @@ namespace FenvaVan.Blazor.Controls
                 }
             }
         }
-        object? _highlightedDataSource;
 
         ///<summary>
         ///Returns or sets the item source for the highlighted chart data.  Can be IEnumerable or an object implementing IBaseDataSource.
@@ -635,7 +611,6 @@ namespace FenvaVan.Blazor.Controls
             }
         }
         
-        string _highlightedDataSourceScript;
 
         ///<summary>
         ///Returns or sets the item source for the highlighted chart data.  Can be IEnumerable or an object implementing IBaseDataSource.
@@ -663,12 +638,6 @@ namespace FenvaVan.Blazor.Controls
                 }
             }
         }
-        /// <summary>
-        /// The stored array is compared by reference, so a new array with the same names still
-        /// counts as a change. Editing elements of the stored array in place never marks the
-        /// property dirty.
-        /// </summary>
-        string?[] _includedProperties;
 
         ///<summary>
         ///Returns or sets an array of names of properties that should be exposed as series and used data properties.  Note that all properties are included by default.  If both #IncludedProperties() and #ExcludedProperties() are set, only #IncludedProperties() will be used.
@@ -690,10 +659,6 @@ namespace FenvaVan.Blazor.Controls
                 _includedProperties = value;
             }
         }
-        /// <summary>
-        /// The same reference rule applies as for IncludedProperties.
-        /// </summary>
-        string?[] _excludedProperties;
 
         ///<summary>
         ///Returns or sets an array of names of properties that should not exposed as series and used data properties.  If both #IncludedProperties() and #ExcludedProperties() are set, only #IncludedProperties() will be used.
@@ -715,11 +680,6 @@ namespace FenvaVan.Blazor.Controls
                 _excludedProperties = value;
             }
         }
-        /// <summary>
-        /// The brush list is a single comma-separated string, compared as text. For example,
-        /// "red,blue" and "red, blue" differ and count as a change.
-        /// </summary>
-        string _brushes;
 
         ///<summary>
         ///Returns or sets a comma-separated string of brushes (or colors) to use as fills for series.  This may be a string starting with FF with 6 additional digits, or a CSS3 color / brush identifier, or one of the {@link fenvavan-theming#color()} functions.
@@ -741,7 +701,6 @@ namespace FenvaVan.Blazor.Controls
                 _brushes = value;
             }
         }
-        string _outlines;
 
         ///<summary>
         ///Returns or sets a comma-separated string of brushes (or colors) to use as outlines for series.  This may be a string starting with FF with 6 additional digits, or a CSS3 color / brush identifier, or one of the {@link fenvavan-theming#color()} functions.
@@ -763,7 +722,6 @@ namespace FenvaVan.Blazor.Controls
                 _outlines = value;
             }
         }
-        string _actualBrushes;
 
         ///<summary>
         ///Returns or sets a comma-separated string of brushes (or colors) to use as fills for series.  This may be a string starting with FF with 6 additional digits, or a CSS3 color / brush identifier, or one of the {@link fenvavan-theming#color()} functions.
@@ -785,7 +743,6 @@ namespace FenvaVan.Blazor.Controls
                 _actualBrushes = value;
             }
         }
-        string _actualOutlines;
 
         ///<summary>
         ///Returns or sets a comma-separated string of brushes (or colors) to use as outlines for series.  This may be a string starting with FF with 6 additional digits, or a CSS3 color / brush identifier, or one of the {@link fenvavan-theming#color()} functions.
@@ -807,7 +764,6 @@ namespace FenvaVan.Blazor.Controls
                 _actualOutlines = value;
             }
         }
-        IgbLegendBase _legend;
 
         ///<summary>
         ///Returns or sets the overall legend for the series.  If none is supplied, it will use a default legend set on the chart.  If the chart has no default, no series legend wil be rendered.
@@ -837,7 +793,6 @@ namespace FenvaVan.Blazor.Controls
             }
         }
         
-        string _legendScript;
 
         ///<summary>
         ///Returns or sets the overall legend for the series.  If none is supplied, it will use a default legend set on the chart.  If the chart has no default, no series legend wil be rendered.
@@ -865,11 +820,6 @@ namespace FenvaVan.Blazor.Controls
                 }
             }
         }
-        /// <summary>
-        /// The field initializer does not go through the setter, so this default of true is not
-        /// marked dirty until a page assigns a value.
-        /// </summary>
-        bool _isHorizontalZoomEnabled = true;
 
         ///<summary>
         ///Determines whether or not the series responds to pan/zoom windowing operations.  The default value is {@code "true"}.
@@ -891,11 +841,6 @@ namespace FenvaVan.Blazor.Controls
                 _isHorizontalZoomEnabled = value;
             }
         }
-        /// <summary>
-        /// This defaults to false and, like any initializer here, is not marked dirty until
-        /// assigned.
-        /// </summary>
-        bool _isVerticalZoomEnabled = false;
 
         ///<summary>
         ///Determines whether or not the series responds to pan/zoom windowing operations.
@@ -917,7 +862,6 @@ namespace FenvaVan.Blazor.Controls
                 _isVerticalZoomEnabled = value;
             }
         }
-        bool _shouldDisplayMockData;
 
         ///<summary>
         ///Whether to display mock data when data is not yet bound to the series (through {@link #itemsSource} or otherwise.
@@ -939,7 +883,6 @@ namespace FenvaVan.Blazor.Controls
                 _shouldDisplayMockData = value;
             }
         }
-        bool _shouldUseSkeletonStyleForMockData = false;
 
         ///<summary>
         ///Whether to use a skeleton style when displaying mock data.
@@ -961,11 +904,6 @@ namespace FenvaVan.Blazor.Controls
                 _shouldUseSkeletonStyleForMockData = value;
             }
         }
-        /// <summary>
-        /// Enum fields start at their zero value, which is not marked dirty until a page assigns
-        /// one.
-        /// </summary>
-        SeriesHighlightedValuesDisplayMode _highlightedValuesDisplayMode;
 
         ///<summary>
         ///Returns or sets a mode enumeration to provide highlighted values when the user mouses over series.  These values reside in the tooltip and in the legend.
@@ -987,7 +925,6 @@ namespace FenvaVan.Blazor.Controls
                 _highlightedValuesDisplayMode = value;
             }
         }
-        bool _isSeriesHighlightingEnabled;
 
         ///<summary>
         ///Whether to switch series highlighting and selection to initially highlighted x values specified by HighlightedItemsSource.
@@ -1009,7 +946,6 @@ namespace FenvaVan.Blazor.Controls
                 _isSeriesHighlightingEnabled = value;
             }
         }
-        Visibility _highlightedLegendItemVisibility;
 
         ///<summary>
         ///Returns or sets the visibility of the legend items for highlighted series.
@@ -1031,7 +967,6 @@ namespace FenvaVan.Blazor.Controls
                 _highlightedLegendItemVisibility = value;
             }
         }
-        Visibility _legendItemVisibility;
 
         ///<summary>
         ///Returns or sets the visibility of the legend items for series.
@@ -1053,11 +988,6 @@ namespace FenvaVan.Blazor.Controls
                 _legendItemVisibility = value;
             }
         }
-        /// <summary>
-        /// Whether an equal Rect is skipped depends on how Rect defines !=. This setter only
-        /// follows that result.
-        /// </summary>
-        Rect _windowRect;
 
         ///<summary>
         ///Returns or sets the current zoom window {@link Rect}.  This object is used to control the data window being displayed by the series, and the default value represents the entire data space of the control.  It has values between 0 and 1, where 0 represents "0 pixels" and 1 represents "the value of the highest data value in the series".  This object can be observed via {@link propertyChanged} for events on its properties, or by hooking {@link windowRectChanged} events on the series.
@@ -1079,7 +1009,6 @@ namespace FenvaVan.Blazor.Controls
                 _windowRect = value;
             }
         }
-        string? _chartTitle;
 
         ///<summary>
         ///Returns or sets the the displayable title on the chart.
@@ -1101,7 +1030,6 @@ namespace FenvaVan.Blazor.Controls
                 _chartTitle = value;
             }
         }
-        string? _subtitle;
 
         ///<summary>
         ///Returns or sets the the displayable subtitle under the {@link igbMsItem#chartTitle} on the chart.
@@ -1123,7 +1051,6 @@ namespace FenvaVan.Blazor.Controls
                 _subtitle = value;
             }
         }
-        HorizontalAlignment _titleAlignment;
 
         ///<summary>
         ///Returns or sets the alignment of the title text.
@@ -1145,7 +1072,6 @@ namespace FenvaVan.Blazor.Controls
                 _titleAlignment = value;
             }
         }
-        HorizontalAlignment _subtitleAlignment;
 
         ///<summary>
         ///Returns or sets the alignment of the subtitle text.
@@ -1167,7 +1093,6 @@ namespace FenvaVan.Blazor.Controls
                 _subtitleAlignment = value;
             }
         }
-        UnknownValuePlotting _unknownValuePlotting;
 
         ///<summary>
         ///Returns or sets an enumeration value which determines what is plotted when the series encounters an "Unknown" datapoint.
@@ -1189,7 +1114,6 @@ namespace FenvaVan.Blazor.Controls
                 _unknownValuePlotting = value;
             }
         }
-        double _resolution;
 
         ///<summary>
         ///Returns or sets the amount of points this series will display within a specific range. The Resolution is 1:3 by default for each range, meaning that for a range of 0 to 100, 100 points will be projected in the data. If, on the other hand, a resolution of 1:1 is set for a range of 0 to 100, 100 points will be loaded in the data.
@@ -1214,11 +1138,6 @@ namespace FenvaVan.Blazor.Controls
                 _resolution = value;
             }
         }
-        /// <summary>
-        /// The 0 to 100 range in the summary is not enforced here, so any double, including
-        /// negatives, is stored and marked dirty.
-        /// </summary>
-        double _thickness;
 
         ///<summary>
         ///Returns or sets a variable for the thickness of outlines for the series.  The value can be between 0 and 100.
@@ -1240,7 +1159,6 @@ namespace FenvaVan.Blazor.Controls
                 _thickness = value;
             }
         }
-        SeriesOutlineMode _outlineMode;
 
         ///<summary>
         ///Returns or sets a mode which defines how outlines are drawn in line-series points and markers as well as other series types.  The default mode is "outline", which means only an outline is drawn.  There are two other modes which are "fill" (when marker's outlines are colored) and colored markers "fill+outline" (which will add fills), and "none" which will draw no outline.
@@ -1262,7 +1180,6 @@ namespace FenvaVan.Blazor.Controls
                 _outlineMode = value;
             }
         }
-        MarkerOutlineMode _markerOutlineMode;
 
         ///<summary>
         ///Returns or sets a mode which defines how outlines are drawn on marker-points and legend elements.  The default mode is "fill", which means outlines are not drawn.
@@ -1284,7 +1201,6 @@ namespace FenvaVan.Blazor.Controls
                 _markerOutlineMode = value;
             }
         }
-        MarkerFillMode _markerFillMode;
 
         ///<summary>
         ///Returns or sets a mode which defines how fills are drawn on series markers and legend elements.  The default mode is "outline", which means fills are not drawn  for the marker.
@@ -1306,11 +1222,6 @@ namespace FenvaVan.Blazor.Controls
                 _markerFillMode = value;
             }
         }
-        /// <summary>
-        /// The 0 to 1 range is not checked in this setter, so a value such as 1.5 is stored as
-        /// given.
-        /// </summary>
-        double _markerFillOpacity;
 
         ///<summary>
         ///Returns or sets the opacity of the culor used to fill marker using  {@link markerFillMode}.  The value, 0 is invisible, 1 is opaque, and values between.
@@ -1332,10 +1243,6 @@ namespace FenvaVan.Blazor.Controls
                 _markerFillOpacity = value;
             }
         }
-        /// <summary>
-        /// The explicit 0.0 default is never marked dirty unless the property is assigned.
-        /// </summary>
-        double _markerThickness = 0.0;
 
         ///<summary>
         ///Returns or sets the thickness of outlines for the markers on the Series, if such an outline is used.  The value can be between 0 and 100, and can be overridden per marker by themes.
@@ -1358,11 +1265,6 @@ namespace FenvaVan.Blazor.Controls
             }
         }
 
-        /// <summary>
-        /// Unlike the Initial* collections, MarkerTypes has a public setter but no [Parameter]. It
-        /// can be replaced from code but not from markup attributes.
-        /// </summary>
-        IgbMarkerTypeCollection? _markerTypes;
         
         /// <summary>
         /// Returns or sets a comma-separated string of marker types to use for series markers.  The full list can be found in the markerType enumeration.
@@ -1392,7 +1294,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        MarkerAutomaticBehavior _markerAutomaticBehavior;
 
         ///<summary>
         ///Returns or sets enum value which determines what kind of automatic behaviors are executed in attempt to hide or show markers that would suffer from visual over crowding otherwise.
@@ -1414,7 +1315,6 @@ namespace FenvaVan.Blazor.Controls
                 _markerAutomaticBehavior = value;
             }
         }
-        string _markerBrushes;
 
         ///<summary>
         ///Returns or sets a comma-separated string of brushes (or colors) to use as fills for markers.  This may be a string starting with FF with 6 additional digits, or a CSS3 color / brush identifier, or one of the {@link fenvavan-theming#color()} functions.  If empty, series will default to {@link brushes}.
@@ -1436,7 +1336,6 @@ namespace FenvaVan.Blazor.Controls
                 _markerBrushes = value;
             }
         }
-        string _markerOutlines;
 
         ///<summary>
         ///Returns or sets a comma-separated string of brushes (or colors) to use as outlines for series markers.  This may be a string starting with FF with 6 additional digits, or a CSS3 color / brush identifier, or one of the {@link fenvavan-theming#color()} functions.  If empty, series will default to {@link outlines}.
@@ -1458,10 +1357,6 @@ namespace FenvaVan.Blazor.Controls
                 _markerOutlines = value;
             }
         }
-        /// <summary>
-        /// The int is stored without a range check, so negative values are kept as given.
-        /// </summary>
-        int _markerMaxCount;
 
         ///<summary>
         ///Returns or sets the maximum number of markers visible on a series at any time, or 0 to show all.  This is useful for filtering markers out so point types look correct.
@@ -1483,10 +1378,6 @@ namespace FenvaVan.Blazor.Controls
                 _markerMaxCount = value;
             }
         }
-        /// <summary>
-        /// The 0 to 1 range is not checked in this setter.
-        /// </summary>
-        double _areaFillOpacity;
 
         ///<summary>
         ///Returns or sets the opacity of the culor used to fill series, when in "fill" {@link outlineMode}.  The value, 0 is invisible, 1 is opaque, and values between.
@@ -1508,7 +1399,6 @@ namespace FenvaVan.Blazor.Controls
                 _areaFillOpacity = value;
             }
         }
-        bool _animateSeriesWhenAxisRangeChanges;
 
         ///<summary>
         ///Returns or sets whether to animate the series updates when related axis ranges are*changed. This only applies to the alignment axes like x-axis for column chart and*y-axis for bar chart. It is false by default.
@@ -1530,7 +1420,6 @@ namespace FenvaVan.Blazor.Controls
                 _animateSeriesWhenAxisRangeChanges = value;
             }
         }
-        string _trendLineBrushes;
 
         ///<summary>
         ///Returns or sets a comma-separated string of brushes (or colors) to use as fills for series.  This may be a string starting with FF with 6 additional digits, or a CSS3 color / brush identifier, or one of the {@link fenvavan-theming#color()} functions.
@@ -1552,7 +1441,6 @@ namespace FenvaVan.Blazor.Controls
                 _trendLineBrushes = value;
             }
         }
-        TrendLineType _trendLineType;
 
         ///<summary>
         ///Returns or sets the trendline type to display with the chart.
@@ -1574,7 +1462,6 @@ namespace FenvaVan.Blazor.Controls
                 _trendLineType = value;
             }
         }
-        double _trendLineThickness;
 
         ///<summary>
         ///Returns or sets the thickness of the trendline.
@@ -1597,11 +1484,6 @@ namespace FenvaVan.Blazor.Controls
             }
         }
 
-        /// <summary>
-        /// TrendLineTypes follows the same pattern as MarkerTypes: a public setter, no [Parameter],
-        /// and lazy creation on first read.
-        /// </summary>
-        IgbTrendLineTypeCollection? _trendLineTypes;
         
         /// <summary>
         /// Returns or sets a comma-separated string of trend line types to use for series trend lines.
@@ -1629,10 +1511,6 @@ namespace FenvaVan.Blazor.Controls
             
         }
 
-        /// <summary>
-        /// This defaults to true and is not marked dirty until assigned.
-        /// </summary>
-        bool _trendLineLayerUseLegend = true;
 
         ///<summary>
         ///Returns or sets trend line legend items should be visible in the main chart {@link igbMsItem#legend}.
@@ -1654,7 +1532,6 @@ namespace FenvaVan.Blazor.Controls
                 _trendLineLayerUseLegend = value;
             }
         }
-        bool _alignsGridLinesToPixels;
 
         ///<summary>
         ///Returns or sets whether to draw the grid lines aligned to pixel.
@@ -1676,11 +1553,6 @@ namespace FenvaVan.Blazor.Controls
                 _alignsGridLinesToPixels = value;
             }
         }
-        /// <summary>
-        /// The margins are stored without checks, so negative or NaN values pass through. NaN is
-        /// re-marked dirty on every assignment because NaN != NaN.
-        /// </summary>
-        double _plotAreaMarginLeft;
 
         ///<summary>
         ///Returns or sets margin on the left edge of the {@link igbMsItem#plotAreaQualifiedName}
@@ -1702,7 +1574,6 @@ namespace FenvaVan.Blazor.Controls
                 _plotAreaMarginLeft = value;
             }
         }
-        double _plotAreaMarginTop;
 
         ///<summary>
         ///Returns or sets margin on the top edge of the {@link igbMsItem#plotAreaQualifiedName}
@@ -1724,7 +1595,6 @@ namespace FenvaVan.Blazor.Controls
                 _plotAreaMarginTop = value;
             }
         }
-        double _plotAreaMarginRight;
 
         ///<summary>
         ///Returns or sets margin on the right edge of the {@link igbMsItem#plotAreaQualifiedName}
@@ -1746,7 +1616,6 @@ namespace FenvaVan.Blazor.Controls
                 _plotAreaMarginRight = value;
             }
         }
-        double _plotAreaMarginBottom;
 
         ///<summary>
         ///Returns or sets margin on the bottom edge of the {@link igbMsItem#plotAreaQualifiedName}
@@ -1768,11 +1637,6 @@ namespace FenvaVan.Blazor.Controls
                 _plotAreaMarginBottom = value;
             }
         }
-        /// <summary>
-        /// The default is 1000 ms, which is one second. It is stored as an int without a range
-        /// check, so zero or negative values are kept as given.
-        /// </summary>
-        int _highlightingDismissDelayMilliseconds = 1000;
 
         ///<summary>
         ///Returns or sets dismiss highlight delay in milliseconds.
@@ -1794,10 +1658,6 @@ namespace FenvaVan.Blazor.Controls
                 _highlightingDismissDelayMilliseconds = value;
             }
         }
-        /// <summary>
-        /// The default is 1000 ms, one second, and it is not marked dirty until assigned.
-        /// </summary>
-        int _focusDismissDelayMilliseconds = 1000;
 
         ///<summary>
         ///Returns or sets dismiss focus delay in milliseconds.
@@ -1819,10 +1679,6 @@ namespace FenvaVan.Blazor.Controls
                 _focusDismissDelayMilliseconds = value;
             }
         }
-        /// <summary>
-        /// The default is 1000 ms, one second, and it is not marked dirty until assigned.
-        /// </summary>
-        int _selectionDismissDelayMilliseconds = 1000;
 
         ///<summary>
         ///Returns or sets dismiss selection delay in milliseconds.
@@ -1844,7 +1700,6 @@ namespace FenvaVan.Blazor.Controls
                 _selectionDismissDelayMilliseconds = value;
             }
         }
-        ComputedPlotAreaMarginMode _computedPlotAreaMarginMode;
 
         ///<summary>
         ///Returns or sets a mode which can be used to compute the margin outside of the plot area in case there's non-visible axes or axis labels or ticks. For example Individual, ExtendedWithSeriesMargin, Extended or None.
@@ -1866,7 +1721,6 @@ namespace FenvaVan.Blazor.Controls
                 _computedPlotAreaMarginMode = value;
             }
         }
-        SeriesPlotAreaMarginHorizontalMode _seriesPlotAreaMarginHorizontalMode;
 
         ///<summary>
         ///Returns or sets the horizontal margin-size computing mode to be used by {@link igbMsItem#computedPlotAreaMarginMode} if it's set to EXTENDED and the corresponding axis is visible.
@@ -1888,7 +1742,6 @@ namespace FenvaVan.Blazor.Controls
                 _seriesPlotAreaMarginHorizontalMode = value;
             }
         }
-        SeriesPlotAreaMarginVerticalMode _seriesPlotAreaMarginVerticalMode;
 
         ///<summary>
         ///Returns or sets the vertical margin-size computing mode to be used by {@link igbMsItem#computedPlotAreaMarginMode} if it's set to EXTENDED and the corresponding axis is visible.
@@ -1910,11 +1763,6 @@ namespace FenvaVan.Blazor.Controls
                 _seriesPlotAreaMarginVerticalMode = value;
             }
         }
-        /// <summary>
-        /// This uses the same enum default rule. The zero value is sent only after an explicit
-        /// assignment marks it dirty.
-        /// </summary>
-        SeriesHighlightingMode _highlightingMode;
 
         ///<summary>
         ///Whether to switch series highlighting and selection to single or multi series mode.

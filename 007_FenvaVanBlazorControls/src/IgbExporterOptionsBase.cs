@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Linq.Expressions;
 using FenvaVan.Blazor.Controls;
-using FenvaVan.Blazor.Controls.About;
 using Microsoft.AspNetCore.Components;
 
 namespace FenvaVan.Blazor.Controls

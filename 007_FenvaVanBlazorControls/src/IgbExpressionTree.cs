@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using FenvaVan.Blazor.Controls;
-using FenvaVan.Blazor.Controls.About;
 using Microsoft.AspNetCore.Components;
 
 namespace FenvaVan.Blazor.Controls

@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Renderer;
 using Microsoft.JSInterop;
 using System;
 using System.Text.Json;

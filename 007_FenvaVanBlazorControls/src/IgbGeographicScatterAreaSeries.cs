@@ -1,13 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using Infragistics.Controls.Charts;
-using Infragistics.Controls.Gauges;
-using Infragistics.Controls.Maps;
-using Infragistics.NativeChart;
-using Infragistics.NativeChart.Annotations;
-using Infragistics.NativeChart.Utilities;
-using FenvaVan.Blazor.Controls.Internal;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 namespace FenvaVan.Blazor.Controls

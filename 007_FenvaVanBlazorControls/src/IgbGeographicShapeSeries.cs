@@ -1,12 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using Infragistics.Controls.Charts;
-using Infragistics.Controls.Gauges;
-using Infragistics.Controls.Maps;
-using Infragistics.NativeChart;
-using Infragistics.NativeChart.Annotations;
-using Infragistics.NativeChart.Utilities;
-using FenvaVan.Blazor.Controls.Internal;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 namespace FenvaVan.Blazor.Controls

@@ -2,7 +2,6 @@
 
 using System;
 using System.Threading.Tasks;
-using FenvaVan.Blazor.Controls.Collections;
 using Microsoft.AspNetCore.Components;
 
 namespace FenvaVan.Blazor.Controls

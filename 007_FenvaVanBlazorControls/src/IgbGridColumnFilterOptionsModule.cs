@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using FenvaVan.Blazor.Controls;
-using FenvaVan.Blazor.Controls.Markup;
 
 
 namespace FenvaVan.Blazor.Controls

@@ -1,7 +1,6 @@
 #nullable enable
 
 using System;
-using FenvaVan.Blazor.Controls.Collections;
 using Microsoft.AspNetCore.Components;
 
 namespace FenvaVan.Blazor.Controls

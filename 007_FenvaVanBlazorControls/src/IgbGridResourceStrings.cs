@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Adapter;
 using Microsoft.AspNetCore.Components;
 using System;
 using System.Dynamic;

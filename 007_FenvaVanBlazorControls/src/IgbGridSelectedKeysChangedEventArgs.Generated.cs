@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Components;
-using FenvaVan.Base;
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using FenvaVan.Base;
 using System.Text.Json.Nodes;
 
 namespace FenvaVan.Blazor.Controls

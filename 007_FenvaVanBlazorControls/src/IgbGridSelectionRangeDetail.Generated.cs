@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components;
-using FenvaVan.Base;
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>

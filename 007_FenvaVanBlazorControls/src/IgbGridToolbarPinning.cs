@@ -4,7 +4,6 @@ using System.Text.Json;
 using Microsoft.AspNetCore.Components;
 using System;
 using FenvaVan.Blazor;
-using FenvaVan.CustomElements;
 namespace FenvaVan.Blazor.Controls 
 {
     /// <summary>

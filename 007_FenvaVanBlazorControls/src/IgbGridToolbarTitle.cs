@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using System;
 using System.Threading.Tasks;
 using FenvaVan.Blazor;
-using FenvaVan.CustomElements;
 namespace FenvaVan.Blazor.Controls 
 {
     /// <summary>

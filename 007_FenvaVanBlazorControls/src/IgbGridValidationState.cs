@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Components;
 using FenvaVan.Blazor;
-using FenvaVan.CustomElements;
 using System.Runtime.InteropServices.JavaScript;
 using System.Text.Json;
 namespace FenvaVan.Blazor.Controls 

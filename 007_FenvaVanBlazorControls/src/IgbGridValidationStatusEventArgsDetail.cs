@@ -6,7 +6,6 @@ using System.Text.Json;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Components;
 using FenvaVan.Blazor;
-using FenvaVan.CustomElements;
 namespace FenvaVan.Blazor.Controls 
 {
     /// <summary>

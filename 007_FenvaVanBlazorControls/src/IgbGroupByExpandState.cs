@@ -3,7 +3,6 @@ using System.Text.Json;
 using System;
 using System.Threading.Tasks;
 using FenvaVan.Blazor;
-using FenvaVan.CustomElements;
 using System.Runtime.InteropServices.JavaScript;
 using System.Text.Encodings.Web;
 namespace FenvaVan.Blazor.Controls 

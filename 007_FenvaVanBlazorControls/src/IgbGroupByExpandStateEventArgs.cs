@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using System.Runtime.InteropServices.JavaScript;
 using System.Text.Encodings.Web;
 using System.Text.Json;
-using FenvaVan.CustomElements;
 namespace FenvaVan.Blazor.Controls 
 {
     /// <summary>

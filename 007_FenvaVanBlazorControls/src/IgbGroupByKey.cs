@@ -1,4 +1,3 @@
-using FenvaVan.CustomElements;
 using System.Text.Json;
 using Microsoft.AspNetCore.Components;
 using System;

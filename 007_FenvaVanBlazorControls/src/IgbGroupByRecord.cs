@@ -1,5 +1,4 @@
 using System.Text.Json;
-using FenvaVan.CustomElements;
 using Microsoft.AspNetCore.Components;
 using System;
 using FenvaVan.Blazor;

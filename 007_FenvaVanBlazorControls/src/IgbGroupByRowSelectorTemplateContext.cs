@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Microsoft.AspNetCore.Components;
 using System.Threading.Tasks;
 using FenvaVan.Blazor;
-using FenvaVan.CustomElements;
 namespace FenvaVan.Blazor.Controls 
 {
     /// <summary>

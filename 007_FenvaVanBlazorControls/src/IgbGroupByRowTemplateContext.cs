@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using System.Runtime.InteropServices.JavaScript;
 using System.Text.Encodings.Web;
-using FenvaVan.CustomElements;
 using System.Text.Json;
 using System.Collections.Generic;
 namespace FenvaVan.Blazor.Controls 

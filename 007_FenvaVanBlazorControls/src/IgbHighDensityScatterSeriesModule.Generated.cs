@@ -5,9 +5,6 @@ using System.Text.Encodings.Web;
 using System.Text.Json;
 
 using Console = System.Console;
-using DropDownPosition = FenvaVan.Blazor.Controls.DropDownPosition;
-using DropDownNavigationDemarcation = FenvaVan.Blazor.Controls.DropDownNavigationDemarcation;
-using IBlazorTemplatingComponent = FenvaVan.Blazor.Controls.IBlazorTemplatingComponent;
 using FenvaVanBlazor = FenvaVan.Blazor.Controls.FenvaVanBlazor;
 
 namespace FenvaVan.Blazor.Controls

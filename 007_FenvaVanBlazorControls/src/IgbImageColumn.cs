@@ -10,11 +10,6 @@ namespace FenvaVan.Blazor.Controls
         Fill
     }
 
-    public enum EditorType
-    {
-        AutoComplete,
-        Combo
-    }
     #endregion
 
     /// <summary>

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using Infragistics.JSONSerialization;
 using System.Text.Json.Serialization;
-using Infragistics.JSONTypeConverters;
 
 namespace FenvaVan.Blazor.Controls
 {

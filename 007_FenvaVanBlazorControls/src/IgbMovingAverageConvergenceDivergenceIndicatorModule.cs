@@ -1,9 +1,7 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.JSInterop;
-using Infragistics.JSONSerialization;
 using System.Text.Json.Serialization;
-using Infragistics.JSONTypeConverters;
 
 namespace FenvaVan.Blazor.Controls
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using Infragistics.JSONSerialization;
 using System.Text.Json.Serialization;
-using Infragistics.JSONTypeConverters;
 
 namespace FenvaVan.Blazor.Controls
 {

@@ -1,5 +1,4 @@
 using FenvaVan.Blazor.Controls;
-using FenvaVan.Blazor.Controls.Internal;
 using Microsoft.AspNetCore.Components;
 using System;
 using System.Threading.Tasks;

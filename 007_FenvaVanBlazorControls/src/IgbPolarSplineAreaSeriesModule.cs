@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Extensibility;
 namespace FenvaVan.Blazor.Controls
 {
     public class IgbPolarSplineAreaSeriesModule

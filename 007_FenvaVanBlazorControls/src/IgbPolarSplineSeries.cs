@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Extensibility;
 using Microsoft.AspNetCore.Components;
 using System.Text.Json.Nodes;
 

@@ -2,7 +2,6 @@ using System;
 using Microsoft.AspNetCore.Components;
 using System.Threading.Tasks;
 using System.Text.Json;
-using FenvaVan.Blazor.Controls.Serializers;
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>

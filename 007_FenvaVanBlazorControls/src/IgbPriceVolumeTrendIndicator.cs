@@ -1,7 +1,6 @@
 using System;
 using Microsoft.AspNetCore.Components;
 using System.Text.Json;
-using FenvaVan.Blazor.Controls.Serializers;
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>

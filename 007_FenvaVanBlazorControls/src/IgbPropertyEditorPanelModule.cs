@@ -1,5 +1,3 @@
-using Ignite.BlazorWasm;
-using Ignite.BlazorWasm.Types;
 using Microsoft.AspNetCore.Components;
 using System.Collections.Concurrent;
 using System.Text.Json;

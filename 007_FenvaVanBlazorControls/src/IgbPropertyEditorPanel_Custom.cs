@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Serializer;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System;

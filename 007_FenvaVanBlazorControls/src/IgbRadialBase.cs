@@ -1,6 +1,5 @@
 #nullable enable
 
-using FenvaVan.Blazor.Controls.Serialization;
 using Microsoft.AspNetCore.Components;
 using System;
 

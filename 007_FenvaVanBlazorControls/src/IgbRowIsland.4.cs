@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using FenvaVan.Blazor.Controls;
-using Infragistics.Web.Shared;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
 namespace FenvaVan.Blazor.Controls

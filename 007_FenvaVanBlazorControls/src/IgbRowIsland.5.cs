@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using FenvaVan.Blazor.Controls.Internal;
 
 namespace FenvaVan.Blazor.Controls
 {

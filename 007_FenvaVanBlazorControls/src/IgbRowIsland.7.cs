@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using System;
 using System.ComponentModel.Design;
-using FenvaVan.Blazor.Controls.RazorElements;
 
 namespace FenvaVan.Blazor.Controls
 {

@@ -1,5 +1,4 @@
 using System;
-using FenvaVan.Base;
 using Microsoft.AspNetCore.Components;
 
 

@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using System.ComponentModel.DataAnnotations;
-using FenvaVan.Blazor.Controls.Collections;
 
 namespace FenvaVan.Blazor.Controls
 {

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using FenvaVan.Blazor.Controls.Internal;
 using System;
 using System.Dynamic;
 using System.Text.Json;

@@ -1,5 +1,4 @@
 using Microsoft.JSInterop;
-using FenvaVan.Blazor.Controls.Internal;
 
 namespace FenvaVan.Blazor.Controls
 {

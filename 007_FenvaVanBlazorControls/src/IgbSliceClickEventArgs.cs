@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Events;
 using Microsoft.AspNetCore.Components;
 using System;
 using System.Collections.Generic;

@@ -9,8 +9,6 @@ using System.Text.Json.Serialization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Logging;
-using FenvaVan.Blazor.Controls.Modules;
-using FenvaVan.Blazor.Controls.Schemas;
 
 // auto generated code
 namespace FenvaVan.Blazor.Controls

@@ -6,7 +6,6 @@ using Microsoft.JSInterop;
 
 
 using Microsoft.AspNetCore.Components;
-using Infragistics.Controls.Grids;
 
 
 namespace FenvaVan.Blazor.Controls

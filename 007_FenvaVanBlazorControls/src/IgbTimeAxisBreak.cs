@@ -1,5 +1,3 @@
-using FenvaVan.Blazor.Controls.Helpers;
-using FenvaVan.Blazor.Controls.Internal;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System;

@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Internal;
 
 namespace FenvaVan.Blazor.Controls
 {

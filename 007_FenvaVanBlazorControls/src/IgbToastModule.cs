@@ -1,8 +1,6 @@
 using Microsoft.JSInterop;
 using Microsoft.AspNetCore.Components;
 using System.Diagnostics.CodeAnalysis;
-using FenvaVan.Blazor.Controls.Internal;
-using FenvaVan.Blazor.Controls.Helpers;
 
 namespace FenvaVan.Blazor.Controls
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Components;
-using FenvaVan.Blazor.Controls.Serializer;
 using ModuleManager = FenvaVan.Blazor.Controls.IgbToolActionFieldSelectorAggregationModule;
 using DotNetInterop = global::Microsoft.JSInterop.DotNetObjectReference<FenvaVan.Blazor.Controls.IgbToolActionFieldSelectorAggregation>;
 

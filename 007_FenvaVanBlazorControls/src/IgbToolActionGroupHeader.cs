@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components;
-using FenvaVan.Blazor.Controls.Serializer;
 using ModuleManager = FenvaVan.Blazor.Controls.IgbToolActionGroupHeaderModule;
 using DotNetInterop = global::Microsoft.JSInterop.DotNetObjectReference<FenvaVan.Blazor.Controls.IgbToolActionGroupHeader>;
 

@@ -1,4 +1,3 @@
-using Infragistics.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System;

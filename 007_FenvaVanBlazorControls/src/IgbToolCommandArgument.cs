@@ -1,5 +1,4 @@
 using System;
-using FenvaVan.BaseTypes.Collections;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
 using System.Text.Json;

@@ -1,4 +1,3 @@
-using FenvaVan.BaseTypes.Collections;
 
 namespace FenvaVan.Blazor.Controls
 {

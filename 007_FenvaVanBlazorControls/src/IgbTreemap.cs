@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using FenvaVan.Blazor.Controls.Serializer;
 using Microsoft.AspNetCore.Components;
 using FenvaVan.Blazor.Controls;
 using System.ComponentModel.DataAnnotations;

@@ -3,7 +3,6 @@ namespace FenvaVan.Blazor.Controls
 using System;
 using System.Collections.Concurrent;
 using System.Text.Json;
-using Infragistics.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,10 +1,7 @@
+using System.Runtime.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using FenvaVan.Blazor.Controls.Primitives;
-using FenvaVan.Blazor.Controls.Events;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using FenvaVan.Blazor.Controls;namespace FenvaVan.Blazor.Controls.Description
 {
     /// <summary>

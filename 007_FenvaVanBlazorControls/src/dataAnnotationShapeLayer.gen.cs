@@ -10,7 +10,6 @@ using System.Text.Json;
 using FenvaVan.Blazor;
 namespace FenvaVan.Blazor.Controls
 {
-using Point = IgbPoint;
 
     public partial class IgbDataAnnotationShapeLayer : IgbDataAnnotationAxisLayer
     {

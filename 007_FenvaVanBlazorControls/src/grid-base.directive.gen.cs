@@ -12,7 +12,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using System.Collections.Specialized;
 using Microsoft.JSInterop;
-using FenvaVan.Blazor.Controls.Converters;
 
 namespace FenvaVan.Blazor.Controls
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components;
-using FenvaVan.Blazor.Controls.Types;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Components.Rendering;
 namespace FenvaVan.Blazor.Controls

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using FenvaVan.Blazor.Controls.Ser;
 
 
 namespace FenvaVan.Blazor.Controls.Description 

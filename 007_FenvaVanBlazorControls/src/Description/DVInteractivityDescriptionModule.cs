@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 namespace FenvaVan.Blazor.Controls.Description
 {
     using global::System.Runtime.CompilerServices;

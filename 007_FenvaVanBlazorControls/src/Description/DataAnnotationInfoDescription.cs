@@ -390,7 +390,7 @@ namespace FenvaVan.Blazor.Controls.Description
         /// rebuilt.
         /// </summary>
         private static Dictionary<string, string> _metadata = null;
-        private static void EnsureMetadata(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        private static void EnsureMetadata(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             // The dictionary is created and populated only on the first call.
             if ((DataAnnotationInfoDescriptionMetadata._metadata is null))
@@ -435,7 +435,7 @@ namespace FenvaVan.Blazor.Controls.Description
             metadata["BorderRadius"] = "Number:double";
             metadata["BorderThickness"] = "Number:double";
         }
-        public static void Register(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        public static void Register(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             DataAnnotationInfoDescriptionMetadata.EnsureMetadata(context);
             // The factory is registered under the same name that Type returns, so that name maps

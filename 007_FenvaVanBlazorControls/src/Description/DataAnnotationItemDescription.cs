@@ -349,7 +349,7 @@ namespace FenvaVan.Blazor.Controls.Description
         /// Built once, then reused by every later context.
         /// </summary>
         private static Dictionary<string, string> _metadata = null;
-        private static void EnsureMetadata(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        private static void EnsureMetadata(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             if ((DataAnnotationItemDescriptionMetadata._metadata is null))
             {
@@ -386,7 +386,7 @@ namespace FenvaVan.Blazor.Controls.Description
             metadata["ShapeOutline"] = "Brush";
             metadata["ShapeThickness"] = "Number:double";
         }
-        public static void Register(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        public static void Register(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             DataAnnotationItemDescriptionMetadata.EnsureMetadata(context);
             // The factory name must equal Type so the object can be rebuilt by name.

@@ -42,7 +42,7 @@ namespace FenvaVan.Blazor.Controls.Description
     public class DataAnnotationLineLayerDescriptionMetadata
     {
         private static Dictionary<string, string> _metadata = null;
-        private static void EnsureMetadata(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        private static void EnsureMetadata(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             if ((DataAnnotationLineLayerDescriptionMetadata._metadata is null))
             {
@@ -67,7 +67,7 @@ namespace FenvaVan.Blazor.Controls.Description
             //generated output
             DataAnnotationPointLayerDescriptionMetadata.FillMetadata(metadata);
         }
-        public static void Register(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        public static void Register(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             DataAnnotationLineLayerDescriptionMetadata.EnsureMetadata(context);
             // Unlike the abstract point and range layers, this concrete class registers a

@@ -343,7 +343,7 @@ namespace FenvaVan.Blazor.Controls.Description
         /// Built once, then shared by every context.
         /// </summary>
         private static Dictionary<string, string> _metadata = null;
-        private static void EnsureMetadata(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        private static void EnsureMetadata(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             if ((DataAnnotationPointLayerDescriptionMetadata._metadata is null))
             {
@@ -395,7 +395,7 @@ namespace FenvaVan.Blazor.Controls.Description
             metadata["CenterLabelYDisplayMode"] = "ExportedType:string:DataAnnotationDisplayMode";
             metadata["CenterLabelYDisplayMode@names"] = "Auto;DataValue;DataLabel;AxisValue;PixelValue;WindowValue;Hidden";
         }
-        public static void Register(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        public static void Register(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             DataAnnotationPointLayerDescriptionMetadata.EnsureMetadata(context);
             // Only metadata is registered here; no constructor is registered under

@@ -211,7 +211,7 @@ namespace FenvaVan.Blazor.Controls.Description
     public class DataAnnotationRangeLayerDescriptionMetadata
     {
         private static Dictionary<string, string> _metadata = null;
-        private static void EnsureMetadata(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        private static void EnsureMetadata(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             if ((DataAnnotationRangeLayerDescriptionMetadata._metadata is null))
             {
@@ -245,7 +245,7 @@ namespace FenvaVan.Blazor.Controls.Description
             metadata["CenterLabelBackground"] = "Brush";
             metadata["CenterLabelBorderColor"] = "Brush";
         }
-        public static void Register(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        public static void Register(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             DataAnnotationRangeLayerDescriptionMetadata.EnsureMetadata(context);
             // No constructor is registered because the class is abstract.

@@ -42,7 +42,7 @@ namespace FenvaVan.Blazor.Controls.Description
     public class DataAnnotationRectLayerDescriptionMetadata
     {
         private static Dictionary<string, string> _metadata = null;
-        private static void EnsureMetadata(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        private static void EnsureMetadata(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             if ((DataAnnotationRectLayerDescriptionMetadata._metadata is null))
             {
@@ -66,7 +66,7 @@ namespace FenvaVan.Blazor.Controls.Description
             //generated output
             DataAnnotationPointLayerDescriptionMetadata.FillMetadata(metadata);
         }
-        public static void Register(FenvaVan.Blazor.Controls.TypeDescriptionContext context)
+        public static void Register(FenvaVan.Blazor.Controls.Description.TypeDescriptionContext context)
         {
             DataAnnotationRectLayerDescriptionMetadata.EnsureMetadata(context);
             // The class is concrete, so a factory is registered under the Type name.

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using FenvaVan.Blazor.Controls.Description;
 using System;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 #pragma warning disable CS0414, CS0612, CS0618, CS0169, CS1591, SA1402, SA1649, SA1129
 namespace FenvaVan.Blazor.Controls.Description
 {
-    using RuntimeDescription;
     using System.Runtime.CompilerServices;
     
     [DontObfuscateAttribute()]

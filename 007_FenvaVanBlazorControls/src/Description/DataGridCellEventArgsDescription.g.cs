@@ -4,8 +4,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using System;
     using Microsoft.AspNetCore.Components;
     using FenvaVan.Blazor.Controls;
-    using FenvaVan.Blazor.Controls.Adapters;
-    using RuntimeDescription;
     using System.Runtime.CompilerServices;
     
     [DontHideAttribute()]

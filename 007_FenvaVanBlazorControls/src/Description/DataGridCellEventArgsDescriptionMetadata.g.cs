@@ -5,8 +5,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using System.Collections.Generic;
     using Microsoft.AspNetCore.Components;
     using FenvaVan.Blazor.Controls;
-    using FenvaVan.Blazor.Controls.Adapters;
-    using RuntimeDescription;
     using System.Runtime.CompilerServices;
     
     

@@ -4,9 +4,7 @@ namespace FenvaVan.Blazor.Controls.Description
     using System;
     using Microsoft.AspNetCore.Components;
     using FenvaVan.Blazor.Controls;
-    using FenvaVan.Blazor.Controls.Adapters;
     using System.Text.Json;
-    using RuntimeDescription;
     using System.Runtime.CompilerServices;
     
     [DontHideAttribute()]

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 namespace FenvaVan.Blazor.Controls.Description
 {
     using System;
@@ -5,8 +6,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using global::System.Runtime.CompilerServices;
     using global::System.Text;
 #line 1 "EditorCellInfoDescription.jfrag"
-    using FenvaVan.Blazor.Controls.Internal;
-    using FenvaVan.Blazor.Controls.Internal.Converters;
     using System.Text.Json;
 
 #line default

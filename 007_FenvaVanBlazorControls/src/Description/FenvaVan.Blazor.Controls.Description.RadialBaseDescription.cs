@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using FenvaVan.Blazor.Controls.DataQuery;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Microsoft.AspNetCore.Components;

@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using FenvaVan.Blazor.ComponentModel.Exceptions;
-using FenvaVan.Blazor.Utils;using FenvaVan.Blazor.ComponentModel.Core;
+
 using FenvaVan.Blazor.Controls;
 using Microsoft.JSInterop;
-using FenvaVan.Blazor.ComponentModel.Interfaces;
-using FenvaVan.Blazor.ComponentModel.JSON;
 using System.Linq.Expressions;
 using System.ComponentModel;
 

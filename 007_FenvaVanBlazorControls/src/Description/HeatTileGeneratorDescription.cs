@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   using System;
   /// <summary>
   /// Describes a heat tile generator by the name "HeatTileGenerator". Each setter passes its C#

@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   using System;
   /// <summary>
   /// Ring series description that adds ChildrenMemberPath to the ring series base properties. It is

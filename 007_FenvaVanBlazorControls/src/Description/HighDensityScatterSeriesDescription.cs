@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   using System;
   /// <summary>
   /// Describes a high-density scatter series. MarkDirty names here must match the keys in

@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   /// <summary>
   /// Describes one highlight over an index range with a state and a progress value. It is
   /// registered as "HighlightingInfo".

@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   /// <summary>
   /// Has no properties. It exists so the name "HoleDimensionsChangedEventArgs" gets a constructor
   /// and a metadata entry.

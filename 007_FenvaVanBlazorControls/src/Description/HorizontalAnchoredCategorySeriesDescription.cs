@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   /// <summary>
   /// Abstract, so its metadata class registers a map but no constructor under
   /// "HorizontalAnchoredCategorySeries".

@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   /// <summary>
   /// Abstract range category base with axis refs and legend label and unit strings for the low and
   /// high members. Its metadata class registers no constructor.

@@ -1,5 +1,4 @@
 namespace FenvaVan.Blazor.Controls.Description {
-  using ModuleRuntime;
   /// <summary>
   /// Abstract stacked series base that adds name-bound axis refs. It is registered as
   /// "HorizontalStackedSeriesBase" with metadata only and no constructor.

@@ -6,11 +6,6 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Text.Json;
 using FenvaVan.Blazor.Controls;
-using Infragistics.Controls.Interactions;
-using Infragistics.Controls.Layouts;
-using Infragistics.Controls.Menus;
-using Infragistics.Controls.Charts;
-using Infragistics.Controls.Editors;
 using System.Collections.Concurrent;
 
 namespace FenvaVan.Blazor.Controls.Description

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using FenvaVan.Blazor.Controls;
 using FenvaVan.Blazor.Controls.Description;
-using FenvaVan.Blazor.Controls.Reflection;
 
 
 namespace FenvaVan.Blazor.Controls.Description

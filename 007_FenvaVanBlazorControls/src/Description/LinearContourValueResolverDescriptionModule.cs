@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using FenvaVan.Blazor.Controls.Reflection;
 
 
 namespace FenvaVan.Blazor.Controls.Description

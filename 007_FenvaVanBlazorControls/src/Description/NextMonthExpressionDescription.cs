@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using FenvaVan.Blazor.Controls.Compatibility;
 
 
 namespace FenvaVan.Blazor.Controls.Description

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FenvaVan.Blazor.Controls.Description.CodeGeneration;
 
 namespace FenvaVan.Blazor.Controls.Description;
 

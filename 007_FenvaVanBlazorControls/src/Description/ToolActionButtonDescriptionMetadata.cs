@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Infragistics;
 
 using static FenvaVan.Blazor.Controls.Description.ToolActionButtonDescription;
 

@@ -1,4 +1,3 @@
-using Infragistics;
 
 using System.Runtime.CompilerServices;
 namespace FenvaVan.Blazor.Controls.Description

@@ -1,5 +1,4 @@
 using System;
-using Infragistics;
 using System.Runtime.CompilerServices;
 namespace FenvaVan.Blazor.Controls.Description
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Infragistics;
 
 using static FenvaVan.Blazor.Controls.Description.ToolActionButtonPairDescription;
 

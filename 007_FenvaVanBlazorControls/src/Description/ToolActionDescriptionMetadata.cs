@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Infragistics;
 namespace FenvaVan.Blazor.Controls.Description
 {
     /// <summary>

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Encodings.Web;
-using Infragistics.Web.Utilities;
-using Infragistics.Web.ClientSerialization;
 using System.Runtime.CompilerServices;
 
 namespace FenvaVan.Blazor.Controls.Description

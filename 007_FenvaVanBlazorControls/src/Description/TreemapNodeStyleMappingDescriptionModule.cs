@@ -1,8 +1,6 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Encodings.Web;
-using Infragistics.Web.Utilities;
-using Infragistics.Web.ClientSerialization;
 using System.Runtime.CompilerServices;
 
 namespace FenvaVan.Blazor.Controls.Description

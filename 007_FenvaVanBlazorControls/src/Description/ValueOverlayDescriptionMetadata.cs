@@ -1,7 +1,4 @@
-using FenvaVan.Blazor.Controls.Metadata;
-using FenvaVan.Blazor.Controls.Metadata.Decorators;
 using System.Collections.Generic;
-using FenvaVan.Blazor.Controls.Metadata.Contexts;
 
 #nullable enable
 namespace FenvaVan.Blazor.Controls.Description

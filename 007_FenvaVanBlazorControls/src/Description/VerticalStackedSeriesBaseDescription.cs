@@ -1,5 +1,4 @@
 using System;
-using FenvaVan.Blazor.Controls.Metadata;
 
 #nullable enable
 namespace FenvaVan.Blazor.Controls.Description

@@ -14,7 +14,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.Logging;
     using Microsoft.JSInterop;
 
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Describes an avatar element. Each setter stores the value and then calls MarkDirty with the

@@ -14,7 +14,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.Logging;
     using Microsoft.JSInterop;
 
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Describes a banner. Registering its metadata also registers the void event args metadata.

@@ -14,7 +14,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.Logging;
     using Microsoft.JSInterop;
 
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Abstract base for alert-like descriptions. Its metadata is registered without a description

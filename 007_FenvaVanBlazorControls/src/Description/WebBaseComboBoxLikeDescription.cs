@@ -14,7 +14,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.Logging;
     using Microsoft.JSInterop;
 
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Abstract base for combo-box-like descriptions. Its metadata registers no constructor, and

@@ -15,7 +15,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.DependencyInjection;
     
     using FenvaVan.Blazor.Controls;
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Adds no properties and only changes Type. That string must match the key its metadata

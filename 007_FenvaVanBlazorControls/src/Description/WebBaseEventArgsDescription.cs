@@ -15,7 +15,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.DependencyInjection;
     
     using FenvaVan.Blazor.Controls;
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Event args that carry a single detail object. Registering its metadata also registers the

@@ -15,7 +15,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.DependencyInjection;
     
     using FenvaVan.Blazor.Controls;
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Detail payload for the base event args. Like its parent type, it is marked to marshal by

@@ -14,7 +14,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.Logging;
     using Microsoft.JSInterop;
 
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Describes search state. It is not abstract, so unlike the base types above it has a

@@ -15,7 +15,6 @@ namespace FenvaVan.Blazor.Controls.Description
     using Microsoft.Extensions.DependencyInjection;
     
     using FenvaVan.Blazor.Controls;
-    using FenvaVan.Blazor.Controls.Description.Converters;
 
     /// <summary>
     /// Adds one property to the toolbar directive description and overrides Type. The override

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;

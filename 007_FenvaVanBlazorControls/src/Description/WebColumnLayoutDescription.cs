@@ -5,9 +5,6 @@ using Microsoft.JSInterop;
 
 using System.Runtime.CompilerServices;
 using System.Text.Json;
-using FenvaVan.Blazor.Controls.Internal;
-using FenvaVan.Blazor.Controls.Serialization;
-using FenvaVan.Blazor.Controls.Serialization.Converters;
 
 
 #nullable enable

@@ -6,9 +6,6 @@ using Microsoft.JSInterop;
 
 using System.Runtime.CompilerServices;
 using System.Text.Json;
-using FenvaVan.Blazor.Controls.Serialization;
-using FenvaVan.Blazor.Controls.Serialization.Converters;
-using FenvaVan.Blazor.Controls.Internal;
 
 
 #nullable enable

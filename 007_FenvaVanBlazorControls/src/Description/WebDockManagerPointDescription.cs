@@ -3,8 +3,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using Microsoft.AspNetCore.Components;
 using FenvaVan.Blazor.Controls.Util;
-using IgcRed;
-using FenvaVan.Blazor.Controls.Util.WebComponents;
 
 namespace FenvaVan.Blazor.Controls.Description {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Directive = FenvaVan.Blazor.Controls.Description.IgcBaseDirective;
 namespace FenvaVan.Blazor.Controls.Description
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Text.Json.Serialization;
 using System.Runtime.CompilerServices;
-using FenvaVan.Blazor.Controls.Serialization;
 
 namespace FenvaVan.Blazor.Controls.Description{
 }

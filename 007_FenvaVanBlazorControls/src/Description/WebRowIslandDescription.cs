@@ -1,5 +1,4 @@
 using System;
-using FenvaVan.Blazor.Controls.Serializers;
 using System.Runtime.CompilerServices;
 
 

@@ -1,4 +1,3 @@
-using FenvaVan.Blazor.Controls.Exports;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -1,5 +1,4 @@
 using System;
-using Scripting = FenvaVan.Blazor.Controls.Scripting;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System.Text.Json.Serialization;

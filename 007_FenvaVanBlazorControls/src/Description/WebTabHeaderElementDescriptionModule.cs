@@ -1,4 +1,3 @@
-using Scripting = FenvaVan.Blazor.Controls.Scripting;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System.Text.Json.Serialization;

@@ -1,5 +1,3 @@
-using FenvaVan.Blazor.Controls.Client;
-using FenvaVan.Blazor.Controls.Metadata;
 using System.Runtime.CompilerServices;
 
 namespace FenvaVan.Blazor.Controls.Description;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using FenvaVan.Blazor.Controls.Converters;
 
 
 namespace FenvaVan.Blazor.Controls.Description

@@ -1,0 +1,173 @@
+using System.Collections.Specialized;
+
+namespace FenvaVan.Blazor.Controls
+{
+    /// <summary>
+    /// The data lists a control gives the browser by reference (a grid's Data). Each goes whole
+    /// with the next render; later changes of a list that raises collection changes go one by one
+    /// (igRefNotify), unless notifications are suspended for it.
+    /// </summary>
+    internal class DataSourceManager : IDisposable
+    {
+        private readonly BaseRendererControl _control;
+        private readonly Dictionary<string, object> _refs = new Dictionary<string, object>();
+        private readonly HashSet<string> _unsent = new HashSet<string>();
+        private readonly HashSet<object> _suspended = new HashSet<object>(ReferenceEqualityComparer.Instance);
+        private readonly Dictionary<string, JSDataSource> _sources = new Dictionary<string, JSDataSource>();
+
+        public DataSourceManager(BaseRendererControl control)
+        {
+            _control = control;
+        }
+
+        /// <summary>Sets (or, with null, drops) the object the reference name stands for.</summary>
+        public void OnRefChanged(string refName, object value)
+        {
+            if (refName == null) return;
+            if (_refs.TryGetValue(refName, out var old))
+            {
+                if (ReferenceEquals(old, value)) return;
+                if (old is INotifyCollectionChanged oldList) oldList.CollectionChanged -= OnCollectionChanged;
+                _refs.Remove(refName);
+                _sources.Remove(refName);
+            }
+            if (value != null)
+            {
+                _refs[refName] = value;
+                if (value is INotifyCollectionChanged list) list.CollectionChanged += OnCollectionChanged;
+            }
+            _unsent.Add(refName);
+        }
+
+        public string GetRefId(object value)
+        {
+            foreach (var pair in _refs)
+            {
+                if (ReferenceEquals(pair.Value, value)) return pair.Key;
+            }
+            return null;
+        }
+
+        public IJSDataSource GetDataSource(string refId)
+        {
+            if (refId == null || !_refs.ContainsKey(refId)) return null;
+            if (!_sources.TryGetValue(refId, out var source))
+            {
+                source = new JSDataSource(_control, refId);
+                _sources[refId] = source;
+            }
+            return source;
+        }
+
+        /// <summary>Writes the references not yet sent: each name with its object (null for a dropped one).</summary>
+        public void WriteRefs(RendererSerializer ser)
+        {
+            foreach (var refName in _unsent)
+            {
+                ser.Writer.WritePropertyName(refName);
+                ser.WriteValue(_refs.TryGetValue(refName, out var value) ? value : null);
+            }
+            _unsent.Clear();
+        }
+
+        public void Suspend(object data)
+        {
+            if (data != null) _suspended.Add(data);
+        }
+
+        public void Resume(object data, bool refresh)
+        {
+            if (data == null) return;
+            _suspended.Remove(data);
+            var refName = GetRefId(data);
+            if (refresh && refName != null) Notify(data, "reset", -1, null);
+        }
+
+        /// <summary>Sends one change of a data list to the browser.</summary>
+        public void Notify(object data, string action, int index, object item)
+        {
+            var refName = GetRefId(data);
+            if (refName == null || _suspended.Contains(data)) return;
+            if (action == "reset")
+            {
+                _unsent.Add(refName);
+                _ = _control.SendAsync(false);
+                return;
+            }
+            Sink(refName, action, index, item);
+        }
+
+        private void Sink(string refName, string action, int index, object item)
+        {
+            RefSink sink = _control;
+            var source = GetDataSource(refName);
+            switch (action)
+            {
+                case "insert": sink.OnRefNotifyInsertItem(source, refName, index, item); break;
+                case "remove": sink.OnRefNotifyRemoveItem(source, refName, index, item); break;
+                case "set": sink.OnRefNotifySetItem(source, refName, index, null, item); break;
+                case "clear": sink.OnRefNotifyClearItems(source, refName, null); break;
+                default: sink.OnRefNotifyUpdateItem(source, refName, index, item, false); break;
+            }
+        }
+
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            switch (e.Action)
+            {
+                case NotifyCollectionChangedAction.Add:
+                    for (var i = 0; i < e.NewItems.Count; i++) Notify(sender, "insert", e.NewStartingIndex + i, e.NewItems[i]);
+                    break;
+                case NotifyCollectionChangedAction.Remove:
+                    for (var i = 0; i < e.OldItems.Count; i++) Notify(sender, "remove", e.OldStartingIndex, e.OldItems[i]);
+                    break;
+                case NotifyCollectionChangedAction.Replace:
+                    for (var i = 0; i < e.NewItems.Count; i++) Notify(sender, "set", e.NewStartingIndex + i, e.NewItems[i]);
+                    break;
+                default:
+                    Notify(sender, "reset", -1, null);
+                    break;
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var value in _refs.Values)
+            {
+                if (value is INotifyCollectionChanged list) list.CollectionChanged -= OnCollectionChanged;
+            }
+            _refs.Clear();
+        }
+
+        /// <summary>One data list as the browser holds it.</summary>
+        private class JSDataSource : IJSDataSource
+        {
+            private readonly BaseRendererControl _control;
+            private readonly string _refName;
+
+            public JSDataSource(BaseRendererControl control, string refName)
+            {
+                _control = control;
+                _refName = refName;
+            }
+
+            /// <summary>A row the browser added under its own id has been added to the list at index.</summary>
+            public void InsertItemWithId(string id, int index, object item)
+            {
+                ((RefSink)_control).OnRefNotifyUpdateItem(this, _refName, index, new Dictionary<string, object> { ["___id"] = id, ["item"] = item }, true);
+            }
+
+            public void NotifyRemoveItem(IJSDataSource source, int index, object oldItem)
+            {
+                ((RefSink)_control).OnRefNotifyRemoveItem(source, _refName, index, oldItem);
+            }
+        }
+    }
+
+    /// <summary>A data list as the browser holds it.</summary>
+    public interface IJSDataSource
+    {
+        void InsertItemWithId(string id, int index, object item);
+        void NotifyRemoveItem(IJSDataSource source, int index, object oldItem);
+    }
+}
