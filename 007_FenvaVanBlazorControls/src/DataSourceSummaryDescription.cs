@@ -10,7 +10,7 @@ namespace FenvaVan.Blazor.Controls
     /// Describes one summary: the field, the operand, an optional alias and display name, and an
     /// optional custom calculator given either as a script name or as a .NET callback.
     /// </summary>
-    public class IgbDataSourceSummaryDescription : BaseRendererElement
+    public partial class IgbDataSourceSummaryDescription : BaseRendererElement
     {
 
         public override string Type { get { return "DataSourceSummaryDescription"; } }

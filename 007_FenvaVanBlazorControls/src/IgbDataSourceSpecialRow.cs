@@ -10,7 +10,7 @@ namespace FenvaVan.Blazor.Controls
 	/// properties are serialized to the renderer. Keys, Values, SectionKeys and SectionValues have
 	/// protected setters and are filled from event JSON.
 	/// </summary>
-	public class IgbDataSourceSpecialRow : BaseRendererElement
+	public partial class IgbDataSourceSpecialRow : BaseRendererElement
 	{
 		public override string Type { get { return "DataSourceSpecialRow"; } }
         private DataSourceRowType _rowType;

@@ -1731,12 +1731,12 @@ namespace FenvaVan.Blazor.Controls
             if (IsPropDirty("DataSource"))
             {
                 // A dirty data source goes through this path only if it is null or a
-                // Json.JsonSerializable. Any other object adds nothing here, even though its dirty
+                // JsonSerializable. Any other object adds nothing here, even though its dirty
                 // flag is set. A null reference passes the type check and the cast unchanged, so
                 // AddSerializableProp receives null for it.
-                if (_dataSource == null || _dataSource is Json.JsonSerializable)
+                if (_dataSource == null || _dataSource is JsonSerializable)
                 {
-                    ser.AddSerializableProp("dataSource", (Json.JsonSerializable)_dataSource);
+                    ser.AddSerializableProp("dataSource", (JsonSerializable)_dataSource);
                 }
             }
             // Like dataSourceRef, this name has its own dirty flag, separate from the object
@@ -1747,12 +1747,12 @@ namespace FenvaVan.Blazor.Controls
             }
             if (IsPropDirty("HighlightedDataSource"))
             {
-                // This follows the same rule as dataSource. Only null or a Json.JsonSerializable
+                // This follows the same rule as dataSource. Only null or a JsonSerializable
                 // highlighted source is added, and any other object type adds no key in this
                 // method.
-                if (_highlightedDataSource == null || _highlightedDataSource is Json.JsonSerializable)
+                if (_highlightedDataSource == null || _highlightedDataSource is JsonSerializable)
                 {
-                    ser.AddSerializableProp("highlightedDataSource", (Json.JsonSerializable)_highlightedDataSource);
+                    ser.AddSerializableProp("highlightedDataSource", (JsonSerializable)_highlightedDataSource);
                 }
             }
             // The included and excluded property lists are added as whole arrays.

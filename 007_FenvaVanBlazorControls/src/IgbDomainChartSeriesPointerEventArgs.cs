@@ -8,7 +8,7 @@ namespace FenvaVan.Blazor.Controls
     /// Pointer event data for a chart series: the series, the data item, and positions in
     /// plot-area, chart and world terms. Positions start as (NaN, NaN) until set.
     /// </summary>
-    public class IgbDomainChartSeriesPointerEventArgs : BaseRendererElement
+    public partial class IgbDomainChartSeriesPointerEventArgs : BaseRendererElement
     {
 		#pragma warning disable 1591
 

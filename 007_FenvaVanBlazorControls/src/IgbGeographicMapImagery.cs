@@ -9,7 +9,7 @@ namespace FenvaVan.Blazor.Controls
     /// <summary>
     /// Customizable imagery options display element for the GeographicMap.
     /// </summary>
-    public class IgbGeographicMapImagery : BaseRendererElement
+    public partial class IgbGeographicMapImagery : BaseRendererElement
     {
         public override string Type
         {

@@ -11,7 +11,7 @@ namespace FenvaVan.Blazor.Controls
     /// same browser-side method with the same arguments and convert the reply with the same helper.
     /// A change to one form must be mirrored in the other.
     /// </summary>
-    public class IgbGeographicMapSeriesHost : IgbSeries
+    public partial class IgbGeographicMapSeriesHost : IgbSeries
     {
         public override string Type
         {

@@ -49,7 +49,7 @@ namespace FenvaVan.Blazor.Controls
 				}
 				if (value != null)
 				{
-					AttachChild((BaseRenderer)value);
+					AttachChild((BaseRendererElement)value);
 				}
 				this._colorScale = value;
 			}
@@ -74,7 +74,7 @@ namespace FenvaVan.Blazor.Controls
 				}
 				if (value != null)
 				{
-					AttachChild((BaseRenderer)value);
+					AttachChild((BaseRendererElement)value);
 				}
 				this._actualColorScale = value;
 			}

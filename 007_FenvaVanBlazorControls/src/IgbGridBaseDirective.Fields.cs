@@ -275,6 +275,22 @@ namespace FenvaVan.Blazor.Controls
         private string _cellEditDoneRef;
         private string _rowAddedRef;
         private string _rowDeletedRef;
+        private EventCallback<IgbComponentBoolValueChangedEventArgs>? _rendered;
+        private string _dragIndicatorIconTemplateScript;
+        private string _headerExpandedIndicatorTemplateScript;
+        private string _rowExpandedIndicatorTemplateScript;
+        private string _headerCollapsedIndicatorTemplateScript;
+        private string _excelStyleHeaderIconTemplateScript;
+        private string _sortAscendingHeaderIconTemplateScript;
+        private string _sortDescendingHeaderIconTemplateScript;
+        private string _sortHeaderIconTemplateScript;
+        private string _rowCollapsedIndicatorTemplateScript;
+        private string _headSelectorTemplateScript;
+        private string _rowSelectorTemplateScript;
+
+        /// <summary>The two-way binding callback of SelectedRows (@bind-SelectedRows).</summary>
+        [Parameter]
+        public EventCallback<object[]> SelectedRowsChanged { get; set; }
 
         /// <summary>The reference name the browser raises CellEditDone through.</summary>
         public string CellEditDoneRef

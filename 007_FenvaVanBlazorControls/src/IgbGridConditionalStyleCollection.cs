@@ -9,5 +9,9 @@ namespace FenvaVan.Blazor.Controls
         {
 
         }
+
+        public IgbGridConditionalStyleCollection(object parent) : base(parent, null)
+        {
+        }
     }
 }

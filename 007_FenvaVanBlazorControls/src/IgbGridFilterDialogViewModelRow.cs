@@ -9,7 +9,7 @@ namespace FenvaVan.Blazor.Controls
     /// One condition row of the filter dialog: the operator choices, the chosen operator, and two
     /// operand slots.
     /// </summary>
-    public class IgbGridFilterDialogViewModelRow : BaseRendererElement
+    public partial class IgbGridFilterDialogViewModelRow : BaseRendererElement
     {
         public override string Type => "GridFilterDialogViewModelRow";
 

@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
     /// marks its property dirty, and only dirty properties are serialized or put into event args,
     /// so an untouched value is never sent.
     /// </summary>
-    public class IgbRowSelectionEventArgsDetail : BaseRendererElement
+    public partial class IgbRowSelectionEventArgsDetail : BaseRendererElement
     {
         /// <summary>
         /// Name the browser side uses to match this wrapper to its counterpart.

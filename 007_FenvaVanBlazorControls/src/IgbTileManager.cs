@@ -11,7 +11,7 @@ namespace FenvaVan.Blazor.Controls
     /// dirty-tracked serialization. Each tile event can be wired either as a .NET callback or as a
     /// script, and both end up as a serialized ref name.
     /// </summary>
-    public class IgbTileManager : BaseRendererControl
+    public partial class IgbTileManager : BaseRendererControl
     {
         private BaseCollection<IgbTile> _contentItems;
 

@@ -16,14 +16,14 @@ namespace FenvaVan.Blazor.Controls
 		public override string Type => "ValueBrushScale";
 
 		/// <summary>
-		/// Registration is skipped when GarlaLor already has a load request recorded for this
+		/// Registration is skipped when IgBlazor already has a load request recorded for this
 		/// module.
 		/// </summary>
 		protected override void EnsureModulesLoaded()
 		{
-			if (!IgbValueBrushScaleModule.IsLoadRequested(GarlaLor))
+			if (!IgbValueBrushScaleModule.IsLoadRequested(IgBlazor))
 			{
-				IgbValueBrushScaleModule.Register(GarlaLor);
+				IgbValueBrushScaleModule.Register(IgBlazor);
 			}
 		}
 

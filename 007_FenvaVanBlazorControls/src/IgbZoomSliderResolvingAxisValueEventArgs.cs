@@ -126,7 +126,7 @@ namespace FenvaVan.Blazor.Controls
             SuppressParentNotify = true;
             // A key missing from args leaves that property and its dirty flag as they were.
             if (args.ContainsKey("position"))
-                Position = BaseRendererElement.ReturnToDouble(args["position"]);
+                Position = ReturnToDouble(args["position"]);
             if(args.ContainsKey("value"))
                 Value = ConvertReturnValue(args["value"], null, false);
             SuppressParentNotify = false;

@@ -8,6 +8,7 @@ namespace FenvaVan.Blazor.Controls
     {
         BaseRendererElement Parent { get; set; }
         string PropertyName { get; set; }
+        void FillItems(IEnumerable items);
     }
 
     /// <summary>
@@ -86,7 +87,7 @@ namespace FenvaVan.Blazor.Controls
         }
 
         /// <summary>Replaces the items with those given (values the browser sent back).</summary>
-        public void Fill(IEnumerable items)
+        void IBaseCollection.FillItems(IEnumerable items)
         {
             var suppressed = SuppressNofify;
             SuppressNofify = true;
@@ -99,6 +100,16 @@ namespace FenvaVan.Blazor.Controls
                 }
             }
             SuppressNofify = suppressed;
+        }
+    }
+
+    internal static class BaseCollectionExtensions
+    {
+        /// <summary>Replaces the collection's items with those given and returns the collection.</summary>
+        public static TCollection Fill<TCollection>(this TCollection collection, IEnumerable items) where TCollection : IBaseCollection
+        {
+            collection.FillItems(items);
+            return collection;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace FenvaVan.Blazor.Controls
     public abstract partial class BaseRendererControl : BaseRendererElement, IAsyncDisposable, RefSink
     {
         private ElementReference contEle;
-        private bool _rendered;
+        private bool _sentToBrowser;
         private string _controlId;
         private DataSourceManager _dataSourceManager;
 
@@ -41,7 +41,7 @@ namespace FenvaVan.Blazor.Controls
         /// <summary>The id the browser refers to this control by in its event calls.</summary>
         internal string ControlId => _controlId ??= Guid.NewGuid().ToString("N");
 
-        internal bool IsRendered => _rendered;
+        internal bool IsRendered => _sentToBrowser;
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -106,7 +106,7 @@ namespace FenvaVan.Blazor.Controls
             var payload = BuildPayload();
             runtime.WebCallback.Register(this);
             ClearDirty();
-            _rendered = true;
+            _sentToBrowser = true;
             await runtime.JsRuntime.InvokeVoidAsync("igRender", contEle, runtime.WebCallback.Reference, ControlId, payload);
         }
 
@@ -209,6 +209,11 @@ namespace FenvaVan.Blazor.Controls
             DataSourceManager.Notify(data, "update", index, item);
         }
 
+        protected void NotifyUpdateItem(object data, int index, object item, bool syncDataOnly)
+        {
+            DataSourceManager.Notify(data, "update", index, item);
+        }
+
         void RefSink.OnRefChanged(string refName, object refValue)
         {
             DataSourceManager.OnRefChanged(refName, refValue);
@@ -243,7 +248,7 @@ namespace FenvaVan.Blazor.Controls
         private void SendRefNotify(string refName, string action, int index, object item)
         {
             var runtime = IgBlazor;
-            if (!_rendered || runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return;
+            if (!_sentToBrowser || runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return;
             _ = runtime.JsRuntime.InvokeVoidAsync("igRefNotify", contEle, refName, action, index, RendererSerializer.ToJson(item, IgBlazor?.Settings)).AsTask();
         }
         #endregion
@@ -253,7 +258,7 @@ namespace FenvaVan.Blazor.Controls
             DataSourceManager.Dispose();
             var runtime = IgBlazor;
             runtime?.WebCallback?.Unregister(this);
-            if (_rendered && runtime?.JsRuntime != null && runtime.IsRuntimeValid())
+            if (_sentToBrowser && runtime?.JsRuntime != null && runtime.IsRuntimeValid())
             {
                 try
                 {

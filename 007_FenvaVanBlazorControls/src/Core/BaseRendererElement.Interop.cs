@@ -34,8 +34,9 @@ namespace FenvaVan.Blazor.Controls
         /// Calls a method of the browser-side element ("p:Name" reads a property) and returns its
         /// result as a JSON value, or null.
         /// </summary>
-        public Task<object> InvokeMethod(string methodName, object[] args = null, string[] types = null, string target = null)
+        public Task<object> InvokeMethod(string methodName, object[] args = null, string[] types = null, string refs = null)
         {
+            var target = refs;
             var control = OwnerControl;
             if (control == null) return Task.FromResult<object>(null);
             return control.InvokeOnBrowser(methodName, args ?? Array.Empty<object>(), types ?? Array.Empty<string>(), target ?? ElementPath);
@@ -45,11 +46,23 @@ namespace FenvaVan.Blazor.Controls
         /// The blocking form of InvokeMethod. Only an in-process runtime (WebAssembly) can wait for
         /// the browser; elsewhere the call is sent and null is returned.
         /// </summary>
-        public object InvokeMethodSync(string methodName, object[] args = null, string[] types = null, string target = null)
+        public object InvokeMethodSync(string methodName, object[] args = null, string[] types = null, string refs = null)
         {
+            var target = refs;
             var control = OwnerControl;
             if (control == null) return null;
             return control.InvokeOnBrowserSync(methodName, args ?? Array.Empty<object>(), types ?? Array.Empty<string>(), target ?? ElementPath);
+        }
+
+        /// <summary>InvokeMethod as some components call it, with the argument types named paramTypes.</summary>
+        public Task<object> InvokeMethod(string methodName, object[] args, IEnumerable<string> paramTypes)
+        {
+            return InvokeMethod(methodName, args, paramTypes?.ToArray(), null);
+        }
+
+        public object InvokeMethodSync(string methodName, object[] args, IEnumerable<string> paramTypes)
+        {
+            return InvokeMethodSync(methodName, args, paramTypes?.ToArray(), null);
         }
 
         protected Task<object> SetResourceStringAsync(string resourceName, string json)
@@ -70,7 +83,46 @@ namespace FenvaVan.Blazor.Controls
         /// object (a data list) under this element's name and the property, with the object kept
         /// for the next render. A null value gives a null name.
         /// </summary>
-        protected void OnRefChanged(string propertyName, object oldValue, object newValue, bool isScript, bool isComponent, Action<string, object, object> onRef)
+        protected internal void OnRefChanged(string propertyName, object oldValue, object newValue, bool isScript, bool isEvent, Action<string, object, object> changeRefName)
+        {
+            SetRef(propertyName, oldValue, newValue, isScript, isEvent, changeRefName);
+        }
+
+        // The same call as the generated parts of some components write it, with other names for
+        // the two flags: the first says the value is a name already (a script or an event), the
+        // second that a component value goes by its name.
+        protected internal void OnRefChanged(string propertyName, object oldValue, object newValue, bool? skipChangeAction, bool? skipPropagation, Action<string, object, object> changeRefName)
+        {
+            SetRef(propertyName, oldValue, newValue, skipChangeAction == true, skipPropagation == true, changeRefName);
+        }
+
+        protected internal void OnRefChanged(string propertyName, object oldValue, object newValue, bool? setAsStr, bool setAsExpr, Action<string, object, object> changeRefName)
+        {
+            SetRef(propertyName, oldValue, newValue, setAsStr == true, setAsExpr, changeRefName);
+        }
+
+        protected internal void OnRefChanged(string propertyName, object oldValue, object newValue, bool noWarning, bool? tryImmediateUpdate, Action<string, object, object> changeRefName)
+        {
+            SetRef(propertyName, oldValue, newValue, noWarning, tryImmediateUpdate == true, changeRefName);
+        }
+
+        protected internal void OnRefChanged(string propertyName, object oldValue, object newValue, object isGenerated, object isTemplated, Action<string, object, object> changeRefName)
+        {
+            SetRef(propertyName, oldValue, newValue, isGenerated is true, isTemplated is true, changeRefName);
+        }
+
+        // Generic forms some components call with a type argument; the type plays no part.
+        protected internal void OnRefChanged<T>(string propertyName, object oldValue, object newValue, bool isCode, bool forceMarkDirty, Action<string, object, object> setAction)
+        {
+            SetRef(propertyName, oldValue, newValue, isCode, forceMarkDirty, setAction);
+        }
+
+        protected internal void OnRefChanged<T1, T2, T3>(string propertyName, object oldValue, object newValue, bool isCode, bool forceMarkDirty, Action<string, object, object> setAction)
+        {
+            SetRef(propertyName, oldValue, newValue, isCode, forceMarkDirty, setAction);
+        }
+
+        private void SetRef(string propertyName, object oldValue, object newValue, bool isScript, bool isComponent, Action<string, object, object> onRef)
         {
             string refName = null;
             if (newValue != null)
@@ -122,10 +174,10 @@ namespace FenvaVan.Blazor.Controls
         #endregion
 
         #region Events
-        protected bool CompareEventCallbacks<T>(EventCallback<T>? value, EventCallback<T>? current, ref object cache)
+        /// <summary>True when two event callbacks (or two nullable ones) call the same delegate on the same receiver.</summary>
+        protected internal static bool CompareEventCallbacks<T>(T value, T current, ref object cache)
         {
-            if (!value.HasValue || !current.HasValue) return value.HasValue == current.HasValue;
-            return value.Value.Equals(current.Value);
+            return EqualityComparer<T>.Default.Equals(value, current);
         }
 
         /// <summary>
@@ -133,28 +185,35 @@ namespace FenvaVan.Blazor.Controls
         /// FromEventJson, go to onEvent (which keeps this element in step) and then to callback.
         /// A null callback removes the handler.
         /// </summary>
-        protected void SetHandler<T>(string name, string eventName, EventCallback<T>? callback, Action<T> onEvent) where T : new()
+        protected internal Func<JsonElement, Task> SetHandler<T>(string name, string eventName, EventCallback<T>? callback, Action<T> onEvent) where T : new()
         {
             if (callback == null)
             {
                 EventHandlers.Remove(eventName);
-                return;
+                return null;
             }
             var cb = callback.Value;
-            EventHandlers[eventName] = async json =>
+            Func<JsonElement, Task> handler = async json =>
             {
                 var args = ToEventArgs<T>(json);
                 onEvent?.Invoke(args);
                 await cb.InvokeAsync(args);
             };
+            EventHandlers[eventName] = handler;
+            return handler;
         }
 
-        protected void SetHandler<T>(string name, string eventName, EventCallback<T>? callback) where T : new()
+        protected internal Func<JsonElement, Task> SetHandler<T>(string name, string eventName, EventCallback<T> callback, Action<T> onEvent) where T : new()
         {
-            SetHandler<T>(name, eventName, callback, null);
+            return SetHandler<T>(name, eventName, (EventCallback<T>?)callback, onEvent);
         }
 
-        protected void SetHandler(string name, string eventName, EventCallback? callback, Action<object> onEvent)
+        protected internal Func<JsonElement, Task> SetHandler<T>(string name, string eventName, EventCallback<T>? callback) where T : new()
+        {
+            return SetHandler<T>(name, eventName, callback, null);
+        }
+
+        protected internal void SetHandler(string name, string eventName, EventCallback? callback, Action<object> onEvent)
         {
             if (callback == null)
             {
@@ -169,24 +228,44 @@ namespace FenvaVan.Blazor.Controls
             };
         }
 
-        protected void SetActionHandler<T>(string name, string eventName, Action<T> action, Action<T> onEvent) where T : new()
+        /// <summary>Registers an Action for the browser event eventName; returns the handler registered (null when removed).</summary>
+        protected internal Func<JsonElement, Task> SetActionHandler<T>(string name, string eventName, Action<T> action, Action<T> onEvent = null) where T : new()
         {
             if (action == null)
             {
                 EventHandlers.Remove(eventName);
-                return;
+                return null;
             }
-            EventHandlers[eventName] = json =>
+            Func<JsonElement, Task> handler = json =>
             {
                 var args = ToEventArgs<T>(json);
                 onEvent?.Invoke(args);
                 action(args);
                 return Task.CompletedTask;
             };
+            EventHandlers[eventName] = handler;
+            return handler;
+        }
+
+        protected internal Func<JsonElement, Task> SetActionHandler(string name, string eventName, Action<object> action, Action<object> onEvent)
+        {
+            if (action == null)
+            {
+                EventHandlers.Remove(eventName);
+                return null;
+            }
+            Func<JsonElement, Task> handler = json =>
+            {
+                onEvent?.Invoke(json);
+                action(json);
+                return Task.CompletedTask;
+            };
+            EventHandlers[eventName] = handler;
+            return handler;
         }
 
         /// <summary>Like SetHandler, for events that carry one plain value, converted by convert.</summary>
-        protected void SetHandlerSimple<T>(string name, string eventName, EventCallback<T>? callback, Func<object, T> convert, Action<T> onEvent = null)
+        protected internal void SetHandlerSimple<T>(string name, string eventName, EventCallback<T>? callback, Func<object, T> convert, Action<T> onEvent = null)
         {
             if (callback == null)
             {
@@ -202,7 +281,12 @@ namespace FenvaVan.Blazor.Controls
             };
         }
 
-        protected void SetActionHandlerSimple<T>(string name, string eventName, Action<T> action, Func<object, T> convert, Action<T> onEvent = null)
+        protected internal void SetHandlerSimple<T>(string name, string eventName, EventCallback<T> callback, Func<object, T> convert, Action<T> onEvent = null)
+        {
+            SetHandlerSimple<T>(name, eventName, (EventCallback<T>?)callback, convert, onEvent);
+        }
+
+        protected internal void SetActionHandlerSimple<T>(string name, string eventName, Action<T> action, Func<object, T> convert, Action<T> onEvent = null)
         {
             if (action == null)
             {
@@ -250,7 +334,7 @@ namespace FenvaVan.Blazor.Controls
 
         #region Templates
         /// <summary>Keeps a template under its id so the control can render it for the browser.</summary>
-        protected void UpdateTemplate(string templateId, object template, Type contextType)
+        protected internal void UpdateTemplate(string templateId, object template, Type contextType)
         {
             if (templateId == null) return;
             if (template == null)

@@ -20,6 +20,13 @@ namespace FenvaVan.Blazor.Controls
         /// <summary>The element or control this one is set on, or null.</summary>
         internal BaseRendererElement ParentElement { get; set; }
 
+        /// <summary>The element this one belongs to (a grid for its selected keys and cells).</summary>
+        public BaseRendererElement Parent
+        {
+            get => ParentElement;
+            set => ParentElement = value;
+        }
+
         /// <summary>The property of ParentElement that holds this element.</summary>
         internal string ParentPropertyName { get; set; }
 
@@ -107,7 +114,7 @@ namespace FenvaVan.Blazor.Controls
         }
 
         /// <summary>True when the value differs from the one held.</summary>
-        protected bool IsPropNew(object oldValue, object newValue)
+        protected internal bool IsPropNew(object oldValue, object newValue)
         {
             return !Equals(oldValue, newValue);
         }
@@ -133,7 +140,7 @@ namespace FenvaVan.Blazor.Controls
         /// <summary>
         /// A property now holds the value the browser reported, so it is no longer sent back.
         /// </summary>
-        protected void OnPropertyPropagatedOut(string name, string propertyName)
+        protected internal void OnPropertyPropagatedOut(string name, string propertyName)
         {
             _dirtyProps.Remove(propertyName);
         }
@@ -144,7 +151,7 @@ namespace FenvaVan.Blazor.Controls
         }
 
         /// <summary>Sets this element as the parent of child (a property value of this element).</summary>
-        protected void AttachChild(object child)
+        protected internal void AttachChild(object child)
         {
             if (child is BaseRendererElement element)
             {
@@ -156,7 +163,12 @@ namespace FenvaVan.Blazor.Controls
             }
         }
 
-        protected void DetachChild(object child)
+        protected internal void AttachChild<T>(object child)
+        {
+            AttachChild(child);
+        }
+
+        protected internal void DetachChild(object child)
         {
             if (child is BaseRendererElement element && element.ParentElement == this)
             {
@@ -188,52 +200,62 @@ namespace FenvaVan.Blazor.Controls
         }
 
         #region To the browser
-        protected string ObjectToParam(object value)
+        protected internal object ObjectToParam(object value)
         {
             return RendererSerializer.ToJson(value);
         }
 
-        protected string ObjectArrayToParam(object value)
+        protected internal object ObjectToParam(object value, Type type)
         {
             return RendererSerializer.ToJson(value);
         }
 
-        protected string StringToString(string value)
+        protected internal object ObjectArrayToParam(object value)
         {
-            return value;
+            return RendererSerializer.ToJson(value);
         }
 
-        protected string BooleanToString(bool value)
+        protected internal string StringToString(object value)
+        {
+            return ReturnToString(value);
+        }
+
+        protected internal string BooleanToString(bool value)
         {
             return value ? "true" : "false";
         }
 
-        protected string DateToString(DateTime value)
+        protected internal string DateToString(DateTime value)
         {
             return value.ToString("o", CultureInfo.InvariantCulture);
         }
 
-        protected string PointToJson(Point value)
+        protected internal string PointToJson(Point value)
         {
             return RendererSerializer.ToJson(value);
         }
 
-        protected string RectToJson(Rect value)
+        protected internal string RectToJson(Rect value)
         {
             return RendererSerializer.ToJson(value);
         }
 
-        protected string BrushToString(string value)
+        protected internal string BrushToString(string value)
         {
             return value;
         }
 
-        protected string StringArrayToString(string[] value)
+        protected internal string BrushToString(Brush value)
+        {
+            return value == null ? null : CSSColorUtil.BrushToString(value);
+        }
+
+        protected internal string StringArrayToString(string[] value)
         {
             return value == null ? null : string.Join(",", value);
         }
 
-        protected string DoubleArrayToString(double[] value)
+        protected internal string DoubleArrayToString(double[] value)
         {
             return value == null ? null : string.Join(",", value.Select(v => v.ToString(CultureInfo.InvariantCulture)));
         }
@@ -269,7 +291,7 @@ namespace FenvaVan.Blazor.Controls
             return false;
         }
 
-        protected string ReturnToString(object value)
+        protected internal string ReturnToString(object value)
         {
             if (value == null) return null;
             if (value is JsonElement e)
@@ -285,7 +307,7 @@ namespace FenvaVan.Blazor.Controls
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
-        protected bool ReturnToBoolean(object value)
+        protected internal bool ReturnToBoolean(object value)
         {
             if (value == null) return false;
             if (value is JsonElement e)
@@ -300,7 +322,7 @@ namespace FenvaVan.Blazor.Controls
             return Convert.ToBoolean(value, CultureInfo.InvariantCulture);
         }
 
-        protected double ReturnToDouble(object value)
+        protected internal double ReturnToDouble(object value)
         {
             if (value == null) return double.NaN;
             if (value is JsonElement e)
@@ -316,19 +338,19 @@ namespace FenvaVan.Blazor.Controls
             return Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
-        protected int ReturnToInt(object value)
+        protected internal int ReturnToInt(object value)
         {
             var d = ReturnToDouble(value);
             return double.IsNaN(d) ? 0 : (int)d;
         }
 
-        protected long ReturnToLong(object value)
+        protected internal long ReturnToLong(object value)
         {
             var d = ReturnToDouble(value);
             return double.IsNaN(d) ? 0 : (long)d;
         }
 
-        protected DateTime ReturnToDate(object value)
+        protected internal DateTime ReturnToDate(object value)
         {
             var s = ReturnToString(value);
             if (s == null) return DateTime.MinValue;
@@ -339,7 +361,7 @@ namespace FenvaVan.Blazor.Controls
             return DateTime.Parse(s, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
         }
 
-        protected string[] ReturnToStringArray(object value)
+        protected internal string[] ReturnToStringArray(object value)
         {
             if (value is string[] a) return a;
             if (TryElement(value, out var e) && e.ValueKind == JsonValueKind.Array)
@@ -350,7 +372,7 @@ namespace FenvaVan.Blazor.Controls
             return s == null ? null : s.Split(',');
         }
 
-        protected double[] ReturnToDoubleArray(object value)
+        protected internal double[] ReturnToDoubleArray(object value)
         {
             if (value is double[] a) return a;
             if (TryElement(value, out var e) && e.ValueKind == JsonValueKind.Array)
@@ -361,30 +383,30 @@ namespace FenvaVan.Blazor.Controls
             return s == null ? null : s.Split(',').Select(i => ReturnToDouble(i)).ToArray();
         }
 
-        protected int[] ReturnToIntArray(object value)
+        protected internal int[] ReturnToIntArray(object value)
         {
             return ReturnToDoubleArray(value)?.Select(d => (int)d).ToArray();
         }
 
-        protected T StringToEnum<T>(object value)
+        protected internal T StringToEnum<T>(object value)
         {
             return (T)RendererSerializer.ParseEnum(typeof(T), ReturnToString(value));
         }
 
         /// <summary>A returned value as plain .NET values: dictionaries, object arrays, strings, numbers.</summary>
-        protected object ReturnToPrimitive(object value)
+        protected internal object ReturnToPrimitive(object value)
         {
             return RendererSerializer.ToPlain(value);
         }
 
-        protected T ReturnToObject<T>(object value)
+        protected internal T ReturnToObject<T>(object value)
         {
             var converted = ConvertReturnValue(value);
             if (converted is T t) return t;
             return default;
         }
 
-        protected object[] ReturnToObjectArray(object value)
+        protected internal object[] ReturnToObjectArray(object value)
         {
             if (value == null) return null;
             if (value is object[] a) return a;
@@ -395,7 +417,7 @@ namespace FenvaVan.Blazor.Controls
             return new[] { ConvertReturnValue(value) };
         }
 
-        protected T[] ReturnToObjectArray<T>(object value)
+        protected internal T[] ReturnToObjectArray<T>(object value)
         {
             if (value == null) return null;
             if (value is T[] a) return a;
@@ -425,7 +447,7 @@ namespace FenvaVan.Blazor.Controls
         }
 
         /// <summary>A returned array (or single value) as an array of T.</summary>
-        protected T[] DowncastArray<T>(object value)
+        protected internal T[] DowncastArray<T>(object value)
         {
             if (value == null) return null;
             if (value is T[] typed) return typed;
@@ -436,19 +458,19 @@ namespace FenvaVan.Blazor.Controls
             return ReturnToObjectArray<T>(value);
         }
 
-        protected Point JsonToPoint(object value)
+        protected internal Point JsonToPoint(object value)
         {
             if (!TryElement(value, out var e) || e.ValueKind != JsonValueKind.Object) return null;
             return new Point(Number(e, "x"), Number(e, "y"));
         }
 
-        protected Rect JsonToRect(object value)
+        protected internal Rect JsonToRect(object value)
         {
             if (!TryElement(value, out var e) || e.ValueKind != JsonValueKind.Object) return Rect.Empty;
             return new Rect(Number(e, "left"), Number(e, "top"), Number(e, "width"), Number(e, "height"));
         }
 
-        protected Size JsonToSize(object value)
+        protected internal Size JsonToSize(object value)
         {
             if (!TryElement(value, out var e) || e.ValueKind != JsonValueKind.Object) return null;
             return new Size(Number(e, "width"), Number(e, "height"));
@@ -459,19 +481,20 @@ namespace FenvaVan.Blazor.Controls
             return e.TryGetProperty(name, out var p) && p.ValueKind == JsonValueKind.Number ? p.GetDouble() : double.NaN;
         }
 
-        protected object ConvertReturnValue(object value)
+        protected internal object ConvertReturnValue(object value)
         {
             return ConvertReturnValue(value, null, false);
         }
 
-        protected object ConvertReturnValue(object value, string typeName)
+        protected internal object ConvertReturnValue(object value, string typeName)
         {
             return ConvertReturnValue(value, typeName, false);
         }
 
-        protected object ConvertReturnValue(object value, bool isArray, string typeName, bool attach)
+        /// <summary>With isModel, the value as plain values; else as an element (of the type collProp names, if any).</summary>
+        protected internal object ConvertReturnValue(object value, bool isModel, string collProp = null, bool isInterface = false)
         {
-            return isArray ? ReturnToObjectArray(value) : ConvertReturnValue(value, typeName, attach);
+            return isModel ? RendererSerializer.ToPlain(value) : ConvertReturnValue(value, collProp, false);
         }
 
         /// <summary>
@@ -479,7 +502,7 @@ namespace FenvaVan.Blazor.Controls
         /// the typeName given) becomes that element, filled through its FromEventJson; other JSON
         /// becomes plain values. With attach, the element is attached to this one.
         /// </summary>
-        protected object ConvertReturnValue(object value, string typeName, bool attach)
+        protected internal object ConvertReturnValue(object value, string typeName, bool childElement)
         {
             if (value == null) return null;
             if (!TryElement(value, out var e))
@@ -488,7 +511,7 @@ namespace FenvaVan.Blazor.Controls
             }
             if (e.ValueKind == JsonValueKind.Array)
             {
-                return e.EnumerateArray().Select(i => ConvertReturnValue(i, typeName, attach)).ToArray();
+                return e.EnumerateArray().Select(i => ConvertReturnValue(i, typeName, childElement)).ToArray();
             }
             if (e.ValueKind != JsonValueKind.Object)
             {
@@ -508,7 +531,7 @@ namespace FenvaVan.Blazor.Controls
             var args = (Dictionary<string, object>)RendererSerializer.ToDictionary(e);
             element.ParentElement = this;
             element.FromEventJson(OwnerControl, args);
-            if (!attach)
+            if (!childElement)
             {
                 element.ParentElement = null;
             }
@@ -516,7 +539,7 @@ namespace FenvaVan.Blazor.Controls
         }
 
         /// <summary>Sets a data item's property from a value the browser sent, converting it to the property's type.</summary>
-        protected void SetPropertyValue(object item, PropertyInfo prop, object value)
+        protected internal void SetPropertyValue(object item, PropertyInfo prop, object value)
         {
             if (item == null || prop == null || !prop.CanWrite) return;
             if (value is JsonElement e)

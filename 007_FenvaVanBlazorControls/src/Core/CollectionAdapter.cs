@@ -5,7 +5,7 @@ namespace FenvaVan.Blazor.Controls
     /// <summary>
     /// Joins the children declared in markup (content) and those added in code (the manual
     /// collections subscribed) into one list (all), mirrored in actual. Each item that joins
-    /// passes through map and onAdded; each that leaves through onRemoved.
+    /// passes through map and sourceChanged; each that leaves through destinationChanged.
     /// </summary>
     public class CollectionAdapter<TSource, TTarget>
     {
@@ -19,14 +19,14 @@ namespace FenvaVan.Blazor.Controls
         private readonly List<BaseCollection<TTarget>> _manual = new List<BaseCollection<TTarget>>();
 
         public CollectionAdapter(BaseCollection<TSource> content, BaseCollection<TTarget> actual, BaseCollection<TTarget> all,
-            Func<TSource, TTarget> map, Action<TTarget> onAdded, Action<TTarget> onRemoved, Action onChanged = null)
+            Func<TSource, TTarget> map, Action<TTarget> sourceChanged, Action<TTarget> destinationChanged, Action onChanged = null)
         {
             _content = content;
             _actual = actual;
             _all = all;
             _map = map;
-            _onAdded = onAdded;
-            _onRemoved = onRemoved;
+            _onAdded = sourceChanged;
+            _onRemoved = destinationChanged;
             _onChanged = onChanged;
             if (_content != null) _content.CollectionChanged += OnSourceChanged;
             UpdateTarget();
@@ -78,6 +78,15 @@ namespace FenvaVan.Blazor.Controls
             {
                 if (!before.Contains(item)) _onAdded?.Invoke(item);
             }
+            _onChanged?.Invoke();
+        }
+
+        /// <summary>Sets the target lists to the items given (content and manual items alike).</summary>
+        public void UpdateTarget(IEnumerable<TTarget> items)
+        {
+            var list = items?.ToList() ?? new List<TTarget>();
+            Replace(_all, list);
+            Replace(_actual, list);
             _onChanged?.Invoke();
         }
 

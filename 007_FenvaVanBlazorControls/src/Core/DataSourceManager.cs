@@ -88,6 +88,7 @@ namespace FenvaVan.Blazor.Controls
         {
             var refName = GetRefId(data);
             if (refName == null || _suspended.Contains(data)) return;
+            if (_sources.TryGetValue(refName, out var source) && source.SuppressModifications) return;
             if (action == "reset")
             {
                 _unsent.Add(refName);
@@ -151,6 +152,9 @@ namespace FenvaVan.Blazor.Controls
                 _refName = refName;
             }
 
+            /// <summary>While true, changes of the list are not sent: the browser made them itself.</summary>
+            public bool SuppressModifications { get; set; }
+
             /// <summary>A row the browser added under its own id has been added to the list at index.</summary>
             public void InsertItemWithId(string id, int index, object item)
             {
@@ -167,6 +171,7 @@ namespace FenvaVan.Blazor.Controls
     /// <summary>A data list as the browser holds it.</summary>
     public interface IJSDataSource
     {
+        bool SuppressModifications { get; set; }
         void InsertItemWithId(string id, int index, object item);
         void NotifyRemoveItem(IJSDataSource source, int index, object oldItem);
     }

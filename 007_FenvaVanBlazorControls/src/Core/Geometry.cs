@@ -53,6 +53,12 @@ namespace FenvaVan.Blazor.Controls
         public abstract BrushType BrushType { get; }
 
         public abstract void Serialize(SerializationContext ct, string propertyName = null);
+
+        /// <summary>A CSS colour or gradient text as a brush.</summary>
+        public static explicit operator Brush(string value)
+        {
+            return value == null ? null : CSSColorUtil.StringToBrush(value);
+        }
     }
 
     /// <summary>The JSON writer value objects write themselves to.</summary>

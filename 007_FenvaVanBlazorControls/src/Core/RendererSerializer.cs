@@ -119,7 +119,12 @@ namespace FenvaVan.Blazor.Controls
             WriteValue(value);
         }
 
-        public void AddStringArrayProp(string name, string[] value)
+        public void AddNumberProp(string name, TimeSpan value)
+        {
+            AddNumberProp(name, value.TotalMilliseconds);
+        }
+
+        public void AddStringArrayProp(string name, object value)
         {
             AddArrayProp(name, value);
         }

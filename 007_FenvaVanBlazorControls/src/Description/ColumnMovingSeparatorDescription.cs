@@ -10,6 +10,9 @@ namespace FenvaVan.Blazor.Controls.Description
     [DontObfuscate]
     public partial class ColumnMovingSeparatorDescription : DefinitionBaseDescription
     {
+        private double _actualOpacity;
+        private double _opacity;
+
         #region Type
         /// <summary>
         /// Must equal the key used by ColumnMovingSeparatorDescriptionMetadata.Register, which maps

@@ -293,7 +293,7 @@ namespace FenvaVan.Blazor.Controls.Description
             {
                 key = ToPascal(key);
             }
-            _adapter.SetPropertyValue(desc, key, propertyMetaData, value);
+            _adapter.SetPropertyValue(desc, key, propertyMetaData, value, null, null);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace FenvaVan.Blazor.Controls.Description
         internal void SetDescriptionPropertyPascal(Description desc, string key, TypeDescriptionMetadata propertyMetaData, object value)
         {
             key = ToPascal(key);
-            _adapter.SetPropertyValue(desc, key, propertyMetaData, value);
+            _adapter.SetPropertyValue(desc, key, propertyMetaData, value, null, null);
         }
 
         internal object CreateColorCollection(object[] colors)
