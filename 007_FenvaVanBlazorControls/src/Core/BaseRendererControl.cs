@@ -60,7 +60,9 @@ namespace FenvaVan.Blazor.Controls
                     var cascadeName = name;
                     content = b =>
                     {
-                        b.OpenComponent<CascadingValue<BaseRendererElement>>(0);
+                        // Typed as this control's own class, so a child's cascading parameter of
+                        // any of its base types receives it.
+                        b.OpenComponent(0, typeof(CascadingValue<>).MakeGenericType(GetType()));
                         b.AddAttribute(1, "Name", cascadeName);
                         b.AddAttribute(2, "Value", this);
                         b.AddAttribute(3, "IsFixed", true);
@@ -249,7 +251,7 @@ namespace FenvaVan.Blazor.Controls
         {
             var runtime = IgBlazor;
             if (!_sentToBrowser || runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return;
-            _ = runtime.JsRuntime.InvokeVoidAsync("igRefNotify", contEle, refName, action, index, RendererSerializer.ToJson(item, IgBlazor?.Settings)).AsTask();
+            _ = runtime.JsRuntime.InvokeVoidAsync("igRefNotify", contEle, refName, action, index, DataSourceManager.RowJson(item)).AsTask();
         }
         #endregion
 

@@ -393,9 +393,17 @@ namespace FenvaVan.Blazor.Controls
             return (T)RendererSerializer.ParseEnum(typeof(T), ReturnToString(value));
         }
 
-        /// <summary>A returned value as plain .NET values: dictionaries, object arrays, strings, numbers.</summary>
+        /// <summary>
+        /// A returned value as plain .NET values: dictionaries, object arrays, strings, numbers; a
+        /// data row the browser refers to by its "___id" is that row itself.
+        /// </summary>
         protected internal object ReturnToPrimitive(object value)
         {
+            if (TryElement(value, out var e) && e.ValueKind == JsonValueKind.Object && e.TryGetProperty("___id", out var id)
+                && id.ValueKind == JsonValueKind.String && OwnerControl != null && OwnerControl.DataSourceManager.TryGetRow(id.GetString(), out var row))
+            {
+                return row;
+            }
             return RendererSerializer.ToPlain(value);
         }
 

@@ -1,11 +1,15 @@
 using System.Collections.Specialized;
+using System.Text.Json;
+using System.Text.Json.Nodes;
 
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>
     /// The data lists a control gives the browser by reference (a grid's Data). Each goes whole
     /// with the next render; later changes of a list that raises collection changes go one by one
-    /// (igRefNotify), unless notifications are suspended for it.
+    /// (igRefNotify), unless notifications are suspended for it. Each row goes as its JSON object
+    /// with an "___id" member, by which the browser refers back to it (an edited row, a row it
+    /// added).
     /// </summary>
     internal class DataSourceManager : IDisposable
     {
@@ -14,6 +18,9 @@ namespace FenvaVan.Blazor.Controls
         private readonly HashSet<string> _unsent = new HashSet<string>();
         private readonly HashSet<object> _suspended = new HashSet<object>(ReferenceEqualityComparer.Instance);
         private readonly Dictionary<string, JSDataSource> _sources = new Dictionary<string, JSDataSource>();
+        private readonly Dictionary<object, string> _rowIds = new Dictionary<object, string>(ReferenceEqualityComparer.Instance);
+        private readonly Dictionary<string, object> _rowsById = new Dictionary<string, object>();
+        private int _nextRowId;
 
         public DataSourceManager(BaseRendererControl control)
         {
@@ -65,9 +72,83 @@ namespace FenvaVan.Blazor.Controls
             foreach (var refName in _unsent)
             {
                 ser.Writer.WritePropertyName(refName);
-                ser.WriteValue(_refs.TryGetValue(refName, out var value) ? value : null);
+                var value = _refs.TryGetValue(refName, out var v) ? v : null;
+                if (IsRowList(value))
+                {
+                    ser.Writer.WriteStartArray();
+                    foreach (var row in (IEnumerable)value)
+                    {
+                        WriteRow(ser, row);
+                    }
+                    ser.Writer.WriteEndArray();
+                }
+                else
+                {
+                    ser.WriteValue(value);
+                }
             }
             _unsent.Clear();
+        }
+
+        private static bool IsRowList(object value)
+        {
+            return value is IEnumerable && !(value is string) && !(value is IDictionary);
+        }
+
+        private static bool IsRow(object row)
+        {
+            return row != null && !(row is string) && !(row is IDictionary) && !(row is IEnumerable) && !(row is BaseRendererElement)
+                && !row.GetType().IsPrimitive && !(row is decimal) && !(row is DateTime) && !(row is Enum);
+        }
+
+        /// <summary>The id a row goes to the browser with; one is made for a row that has none.</summary>
+        public string RowId(object row)
+        {
+            if (!_rowIds.TryGetValue(row, out var id))
+            {
+                id = "r" + (++_nextRowId);
+                _rowIds[row] = id;
+                _rowsById[id] = row;
+            }
+            return id;
+        }
+
+        /// <summary>The row the browser refers to by its id.</summary>
+        public bool TryGetRow(string id, out object row)
+        {
+            row = null;
+            return id != null && _rowsById.TryGetValue(id, out row);
+        }
+
+        private void WriteRow(RendererSerializer ser, object row)
+        {
+            if (IsRow(row) && JsonSerializer.SerializeToNode(row, row.GetType(), _control.IgBlazor?.Settings?.JsonSerializerOptions?.Options ?? new FenvaVanJsonSerializerOptions().Options) is JsonObject node)
+            {
+                node["___id"] = RowId(row);
+                node.WriteTo(ser.Writer);
+            }
+            else
+            {
+                ser.WriteValue(row);
+            }
+        }
+
+        /// <summary>A row as JSON text, as it goes in a change notice.</summary>
+        public string RowJson(object row)
+        {
+            if (row == null) return null;
+            var ser = new RendererSerializer(_control.IgBlazor?.Settings);
+            WriteRow(ser, row);
+            return ser.ToJson();
+        }
+
+        /// <summary>Gives a row the id the browser made for it.</summary>
+        public void SetRowId(object row, string id)
+        {
+            if (row == null || id == null) return;
+            if (_rowIds.TryGetValue(row, out var old)) _rowsById.Remove(old);
+            _rowIds[row] = id;
+            _rowsById[id] = row;
         }
 
         public void Suspend(object data)
@@ -158,6 +239,7 @@ namespace FenvaVan.Blazor.Controls
             /// <summary>A row the browser added under its own id has been added to the list at index.</summary>
             public void InsertItemWithId(string id, int index, object item)
             {
+                _control.DataSourceManager.SetRowId(item, id);
                 ((RefSink)_control).OnRefNotifyUpdateItem(this, _refName, index, new Dictionary<string, object> { ["___id"] = id, ["item"] = item }, true);
             }
 

@@ -1,0 +1,111 @@
+using System.Collections.ObjectModel;
+using System.Text.Json;
+using Bunit;
+using FenvaVan.Blazor.Controls;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.JSInterop;
+
+namespace TeachingSoftware.Tests;
+
+public class FenvaVanBlazorControlsTests : IDisposable
+{
+    public class Row
+    {
+        public string Name { get; set; }
+        public int Value { get; set; }
+    }
+
+    private readonly BunitContext _ctx = new BunitContext();
+
+    public FenvaVanBlazorControlsTests()
+    {
+        _ctx.JSInterop.Mode = JSRuntimeMode.Loose;
+        _ctx.Services.AddFenvaVanBlazor(typeof(IgbGridModule));
+    }
+
+    public void Dispose() => _ctx.Dispose();
+
+    private IRenderedComponent<IgbGrid> RenderGrid(object rows) => _ctx.Render<IgbGrid>(p => p
+        .Add(g => g.Data, rows)
+        .Add(g => g.AutoGenerate, false)
+        .AddChildContent(b =>
+        {
+            b.OpenComponent<IgbColumn>(0);
+            b.AddAttribute(1, nameof(IgbColumn.Field), "Name");
+            b.AddAttribute(2, nameof(IgbColumn.Header), "Name");
+            b.CloseComponent();
+            b.OpenComponent<IgbColumn>(3);
+            b.AddAttribute(4, nameof(IgbColumn.Field), "Value");
+            b.AddAttribute(5, nameof(IgbColumn.DataType), GridColumnDataType.Number);
+            b.CloseComponent();
+        }));
+
+    private JsonElement LastPayload()
+    {
+        var call = _ctx.JSInterop.Invocations.Last(i => i.Identifier == "igRender");
+        return JsonDocument.Parse((string)call.Arguments[3]).RootElement;
+    }
+
+    [Fact]
+    public void GridSendsItsRowsAndColumnFieldsToTheBrowser()
+    {
+        var rows = new List<Row> { new Row { Name = "axis1", Value = 10 }, new Row { Name = "axis2", Value = 20 } };
+        RenderGrid(rows);
+
+        Assert.Contains(_ctx.JSInterop.Invocations, i => i.Identifier == "igRequestLoad" && (string)i.Arguments[0] == "WebGridModule");
+        var payload = LastPayload();
+        Assert.Equal("WebGrid", payload.GetProperty("type").GetString());
+        var props = payload.GetProperty("props");
+        Assert.False(props.GetProperty("autoGenerate").GetBoolean());
+        var columns = props.GetProperty("columnList").EnumerateArray().ToList();
+        Assert.Equal(new[] { "Name", "Value" }, columns.Select(c => c.GetProperty("field").GetString()));
+        Assert.Equal("WebColumn", columns[0].GetProperty("type").GetString());
+        Assert.Equal("number", columns[1].GetProperty("dataType").GetString());
+        var sent = payload.GetProperty("refs").GetProperty(props.GetProperty("dataRef").GetString()).EnumerateArray().ToList();
+        Assert.Equal(new[] { "axis1", "axis2" }, sent.Select(r => r.GetProperty("Name").GetString()));
+        Assert.Equal(20, sent[1].GetProperty("Value").GetInt32());
+    }
+
+    [Fact]
+    public async Task CellEditFromTheBrowserUpdatesTheRowObject()
+    {
+        var rows = new List<Row> { new Row { Name = "axis1", Value = 10 } };
+        var grid = RenderGrid(rows);
+        var render = _ctx.JSInterop.Invocations.Last(i => i.Identifier == "igRender");
+        var rowId = LastPayload().GetProperty("refs").EnumerateObject().First().Value[0].GetProperty("___id").GetString();
+        var callback = ((DotNetObjectReference<WebCallback>)render.Arguments[1]).Value;
+
+        var args = JsonSerializer.Serialize(new
+        {
+            detail = new { rowData = new { Name = "axis1", Value = 10, ___id = rowId }, column = new { type = "WebColumn", field = "Value" }, newValue = 42 }
+        });
+        await grid.InvokeAsync(() => callback.OnEvent((string)render.Arguments[2], "", "CellEditDone", args));
+
+        Assert.Equal(42, rows[0].Value);
+    }
+
+    [Fact]
+    public void RowsAddedToAnObservableListAreSentOneByOneAfterTheFirstRender()
+    {
+        var rows = new ObservableCollection<Row> { new Row { Name = "axis1", Value = 10 } };
+        var grid = RenderGrid(rows);
+        var renders = _ctx.JSInterop.Invocations.Count(i => i.Identifier == "igRender");
+
+        grid.InvokeAsync(() => rows.Add(new Row { Name = "axis2", Value = 20 }));
+
+        var notice = Assert.Single(_ctx.JSInterop.Invocations, i => i.Identifier == "igRefNotify");
+        Assert.Equal("insert", notice.Arguments[2]);
+        Assert.Equal(1, notice.Arguments[3]);
+        Assert.Equal("axis2", JsonDocument.Parse((string)notice.Arguments[4]).RootElement.GetProperty("Name").GetString());
+        Assert.Equal(renders, _ctx.JSInterop.Invocations.Count(i => i.Identifier == "igRender"));
+    }
+
+    [Fact]
+    public void EnumValuesUseTheirBrowserSideNames()
+    {
+        Assert.Equal("single-required", RendererSerializer.EnumName(ButtonGroupSelection.SingleRequired));
+        Assert.Equal("multiple", RendererSerializer.EnumName(ButtonGroupSelection.Multiple));
+        Assert.Equal(ButtonGroupSelection.SingleRequired, RendererSerializer.ParseEnum(typeof(ButtonGroupSelection), "single-required"));
+    }
+}
