@@ -97,14 +97,15 @@ namespace FenvaVan.Blazor.Controls
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
             await base.OnAfterRenderAsync(firstRender);
-            await SendAsync(firstRender);
+            await SendAsync();
         }
 
         /// <summary>Sends the dirty properties and the data references to the browser element.</summary>
-        internal async Task SendAsync(bool firstRender)
+        internal async Task SendAsync()
         {
             var runtime = IgBlazor;
             if (runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return;
+            if (_sentToBrowser && !HasDirtyProps && !DataSourceManager.HasUnsent && PendingRefs.Count == 0) return;
             var payload = BuildPayload();
             runtime.WebCallback.Register(this);
             ClearDirty();
@@ -155,7 +156,7 @@ namespace FenvaVan.Blazor.Controls
             return null;
         }
 
-        /// <summary>Runs a browser event on this control or on the element at target below it.</summary>
+        /// <summary>Runs a browser event on this control or on the element named target below it.</summary>
         internal async Task OnBrowserEvent(string target, string eventName, JsonElement args)
         {
             var element = string.IsNullOrEmpty(target) ? this : FindByPath(target);
@@ -165,14 +166,9 @@ namespace FenvaVan.Blazor.Controls
             }
         }
 
-        private BaseRendererElement FindByPath(string path)
+        private BaseRendererElement FindByPath(string name)
         {
-            object current = this;
-            foreach (var part in path.Split('/'))
-            {
-                current = (current as BaseRendererElement)?.FindByName(part);
-            }
-            return current as BaseRendererElement;
+            return FindByName(name) as BaseRendererElement;
         }
 
         #region Data lists

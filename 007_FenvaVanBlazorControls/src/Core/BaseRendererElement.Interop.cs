@@ -17,17 +17,8 @@ namespace FenvaVan.Blazor.Controls
         /// <summary>Templates by template id, with the type of their context.</summary>
         internal readonly Dictionary<string, (object Template, Type ContextType)> Templates = new Dictionary<string, (object, Type)>();
 
-        /// <summary>The path the browser finds this element by, below its control.</summary>
-        internal string ElementPath
-        {
-            get
-            {
-                if (this is BaseRendererControl || ParentElement == null) return MethodTarget;
-                var parentPath = ParentElement.ElementPath;
-                var own = _name ?? ParentPropertyName;
-                return MethodTarget ?? (parentPath == null ? own : parentPath + "/" + own);
-            }
-        }
+        /// <summary>The name the browser finds this element by below its control; null for the control itself.</summary>
+        internal string ElementPath => this is BaseRendererControl ? MethodTarget : (MethodTarget ?? EnsureName());
 
         #region Methods
         /// <summary>
@@ -161,12 +152,17 @@ namespace FenvaVan.Blazor.Controls
 
         private static int _nameCounter;
 
+        internal static string NewName()
+        {
+            return "_ig" + System.Threading.Interlocked.Increment(ref _nameCounter);
+        }
+
         /// <summary>The element's name; one is made up for an element that has none.</summary>
         internal string EnsureName()
         {
             if (_name == null)
             {
-                _name = "_ig" + System.Threading.Interlocked.Increment(ref _nameCounter);
+                _name = NewName();
                 MarkPropDirty("Name");
             }
             return _name;

@@ -187,9 +187,18 @@ namespace FenvaVan.Blazor.Controls
         {
             ser.Writer.WriteStartObject();
             ser.Writer.WriteString("type", Type);
+            if (!IsPropDirty("Name"))
+            {
+                // Every element goes with a name, so the browser can name it back in events and
+                // method calls.
+                _name ??= NewName();
+                ser.Writer.WriteString("name", _name);
+            }
             SerializeCore(ser);
             ser.Writer.WriteEndObject();
         }
+
+        internal bool HasDirtyProps => _dirtyProps.Count > 0;
 
         protected internal virtual void ToEventJson(BaseRendererControl control, Dictionary<string, object> args)
         {

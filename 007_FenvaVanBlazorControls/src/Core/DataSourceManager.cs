@@ -46,6 +46,9 @@ namespace FenvaVan.Blazor.Controls
             _unsent.Add(refName);
         }
 
+        /// <summary>True while a reference has changed since it was last sent.</summary>
+        public bool HasUnsent => _unsent.Count > 0;
+
         public string GetRefId(object value)
         {
             foreach (var pair in _refs)
@@ -173,7 +176,7 @@ namespace FenvaVan.Blazor.Controls
             if (action == "reset")
             {
                 _unsent.Add(refName);
-                _ = _control.SendAsync(false);
+                _ = _control.SendAsync();
                 return;
             }
             Sink(refName, action, index, item);
