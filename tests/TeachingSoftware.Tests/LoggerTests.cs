@@ -1,0 +1,24 @@
+using Serilog.Events;
+using TeachingSoftwareLibrary.Logger;
+
+namespace TeachingSoftware.Tests;
+
+public class LoggerTests
+{
+    [Fact]
+    public void InitializedLoggersWriteEachFeatureToItsOwnFile()
+    {
+        var dir = Directory.CreateTempSubdirectory("logtest").FullName;
+        LogService.Initialize(dir, LogEventLevel.Information, 2, 1_000_000);
+        LogService.ApplicationLogger.Information("hello application", "admin");
+        LogService.ApplicationLogger.Debug("below the level");
+        LogService.ErrorLogger.Error(new InvalidOperationException("boom"), "failed");
+        Serilog.Log.CloseAndFlush();
+
+        var application = File.ReadAllText(Directory.GetFiles(dir, "application_*.log").Single());
+        Assert.Contains("hello application", application);
+        Assert.Contains("admin", application);
+        Assert.DoesNotContain("below the level", application);
+        Assert.Contains("boom", File.ReadAllText(Directory.GetFiles(dir, "error_*.log").Single()));
+    }
+}
