@@ -10,10 +10,14 @@ namespace OffBrdTuneDll
         /// These values are fixed. Callers and the switch in
         /// GetMaxLoadCarrierEnableSelectLoadCarrier depend on them.
         /// </summary>
+        Undefined = -1,
         Ac200V = 0,
         Ac24V = 1,
         Pm24V = 2,
         Dc24V = 3,
+        // Names the functions layer (006) uses; no actuator file is named for them.
+        CategoryMotorAC, Motor, Small, Kai, SPC, PulseMotor, ServoMotor, Inverted, ExtremeInverted, High,
+        Universal, UniversalFsc, InterferenceRemoval,
     }
 
     /// <summary>調整器</summary>
@@ -25,19 +29,24 @@ namespace OffBrdTuneDll
         BandControlSpeed,    //!< 速度制御帯域
         BandFilterTorque,    //!< トルクフィルタ帯域
         BandControlCurrent,    //!< 電流制御帯域
+        NoHiddenInformation,   //!< 006 uses it; the limiter file holds no range for it
     }
     //! 移動方向と取付向きから重力加速度をプラス方向とするか判断する
     public enum DirectionCoordinatesPlus : int
     {
+        Undefined = -1,    //!< 未設定
         Rise     = 0,    //!< 上昇
         Descent     = 1,    //!< 下降
         Horizontal    = 2,    //!< 水平方向
+        Plus = Rise, Minus = Descent, Both = 3,    //!< 006 の名前
     }
     /// <summary>仕向け</summary>
     public enum TypeOrdered : int
     {
+        Undefined = -1,    //!< 未設定
         Normal = 0,    //!< 通常品
         Special = 1,    //!< 特注品
+        Orderd = Special, ForceNoBandControl = 2, Rotate = 3,    //!< 006 の名前
     }
 
     /// <summary>
@@ -770,6 +779,7 @@ namespace OffBrdTuneDll
         Tight = 1,     //!< 硬質テーブルを使用
         Ratio = 2,     //!< 比率でオフラインチューニングで使った標準テーブルを使用　
         Stiff = 3,     //!< 剛性値でオフラインチューニングで使った標準テーブルで追従
+        Invalid = NotUse,  //!< 006 の名前
     }
 
     /// <summary>
@@ -777,10 +787,13 @@ namespace OffBrdTuneDll
     /// </summary>
     public enum TypeGainAndPower : int
     {
+        Undefined = -1,             //!< 未設定
+        TypeGainAndPowerError = Undefined,  //!< 006 の名前
         GainSchedulingBoostUp = 0,  //!< ゲインスケジューリングとブーストアップ
         GainScheduling = 1,         //!< ゲインスケジューリングのみ
         BoostUp = 2,                //!< ブーストアップのみ
         Default = 3,                //!< 0.9Jmとして、±50kgに対する推定は不要とする
+        BoostUpWhenRatedPower = BoostUp, Normal = 4, BoostDownWhenRatedPower = 5,  //!< 006 の名前
     }
     /// <summary>
     /// 同定方式
@@ -789,6 +802,7 @@ namespace OffBrdTuneDll
     {
         Conventional = 0,  //!< 従来の方式
         OSIM = 1,          //!< 新方式
+        Inertia = 2, MonitorBufferingTest = 3,  //!< 006 の名前
     }
     /// <summary>
     /// 駆動速度の方向性
@@ -809,6 +823,8 @@ namespace OffBrdTuneDll
         Trapezoid = 0, //!< 台形駆動
         S_Motion = 1,  //!< Ｓ字駆動
         PrimaryFilter = 2,  //!< 台形:１次遅れフィルタ+加速度フィルタ si532以降
+        SMotion = S_Motion, TrapezoidalDrive = Trapezoid, FirstOrderDelay = PrimaryFilter,  //!< 006 の名前
+        Direction = 3, Linear = 4, Low = 5, Other = 6, TableCycle = 7,  //!< 006 の名前
     }
     /// <summary>
     /// 移動方向
@@ -817,6 +833,7 @@ namespace OffBrdTuneDll
     {
         Rectilinear,       //!<直動
         Rotational,        //!<回転
+        Linear = Rectilinear,  //!< 006 の名前
     }
     /// <summary>
     /// 取付方向
@@ -827,8 +844,10 @@ namespace OffBrdTuneDll
         /// The value is cast to short and passed to the native routines, so the order 0 =
         /// horizontal, 1 = vertical must not change.
         /// </summary>
+        Undefined = -1,     //!< 未設定
         Horizontal,         //!< 水平方向
         Vertical,             //!< 垂直方向
+        Normal, Reverse, FlipTowardMotor, DirGivenMotor,  //!< 006 の名前
     }
     /// <summary>
     /// 言語
@@ -839,5 +858,6 @@ namespace OffBrdTuneDll
         English,    //!<英語
         Chinese,    //!<中国語
         German,     //!<ドイツ語
+        JP = Japanese, JapaneseUtf32 = Japanese,  //!< 006 の名前
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using System.Data.SqlClient;
 using System.Data;
 using System.Reflection;
 

@@ -118,7 +118,7 @@ namespace OffBrdTuneDll
                     throw (new InvalidOperationException("property name= StringTypeActuator, NoAttrDataActuator"));
                 if (EntityLengthLead == -1)
                     throw (new InvalidOperationException("property name= LengthLead, NoAttrDataLead"));
-                if (EntityTypeDirInstall == TypeDirInstall.Unknown)
+                if (EntityTypeDirInstall == TypeDirInstall.Undefined)
                     throw (new InvalidOperationException("property name= TypeDirInstall"));
                 if (LoadCrrier < 0)
                     throw (new ArgumentOutOfRangeException("param name= LoadCrrier"));
@@ -268,9 +268,9 @@ namespace OffBrdTuneDll
             {
                 // The gain/power type and motor category must be set, because both select the
                 // bandwidth routine and go into the risk judgement.
-                if (EntityTypeGainAndPower == TypeGainAndPower.Unknown)
+                if (EntityTypeGainAndPower == TypeGainAndPower.Undefined)
                     throw (new InvalidOperationException("property name= TypeGainAndPower"));
-                if (EntityCategoryMotor == CategoryMotor.Unknown)
+                if (EntityCategoryMotor == CategoryMotor.Undefined)
                     throw (new InvalidOperationException("property name= CategoryMotor"));
                 if (EntityStringTypeActuator.Length == 0)
                     throw (new InvalidOperationException("property name= StringTypeActuator, NoAttrDataActuator"));
@@ -278,7 +278,7 @@ namespace OffBrdTuneDll
                     throw (new InvalidOperationException("property name= LengthLead, NoAttrDataLead"));
                 if (EntityLengthStroke == -1)
                     throw (new InvalidOperationException("property name= LengthStroke"));
-                if (EntityTypeDirInstall == TypeDirInstall.Unknown)
+                if (EntityTypeDirInstall == TypeDirInstall.Undefined)
                     throw (new InvalidOperationException("property name= TypeDirInstall"));
                 if (LoadCrrier < 0)
                     throw (new ArgumentOutOfRangeException("param name= LoadCrrier"));
@@ -434,7 +434,7 @@ namespace OffBrdTuneDll
         {
             try
             {
-                if (EntityCategoryMotor == CategoryMotor.Unknown)
+                if (EntityCategoryMotor == CategoryMotor.Undefined)
                     throw (new InvalidOperationException("property name= CategoryMotor"));
                 if (EntityStringTypeActuator.Length == 0)
                     throw (new InvalidOperationException("property name= StringTypeActuator, NoAttrDataActuator"));
@@ -442,7 +442,7 @@ namespace OffBrdTuneDll
                     throw (new InvalidOperationException("property name= LengthLead, NoAttrDataLead"));
                 if (EntityLengthStroke == -1)
                     throw (new InvalidOperationException("property name= LengthStroke"));
-                if (EntityTypeDirInstall == TypeDirInstall.Unknown)
+                if (EntityTypeDirInstall == TypeDirInstall.Undefined)
                     throw (new InvalidOperationException("property name= TypeDirInstall"));
                 if (LoadCrrier < 0)
                     throw (new ArgumentOutOfRangeException("param name= LoadCrrier"));
@@ -625,14 +625,14 @@ namespace OffBrdTuneDll
             {
                 if (EntityLengthLead == -1)
                     throw (new InvalidOperationException("property name= LengthLead, NoAttrDataLead"));
-                if (EntityTypeDirInstall == TypeDirInstall.Unknown)
+                if (EntityTypeDirInstall == TypeDirInstall.Undefined)
                     throw (new InvalidOperationException("property name= TypeDirInstall"));
 
                 CAtrDatLeadOffBrdTune WkAtrDatLeadOffBrdTune = new CAtrDatLeadOffBrdTune();
                 if (OffBrdTuneDll_Internl.GetAtrDatLeadOffBrdTune(EntityNoAttrDataLead, ref WkAtrDatLeadOffBrdTune) != 0)
                     throw (new Exception("GetAtrDatLeadOffBrdTune"));
 
-                // Only direction values 0 and 1 have a limit. Any other non-Unknown value throws.
+                // Only direction values 0 and 1 have a limit. Any other non-Undefined value throws.
                 switch ((short)EntityTypeDirInstall)
                 {
                     case 0:

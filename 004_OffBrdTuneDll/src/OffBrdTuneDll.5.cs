@@ -34,7 +34,7 @@ namespace OffBrdTuneDll
 				// The settings checks go first, so a missing motor, actuator, lead, stroke or
 				// mounting direction is reported as InvalidOperationException before any argument
 				// is examined.
-				if( EntityCategoryMotor == CategoryMotor.InitialState ){
+				if( EntityCategoryMotor == CategoryMotor.Undefined ){
 					throw new System.InvalidOperationException( "property name= CategoryMotor" );
 				}
 				if( EntityStringTypeActuator.Length == 0 ){
@@ -46,7 +46,7 @@ namespace OffBrdTuneDll
 				if( EntityLengthStroke == -1 ){
 					throw new System.InvalidOperationException( "property name= LengthStroke" );
 				}
-				if( EntityTypeDirInstall == TypeDirInstall.InitialState ){
+				if( EntityTypeDirInstall == TypeDirInstall.Undefined ){
 					throw new System.InvalidOperationException( "property name= TypeDirInstall" );
 				}
 				if( LoadCrrier < 0 ){

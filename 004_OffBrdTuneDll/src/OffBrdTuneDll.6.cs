@@ -75,22 +75,22 @@ namespace OffBrdTuneDll
                 {
                     // With a magnitude of 1000, a stored ratio of 1500 comes back as 1.5. With 100
                     // it would be 15.0, and with 1 it would be 1500.0.
-                    case (short)NoAdjuster.MaintainRigidity:
+                    case (short)NoAdjuster.BandControlCurrent:
                         AdjstrMag = 1000;
                         break;
-                    case (short)NoAdjuster.Feedforward:
+                    case (short)NoAdjuster.GainPositionFeedforward:
                         AdjstrMag = 1000;
                         break;
-                    case (short)NoAdjuster.SpeedLoopGain:
+                    case (short)NoAdjuster.BandControlSpeed:
                         AdjstrMag = 100;
                         break;
-                    case (short)NoAdjuster.PositionLoop:
+                    case (short)NoAdjuster.GainPos:
                         AdjstrMag = 1;
                         break;
-                    case (short)NoAdjuster.FilterTorque:
+                    case (short)NoAdjuster.BandFilterTorque:
                         AdjstrMag = 1;
                         break;
-                    case (short)NoAdjuster.SpeedLoopIntegral:
+                    case (short)NoAdjuster.FrequencyBreakPI:
                         AdjstrMag = 1;
                         break;
                     default:
@@ -321,7 +321,7 @@ namespace OffBrdTuneDll
         {
             try
             {
-                if (EntityCategoryMotor == CategoryMotor.Unknown)
+                if (EntityCategoryMotor == CategoryMotor.Undefined)
                 {
                     throw new InvalidOperationException("property name= CategoryMotor");
                 }
@@ -339,7 +339,7 @@ namespace OffBrdTuneDll
                 {
                     throw new InvalidOperationException("property name= LengthStroke");
                 }
-                if (EntityTypeDirInstall == TypeDirInstall.Unknown)
+                if (EntityTypeDirInstall == TypeDirInstall.Undefined)
                 {
                     throw new InvalidOperationException("property name= TypeDirInstall");
                 }

@@ -276,27 +276,27 @@ namespace OffBrdTuneDll
 				string Name;
 				switch(EntityCategoryMotor)
 				{
-				case CategoryMotor.AC200:
+				case CategoryMotor.Ac200V:
 					Name = "DatRcrdAdjsted_200V_AC.orcd";
 					break;
 
-				case CategoryMotor.AC24:
+				case CategoryMotor.Ac24V:
 					Name = "DatRcrdAdjsted_24V_AC.orcd";
 					break;
 
-				case CategoryMotor.PM:
+				case CategoryMotor.Pm24V:
 					switch(EntityTypeGainAndPower)
 					{
-					case TypeGainAndPower.PowerIsUpGainIsUp:
+					case TypeGainAndPower.GainSchedulingBoostUp:
 						Name = "DatRcrdAdjsted_24V_PM_GSBU.orcd";
 						break;
-					case TypeGainAndPower.PowerIsUp:
+					case TypeGainAndPower.GainScheduling:
 						Name = "DatRcrdAdjsted_24V_PM_GS.orcd";
 						break;
-					case TypeGainAndPower.GainIsUp:
+					case TypeGainAndPower.BoostUp:
 						Name = "DatRcrdAdjsted_24V_PM_BU.orcd";
 						break;
-					case TypeGainAndPower.Normal:
+					case TypeGainAndPower.Default:
 						Name = "DatRcrdAdjsted_24V_PM.orcd";
 						break;
 					// Any other gain/power value falls back to the plain PM name.
@@ -306,7 +306,7 @@ namespace OffBrdTuneDll
 					}
 					break;
 
-				case CategoryMotor.DC:
+				case CategoryMotor.Dc24V:
 					Name = "DatRcrdAdjsted_24V_DC.orcd";
 					break;
 

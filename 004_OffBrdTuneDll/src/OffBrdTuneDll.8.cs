@@ -30,7 +30,7 @@ namespace OffBrdTuneDll
         public short CalculateGainProportionalLoopSpeed24VPM(long LoadCrrier)
         {
             try {
-                if(EntityTypeGainAndPower == TypeGainAndPower.Value__None) { throw new InvalidOperationException("property name= TypeGainAndPower"); }
+                if(EntityTypeGainAndPower == TypeGainAndPower.Undefined) { throw new InvalidOperationException("property name= TypeGainAndPower"); }
                 if(EntityStringTypeActuator.Length == 0) { throw new InvalidOperationException("property name= StringTypeActuator, NoAttrDataActuator"); }
                 if(EntityLengthLead == -1) { throw new InvalidOperationException("property name= LengthLead, NoAttrDataLead"); }
                 if(EntityLengthStroke == -1) { throw new InvalidOperationException("property name= LengthStroke"); }

@@ -1,6 +1,4 @@
 using System;
-using System.Security.Permissions;
-using System.Data.OleDb;
 using System.Reflection;
 // 電動アクチュエータ装置向け試運転調整支援ソフトウェア
 // 第６章 オフラインシミュレーション機能 説明書
@@ -10,7 +8,6 @@ using System.Reflection;
 namespace OffBrdTuneDll
 {
     using System.Security.Principal;//権限確認用
-    using System.IO.Pipes;//Named Piipe通信用
     using System.Threading;//同期
 
     /// <summary>
@@ -55,11 +52,11 @@ namespace OffBrdTuneDll
             ref Int64 refDistanceDcl)
         {
             // Each Entity property checked here must be set before any distance is computed. A
-            // length of -1 and the Unselect enum values both mean "not set", and each one produces
+            // length of -1 and the Undefined enum values both mean "not set", and each one produces
             // an InvalidOperationException that names the property.
             try
             {
-                if (this.EntityCategoryMotor == CategoryMotor.CategoryMotorUnselect)
+                if (this.EntityCategoryMotor == CategoryMotor.Undefined)
                 {
                     throw new InvalidOperationException("property name= CategoryMotor");
                 }
@@ -75,7 +72,7 @@ namespace OffBrdTuneDll
                 {
                     throw new InvalidOperationException("property name= LengthStroke");
                 }
-                if (this.EntityTypeDirInstall == TypeDirInstall.TypeDirInstallUnselect)
+                if (this.EntityTypeDirInstall == TypeDirInstall.Undefined)
                 {
                     throw new InvalidOperationException("property name= TypeDirInstall");
                 }
@@ -273,13 +270,13 @@ namespace OffBrdTuneDll
                 {
                     throw new InvalidOperationException("property name= LengthStroke");
                 }
-                if (this.EntityTypeDirInstall == TypeDirInstall.TypeDirInstallUnselect)
+                if (this.EntityTypeDirInstall == TypeDirInstall.Undefined)
                 {
                     throw new InvalidOperationException("property name= TypeDirInstall");
                 }
                 // The coordinate-direction setting is required here but not in the distance
                 // method, because the torque simulation needs the travel direction.
-                if (this.EntityDirectionCoordinatesPlus == DirectionCoordinatesPlus.DirectionCoordinatesPlusNothing)
+                if (this.EntityDirectionCoordinatesPlus == DirectionCoordinatesPlus.Undefined)
                 {
                     throw new InvalidOperationException("property name= DirectionCoordinatesPlus");
                 }
@@ -621,11 +618,11 @@ namespace OffBrdTuneDll
                 {
                     throw new InvalidOperationException("property name= LengthStroke");
                 }
-                if (this.EntityTypeDirInstall == TypeDirInstall.TypeDirInstallUnselect)
+                if (this.EntityTypeDirInstall == TypeDirInstall.Undefined)
                 {
                     throw new InvalidOperationException("property name= TypeDirInstall");
                 }
-                if (this.EntityDirectionCoordinatesPlus == DirectionCoordinatesPlus.DirectionCoordinatesPlusNothing)
+                if (this.EntityDirectionCoordinatesPlus == DirectionCoordinatesPlus.Undefined)
                 {
                     throw new InvalidOperationException("property name= DirectionCoordinatesPlus");
                 }

@@ -47,9 +47,9 @@ namespace OffBrdTuneDll
                 // before the division. Any other motion type throws.
                 switch (cAtrDatActuator.NoTypeMotion)
                 {
-                    case (UInt16)eTypeMotionDtcOffBrdTune.LINEAR:
+                    case (Int16)TypeMotion.Rectilinear:
                         return cAtrDatLead.LenLead;
-                    case (UInt16)eTypeMotionDtcOffBrdTune.ROTARY:                        
+                    case (Int16)TypeMotion.Rotational:                        
                         //分子=0は、リードデータが誤っているのでありえないが念のため
                         if (0 == cAtrDatLead.NumrtrRatioGear) throw new ArithmeticException("NumrtrRatioGear Error");
                         //分数で計算し、それから求めることが正解。×1000はパルスからｍｍへの誤差防止が目的
@@ -338,23 +338,23 @@ namespace OffBrdTuneDll
 
 
                 //本処理 
-                if (DirectionCoordinatesPlus.Horizontal == Direction) return (Int16)eDirectionOffBrdTune.HORIZONTAL;
+                if (DirectionCoordinatesPlus.Horizontal == Direction) return (Int16)DirectionCoordinatesPlus.Horizontal;
 
                 //座標系の向きが0番ならば
                 if (0 == (Int16)Direction)
                 {
                     // 走行距離プラスならば
-                    if (0 < Distance) return (Int16)eDirectionOffBrdTune.ADVANCE;
+                    if (0 < Distance) return (Int16)DirectionCoordinatesPlus.Rise;
                     // その以外→走行距離プラスでなければ(マイナスならば)
-                    return (Int16)eDirectionOffBrdTune.BACK_WARD;
+                    return (Int16)DirectionCoordinatesPlus.Descent;
                 }
 
                 //それ以外の座標系の向きに対し
 
                 //走行距離プラスならば
-                if (0 < Distance) return (Int16)eDirectionOffBrdTune.BACK_WARD;
+                if (0 < Distance) return (Int16)DirectionCoordinatesPlus.Descent;
                 // そうでなければ
-                return (Int16)eDirectionOffBrdTune.ADVANCE;
+                return (Int16)DirectionCoordinatesPlus.Rise;
 
             }
             catch (AccessViolationException ex)

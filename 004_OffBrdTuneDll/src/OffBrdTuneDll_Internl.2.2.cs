@@ -23,7 +23,7 @@ namespace OffBrdTuneDll
             try
             {
                 CAtrDatActuatorOffBrdTune datActuator = new CAtrDatActuatorOffBrdTune();
-                if (GetAtrDatActuatorOffBrdTune(NoAtrDatActuator, ref datActuator) != MtnsRsltOK.OK)
+                if (GetAtrDatActuatorOffBrdTune(NoAtrDatActuator, ref datActuator) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatActuatorOffBrdTune");
                 }
@@ -31,18 +31,18 @@ namespace OffBrdTuneDll
                 // The stroke record is found from actuator, lead and stroke together, so all three
                 // must match a table entry.
                 Int16 NoAtrDatStroke = 0;
-                if (GetNoAtrDatStrokeOffBrdTune(NoAtrDatActuator, LenLead, LenStroke, ref NoAtrDatStroke) != MtnsRsltOK.OK)
+                if (GetNoAtrDatStrokeOffBrdTune(NoAtrDatActuator, LenLead, LenStroke, ref NoAtrDatStroke) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetNoAtrDatStrokeOffBrdTune");
                 }
                 CAtrDatStrokeOffBrdTune datStroke = new CAtrDatStrokeOffBrdTune();
-                if (GetAtrDatStrokeOffBrdTune(NoAtrDatStroke, ref datStroke) != MtnsRsltOK.OK)
+                if (GetAtrDatStrokeOffBrdTune(NoAtrDatStroke, ref datStroke) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatStrokeOffBrdTune");
                 }
 
                 CAtrDatMotorOffBrdTune datMotor = new CAtrDatMotorOffBrdTune();
-                if (GetAtrDatMotorOffBrdTune(datActuator.NoAtrDatMotor, ref datMotor) != MtnsRsltOK.OK)
+                if (GetAtrDatMotorOffBrdTune(datActuator.NoAtrDatMotor, ref datMotor) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatMotorOffBrdTune");
                 }
@@ -54,7 +54,7 @@ namespace OffBrdTuneDll
                                                       LoadCrrier,
                                                       LenStroke,
                                                       ref InrtiaEqvlnt_kgm2
-                                                      ) != MtnsRsltOK.OK)
+                                                      ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcInrtiaEquivalntDouble");
                 }
@@ -80,7 +80,7 @@ namespace OffBrdTuneDll
                         break;
                 }
 
-                return MtnsRsltOK.OK;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {

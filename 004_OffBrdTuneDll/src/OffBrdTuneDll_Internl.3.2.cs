@@ -24,14 +24,14 @@ namespace OffBrdTuneDll
             try
             {
                 CAtrDatActuatorOffBrdTune datActuator = new CAtrDatActuatorOffBrdTune();
-                if (GetAtrDatActuatorOffBrdTune(NoAtrDatActuator, ref datActuator) != MtnsRsltOK.OK)
+                if (GetAtrDatActuatorOffBrdTune(NoAtrDatActuator, ref datActuator) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatActuatorOffBrdTune");
                 }
 
 
                 CAtrDatMotorOffBrdTune datMotor = new CAtrDatMotorOffBrdTune();
-                if (GetAtrDatMotorOffBrdTune(datActuator.NoAtrDatMotor, ref datMotor) != MtnsRsltOK.OK)
+                if (GetAtrDatMotorOffBrdTune(datActuator.NoAtrDatMotor, ref datMotor) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatMotorOffBrdTune");
                 }
@@ -48,7 +48,7 @@ namespace OffBrdTuneDll
                 // gives NaN. Neither of these throws.
                 refBandCntrlVel = 2 * Ksi * Math.Sqrt((GainIntgrlLoopVelTag_Nm_ByRad * Wrk) / InrtiaEquivalnt);
 
-                return MtnsRsltOK.OK;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {

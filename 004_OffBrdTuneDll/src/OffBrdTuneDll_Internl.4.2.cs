@@ -25,7 +25,7 @@ namespace OffBrdTuneDll
                 Int32 ChkSizFileDat = SizDatPartHeadFileDatLimtrAdjstBand +
                                                   SizDatPartBodyFileDatLimtrAdjstBand +
                                                   4;
-                if (ChkSizFileDatRead(SizFileOpened, ChkSizFileDat) != MtnsRsltOK.OK)
+                if (ChkSizFileDatRead(SizFileOpened, ChkSizFileDat) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("ChkSizFileDatRead");
                 }
@@ -71,7 +71,7 @@ namespace OffBrdTuneDll
                 // only Rows[0].
                 ListDatLimtrAdjst.Rows.Add(DatLimtrAdjstBand);
 
-                return MtnsRsltOK.OK;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {

@@ -24,7 +24,7 @@ namespace OffBrdTuneDll
                 {
                     // Each slot gets a fresh element, so earlier contents of the caller's arrays
                     // are replaced and not shared.
-                    refDatLimtrAdjstBand.DatRngRegulator[ctrLa_CDatRngRegulator] = new OffBrdTuneDll.CDatRngRegulatorOffBrdTune();
+                    refDatLimtrAdjstBand.DatRngRegulator[ctrLa_CDatRngRegulator] = new CDatRngRegulatorOffBrdTune();
                     // The unboxing casts need the columns to hold Int32, which matches what
                     // ReadDatFileDatLimtrAdjstBandFrmt0 stores.
                     refDatLimtrAdjstBand.DatRngRegulator[ctrLa_CDatRngRegulator].MinBand = (Int32)(DatLimtrAdjstBand[GetNameColDataTableMinBand(ctrLa_CDatRngRegulator)]);
@@ -35,12 +35,12 @@ namespace OffBrdTuneDll
                      ctrLa_CDatRngRatioBand < 6;
                      ctrLa_CDatRngRatioBand++)
                 {
-                    refDatLimtrAdjstBand.DatRngRatioBand[ctrLa_CDatRngRatioBand] = new OffBrdTuneDll.CDatRngRatioBandOffBrdTune();
+                    refDatLimtrAdjstBand.DatRngRatioBand[ctrLa_CDatRngRatioBand] = new CDatRngRatioBandOffBrdTune();
                     refDatLimtrAdjstBand.DatRngRatioBand[ctrLa_CDatRngRatioBand].MinRatio = (Int32)(DatLimtrAdjstBand[GetNameColDataTableMinRatio(ctrLa_CDatRngRatioBand)]);
                     refDatLimtrAdjstBand.DatRngRatioBand[ctrLa_CDatRngRatioBand].MaxRatio = (Int32)(DatLimtrAdjstBand[GetNameColDataTableMaxRatio(ctrLa_CDatRngRatioBand)]);
                 }
 
-                return MtnsRsltOK.OK;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {

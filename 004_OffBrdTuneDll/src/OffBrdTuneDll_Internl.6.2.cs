@@ -35,7 +35,7 @@ namespace OffBrdTuneDll
                                                     CffcntFrctnViscs,
                                                     NoTypeAdjst,
                                                     ref BandCntrlVel
-                                                    ) != MtnsRsltOK.OK)
+                                                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcBandCntrlVelWithArgInrtiaDouble");
                 }
@@ -47,12 +47,12 @@ namespace OffBrdTuneDll
                                                                     BandCntrlVel,
                                                                     RateAttnuatn,
                                                                     ref refGainIntgrlCntrlVel
-                                                                    ) != MtnsRsltOK.OK)
+                                                                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcGainIntgrlCntrlVelDpndBandCntrlVelWithArgInrtia");
                 }
 
-                return MtnsRsltOK.OK;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {

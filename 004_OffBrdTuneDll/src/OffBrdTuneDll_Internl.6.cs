@@ -23,7 +23,7 @@ namespace OffBrdTuneDll
                 }
 
                 CAtrDatStrTypeOffBrdTune cAtrDatStrTypeOffBrdTune = new CAtrDatStrTypeOffBrdTune();
-                if (this.GetAtrDatStrTypeOffBrdTune(NoAtrDatActuator, ref cAtrDatStrTypeOffBrdTune) != (Int32)RETURN_VAL.NORMAL)
+                if (this.GetAtrDatStrTypeOffBrdTune(NoAtrDatActuator, ref cAtrDatStrTypeOffBrdTune) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatStrTypeOffBrdTune");
                 }
@@ -42,7 +42,7 @@ namespace OffBrdTuneDll
                         break;
                 }
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {
@@ -98,7 +98,7 @@ namespace OffBrdTuneDll
                 #region 時間算出：加減速/１減速[ms]　boxer(SGDV)専用処理
                 // 時間算出：加減速/１減速[ms]　boxer(SGDV)専用
                 Double refSecRunAccOrDcl = 0.0;
-                if (this.CalcTimeRunAccOrDclDoubleTaktTimeCalc(Vel, ccOrDcl, ref refSecRunAccOrDcl) != (Int32)RETURN_VAL.NORMAL)
+                if (this.CalcTimeRunAccOrDclDoubleTaktTimeCalc(Vel, ccOrDcl, ref refSecRunAccOrDcl) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeRunAccOrDclDoubleTaktTimeCalc");
                 }
@@ -108,7 +108,7 @@ namespace OffBrdTuneDll
                 refTimeAccOrDcl = (Int64)Math.Round(refSecRunAccOrDcl * 1000, MidpointRounding.AwayFromZero);
                 #endregion
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {
@@ -190,12 +190,12 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= TrqFrctnDynamic");
                 }
-                if (TypeDirInstall != (Int16)TYPE_DIR_INSTALL.HORIZONTAL &&
-                    TypeDirInstall != (Int16)TYPE_DIR_INSTALL.VERTICAL)
+                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal &&
+                    TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
-                if (CtgryMotor >= (UInt16)CTGRY_MOTOR.NOT_MOTOR)
+                if (CtgryMotor > (UInt16)CategoryMotor.Dc24V)
                 {
                     throw new ArgumentOutOfRangeException("param name= CtgryMotor");
                 }
@@ -244,7 +244,7 @@ namespace OffBrdTuneDll
                     Vel,
                     FlgSMotion,
                     ref refDrvAccSMotionTmp
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetMaxAccCrrspndVelTingeSMotion_OffBrdTune");
                 }
@@ -264,7 +264,7 @@ namespace OffBrdTuneDll
                     Acc,
                     Dcl,
                     ref refMaxVelAccDclTriangleTmp
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcMaxVelRunningTriangleTaktTimeCalc");
                 }
@@ -295,7 +295,7 @@ namespace OffBrdTuneDll
                     Dcl,
                     FlgSMotion,
                     ref refSecTotalPlan
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeTotalPlanRunningTaktTimeCalc");
                 }
@@ -309,7 +309,7 @@ namespace OffBrdTuneDll
                     Vel,
                     Acc,
                     ref refTimeAcc
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeRunAccOrDclTaktTimeCalc");
                 }
@@ -319,7 +319,7 @@ namespace OffBrdTuneDll
                     Vel,
                     Dcl,
                     ref refTimeDcl
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeRunAccOrDclTaktTimeCalc");
                 }
@@ -333,7 +333,7 @@ namespace OffBrdTuneDll
                 refTimeUniform = refSecTotalPlan - refTimeAcc - refTimeDcl;
                 #endregion
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {
@@ -405,12 +405,12 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= TrqFrctnDynamic");
                 }
-                if (TypeDirInstall != (Int16)TYPE_DIR_INSTALL.HORIZONTAL &&
-                    TypeDirInstall != (Int16)TYPE_DIR_INSTALL.VERTICAL)
+                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal &&
+                    TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
-                if (CtgryMotor >= (UInt16)CTGRY_MOTOR.NOT_MOTOR)
+                if (CtgryMotor > (UInt16)CategoryMotor.Dc24V)
                 {
                     throw new ArgumentOutOfRangeException("param name= CtgryMotor");
                 }
@@ -435,7 +435,7 @@ namespace OffBrdTuneDll
                     NoAtrDatActuator,
                     LenLead,
                     TypeDirInstall,
-                    ref refLoadCrrierTmp) != (Int32)RETURN_VAL.NORMAL)
+                    ref refLoadCrrierTmp) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetMaxLoadCrrierEnbCrry_InclsvCtrgSpecOver_OffBrdTune");
                 }
@@ -453,7 +453,7 @@ namespace OffBrdTuneDll
                     LenLead,
                     LoadCrrier,
                     TypeDirInstall,
-                    ref refLoadCrrier_Chk) != (Int32)RETURN_VAL.NORMAL)
+                    ref refLoadCrrier_Chk) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetMaxVelCrrspndLoadCrrier_OffBrdTune");
                 }
@@ -477,7 +477,7 @@ namespace OffBrdTuneDll
                     LenLead,
                     ref NoDatLinkLoadCrrierToAccVel_work
                     )
-                    != (Int32)RETURN_VAL.NORMAL)
+                    != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetNoDatLinkLoadCrrierToAccVelTop_OffBrdTune");
                 }
@@ -494,7 +494,7 @@ namespace OffBrdTuneDll
                     #region 関連付ける姿勢取得[tp] → TypeDirInstall_work 
                     if (this.GetTypeDirInstallFromNoDatLinkLoadCrrierToAccVel_OffBrdTune(
                         NoDatLinkLoadCrrierToAccVel_work,
-                        ref TypeDirInstall_work) != (Int32)RETURN_VAL.NORMAL)
+                        ref TypeDirInstall_work) != OffBrdTuneDll_Cmmn.RET_OK)
                     {
                         throw new Exception("GetTypeDirInstallFromNoDatLinkLoadCrrierToAccVel_OffBrdTune");
                     }
@@ -505,7 +505,7 @@ namespace OffBrdTuneDll
                         #region 関連付けるＬｏａｄＣａｒｒｉｅｒ[tp] → LoadCrrier_work
                         if (this.GetLoadCrrierFromNoDatLinkLoadCrrierToAccVel_OffBrdTune(
                             NoDatLinkLoadCrrierToAccVel_work,
-                            ref LoadCrrier_work) != (Int32)RETURN_VAL.NORMAL)
+                            ref LoadCrrier_work) != OffBrdTuneDll_Cmmn.RET_OK)
                         {
                             throw new Exception("GetLoadCrrierFromNoDatLinkLoadCrrierToAccVel_OffBrdTune");
                         }
@@ -520,7 +520,7 @@ namespace OffBrdTuneDll
                             if (this.GetNoDatInterrlationAccVelEnbCrrspndTgtVel_OffBrdTune(
                                 NoDatLinkLoadCrrierToAccVel_work,
                                 Vel,
-                                ref NoDatInterrlationAccVel_work) != (Int32)RETURN_VAL.NORMAL)
+                                ref NoDatInterrlationAccVel_work) != OffBrdTuneDll_Cmmn.RET_OK)
                             {
                                 throw new Exception("GetNoDatInterrlationAccVelEnbCrrspndTgtVel_OffBrdTune");
                             }
@@ -534,7 +534,7 @@ namespace OffBrdTuneDll
                                 if (this.GetDatInterrlationAccVel_OffBrdTune(
                                     NoDatInterrlationAccVel_work,
                                     ref datInterrlationAccVel
-                                    ) != (Int32)RETURN_VAL.NORMAL)
+                                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                                 {
                                     throw new Exception("GetDatInterrlationAccVel_OffBrdTune");
                                 }
@@ -552,7 +552,7 @@ namespace OffBrdTuneDll
                     if (this.GetNoDatLinkLoadCrrierToAccVelNext_OffBrdTune(
                         NoDatLinkLoadCrrierToAccVel_work,
                         ref NoDatLinkLoadCrrierToAccVel_work)
-                        != (Int32)RETURN_VAL.NORMAL)
+                        != OffBrdTuneDll_Cmmn.RET_OK)
                     {
                         throw new Exception("GetNoDatLinkLoadCrrierToAccVelNext_OffBrdTune");
                     }
@@ -574,7 +574,7 @@ namespace OffBrdTuneDll
                         TypeDirInstall,
                         LoadCrrier,
                         ref refAcc)
-                        != (Int32)RETURN_VAL.NORMAL)
+                        != OffBrdTuneDll_Cmmn.RET_OK)
                     {
                         throw new Exception("GetMinAccCrrspndTgtLoadCrrier");
                     }
@@ -607,7 +607,7 @@ namespace OffBrdTuneDll
                         TypeDirInstall,
                         CtgryMotor,
                         ref refDrvAccSMotion
-                        ) != (Int32)RETURN_VAL.NORMAL)
+                        ) != OffBrdTuneDll_Cmmn.RET_OK)
                     {
                         throw new Exception("CalcMaxAccDrvSMotionFromTgtVel_OffBrdTune");
                     }
@@ -620,7 +620,7 @@ namespace OffBrdTuneDll
                 }
 
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {
@@ -712,7 +712,7 @@ namespace OffBrdTuneDll
                 #endregion
 
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {
@@ -786,12 +786,12 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= TrqFrctnDynamic");
                 }
-                if (TypeDirInstall != (Int16)TYPE_DIR_INSTALL.HORIZONTAL &&
-                    TypeDirInstall != (Int16)TYPE_DIR_INSTALL.VERTICAL)
+                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal &&
+                    TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
-                if (CtgryMotor >= (UInt16)CTGRY_MOTOR.NOT_MOTOR)
+                if (CtgryMotor > (UInt16)CategoryMotor.Dc24V)
                 {
                     throw new ArgumentOutOfRangeException("param name= CtgryMotor");
                 }
@@ -842,7 +842,7 @@ namespace OffBrdTuneDll
                     Vel,
                     FlgSMotion,
                     ref refDrvAccSMotionTmp
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetMaxAccCrrspndVelTingeSMotion_OffBrdTune");
                 }
@@ -860,7 +860,7 @@ namespace OffBrdTuneDll
                     Acc,
                     Dcl,
                     ref refMaxVelAccDclTriangleTmp
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcMaxVelRunningTriangleTaktTimeCalc");
                 }
@@ -874,7 +874,7 @@ namespace OffBrdTuneDll
                     Vel,
                     Acc,
                     ref refTimeAcc
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeRunAccOrDclTaktTimeCalc");
                 }
@@ -885,7 +885,7 @@ namespace OffBrdTuneDll
                     Vel,
                     Dcl,
                     ref refTimeDcl
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeRunAccOrDclTaktTimeCalc");
                 }
@@ -898,7 +898,7 @@ namespace OffBrdTuneDll
                     Acc,
                     Dcl,
                     ref refTimeUniform
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeRunUniformTaktTimeCalc");
                 }
@@ -908,7 +908,7 @@ namespace OffBrdTuneDll
                 // differ by a millisecond or two from rounding the exact total.
                 refTimeTotal = refTimeAcc + refTimeDcl + refTimeUniform;
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {
@@ -956,7 +956,7 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= LoadCrrier");
                 }
-                if (TypeDirInstall != (Int16)TYPE_DIR_INSTALL.HORIZONTAL && TypeDirInstall != (Int16)TYPE_DIR_INSTALL.VERTICAL)
+                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal && TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
@@ -969,7 +969,7 @@ namespace OffBrdTuneDll
                     NoAtrDatActuator,
                     LenLead,
                     TypeDirInstall,
-                    ref refLoadCrrierTmp) != (Int32)RETURN_VAL.NORMAL)
+                    ref refLoadCrrierTmp) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetMaxLoadCrrierEnbCrry_InclsvCtrgSpecOver_OffBrdTune");
                 }
@@ -989,7 +989,7 @@ namespace OffBrdTuneDll
                     TypeDirInstall,
                     ref NoDatLinkLoadCrrierToAccVel_work
                     )
-                    != (Int32)RETURN_VAL.NORMAL)
+                    != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetNoDatLinkLoadCrrierToAccVelFromLoadCrrierAndTypeDir_OffBrdTune");
                 }
@@ -1011,7 +1011,7 @@ namespace OffBrdTuneDll
                     #region 関連付ける姿勢取得[tp] → TypeDirInstall_work 
                     if (this.GetTypeDirInstallFromNoDatLinkLoadCrrierToAccVel_OffBrdTune(
                         NoDatLinkLoadCrrierToAccVel_work,
-                        ref TypeDirInstall_work) != (Int32)RETURN_VAL.NORMAL)
+                        ref TypeDirInstall_work) != OffBrdTuneDll_Cmmn.RET_OK)
                     {
                         throw new Exception("GetTypeDirInstallFromNoDatLinkLoadCrrierToAccVel_OffBrdTune");
                     }
@@ -1022,7 +1022,7 @@ namespace OffBrdTuneDll
                         #region 関連付けるＬｏａｄＣａｒｒｉｅｒ[tp] → LoadCrrier_work
                         if (this.GetLoadCrrierFromNoDatLinkLoadCrrierToAccVel_OffBrdTune(
                             NoDatLinkLoadCrrierToAccVel_work,
-                            ref LoadCrrier_work) != (Int32)RETURN_VAL.NORMAL)
+                            ref LoadCrrier_work) != OffBrdTuneDll_Cmmn.RET_OK)
                         {
                             throw new Exception("GetLoadCrrierFromNoDatLinkLoadCrrierToAccVel_OffBrdTune");
                         }
@@ -1033,7 +1033,7 @@ namespace OffBrdTuneDll
                             #region ＡｃｃＶｅｌ－加減速度－最大速度－連動テーブル先頭ＮｏＤａｔ[tp] → NoDatInterrlationAccVel_work
                             if (this.GetNoDatInterrlationAccVelTop_OffBrdTune(
                                 NoDatLinkLoadCrrierToAccVel_work,
-                                ref NoDatInterrlationAccVel_work) != (Int32)RETURN_VAL.NORMAL)
+                                ref NoDatInterrlationAccVel_work) != OffBrdTuneDll_Cmmn.RET_OK)
                             {
                                 throw new Exception("GetNoDatInterrlationAccVelTop_OffBrdTune");
                             }
@@ -1043,7 +1043,7 @@ namespace OffBrdTuneDll
                             if (this.GetDatInterrlationAccVel_OffBrdTune(
                                 NoDatInterrlationAccVel_work,
                                 ref datInterrlationAccVel
-                                ) != (Int32)RETURN_VAL.NORMAL)
+                                ) != OffBrdTuneDll_Cmmn.RET_OK)
                             {
                                 throw new Exception("GetDatInterrlationAccVel_OffBrdTune");
                             }
@@ -1060,7 +1060,7 @@ namespace OffBrdTuneDll
                     if (this.GetNoDatLinkLoadCrrierToAccVelNext_OffBrdTune(
                         NoDatLinkLoadCrrierToAccVel_work,
                         ref NoDatLinkLoadCrrierToAccVel_work)
-                        != (Int32)RETURN_VAL.NORMAL)
+                        != OffBrdTuneDll_Cmmn.RET_OK)
                     {
                         throw new Exception("GetNoDatLinkLoadCrrierToAccVelNext_OffBrdTune");
                     }
@@ -1072,7 +1072,7 @@ namespace OffBrdTuneDll
                 // matches, the result is 0, and a positive Vel then fails the check in the caller.
                 refMaxVel = MaxVelCrrspnd * 1000;
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {
@@ -1127,7 +1127,7 @@ namespace OffBrdTuneDll
                 if (this.GetNoDatInterrlationAccVelTop_OffBrdTune(
                     NoDatLinkLoadCrrierToAccVel, 
                     ref NoDatInterrlationAccVel)
-                    != (Int32)RETURN_VAL.NORMAL)
+                    != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetNoDatInterrlationAccVelTop_OffBrdTune");
                 }
@@ -1149,7 +1149,7 @@ namespace OffBrdTuneDll
                         NoDatInterrlationAccVel_work,
                         ref CalcAccMax,
                         ref CalcVelMax)
-                        != (Int32)RETURN_VAL.NORMAL)
+                        != OffBrdTuneDll_Cmmn.RET_OK)
                     {
                         throw new Exception("GetAccAndMaxVelFromNoDatInterrlationAccVel_OffBrdTune");
                     }
@@ -1170,7 +1170,7 @@ namespace OffBrdTuneDll
                         if (this.GetNoDatInterrlationAccVelPrev_OffBrdTune(
                             NoDatInterrlationAccVel_work,
                             ref NoDatInterrlationAccVel_Back)
-                            != (Int32)RETURN_VAL.NORMAL)
+                            != OffBrdTuneDll_Cmmn.RET_OK)
                         {
                             throw new Exception("GetNoDatInterrlationAccVelPrev_OffBrdTune");
                         }
@@ -1182,7 +1182,7 @@ namespace OffBrdTuneDll
                         if (this.GetNoDatInterrlationAccVelNext_OffBrdTune(
                             NoDatInterrlationAccVel_work,
                             ref NoDatInterrlationAccVel)
-                            != (Int32)RETURN_VAL.NORMAL)
+                            != OffBrdTuneDll_Cmmn.RET_OK)
                         {
                             throw new Exception("GetNoDatInterrlationAccVelNext_OffBrdTune");
                         }
@@ -1199,7 +1199,7 @@ namespace OffBrdTuneDll
                 }
 
                 refNoDat = NoDatInterrlationAccVel_Back;
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
 
             }
             catch (AccessViolationException ex)
@@ -1273,7 +1273,7 @@ namespace OffBrdTuneDll
                     cc,
                     cl,
                     ref refSecRunUniform
-                    ) != (Int32)RETURN_VAL.NORMAL)
+                    ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcTimeRunUniformDoubleTaktTimeCalc");
                 }
@@ -1283,7 +1283,7 @@ namespace OffBrdTuneDll
                 refTimeUniform = (Int64)Math.Round(refSecRunUniform * 1000, MidpointRounding.AwayFromZero);
                 #endregion
 
-                return (Int32)RETURN_VAL.NORMAL;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {

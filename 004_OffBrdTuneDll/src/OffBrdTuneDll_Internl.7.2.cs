@@ -24,34 +24,34 @@ namespace OffBrdTuneDll
 
 
                 CAtrDatActuatorOffBrdTune datActuator = new CAtrDatActuatorOffBrdTune();
-                if (GetAtrDatActuatorOffBrdTune(NoAtrDatActuator, ref datActuator) != MtnsRsltOK.OK)
+                if (GetAtrDatActuatorOffBrdTune(NoAtrDatActuator, ref datActuator) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatActuatorOffBrdTune");
                 }
 
-                if (GetNoAtrDatLeadOffBrdTune(NoAtrDatActuator, LenLead, ref NoAtrDatLead) != MtnsRsltOK.OK)
+                if (GetNoAtrDatLeadOffBrdTune(NoAtrDatActuator, LenLead, ref NoAtrDatLead) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetNoAtrDatLeadOffBrdTune");
                 }
                 CAtrDatLeadOffBrdTune datLead = new CAtrDatLeadOffBrdTune();
-                if (GetAtrDatLeadOffBrdTune(NoAtrDatLead, ref datLead) != MtnsRsltOK.OK)
+                if (GetAtrDatLeadOffBrdTune(NoAtrDatLead, ref datLead) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatLeadOffBrdTune");
                 }
 
                 Int16 NoAtrDatStroke = 0;
-                if (GetNoAtrDatStrokeOffBrdTune(NoAtrDatActuator, LenLead, LenStroke, ref NoAtrDatStroke) != MtnsRsltOK.OK)
+                if (GetNoAtrDatStrokeOffBrdTune(NoAtrDatActuator, LenLead, LenStroke, ref NoAtrDatStroke) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetNoAtrDatStrokeOffBrdTune");
                 }
                 CAtrDatStrokeOffBrdTune datStroke = new CAtrDatStrokeOffBrdTune();
-                if (GetAtrDatStrokeOffBrdTune(NoAtrDatStroke, ref datStroke) != MtnsRsltOK.OK)
+                if (GetAtrDatStrokeOffBrdTune(NoAtrDatStroke, ref datStroke) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatStrokeOffBrdTune");
                 }
 
                 CAtrDatMotorOffBrdTune datMotor = new CAtrDatMotorOffBrdTune();
-                if (GetAtrDatMotorOffBrdTune(datActuator.NoAtrDatMotor, ref datMotor) != MtnsRsltOK.OK)
+                if (GetAtrDatMotorOffBrdTune(datActuator.NoAtrDatMotor, ref datMotor) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("GetAtrDatMotorOffBrdTune");
                 }
@@ -72,7 +72,7 @@ namespace OffBrdTuneDll
                                                 NoAtrDatActuator,
                                                 LenLead,
                                                 ref FctrCnvrtRectlnr_mm
-                                                ) != MtnsRsltOK.OK)
+                                                ) != OffBrdTuneDll_Cmmn.RET_OK)
                 {
                     throw new Exception("CalcFactorCnvrtRectlnr");
                 }
@@ -166,7 +166,7 @@ namespace OffBrdTuneDll
                     refLoadCrrier = LoadCrrier;
                 }
 
-                return MtnsRsltOK.OK;
+                return OffBrdTuneDll_Cmmn.RET_OK;
             }
             catch (AccessViolationException ex)
             {

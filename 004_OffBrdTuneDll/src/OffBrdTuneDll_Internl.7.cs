@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Data;
-using System.Data.OleDb;
 using System.Reflection;
 
 namespace OffBrdTuneDll

@@ -48,6 +48,8 @@ namespace OffBrdTuneDll{
         public OffBrdTuneDll_Internl(){
             try{
                 OffBrdTuneDll_Cmmn          = new OffBrdTuneDll_Cmmn();
+                // The data files hold Shift-JIS text, a code page that .NET serves only through this provider.
+                Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
            
             }catch ( AccessViolationException e ){
                 throw new AccessViolationException( GetType().Name + "\r\n <- \r\n" + e.Message);

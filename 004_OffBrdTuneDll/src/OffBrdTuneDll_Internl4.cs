@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.Reflection;
 
 namespace OffBrdTuneDll

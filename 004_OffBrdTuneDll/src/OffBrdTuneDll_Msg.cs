@@ -1,10 +1,8 @@
 using System.Data; // DataTable, DataRow 使用宣言追加
 
 
-using System.Windows.Forms;
 
 
-using System.Data.OleDb;	// ＯＤＢＣを使用する場合に必要 using 宣言追加
 
 namespace OffBrdTuneDll
 {
@@ -39,24 +37,24 @@ namespace OffBrdTuneDll
 		/// </summary>
 		internal static CTblLinkErrMsgOffBrdTune[] TblLinkErrMsg =
 		{
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=0,	NoErrMsg=0},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=1,	NoErrMsg=0},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=2,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=3,	NoErrMsg=NO_MSG_ERR_002_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=4,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=5,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=6,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=7,	NoErrMsg=NO_MSG_ERR_003_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=8,	NoErrMsg=0},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=9,	NoErrMsg=0},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=10,	NoErrMsg=0},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=11,	NoErrMsg=0},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=12,	NoErrMsg=NO_MSG_ERR_005_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=13,	NoErrMsg=NO_MSG_ERR_004_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=14,	NoErrMsg=NO_MSG_ERR_006_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=15,	NoErrMsg=NO_MSG_ERR_007_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=16,	NoErrMsg=NO_MSG_ERR_008_OFF_BRD_TUNE},
-			new OffBrdTuneDll.CTblLinkErrMsgOffBrdTune {CodeErr=17,	NoErrMsg=NO_MSG_ERR_009_OFF_BRD_TUNE}
+			new CTblLinkErrMsgOffBrdTune {CodeErr=0,	NoErrMsg=0},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=1,	NoErrMsg=0},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=2,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=3,	NoErrMsg=NO_MSG_ERR_002_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=4,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=5,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=6,	NoErrMsg=NO_MSG_ERR_001_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=7,	NoErrMsg=NO_MSG_ERR_003_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=8,	NoErrMsg=0},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=9,	NoErrMsg=0},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=10,	NoErrMsg=0},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=11,	NoErrMsg=0},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=12,	NoErrMsg=NO_MSG_ERR_005_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=13,	NoErrMsg=NO_MSG_ERR_004_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=14,	NoErrMsg=NO_MSG_ERR_006_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=15,	NoErrMsg=NO_MSG_ERR_007_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=16,	NoErrMsg=NO_MSG_ERR_008_OFF_BRD_TUNE},
+			new CTblLinkErrMsgOffBrdTune {CodeErr=17,	NoErrMsg=NO_MSG_ERR_009_OFF_BRD_TUNE}
 		};
 
 		/// <summary>
