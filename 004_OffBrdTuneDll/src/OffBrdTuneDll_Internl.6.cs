@@ -190,8 +190,8 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= TrqFrctnDynamic");
                 }
-                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal &&
-                    TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
+                if (TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_HORIZNTL_OFF_BRD_TUNE &&
+                    TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_VERTICAL_OFF_BRD_TUNE)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
@@ -405,8 +405,8 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= TrqFrctnDynamic");
                 }
-                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal &&
-                    TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
+                if (TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_HORIZNTL_OFF_BRD_TUNE &&
+                    TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_VERTICAL_OFF_BRD_TUNE)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
@@ -786,8 +786,8 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= TrqFrctnDynamic");
                 }
-                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal &&
-                    TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
+                if (TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_HORIZNTL_OFF_BRD_TUNE &&
+                    TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_VERTICAL_OFF_BRD_TUNE)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
@@ -956,7 +956,7 @@ namespace OffBrdTuneDll
                 {
                     throw new ArgumentOutOfRangeException("param name= LoadCrrier");
                 }
-                if (TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Horizontal && TypeDirInstall != (Int16)global::OffBrdTuneDll.TypeDirInstall.Vertical)
+                if (TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_HORIZNTL_OFF_BRD_TUNE && TypeDirInstall != OffBrdTuneDll_Cmmn.TYPE_DIR_INSTALL_VERTICAL_OFF_BRD_TUNE)
                 {
                     throw new ArgumentOutOfRangeException("param name= TypeDirInstall");
                 }
