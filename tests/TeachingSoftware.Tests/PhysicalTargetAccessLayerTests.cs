@@ -1,0 +1,81 @@
+using System.Net;
+using System.Net.Sockets;
+using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
+using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
+
+namespace TeachingSoftware.Tests;
+
+public class PhysicalTargetAccessLayerTests
+{
+    static readonly IPAddress Device = IPAddress.Parse("127.0.0.2");
+    static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+
+    static T Within<T>(Task<T> task) => task.Wait(Wait) ? task.Result : throw new TimeoutException();
+
+    [Fact]
+    public void SlaveMachineAccessSendsAPacketOverTcpAndHandsTheReplyToAnalysis()
+    {
+        var listener = new TcpListener(Device, 0);
+        listener.Start();
+        try
+        {
+            var profile = new EthernetTcpClientCommunication { SettingCommunication = $"127.0.0.2,{((IPEndPoint)listener.LocalEndpoint).Port}" };
+            var access = new SlaveMachineAccess(profile, true, 1);
+            var connected = new TaskCompletionSource<bool>();
+            var analysed = new TaskCompletionSource<byte[]>();
+            access.Connected += (s, e) => connected.TrySetResult(true);
+            access.DataAnalysisRequested += (s, e) => { e.IsEndReceived = true; analysed.TrySetResult(e.DataReceived); };
+
+            access.Connect();
+            using var device = Within(listener.AcceptTcpClientAsync());
+            Within(connected.Task);
+            Assert.Equal(StatusConnection.Connection, access.StatusConnection);
+
+            access.SetSendPacket(new InformationSendPacket(new List<object> { this }) { Packet = new byte[] { 1, 3, 0, 0, 0, 1 }, Timeout = 3000, CountRetry = 0 });
+            var stream = device.GetStream();
+            var request = new byte[6];
+            Assert.Equal(6, Within(stream.ReadAsync(request, 0, 6)));
+            Assert.Equal(new byte[] { 1, 3, 0, 0, 0, 1 }, request);
+            stream.Write(new byte[] { 1, 3, 2, 0, 7 });
+            Assert.Equal(new byte[] { 1, 3, 2, 0, 7 }, Within(analysed.Task));
+
+            access.Disconnect();
+            Assert.Equal(StatusConnection.Disconnection, access.StatusConnection);
+            Assert.Equal(0, Within(stream.ReadAsync(request, 0, 6)));
+        }
+        finally
+        {
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void TcpClientReportsARefusedConnectionAndALostOne()
+    {
+        var listener = new TcpListener(Device, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        var tcp = new EthernetTcpClientCommunication { SettingCommunication = $"127.0.0.2,{port}" };
+        var exceptions = new List<(CommunicationException, StatusConnection)>();
+        var raised = new SemaphoreSlim(0);
+        tcp.ExceptionOccurred += (s, e) => { lock (exceptions) exceptions.Add(((CommunicationException)e.Exception, tcp.StatusConnection)); raised.Release(); };
+
+        // The other side closes: the route is lost and reported.
+        tcp.Connect();
+        Within(listener.AcceptTcpClientAsync()).Close();
+        Assert.True(raised.Wait(Wait));
+        Assert.Equal(TypeCommunicationException.Disconnection, exceptions[0].Item1.TypeCommunicationException);
+        Assert.Equal(StatusConnection.Disconnection, tcp.StatusConnection);
+        Assert.Throws<CommunicationException>(() => tcp.SendData(new byte[] { 1 }, null));
+
+        // Nothing listens: refused while connecting.
+        listener.Stop();
+        tcp.Connect();
+        Assert.True(raised.Wait(Wait));
+        Assert.Equal(TypeCommunicationException.Connection, exceptions[1].Item1.TypeCommunicationException);
+        Assert.Equal(StatusConnection.Connecting, exceptions[1].Item2);
+        Assert.Equal(MethodCommunication.EthernetTcpClient, exceptions[1].Item1.MethodCommunication);
+        SpinWait.SpinUntil(() => tcp.StatusConnection == StatusConnection.Disconnection, Wait);
+        Assert.Equal(StatusConnection.Disconnection, tcp.StatusConnection);
+    }
+}
