@@ -78,4 +78,69 @@ public class PhysicalTargetAccessLayerTests
         SpinWait.SpinUntil(() => tcp.StatusConnection == StatusConnection.Disconnection, Wait);
         Assert.Equal(StatusConnection.Disconnection, tcp.StatusConnection);
     }
+
+    static (TaskCompletionSource<bool> Connected, TaskCompletionSource<DataReceivedEventArgs> Received, TaskCompletionSource<CommunicationException> Failed) Watch(CommunicationProfile profile)
+    {
+        var watched = (new TaskCompletionSource<bool>(), new TaskCompletionSource<DataReceivedEventArgs>(), new TaskCompletionSource<CommunicationException>());
+        profile.Connected += (s, e) => watched.Item1.TrySetResult(true);
+        profile.DataReceived += (s, e) => watched.Item2.TrySetResult(e);
+        profile.ExceptionOccurred += (s, e) => watched.Item3.TrySetResult((CommunicationException)e.Exception);
+        return watched;
+    }
+
+    [Fact]
+    public void UdpSendsToTheTargetAndReceivesTheReplyWithItsSender()
+    {
+        using var device = new UdpClient(new IPEndPoint(Device, 0));
+        var udp = new EthernetUdpCommunication { SettingCommunication = $"127.0.0.2,255.255.255.255,{((IPEndPoint)device.Client.LocalEndPoint).Port},0" };
+        var watched = Watch(udp);
+        udp.Connect();
+        Within(watched.Connected.Task);
+
+        udp.SendData(new byte[] { 0x10, 0x20 }, null);
+        var request = Within(device.ReceiveAsync());
+        Assert.Equal(new byte[] { 0x10, 0x20 }, request.Buffer);
+        device.Send(new byte[] { 0x30 }, 1, request.RemoteEndPoint);
+        var reply = Within(watched.Received.Task);
+        Assert.Equal(new byte[] { 0x30 }, reply.DataReceived);
+        Assert.Equal("127.0.0.2", reply.InformationSupplementary);
+
+        udp.Disconnect();
+        Assert.Throws<CommunicationException>(() => udp.SendData(new byte[] { 1 }, null));
+
+        // Its own port taken: the attempt fails.
+        var busy = new EthernetUdpCommunication { SettingCommunication = $"127.0.0.2,255.255.255.255,9,{((IPEndPoint)device.Client.LocalEndPoint).Port}" };
+        var failed = Watch(busy).Failed;
+        busy.Connect();
+        Assert.Equal(TypeCommunicationException.Connection, Within(failed.Task).TypeCommunicationException);
+    }
+
+    [Fact]
+    public void PingConnectsToAnAnsweringAddressAndEchoesTheData()
+    {
+        var ping = new EthernetPingCommunication { SettingCommunication = "127.0.0.2" };
+        var watched = Watch(ping);
+        ping.Connect();
+        Within(watched.Connected.Task);
+        ping.SendData(new byte[] { 7, 8, 9 }, null);
+        Assert.Equal(new byte[] { 7, 8, 9 }, Within(watched.Received.Task).DataReceived);
+        ping.Disconnect();
+        Assert.Equal(StatusConnection.Disconnection, ping.StatusConnection);
+    }
+
+    [Fact]
+    public void SerialPortThatDoesNotExistFailsTheAttempt()
+    {
+        var serial = new VirtualComPortCommunication { SettingCommunication = "/dev/ttyNOPORT,115200,8,0,1", IntervalLastDataReceived = 5 };
+        var copy = serial.CreateCopyInstance();
+        Assert.Equal(serial.SettingCommunication, copy.SettingCommunication);
+        var failed = Watch(copy).Failed;
+        copy.Connect();
+        var exception = Within(failed.Task);
+        Assert.Equal(TypeCommunicationException.Connection, exception.TypeCommunicationException);
+        Assert.Equal(MethodCommunication.VirtualComPort, exception.MethodCommunication);
+        SpinWait.SpinUntil(() => copy.StatusConnection == StatusConnection.Disconnection, Wait);
+        Assert.Equal(StatusConnection.Disconnection, copy.StatusConnection);
+        Assert.Equal(StatusConnection.Disconnection, serial.StatusConnection);
+    }
 }

@@ -358,7 +358,7 @@ namespace BranoFen.Windows.Misao.PhysicalTargetAccessLayer
         }
 
         /// <summary>raise ExceptionOccurred with a communication exception</summary>
-        private void RaiseException(Exception exception, TypeCommunicationException typeCommunicationException)
+        protected void RaiseException(Exception exception, TypeCommunicationException typeCommunicationException)
         {
             var communicationException = exception == null
                 ? new CommunicationException(typeCommunicationException, this.MethodCommunication, this.SettingCommunication)
