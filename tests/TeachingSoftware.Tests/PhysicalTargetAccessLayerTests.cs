@@ -143,4 +143,68 @@ public class PhysicalTargetAccessLayerTests
         Assert.Equal(StatusConnection.Disconnection, copy.StatusConnection);
         Assert.Equal(StatusConnection.Disconnection, serial.StatusConnection);
     }
+
+    [Fact]
+    public void FileAccessWritesReadsZipsAndRenamesLocalFiles()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            var access = new BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer.FileAccess(new FileOperation());
+            var sep = access.SeparatorPath;
+            var text = folder + sep + "data" + sep + "a.txt";
+            access.WriteText(text, new[] { "x", "y" }, false, TypeEncoding.Utf8);
+            access.WriteText(text, new[] { "z" }, true, TypeEncoding.Utf8);
+            Assert.Equal(new[] { "x", "y", "z" }, access.ReadText(text));
+            access.WriteXml(folder + sep + "data" + sep + "b.xml", new[] { "p", "q" });
+            Assert.Equal(new[] { "p", "q" }, access.ReadXml<string[]>(folder + sep + "data" + sep + "b.xml"));
+
+            access.CreateZip(folder + sep + "data", folder + sep + "data.zip");
+            Assert.Equal(new[] { "a.txt", "b.xml" }, access.GetFileNamesInZip(folder + sep + "data.zip").Order());
+            Assert.Equal(new[] { "x", "y", "z" }, access.ReadTextZip(folder + sep + "data.zip", "a.txt"));
+
+            access.RenameFile(text, "c.txt");
+            Assert.Equal(new[] { "b.xml", "c.txt" }, access.GetFileNames(folder + sep + "data").Order());
+            Assert.Equal(new[] { "data" }, access.GetDirectoryNames(folder));
+            access.DeleteDirectory(folder + sep + "data");
+            var missing = Assert.Throws<FileOperationException>(() => access.ReadText(text));
+            Assert.Equal(TypeFileOperationException.TextReading, missing.TypeFileOperationException);
+            Assert.Equal(new[] { text }, missing.Paths);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void DbAccessRunsSqlOnASqliteFileAndDescribesIt()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            var path = Path.Combine(folder, "log.db");
+            var access = new DbAccess(new DbOperation());
+            Assert.False(access.Exist(path, string.Empty));
+            Assert.Throws<DbOperationException>(() => access.ExecuteSqlQuery(path, string.Empty, "SELECT 1"));
+
+            File.WriteAllBytes(path, Array.Empty<byte>());
+            access.ExecuteSqlQuery(path, string.Empty, "CREATE TABLE log (id INTEGER, message TEXT); INSERT INTO log VALUES (1, 'start'), (2, NULL); PRAGMA user_version = 3;");
+            Assert.True(access.Exist(path, string.Empty));
+            Assert.Equal("3", access.GetUserVersion(path, string.Empty));
+            Assert.Equal(new[] { "log" }, access.GetTableNames(path, string.Empty));
+            Assert.Equal(new[] { "id", "message" }, access.GetAttributeNames(path, string.Empty, "log"));
+            var rows = access.ExecuteSqlQuery(path, string.Empty, "SELECT id, message FROM log ORDER BY id");
+            Assert.Equal(new[] { new[] { "1", "start" }, new[] { "2", "" } }, rows);
+            var wrong = Assert.Throws<DbOperationException>(() => access.ExecuteSqlQuery(path, string.Empty, "SELECT nothing FROM log"));
+            Assert.Equal(TypeDbOperationException.SqlQueryExecution, wrong.TypeDbOperationException);
+
+            File.WriteAllText(path, "not a database, just text that is long enough to be read as a header");
+            Assert.False(access.Exist(path, string.Empty));
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
 }
