@@ -910,7 +910,7 @@ namespace BranoFen.Windows.FilePropertyManagement
         /// <param name="comment">コメント情報</param>
         public void SavePropertyFileListFile(string savePath, string comment)
         {
-            PropertyFileListClass listFile = new PropertyFileListClass();
+            PropertyFileListClass listFile = new PropertyFileListClass(new PropertyFileHeaderClass(), null);
 
             // An empty list writes nothing and throws FileWriteError.
             if (m_fileClassList.Count > 0)
@@ -924,14 +924,13 @@ namespace BranoFen.Windows.FilePropertyManagement
                 // コメントを記録
                 listFile.FileHeader.Comment = comment;
 
-                // FilePropertyClass elements are written through the array without being created
-                // first. This assumes FilePropertyClass is a struct; with a class, this would
-                // throw NullReferenceException.
+                // FilePropertyClass is a class, so each element is created before it is filled.
                 listFile.FilePropertySection = new FilePropertyClass[m_fileClassList.Count];
 
                 int count = 0;
                 foreach (PropertyFileClass fileProperty in m_fileClassList)
                 {
+                    listFile.FilePropertySection[count] = new FilePropertyClass();
                     // 保存対象情報をリストに追加
                     listFile.FilePropertySection[count].FilePath = fileProperty.FilePath;
                     listFile.FilePropertySection[count].FileFormatNo = fileProperty.FileHeader.FileFormatNo;
