@@ -19,12 +19,14 @@ public class PhysicalTargetAccessLayerTests
         listener.Start();
         try
         {
-            var profile = new EthernetTcpClientCommunication { SettingCommunication = $"127.0.0.2,{((IPEndPoint)listener.LocalEndpoint).Port}" };
-            var access = new SlaveMachineAccess(profile, true, 1);
+            var access = new SlaveMachineAccess(new EthernetTcpClientCommunication(), true, 1);
+            access.SettingCommunication = $"127.0.0.2,{((IPEndPoint)listener.LocalEndpoint).Port}";
             var connected = new TaskCompletionSource<bool>();
             var analysed = new TaskCompletionSource<byte[]>();
             access.Connected += (s, e) => connected.TrySetResult(true);
             access.DataAnalysisRequested += (s, e) => { e.IsEndReceived = true; analysed.TrySetResult(e.DataReceived); };
+            var packetLog = new List<string>();
+            access.PacketLogMessageIssued += (s, e) => { lock (packetLog) packetLog.Add(e.Message); };
 
             access.Connect();
             using var device = Within(listener.AcceptTcpClientAsync());
@@ -38,6 +40,7 @@ public class PhysicalTargetAccessLayerTests
             Assert.Equal(new byte[] { 1, 3, 0, 0, 0, 1 }, request);
             stream.Write(new byte[] { 1, 3, 2, 0, 7 });
             Assert.Equal(new byte[] { 1, 3, 2, 0, 7 }, Within(analysed.Task));
+            lock (packetLog) Assert.Contains("127.0.0.2 sent: 01-03-00-00-00-01 (attempt 1)", packetLog);
 
             access.Disconnect();
             Assert.Equal(StatusConnection.Disconnection, access.StatusConnection);
