@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.PhysicalTargetVirtualizationLayerLibrary.Properties;
+using PhysicalTargetVirtualizationLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
 {

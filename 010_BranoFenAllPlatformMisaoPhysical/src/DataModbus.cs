@@ -1,7 +1,6 @@
 namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 using System.Collections.Generic;
-using BranoFen.AllPlatform.Sanada.LogAndTrace;
 
 /// <summary>
 /// 仕様(全般)

@@ -1,5 +1,5 @@
 using System;
-using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.PhysicalTargetVirtualizationLayerLibrary.Properties;
+using PhysicalTargetVirtualizationLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
 {

@@ -484,14 +484,6 @@ internal enum NumberLevelPriority
     Second = 1
 }
 
-internal enum StatusPeriodSynchronization
-{
-    None = 0,
-    Start = 1,
-    Stop = 2,
-    Change = 3
-}
-
 /// <summary>
 /// The values are Modbus function-code bytes. 3, 5, 16, 17 and 23 are standard public codes, and 69
 /// to 72 fall in the user-defined range 65 to 72, so a new vendor code must stay inside that range.
@@ -1048,6 +1040,12 @@ internal enum CodeControlCommand2
     CodeSetTime = 37, // JPHN, DeviceOperation
 
     /// <summary>
+    /// 38: the list gives no code for the hardware reset that CommandExecuteReset sends; this is
+    /// the next free code of the DeviceOperation group, and the simulator reads the same.
+    /// </summary>
+    CodeExecuteHardwareReset = 38,
+
+    /// <summary>
     /// 48
     /// </summary>
     CodeChangeServoStatus = 48, // JPHN, ControlInstructionChangeServoStatus
@@ -1433,4 +1431,62 @@ public enum StartAddressAreaInformationActuatorAreg
     MaintenanceB2 = 0x0680,
     InformationIndividualIdentification = 0x0700,
     User = 0x0780
+}
+
+/// <summary>
+/// エンコーダA-REG系の領域。値は領域番号(0～15)で、開始アドレスは
+/// StartAddressAreaInformationActuatorAreg の同名の値(番号 * 0x80)。
+/// </summary>
+public enum AreaInformationActuatorAreg
+{
+    TamagawaCommandAccess = 0,
+    BatteryLessAbsoluteUse1 = 1,
+    BatteryLessAbsoluteUse2 = 2,
+    BatteryLessAbsoluteUse3 = 3,
+    Parameter1 = 4,
+    Parameter2 = 5,
+    Parameter3 = 6,
+    Parameter4 = 7,
+    Parameter5 = 8,
+    Parameter6 = 9,
+    MaintenanceA1 = 10,
+    MaintenanceA2 = 11,
+    MaintenanceB1 = 12,
+    MaintenanceB2 = 13,
+    InformationIndividualIdentification = 14,
+    User = 15
+}
+
+/// <summary>
+/// ボーレート。名前は Resource_ptvll.StringBaudrate + 転送速度、値は機器に送る番号。
+/// </summary>
+public enum Baudrate
+{
+    Baudrate9600 = 0,
+    Baudrate14400 = 1,
+    Baudrate19200 = 2,
+    Baudrate28800 = 3,
+    Baudrate38400 = 4,
+    Baudrate57600 = 5,
+    Baudrate76800 = 6,
+    Baudrate115200 = 7,
+    Baudrate230400 = 8
+}
+
+/// <summary>
+/// ボーレート変更指示で送るプロトコル番号。
+/// </summary>
+public enum Protocol
+{
+    Protocol5 = 5
+}
+
+/// <summary>
+/// 保守情報の更新モード変更指示のコマンド。0 はロードセルの荷重モード、それ以外は走行距離のモード
+/// (CommandChangeUpdateModeMaintenanceInformation がデータをそれぞれで検査する)。
+/// </summary>
+public enum CodeCommandChangeUpdateModeMaintenanceInformation
+{
+    ChangeMode = 0,
+    UpdateMode = 1
 }

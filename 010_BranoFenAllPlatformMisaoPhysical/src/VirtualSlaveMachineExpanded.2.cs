@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayerLibrary.Properties;
+using PhysicalTargetVirtualizationLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer {
 

@@ -445,7 +445,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer {
         /// </param>
         private int GetTimeTimeoutUnicastConnecting(int timeTimeoutBase) {
             int result = timeTimeoutBase;
-            if(modbus.MessageFrameModbus == TypeProtocolModbus.Rtu) {
+            if(modbus.MessageFrameModbus == MessageFrameModbus.Rtu) {
                 double timeSpan = 0.0;
                 // SettingCommunication is taken as a comma-separated string whose second field is
                 // the baud rate; a zero value falls back to BaudrateDefault.

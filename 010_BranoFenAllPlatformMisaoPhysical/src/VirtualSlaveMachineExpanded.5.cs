@@ -18,7 +18,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         {
             Dictionary<uint, uint[]> dictionaryIdMembers = new Dictionary<uint, uint[]>();
             dictionaryIdMembers.Clear();
-            if (codeMajorIndexTable == CodeMajorIndexTable.Wat208)
+            if (codeMajorIndexTable == CodeMajorIndexTable.Code0x00)
             {
                 // Category records start after the eight-entry header and are read with a stride
                 // equal to the number of category offset fields. This loop uses those fixed
@@ -28,20 +28,20 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
                     uint idCategory = indexTable[categoryIndex + (int)OffsetIndexTableCategoryIndex.IdCategory].Value.Value;
                     if (idCategory != 0)
                     {
-                        ushort addressIdMember = (ushort)indexTable[categoryIndex + (int)OffsetIndexTableCategoryIndex.AddressIdMember].Value.Value;
+                        ushort addressIdMember = (ushort)indexTable[categoryIndex + (int)OffsetIndexTableCategoryIndex.AddressStartIdMember].Value.Value;
                         List<uint> listIdMember = new List<uint>();
                         if (addressIdMember == 0)
                         {
                             // An id-member address of zero means the ids are simply 1 through the
                             // declared count. For example, a count of 3 gives ids 1, 2, 3.
-                            for (ushort id = 1; id <= (ushort)indexTable[categoryIndex + (int)OffsetIndexTableCategoryIndex.CountIdMember].Value.Value; id++)
+                            for (ushort id = 1; id <= (ushort)indexTable[categoryIndex + (int)OffsetIndexTableCategoryIndex.CountMember].Value.Value; id++)
                             {
                                 listIdMember.Add(id);
                             }
                         }
                         else
                         {
-                            for (ushort id = 0; id < (ushort)indexTable[categoryIndex + (int)OffsetIndexTableCategoryIndex.CountIdMember].Value.Value; id++)
+                            for (ushort id = 0; id < (ushort)indexTable[categoryIndex + (int)OffsetIndexTableCategoryIndex.CountMember].Value.Value; id++)
                             {
                                 // Member ids sit two registers apart. Reading stops at the first
                                 // missing address, so a category can hold fewer ids than its
@@ -71,23 +71,23 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
             listAttributeCategory.Clear();
             if (hasIndexTable)
             {
-                int count = (int)(indexTable[(int)IndexHeaderIndexTable.CountCategory].Value);
+                int count = (int)(indexTable[(int)IndexHeaderIndexTable.CountList].Value);
                 int countRecord = count;
                 for (int index = 0; index < countRecord; index++)
                 {
                     // Record position is the header length plus index times the step length from
                     // the header. For example, with a header of 8 entries and a step of 10, record
                     // 2 starts at 28.
-                    int offset = Enum.GetNames(typeof(IndexHeaderIndexTable)).GetLength(0) + index * (int)(indexTable[(int)IndexHeaderIndexTable.StepCategory].Value);
+                    int offset = Enum.GetNames(typeof(IndexHeaderIndexTable)).GetLength(0) + index * (int)(indexTable[(int)IndexHeaderIndexTable.CountMember].Value);
                     uint idCategory = indexTable[offset + (int)OffsetIndexTableCategoryIndex.IdCategory].Value.Value;
-                    ushort addressIdMember = (ushort)(indexTable[offset + (int)OffsetIndexTableCategoryIndex.AddressIdMember].Value.Value);
-                    ushort countIdMember = (ushort)(indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountIdMember].Value.Value);
+                    ushort addressIdMember = (ushort)(indexTable[offset + (int)OffsetIndexTableCategoryIndex.AddressStartIdMember].Value.Value);
+                    ushort countIdMember = (ushort)(indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountMember].Value.Value);
                     if (idCategory != 0)
                     {
                         // A record needs a non-null, non-zero member count, member index and name
                         // index. Records that fail this check, or that have id zero, fall through
                         // and reduce the expected category count.
-                        if (indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountIdMember].Value.HasValue && indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountIdMember].Value != 0 && indexTable[offset + (int)OffsetIndexTableCategoryIndex.MemberIndex].Value.HasValue && indexTable[offset + (int)OffsetIndexTableCategoryIndex.MemberIndex].Value != 0 && indexTable[offset + (int)OffsetIndexTableCategoryIndex.NameIndex].Value.HasValue && indexTable[offset + (int)OffsetIndexTableCategoryIndex.NameIndex].Value != 0)
+                        if (indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountMember].Value.HasValue && indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountMember].Value != 0 && indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountList].Value.HasValue && indexTable[offset + (int)OffsetIndexTableCategoryIndex.CountList].Value != 0 && indexTable[offset + (int)OffsetIndexTableCategoryIndex.AddressStartMember].Value.HasValue && indexTable[offset + (int)OffsetIndexTableCategoryIndex.AddressStartMember].Value != 0)
                         {
                             if (addressIdMember == 0)
                             {
@@ -125,7 +125,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
                                     // stored.
                                     for (ushort address = addressIdMember; address < (ushort)(addressIdMember + countIdMember); address++)
                                     {
-                                        AttributeRegisterUndefined attributeRegister = new AttributeRegisterUndefined(sizeDataWordUndefined: 1);
+                                        AttributeRegisterUndefined attributeRegister = new AttributeRegisterUndefined(sizeDataWord: 1);
                                         if (dictionaryInformationRegister.ContainsKey(address))
                                         {
                                             dictionaryInformationRegister[address] = new InformationRegister(attributeRegister, attributeRegister.SizeDataWord, idMember: 0, address);
@@ -135,7 +135,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
                                             dictionaryInformationRegister.Add(address, new InformationRegister(attributeRegister, attributeRegister.SizeDataWord, idMember: 0, address));
                                         }
                                     }
-                                    ReadRegisters(routeConstruction, addressIdMember, countIdMember, read: false);
+                                    ReadRegisters(routeConstruction, addressIdMember, countIdMember, isPriority: false);
                                 }
                                 else if (informationIdMembers != null && informationIdMembers.Keys.Contains(idCategory))
                                 {
@@ -190,23 +190,23 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         private void AddAttributeCategoryEntity(int indexRecord, uint[] idMembers)
         {
             AttributeCategoryEntity attributeCategory = null;
-            int lengthIndexTable = (int)indexTable[(int)IndexHeaderIndexTable.StepCategory].Value;     // カテゴリのレコード長
-            if (codeMajorIndexTable == CodeMajorIndexTable.Wat208)
+            int lengthIndexTable = (int)indexTable[(int)IndexHeaderIndexTable.CountMember].Value;     // カテゴリのレコード長
+            if (codeMajorIndexTable == CodeMajorIndexTable.Code0x00)
             {   // RCに準拠したインデックステーブル
                 int indexStartCategory = Enum.GetNames(typeof(IndexHeaderIndexTable)).GetLength(0) + indexRecord * lengthIndexTable;
                 // The category is built only if the record's first field is non-zero, at least one
                 // member id exists, and the member and name indexes are non-zero. Otherwise
                 // nothing is added.
-                if (indexTable[indexStartCategory].Value.HasValue && indexTable[indexStartCategory].Value != 0 && idMembers.GetLength(0) != 0 && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.MemberIndex].Value.HasValue && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.MemberIndex].Value != 0 && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.NameIndex].Value.HasValue && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.NameIndex].Value != 0)
+                if (indexTable[indexStartCategory].Value.HasValue && indexTable[indexStartCategory].Value != 0 && idMembers.GetLength(0) != 0 && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.CountList].Value.HasValue && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.CountList].Value != 0 && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.AddressStartMember].Value.HasValue && indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.AddressStartMember].Value != 0)
                 {
                     uint idCategory = indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.IdCategory].Value.Value;
-                    ushort addressStart = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.NameReserveIndex].Value.Value;
+                    ushort addressStart = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.CodeModelCategory].Value.Value;
                     ushort countMember = (ushort)idMembers.GetLength(0);
-                    ushort indexMemberNumber = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.MemberIndex].Value.Value;
-                    ushort indexNameMessage = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.NameIndex].Value.Value;
-                    ushort indexNameReserve = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.AddressIdMember].Value.Value;
-                    ushort offsetIndexTableAssignmentInformation = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.IndexTableAssignmentInformation].Value.Value;
-                    ushort definitionNumber = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.DefinitionNumber].Value.Value;
+                    ushort indexMemberNumber = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.CountList].Value.Value;
+                    ushort indexNameMessage = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.AddressStartMember].Value.Value;
+                    ushort indexNameReserve = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.AddressStartIdMember].Value.Value;
+                    ushort offsetIndexTableAssignmentInformation = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.AddressStartBitAccess].Value.Value;
+                    ushort definitionNumber = (ushort)indexTable[indexStartCategory + (int)OffsetIndexTableCategoryIndex.SizeDataWord].Value.Value;
                     attributeCategory = new AttributeCategoryEntity(idCategory, addressStart, countMember, indexMemberNumber, indexNameMessage, indexNameReserve, offsetIndexTableAssignmentInformation, definitionNumber, idMembers);
                 }
             }
@@ -514,7 +514,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
             // The result is the number of data items that fit once the command's fixed bytes and
             // framing are subtracted. RTU reserves 2 bytes and other frames reserve 6.
             ushort sizePacketWithoutParameterCountData = (ushort)(sizePacketTotalLimit - sizeDataCommandFixation);
-            if (modbus.MessageFrameModbus == MessageFrameModbus.MessageModbusRTU)
+            if (modbus.MessageFrameModbus == MessageFrameModbus.Rtu)
             {
                 sizePacketWithoutParameterCountData -= 2;
             }
@@ -726,8 +726,8 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         private bool CheckAreaInformationActuatorAreg(AreaInformationActuatorAreg area, TypeAreaInformationActuatorAreg typeArea)
         {
             bool result = false;
-            // Only Any and MaintenanceExcludeA2 can return true. Every other type gives false.
-            if (typeArea == TypeAreaInformationActuatorAreg.Any)
+            // Only Parameter and MaintenanceExcludeA2 can return true. Every other type gives false.
+            if (typeArea == TypeAreaInformationActuatorAreg.Parameter)
             {
                 if (area == AreaInformationActuatorAreg.Parameter1 || area == AreaInformationActuatorAreg.Parameter2 || area == AreaInformationActuatorAreg.Parameter3 || area == AreaInformationActuatorAreg.Parameter4 || area == AreaInformationActuatorAreg.Parameter5 || area == AreaInformationActuatorAreg.Parameter6)
                 {

@@ -305,7 +305,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
             for (int index = 0; index < CountElementWaitConnected; index++)
             {
                 Sleep(TimeElementWaitConnected);
-                if (modbus.StatusConnection == StatusConnection.Connected)
+                if (modbus.StatusConnection == StatusConnection.Connection)
                 {
                     break;
                 }

@@ -716,11 +716,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       {
         List<uint> listOption = new();
         listOption.Add(typeParameter);
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeWriteParameterNonVolatileArea, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeWriteParameterNonVolatileArea, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandWriteParameterNonVolatileArea, typeParameter, 0);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeWriteParameterNonVolatileArea, typeParameter, 0);
       }
     }
 
@@ -748,11 +748,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       {
         List<uint> listOption = new();
         listOption.Add(number);
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeWritePositionNonVolatileArea, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeWritePositionNonVolatileArea, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandWritePositionNonVolatileArea, number, 0);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeWritePositionNonVolatileArea, number, 0);
       }
     }
 
@@ -781,11 +781,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       {
         List<uint> listOption = new();
         listOption.Add((uint)(addressSlave - 1));
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeWriteAxisIndexNonVolatileArea, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeWriteAxisIndexNonVolatileArea, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandWriteAxisIndexNonVolatileArea, (ushort)(addressSlave - 1), 0);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeWriteAxisIndexNonVolatileArea, (ushort)(addressSlave - 1), 0);
       }
     }
 
@@ -817,11 +817,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         List<uint> listOption = new();
         listOption.Add((uint)_baudrate);
         listOption.Add((uint)Protocol.Protocol5);
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeChangeBaudrate, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeChangeBaudrate, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandChangeBaudrate, (ushort)_baudrate, (ushort)Protocol.Protocol5);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeChangeBaudrate, (ushort)_baudrate, (ushort)Protocol.Protocol5);
       }
     }
 
@@ -860,16 +860,16 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         // reset type as an argument instead.
         if (TypeReset.Software == type)
         {
-          modbus.SendControlCommand2(_settingsSendPacketModbus, idGroup, (byte)CodeCommandModbus.CodeExecuteSoftwareReset, null);
+          modbus.SendControlCommand2(_settingsSendPacketModbus, idGroup, (byte)CodeControlCommand2.CodeExecuteSoftwareReset, null);
         }
         else
         {
-          modbus.SendControlCommand2(_settingsSendPacketModbus, idGroup, (byte)CodeCommandModbus.CodeExecuteHardwareReset, null);
+          modbus.SendControlCommand2(_settingsSendPacketModbus, idGroup, (byte)CodeControlCommand2.CodeExecuteHardwareReset, null);
         }
       }
       else
       {
-        modbus.SendControlCommand(_settingsSendPacketModbus, idGroup, (byte)CommandModbus.CommandExecuteReset, (ushort)type, 0);
+        modbus.SendControlCommand(_settingsSendPacketModbus, idGroup, (byte)CodeControlCommand.CodeExecuteReset, (ushort)type, 0);
       }
     }
 
@@ -911,11 +911,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         List<uint> listOption = new();
         listOption.Add(indexPosition);
         listOption.Add(_speed);
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeExecutePositionIndexMoveOverride, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeExecutePositionIndexMoveOverride, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandExecutePositionIndexMoveOverride, indexPosition, _speed);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeExecutePositionIndexMoveOverride, indexPosition, _speed);
       }
     }
 
@@ -950,11 +950,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         List<uint> listOption = new();
         listOption.Add(indexPosition);
         listOption.Add(speed);
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeExecutePositionIndexMoveSpeed, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeExecutePositionIndexMoveSpeed, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandExecutePositionIndexMoveSpeed, indexPosition, speed);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeExecutePositionIndexMoveSpeed, indexPosition, speed);
       }
     }
 
@@ -978,11 +978,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       {
         List<uint> listOption = new();
         listOption.Add(idGroupChange);
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeSetIdGroup, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeSetIdGroup, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandSetIdGroup, idGroupChange, 0);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeSetIdGroup, idGroupChange, 0);
       }
     }
 
@@ -1006,11 +1006,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       {
         List<uint> listOption = new();
         listOption.Add(Convert.ToUInt16(isOn));
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeChangeServoStatus, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeChangeServoStatus, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandChangeServoStatus, Convert.ToUInt16(isOn), 0);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeChangeServoStatus, Convert.ToUInt16(isOn), 0);
       }
     }
 
@@ -1033,11 +1033,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       if (GetPaternControlCommand() == PaternControlCommand.Patern1)
       {
         // Patern1 sends no pattern value, so patternReturnHome is used only by the other pattern.
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeReturnHome, null);
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeReturnHome, null);
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandReturnHome, patternReturnHome, 0);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeReturnHome, patternReturnHome, 0);
       }
     }
 
@@ -1058,11 +1058,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
 
       if (GetPaternControlCommand() == PaternControlCommand.Patern1)
       {
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeStopDeceleration, null);
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeStopDeceleration, null);
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandStopDeceleration, 0, 0);
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeStopDeceleration, 0, 0);
       }
     }
 
@@ -1089,11 +1089,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
         // The mode flag is inverted on the wire, so PIO sends 0 and pulse train sends 1.
         listOption.Add(Convert.ToUInt16(!isPio));
         listOption.Add(Convert.ToUInt16(hasLimitSpeed));
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeChangeModeAction, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeChangeModeAction, listOption.ToArray());
       }
       else
       {
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandChangeModeAction, Convert.ToUInt16(!isPio), Convert.ToUInt16(hasLimitSpeed));
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeChangeModeAction, Convert.ToUInt16(!isPio), Convert.ToUInt16(hasLimitSpeed));
       }
     }
 
@@ -1117,13 +1117,13 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       {
         List<UInt32> listOption = new();
         listOption.Add(speed);
-        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeCommandModbus.CodeChangeSpeedMoving, listOption.ToArray());
+        modbus.SendControlCommand2(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand2.CodeChangeSpeedMoving, listOption.ToArray());
       }
       else
       {
         // The other pattern carries only 16-bit arguments, so speed is split into a high word and
         // a low word. Example: 70000 (0x11170) is sent as 0x0001 and 0x1170.
-        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CommandModbus.CommandChangeSpeedMoving, (ushort)(speed >> SizeMinimumCommunication), (ushort)(speed & 0xFFFF));
+        modbus.SendControlCommand(GetInstanceSettingsSendPacketModbus(route, isPriority), idGroup, (byte)CodeControlCommand.CodeChangeSpeedMoving, (ushort)(speed >> SizeMinimumCommunication), (ushort)(speed & 0xFFFF));
       }
     }
 
