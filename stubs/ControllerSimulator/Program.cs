@@ -1,0 +1,25 @@
+// Stand-in for the controller (the device), started by hand for a try: it listens on a loopback
+// address other than 127.0.0.1 (setting "Address", default 127.0.0.2) and answers the requests of
+// the access layer. Settings come from appsettings.json, then environment variables
+// (SIMULATOR_Address, SIMULATOR_PortModbus), then arguments (--Address=..., --PortModbus=...).
+using System.Net;
+using ControllerSimulator.Modbus;
+using Microsoft.Extensions.Configuration;
+
+IConfiguration configuration = new ConfigurationBuilder()
+    .SetBasePath(AppContext.BaseDirectory)
+    .AddJsonFile("appsettings.json", optional: true)
+    .AddEnvironmentVariables("SIMULATOR_")
+    .AddCommandLine(args)
+    .Build();
+IPAddress address = IPAddress.Parse(configuration["Address"] ?? "127.0.0.2");
+
+var modbus = new ModbusTcpSimulator(new ControllerModbusDevice(), address, int.Parse(configuration["PortModbus"] ?? "502"));
+modbus.Start();
+Console.WriteLine($"Modbus TCP on {address}:{modbus.Port}");
+
+// Runs until Ctrl+C (or the process is ended).
+var stop = new TaskCompletionSource();
+Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.TrySetResult(); };
+await stop.Task;
+modbus.Stop();

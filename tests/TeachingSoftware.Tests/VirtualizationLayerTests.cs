@@ -1,0 +1,91 @@
+using System.Net;
+using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+using ControllerSimulator.Modbus;
+
+namespace TeachingSoftware.Tests;
+
+/// <summary>
+/// 010 through the TCP route against the controller simulator: the connect sequence, register reads
+/// and writes, a control command and a request the controller rejects.
+/// </summary>
+public sealed class VirtualizationLayerTests : IDisposable
+{
+    private const int TimeoutWait = 10000;
+    private readonly ModbusTcpSimulator simulator = new(new ControllerModbusDevice(), IPAddress.Parse("127.0.0.2"), 0);
+    private readonly VirtualSlaveMachineGroup group;
+
+    public VirtualizationLayerTests()
+    {
+        simulator.Start();
+        group = new VirtualSlaveMachineGroup(new TestTcpCommunication());
+        group.InformationSlaveRequest += (sender, e) => e.ImportInformation(CreateInformationDatabase(e));
+        group.SettingCommunication = $"127.0.0.2,{simulator.Port}";
+    }
+
+    public void Dispose()
+    {
+        group.Disconnect(null);
+        simulator.Stop();
+    }
+
+    [Fact]
+    public void ConnectReadWriteCommandAndRejectedRequest()
+    {
+        var progress = new List<StatusCommunicationEstablishedSlaveMachine>();
+        group.ConnectingSlaveMachinesProgress += (sender, e) => progress.Add(e.StatusCommunicationEstablishedSlaveMachines[1]);
+        group.Connect([1], true, false);
+        Assert.Equal([StatusCommunicationEstablishedSlaveMachine.Doing, StatusCommunicationEstablishedSlaveMachine.SuccessSupport], progress);
+        VirtualSlaveMachine machine = group.VirtualSlaveMachines[1];
+        Assert.Equal(("SIM", ControllerModbusDevice.Version), (machine.Name, machine.Version));
+        Assert.Equal(ControllerModbusDevice.Categories.Length, machine.AttributesCategory.Length);
+        List<object> route = [new object()];
+
+        // Write: PRM1 one word at 0x0600, PRM3 two words at 0x0602.
+        var transferred = new TaskCompletionSource();
+        machine.TransmissionRegistersProgress += (sender, e) => { if (e.CountRegisterTransferred == e.CountRegisterPlanned) transferred.TrySetResult(); };
+        machine.TransferRegisters(route, 8, new() { { "PRM1", [1234] }, { "PRM3", [0x00012345] } }, false);
+        Assert.True(transferred.Task.Wait(TimeoutWait));
+        Assert.Equal([(ushort)1234, (ushort)0x0001, (ushort)0x2345], [simulator.Device.GetRegister(0x0600).Value, simulator.Device.GetRegister(0x0602).Value, simulator.Device.GetRegister(0x0603).Value]);
+
+        // Read back what the controller holds, PRM2 set on its side.
+        simulator.Device.SetRegister(0x0601, 77);
+        var read = new TaskCompletionSource();
+        machine.ReadingRegistersProgress += (sender, e) => { if (e.RegistersReceived.Length == e.CountRegisterPlanned) read.TrySetResult(); };
+        machine.ReadRegisters(route, 8, false);
+        Assert.True(read.Task.Wait(TimeoutWait));
+        Dictionary<string, ValueRegister[]> values = machine.GetRegisters(8, null);
+        Assert.Equal([1234u, 77u, 0x00012345u], [values["PRM1"][0].Value.Value, values["PRM2"][0].Value.Value, values["PRM3"][0].Value.Value]);
+
+        // Control command: servo on.
+        var commanded = new TaskCompletionSource<byte>();
+        machine.CommandResultNotice += (sender, e) => commanded.TrySetResult(e.CodeRejection);
+        machine.CommandChangeServoStatus(route, 0, true, false);
+        Assert.True(commanded.Task.Wait(TimeoutWait));
+        Assert.Equal(0, commanded.Task.Result);
+        Assert.True(simulator.Device.IsServoOn);
+
+        // An address the controller does not have comes back as Modbus exception 2.
+        var rejected = new TaskCompletionSource<byte>();
+        machine.ExceptionReceived += (sender, e) => rejected.TrySetResult(e.CodeException);
+        machine.ReadRegisters(route, 0x5000, 1, false);
+        Assert.True(rejected.Task.Wait(TimeoutWait));
+        Assert.Equal(2, rejected.Task.Result);
+    }
+
+    /// <summary>The rows the program's database gives for the simulated controller.</summary>
+    private static InformationSlaveRequestEventArgs CreateInformationDatabase(InformationSlaveRequestEventArgs request)
+    {
+        var information = new InformationSlaveRequestEventArgs(request.CodeSystem, request.CodeUnit, request.Version);
+        information.AttributeSlaveMachine = new AttributeSlaveMachine(request.CodeSystem, request.CodeUnit) { DataResult = ["SIM", "1", "1", "1", "1", "0", "1", "1", "0", "0"] };
+        information.DataRegistersIndexHeader = new[] { "CODE", "STEP", "CNT", "RBUF", "SBUF", "RSV1", "RSV2", "RSV3" }
+            .Select((symbol, address) => new DataRegistersIndexHeader { DataResult = ["0", address.ToString(), symbol, "1", "0", "0", ""] }).ToArray();
+        information.DataRegistersIndexCategory = new[] { "ID", "MODL", "MEMB", "LIST", "ADRM", "ADRI", "ADRB", "SIZE" }
+            .Select((symbol, offset) => new DataRegistersIndexCategory { DataResult = ["0", offset.ToString(), symbol, "1", "0", "0", ""] }).ToArray();
+        information.AttributeRegisterFull = new[] { ("1", "PRM1", "1"), ("2", "PRM2", "1"), ("3", "PRM3", "2") }
+            .Select(item => new AttributeRegisterFull { DataResult = ["8", item.Item1, item.Item2, item.Item3, "1"] }).ToArray();
+        information.AttributeProprietaryRegisterCategory = [];
+        information.InformationSupportProcessing = [];
+        return information;
+    }
+}
