@@ -15,10 +15,6 @@ namespace TeachingSoftware.Properties {
 
         private static global::System.Globalization.CultureInfo resourceCulture;
 
-        public static string TeachingSoftware {
-            get;
-        }
-        
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal ResourceNotLanguage() {
         }
