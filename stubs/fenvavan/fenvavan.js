@@ -104,16 +104,17 @@
 
     // ---- kinds of component ----
 
+    // By the component's type name without its "Igb" or "Web" prefix (IgbGrid sends "WebGrid").
     const kinds = {
-        IgbButton: "button", IgbIconButton: "button", IgbToggleButton: "toggle", IgbButtonGroup: "group",
-        IgbCheckbox: "checkbox", IgbSwitch: "checkbox", IgbRadio: "radio", IgbRadioGroup: "radiogroup",
-        IgbInput: "input", IgbInputAlt: "input", IgbTextarea: "input", IgbSelect: "select", IgbSelectItem: "selectitem",
-        IgbCombo: "combo", IgbTabs: "tabs", IgbTab: "tab", IgbDialog: "dialog", IgbCircularProgress: "progress",
-        IgbLinearProgress: "progress", IgbIcon: "icon", IgbGrid: "grid", IgbNavDrawer: "drawer",
+        Button: "button", IconButton: "button", ToggleButton: "toggle", ButtonGroup: "group",
+        Checkbox: "checkbox", Switch: "checkbox", Radio: "radio", RadioGroup: "radiogroup",
+        Input: "input", InputAlt: "input", Textarea: "input", Select: "select", SelectItem: "selectitem",
+        Combo: "combo", Tabs: "tabs", Tab: "tab", Dialog: "dialog", CircularProgress: "progress",
+        LinearProgress: "progress", Icon: "icon", Grid: "grid", NavDrawer: "drawer",
     };
 
     function kindOf(type) {
-        return kinds[type] || "plain";
+        return kinds[String(type || "").replace(/^(Igb|Web)/, "")] || "plain";
     }
 
     const renderers = {
@@ -146,6 +147,23 @@
 
         group(el, s) {
             setDisabled(el, s.props.disabled);
+            if (childControls(el, "toggle").length > 0) return;
+            // Toggle buttons handed over as a list of elements rather than as controls of their own.
+            const list = Object.values(s.props).find((v) => Array.isArray(v) && v.some((t) => t && kindOf(t.type) === "toggle")) || [];
+            const bar = view(el, "span");
+            bar.replaceChildren(...list.map((tp) => {
+                const button = document.createElement("span");
+                button.className = "fv-button";
+                button.textContent = text(tp.value);
+                button.setAttribute("aria-pressed", tp.selected ? "true" : "false");
+                setDisabled(button, tp.disabled);
+                button.addEventListener("click", () => {
+                    for (const other of list) other.selected = other === tp;
+                    renderers.group(el, s);
+                    raise(s, "Select", { detail: text(tp.value) });
+                });
+                return button;
+            }));
         },
 
         checkbox(el, s) {
@@ -187,7 +205,7 @@
         radiogroup() { },
 
         input(el, s) {
-            const multi = s.type === "IgbTextarea";
+            const multi = /Textarea$/.test(s.type);
             const label = view(el, "label");
             let caption = label.querySelector("span");
             if (caption === null) {
@@ -277,6 +295,10 @@
 
         tabs(el, s) {
             const tabs = childControls(el, "tab");
+            if (tabs.length === 0) {
+                tabsFromList(el, s);
+                return;
+            }
             const bar = view(el, "div");
             if (s.selected === undefined || s.selected >= tabs.length) {
                 const marked = tabs.findIndex((t) => stateOf(t) && stateOf(t).props.selected);
@@ -345,6 +367,26 @@
         },
     };
 
+    /** Tabs handed over as a list of elements rather than as controls of their own: their headers only. */
+    function tabsFromList(el, s) {
+        const list = Object.values(s.props).find((v) => Array.isArray(v) && v.some((t) => t && kindOf(t.type) === "tab")) || [];
+        const bar = view(el, "div");
+        s.selected = s.selected || 0;
+        bar.replaceChildren(...list.map((tp, i) => {
+            const header = document.createElement("span");
+            header.className = "fv-button";
+            header.textContent = text(tp.label);
+            header.setAttribute("aria-selected", i === s.selected ? "true" : "false");
+            setDisabled(header, tp.disabled);
+            header.addEventListener("click", () => {
+                s.selected = i;
+                tabsFromList(el, s);
+                raise(s, "Change", { detail: { label: tp.label, value: tp.value, selected: true } });
+            });
+            return header;
+        }));
+    }
+
     function toggleClicked(el, s) {
         const group = closestControl(el, "group");
         if (group === null || !stateOf(group)) {
@@ -377,9 +419,9 @@
     function radioChecked(el, s) {
         const group = closestControl(el, "radiogroup") || document;
         const name = s.props.name;
-        for (const other of group.querySelectorAll("[data-ig-type=IgbRadio]")) {
+        for (const other of group.querySelectorAll("[data-ig-type]")) {
             const os = stateOf(other);
-            if (other === el || !os || !os.props.checked || (name && os.props.name !== name)) continue;
+            if (other === el || !os || os.kind !== "radio" || !os.props.checked || (name && os.props.name !== name)) continue;
             os.props.checked = false;
             other.querySelector(":scope > .fv-view").checked = false;
             raise(os, "CheckedChanged", { value: false });
@@ -694,9 +736,24 @@
                 raise(s, "DataPreLoad", { detail: { startIndex: startIndex, chunkSize: rowsOf(s).length - startIndex } });
             }
         }, { passive: true });
-        // Element methods the pages' own scripts call on the grid.
+        // Element members the pages' own scripts use on the grid.
         el.navigateTo = (row, column, callback) => gridMethods.navigateTo(el, s, [row, column]);
         el.endEdit = (commit) => endEdit(el, s, commit !== false);
+        el.navigation = { get activeNode() { return s.active || null; } };
+        el.getColumnByVisibleIndex = (index) => columnsOf(s)[index] || null;
+        el.getCellByColumn = (row, field) => {
+            const column = columnsOf(s).findIndex((c) => c.field === field);
+            if (column < 0 || rowsOf(s)[row] === undefined) return null;
+            const input = () => el.querySelector(`td[aria-rowindex="${row + 2}"][aria-colindex="${column + 1}"] input`);
+            const cell = {
+                get editMode() { return !!(s.editing && s.editing.row === row && s.editing.column === column); },
+                set editMode(on) { if (on) beginEdit(el, s, row, column); else endEdit(el, s, true); },
+                get editValue() { return input() !== null ? input().value : rowsOf(s)[row][field]; },
+                set editValue(value) { if (input() !== null) input().value = value; },
+            };
+            cell.grid = { gridAPI: { crudService: { get cellInEditMode() { return !!s.editing; } } } };
+            return cell;
+        };
     }
 
     function mouse(e) {
@@ -783,8 +840,8 @@
         },
         registerIconFromText(el, s, [collection, name, svg]) {
             icons[collection + "/" + name] = svg;
-            for (const icon of document.querySelectorAll("[data-ig-type=IgbIcon]")) {
-                if (stateOf(icon)) renderers.icon(icon, stateOf(icon));
+            for (const icon of document.querySelectorAll("[data-ig-type]")) {
+                if (stateOf(icon) && stateOf(icon).kind === "icon") renderers.icon(icon, stateOf(icon));
             }
         },
         focus(el) {
