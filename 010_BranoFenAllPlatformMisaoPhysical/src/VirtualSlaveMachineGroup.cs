@@ -9,7 +9,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 public class VirtualSlaveMachineGroup
 {
     /// <summary>スレーブID応答の待ち時間(ms)</summary>
-    private const int TimeoutReportSlaveId = 1000;
+    private const int TimeoutReportSlaveId = 3000;
     /// <summary>経路の接続を待つ時間(ms)</summary>
     private const int TimeoutConnection = 5000;
 
@@ -70,7 +70,14 @@ public class VirtualSlaveMachineGroup
     /// <exception cref="VirtualSlaveMachineGroupException">経路が接続できない</exception>
     public void Connect(List<byte> addressesSlave, bool isNotifyProgress, bool isAsynchronous)
     {
-        modbus.Connect();
+        try
+        {
+            modbus.Connect();
+        }
+        catch (Exception exception)
+        {
+            throw new VirtualSlaveMachineGroupException(exception, TypeVirtualSlaveMachineGroupException.Connection);
+        }
         DateTime timeLimit = DateTime.Now.AddMilliseconds(TimeoutConnection);
         while (modbus.StatusConnection != StatusConnection.Connection)
         {

@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Net;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
@@ -71,6 +72,66 @@ public sealed class VirtualizationLayerTests : IDisposable
         machine.ReadRegisters(route, 0x5000, 1, false);
         Assert.True(rejected.Task.Wait(TimeoutWait));
         Assert.Equal(2, rejected.Task.Result);
+    }
+
+    [Fact]
+    public void PeriodicSynchronizationFollowsTheController()
+    {
+        group.Connect([1], false, false);
+        VirtualSlaveMachine machine = group.VirtualSlaveMachines[1];
+        simulator.Device.SetRegister(0x0601, 4321);
+        machine.SetPeriodSynchronization(this, 8, 20);
+        Assert.Equal(20, machine.GetPeriodSynchronization(8));
+        Assert.True(SpinWait.SpinUntil(() => machine.GetRegisters(8, ["PRM2"])["PRM2"][0].Value == 4321u, TimeoutWait));
+        machine.SetPeriodSynchronization(this, 8, 0);
+        Assert.Equal(0, machine.GetPeriodSynchronization(8));
+    }
+
+    [Fact]
+    public void SlaveThatDoesNotAnswerFailsAndIsNotKept()
+    {
+        var progress = new List<StatusCommunicationEstablishedSlaveMachine>();
+        group.ConnectingSlaveMachinesProgress += (sender, e) => progress.Add(e.StatusCommunicationEstablishedSlaveMachines[2]);
+        group.Connect([2], false, false);
+        Assert.Equal([StatusCommunicationEstablishedSlaveMachine.Failure], progress);
+        Assert.Empty(group.VirtualSlaveMachines);
+    }
+
+    [Fact]
+    public void RequestsNeedAConnectedRouteAndKnownCategory()
+    {
+        Assert.Throws<VirtualSlaveMachineGroupException>(() => new VirtualSlaveMachineGroup(new TestTcpCommunication { SettingCommunication = "127.0.0.2,1" }).Connect([1], false, false));
+        group.Connect([1], false, false);
+        VirtualSlaveMachine machine = group.VirtualSlaveMachines[1];
+        Assert.Throws<ArgumentOutOfRangeException>(() => machine.ReadRegisters([], 99, false));
+        Assert.Throws<ArgumentOutOfRangeException>(() => machine.TransferRegister([], 0x0600, 0x10000, false));
+        group.Disconnect(null);
+        Assert.Throws<InvalidOperationException>(() => machine.ReadRegisters([], 8, false));
+    }
+
+    [Fact]
+    public void RtuFramesAreJoinedAndDamagedAnswersRefused()
+    {
+        var rtu = new TestRtuCommunication(simulator.Device);
+        var groupRtu = new VirtualSlaveMachineGroup(rtu);
+        groupRtu.InformationSlaveRequest += (sender, e) => e.ImportInformation(CreateInformationDatabase(e));
+        groupRtu.Connect([1], false, false);
+        VirtualSlaveMachine machine = groupRtu.VirtualSlaveMachines[1];
+        var exceptions = new BlockingCollection<Exception>();
+        machine.ResponseExceptionOccurred += (sender, e) => exceptions.Add(e.Exception);
+
+        // A wrong CRC is retried, then reported as an invalid response.
+        rtu.Alter = frame => [.. frame[..^1], (byte)~frame[^1]];
+        machine.ReadRegisters([], 8, false);
+        Assert.True(exceptions.TryTake(out Exception exception, TimeoutWait));
+        Assert.Equal(TypeCommunicationException.InvalidResponse, Assert.IsType<CommunicationException>(exception).TypeCommunicationException);
+
+        // An answer from another slave is a format error.
+        rtu.Alter = frame => TestRtuCommunication.AddCrc([2, .. frame[1..^2]]);
+        machine.ReadRegisters([], 8, false);
+        Assert.True(exceptions.TryTake(out exception, TimeoutWait));
+        Assert.Equal(TypeResponseFormatModbusException.MismatchAddressSlave, Assert.IsType<ResponseFormatException>(exception).TypeResponseFormatModbusException);
+        groupRtu.Disconnect(null);
     }
 
     /// <summary>The rows the program's database gives for the simulated controller.</summary>
