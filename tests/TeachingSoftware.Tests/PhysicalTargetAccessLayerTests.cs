@@ -92,6 +92,41 @@ public class PhysicalTargetAccessLayerTests
     }
 
     [Fact]
+    public void BytesWithinTheSilentIntervalArriveAsOneReception()
+    {
+        var listener = new TcpListener(Device, 0);
+        listener.Start();
+        try
+        {
+            var tcp = new EthernetTcpClientCommunication { SettingCommunication = $"127.0.0.2,{((IPEndPoint)listener.LocalEndpoint).Port}", IntervalLastDataReceived = 400 };
+            var received = new List<byte[]>();
+            tcp.DataReceived += (s, e) => { lock (received) received.Add(e.DataReceived); };
+            var watched = Watch(tcp);
+            tcp.Connect();
+            using var device = Within(listener.AcceptTcpClientAsync());
+            Within(watched.Connected.Task);
+
+            device.GetStream().Write(new byte[] { 1 });
+            Thread.Sleep(20);
+            device.GetStream().Write(new byte[] { 2 });
+            Within(watched.Received.Task);
+            lock (received) Assert.Equal(new[] { new byte[] { 1, 2 } }, received);
+
+            // Bytes not raised yet are dropped by ClearResponseBuffer.
+            device.GetStream().Write(new byte[] { 3 });
+            Thread.Sleep(50);
+            tcp.ClearResponseBuffer();
+            Thread.Sleep(500);
+            lock (received) Assert.Single(received);
+            tcp.Disconnect();
+        }
+        finally
+        {
+            listener.Stop();
+        }
+    }
+
+    [Fact]
     public void UdpSendsToTheTargetAndReceivesTheReplyWithItsSender()
     {
         using var device = new UdpClient(new IPEndPoint(Device, 0));

@@ -285,6 +285,21 @@ namespace BranoFen.Windows.Misao.PhysicalTargetAccessLayer
             this.RaiseException(exception, typeCommunicationException);
         }
 
+        /// <summary>raise ExceptionOccurred with a communication exception</summary>
+        protected void RaiseException(Exception exception, TypeCommunicationException typeCommunicationException)
+        {
+            var communicationException = exception == null
+                ? new CommunicationException(typeCommunicationException, this.MethodCommunication, this.SettingCommunication)
+                : new CommunicationException(exception, typeCommunicationException, this.MethodCommunication, this.SettingCommunication);
+            try
+            {
+                this.ExceptionOccurred?.Invoke(this, new ExceptionOccurredEventArgs(communicationException));
+            }
+            catch
+            {
+            }
+        }
+
         /// <summary>filter identifiers by the beginnings in filters</summary>
         /// <param name="identifiers">identifiers</param>
         /// <param name="filters">filters (null or empty: all)</param>
@@ -354,21 +369,6 @@ namespace BranoFen.Windows.Misao.PhysicalTargetAccessLayer
                 catch
                 {
                 }
-            }
-        }
-
-        /// <summary>raise ExceptionOccurred with a communication exception</summary>
-        protected void RaiseException(Exception exception, TypeCommunicationException typeCommunicationException)
-        {
-            var communicationException = exception == null
-                ? new CommunicationException(typeCommunicationException, this.MethodCommunication, this.SettingCommunication)
-                : new CommunicationException(exception, typeCommunicationException, this.MethodCommunication, this.SettingCommunication);
-            try
-            {
-                this.ExceptionOccurred?.Invoke(this, new ExceptionOccurredEventArgs(communicationException));
-            }
-            catch
-            {
             }
         }
 
