@@ -876,13 +876,15 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
             //期待するデータを受けられないとき、内部でタイマを開始されてもよいように、先に開始する
             this.timeoutTimer = new Timer(this.timeoutEventHandler, null, this.packetSendNow.Timeout.Value, Timeout.Infinite);
 
+            //受信待機の状態にする
+            // This is set before SendData too: a reply that arrives during SendData is otherwise
+            // dropped as data nobody waits for.
+            this.statusCommunicationControl = StatusCommunicationControl.Waiting;
+
             // The timeout timer is created before SendData, so a reply that arrives during
             // SendData finds a running timer to stop instead of one started after the reply was
             // handled.
             this.communicationProfile.SendData(this.packetSendNow.Packet, retryReason);
-
-            //受信待機の状態にする
-            this.statusCommunicationControl = StatusCommunicationControl.Waiting;
         }
 
         /// <summary>

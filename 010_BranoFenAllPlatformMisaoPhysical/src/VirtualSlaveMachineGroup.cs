@@ -78,14 +78,15 @@ public class VirtualSlaveMachineGroup
         {
             throw new VirtualSlaveMachineGroupException(exception, TypeVirtualSlaveMachineGroupException.Connection);
         }
+        // The route may connect in the background; a refused attempt ends in another state.
         DateTime timeLimit = DateTime.Now.AddMilliseconds(TimeoutConnection);
-        while (modbus.StatusConnection != StatusConnection.Connection)
+        while (modbus.StatusConnection == StatusConnection.Connecting && DateTime.Now < timeLimit)
         {
-            if (modbus.StatusConnection == StatusConnection.ConnectError || timeLimit < DateTime.Now)
-            {
-                throw new VirtualSlaveMachineGroupException(TypeVirtualSlaveMachineGroupException.Connection);
-            }
             Thread.Sleep(10);
+        }
+        if (modbus.StatusConnection != StatusConnection.Connection)
+        {
+            throw new VirtualSlaveMachineGroupException(TypeVirtualSlaveMachineGroupException.Connection);
         }
         List<byte> addresses = [.. addressesSlave];
         if (isAsynchronous)

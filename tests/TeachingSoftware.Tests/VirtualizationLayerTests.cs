@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using System.Net;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
 using ControllerSimulator.Modbus;
 
 namespace TeachingSoftware.Tests;
@@ -19,7 +20,7 @@ public sealed class VirtualizationLayerTests : IDisposable
     public VirtualizationLayerTests()
     {
         simulator.Start();
-        group = new VirtualSlaveMachineGroup(new TestTcpCommunication());
+        group = new VirtualSlaveMachineGroup(new EthernetTcpClientCommunication());
         group.InformationSlaveRequest += (sender, e) => e.ImportInformation(CreateInformationDatabase(e));
         group.SettingCommunication = $"127.0.0.2,{simulator.Port}";
     }
@@ -100,7 +101,7 @@ public sealed class VirtualizationLayerTests : IDisposable
     [Fact]
     public void RequestsNeedAConnectedRouteAndKnownCategory()
     {
-        Assert.Throws<VirtualSlaveMachineGroupException>(() => new VirtualSlaveMachineGroup(new TestTcpCommunication { SettingCommunication = "127.0.0.2,1" }).Connect([1], false, false));
+        Assert.Throws<VirtualSlaveMachineGroupException>(() => new VirtualSlaveMachineGroup(new EthernetTcpClientCommunication { SettingCommunication = "127.0.0.2,1" }).Connect([1], false, false));
         group.Connect([1], false, false);
         VirtualSlaveMachine machine = group.VirtualSlaveMachines[1];
         Assert.Throws<ArgumentOutOfRangeException>(() => machine.ReadRegisters([], 99, false));
