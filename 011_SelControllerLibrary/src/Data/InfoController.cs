@@ -1,8 +1,4 @@
-using Ethernet.Resource;
-using Ethernet.Resource.Dictionary.Key.Modbus;
-using SelControllerLibrary.Data.Setting;
 using SelControllerLibrary.Enum;
-using SelControllerLibrary.Resource;
 using static SelControllerLibrary.Data.InfoInqPara;
 
 namespace SelControllerLibrary.Data;
@@ -514,19 +510,19 @@ public class InfoController
     {
         // Returns true as soon as any protection applies; order only affects which check
         // short-circuits.
-        if (InfoProtectParameter.TypeProtect != TypeProtectCategory.None)
+        if (InfoProtectParameter.TypeProtect != TypeProtect.EnableReadWrite)
         {
             return true;
         }
 
-        if (InfoProtectSymbol.TypeProtect != TypeProtectCategory.None)
+        if (InfoProtectSymbol.TypeProtect != TypeProtect.EnableReadWrite)
         {
             return true;
         }
 
         for (int i = 0; i < 3; i++)
         {
-            if (InfoProtectCoordDefine[i].TypeProtect != TypeProtectCategory.None)
+            if (InfoProtectCoordDefine[i].TypeProtect != TypeProtect.EnableReadWrite)
             {
                 return true;
             }
@@ -534,7 +530,7 @@ public class InfoController
 
         // A program range counts only if it overlaps 1 to 512, so a range lying wholly outside
         // that never reports protection.
-        if (InfoProtectProgram.TypeProtect != TypeProtectCategory.None)
+        if (InfoProtectProgram.TypeProtect != TypeProtect.EnableReadWrite)
         {
             for (ushort i = 1; i <= 512; i++)
             {
@@ -551,7 +547,7 @@ public class InfoController
         for (int i = 0; i < 2; i++)
         {
             if (InfoAxisGrp.ContainsKey((byte)(i + 1))
-                && InfoProtectPosition[i].TypeProtect != TypeProtectCategory.None)
+                && InfoProtectPosition[i].TypeProtect != TypeProtect.EnableReadWrite)
             {
                 for (int y = 1; y <= InfoAxisGrp[(byte)(i + 1)].MaxPositionNo; y++)
                 {

@@ -29,6 +29,32 @@ namespace SelControllerLibrary.Data
 
         public string Comment { get; set; }
 
+        private PositionData() { }
+
+        /// <summary>
+        /// A position with its number and axis values; the other items are optional, as the
+        /// callers pass them (from the controller reply, a file row, or an empty new row).
+        /// </summary>
+        public PositionData(int number, decimal?[] axis, int? vel = null, decimal? acc = null, decimal? dcl = null,
+                            CodeOutFunction outFn = CodeOutFunction.Invalid, int? outNo = null, decimal? outPara1 = null,
+                            decimal? outPara2 = null, string comment = "", TypePositionRSEL? typePosition = null,
+                            TypeArmPositionData? arm = null, TypeWristPositionData? wrist = null)
+        {
+            Number = number;
+            Axis = axis;
+            Vel = vel;
+            Acc = acc;
+            Dcl = dcl;
+            OutFn = outFn;
+            OutNo = outNo;
+            OutPara1 = outPara1;
+            OutPara2 = outPara2;
+            Comment = comment;
+            TypePosition = typePosition;
+            Arm = arm;
+            Wrist = wrist;
+        }
+
         public PositionData Copy()
         {
             var temp = new PositionData
@@ -99,9 +125,9 @@ namespace SelControllerLibrary.Data
                     break;
 
                 case TypeItemPositionData.OutFn:
-                    // NOP shows as blank; any other output function shows as its enum name in
+                    // Invalid shows as blank; any other output function shows as its enum name in
                     // upper case.
-                    if (OutFn != CodeOutFunction.NOP)
+                    if (OutFn != CodeOutFunction.Invalid)
                     {
                         convertedData = OutFn.ToString().ToUpper();
                     }

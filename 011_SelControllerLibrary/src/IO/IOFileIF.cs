@@ -42,7 +42,7 @@ namespace SelControllerLibrary.IO
             }
 
             //ファイルが存在しない
-            if (File.Exists(filePath) == false)
+            if (System.IO.File.Exists(filePath) == false)
             {
                 // Only an empty string is caught above; a null path reaches File.Exists, which
                 // returns false, so it is reported as a missing file.
@@ -100,7 +100,7 @@ namespace SelControllerLibrary.IO
             }
 
             //「上書きなしオプション」の場合、該当のパスにファイルが既に存在していたらエラー
-            if (option.IsOverWrite == false && File.Exists(filePath) == true)
+            if (option.IsOverWrite == false && System.IO.File.Exists(filePath) == true)
             {
                 // When IsOverWrite is true, an existing file at the path is allowed.
                 errorMsg = ERROR_MSG_FORBIDDON_OVERWRITE;

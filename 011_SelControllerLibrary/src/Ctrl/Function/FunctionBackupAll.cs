@@ -502,7 +502,7 @@ namespace SelControllerLibrary.Ctrl.Function
                     typeParaBackup = TypeParameterBackup_RSEL[index];
                     break;
                 case SelControllerLibrary.Enum.TypeController.XSEL2_TSX_TLX:
-                case SelControllerLibrary.Enum.TypeController.XSEL2_PSX_PLX:
+                case SelControllerLibrary.Enum.TypeController.XSEL2_TS_TL:
                     typeParaBackup = TypeParameterBackup_XSEL2[index];
                     break;
             }
@@ -641,7 +641,7 @@ namespace SelControllerLibrary.Ctrl.Function
                                 quntMaxOptionBoard = 8;
                                 break;
                             case TypeController.XSEL2_TSX_TLX:
-                            case TypeController.XSEL2_PSX_PLX:
+                            case TypeController.XSEL2_TS_TL:
                                 quntMaxOptionBoard = 10;
                                 break;
                             default:
@@ -708,7 +708,7 @@ namespace SelControllerLibrary.Ctrl.Function
                                 }
                                 break;
                             case TypeController.XSEL2_TSX_TLX:
-                            case TypeController.XSEL2_PSX_PLX:
+                            case TypeController.XSEL2_TS_TL:
                                 return await InitInquireCoord();
                             default:
                                 return false;
@@ -877,7 +877,7 @@ namespace SelControllerLibrary.Ctrl.Function
             {
                 case TypeController.RSEL:
                     // RSEL only backs up coordinates when work, tool and interference zone counts
-                    // are all nonzero. XSEL2_PSX_PLX never qualifies and goes straight to
+                    // are all nonzero. XSEL2_TS_TL never qualifies and goes straight to
                     // variables.
                     if (m_infoSelCtrl.InfoControllerCom.InfoCoordinate.InfoInqCrd.CrdWorkSupportInq > 0 &&
                         m_infoSelCtrl.InfoControllerCom.InfoCoordinate.InfoInqCrd.CrdToolSupportInq > 0 &&

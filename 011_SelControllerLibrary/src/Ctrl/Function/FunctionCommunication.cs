@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 
-using HealthCheckLogTool.Utils;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 
 using SelControllerLibrary.Data;
@@ -611,7 +610,7 @@ namespace SelControllerLibrary.Ctrl.Function
             {
                 TypeController typeController = this.m_infoSelCtrl.InfoControllerCom.TypeController;
                 if ((typeController == TypeController.XSEL2_TSX_TLX 
-                        || typeController == TypeController.XSEL2_TSX_TLX_NS)
+                        || typeController == TypeController.XSEL2_TS_TL)
                     && !this.m_infoSelCtrl.InfoControllerCom.IsTimingCheckPositionVelocityOperation
                     && this.m_infoSelCtrl.InfoControllerCom.InfoAxisGrp.ContainsKey(noGrpAxis))
                 {
@@ -633,7 +632,7 @@ namespace SelControllerLibrary.Ctrl.Function
             {
                 TypeController typeController = this.m_infoSelCtrl.InfoControllerCom.TypeController;
                 if ((typeController == TypeController.XSEL2_TSX_TLX
-                        || typeController == TypeController.XSEL2_TSX_TLX_NS)
+                        || typeController == TypeController.XSEL2_TS_TL)
                     && !this.m_infoSelCtrl.InfoControllerCom.IsTimingCheckPositionAccDclOperation
                     && this.m_infoSelCtrl.InfoControllerCom.InfoAxisGrp.ContainsKey(noGrpAxis))
                 {
@@ -656,7 +655,7 @@ namespace SelControllerLibrary.Ctrl.Function
             {
                 TypeController typeController = this.m_infoSelCtrl.InfoControllerCom.TypeController;
                 if ((typeController == TypeController.XSEL2_TSX_TLX
-                        || typeController == TypeController.XSEL2_TSX_TLX_NS)
+                        || typeController == TypeController.XSEL2_TS_TL)
                     && !this.m_infoSelCtrl.InfoControllerCom.IsTimingCheckPositionAccDclOperation
                     && this.m_infoSelCtrl.InfoControllerCom.InfoAxisGrp.ContainsKey(noGrpAxis))
                 {
@@ -1096,7 +1095,7 @@ namespace SelControllerLibrary.Ctrl.Function
                     infoControllerCom.VerUpDate = infoVersion.VerUpDate;
 
                     if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                        || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                        || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                     {
                         // 電源ユニットのバージョン問合せ
                         result = this.m_ioCommunication.SendCmd(
@@ -1695,7 +1694,7 @@ namespace SelControllerLibrary.Ctrl.Function
                 {
                     // VARフラグ最小・最大数取得
                     result = this.m_ioCommunication.SendCmd(
-                        (int)TypeVarFlg.GlobalBoolExt3,
+                        (int)TypeVarFlg.GlobalStringExt3,
                         DUMMY_PARAM_DATA,
                         infoControllerCom.TypeController,
                         true,
@@ -1917,7 +1916,7 @@ namespace SelControllerLibrary.Ctrl.Function
             {
                 infoControllerCom.SurportBitTableControlConstant = (uint)recvData;
                 if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                    || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                    || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                 {
                     // AREG対応有無問合せ
                     result = this.m_ioCommunication.SendCmd(
@@ -2020,7 +2019,7 @@ namespace SelControllerLibrary.Ctrl.Function
                 {
 
                     if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                        || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                        || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                     {
                         // IOスロット情報
                         result = this.m_ioCommunication.SendCmd(
@@ -2103,7 +2102,7 @@ namespace SelControllerLibrary.Ctrl.Function
                             }
                         }
                         else if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                                 || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                                 || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                         {
                             // 次は「PLCパラメータ情報 問合せ（格納アドレス）[CORE]」を送付する
                             InfoInqPara recvParam = new InfoInqPara();
@@ -2759,7 +2758,7 @@ namespace SelControllerLibrary.Ctrl.Function
                     if (noAxis2 > 16)
                     {
                         if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                            || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                            || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                         {
                             if (infoControllerCom.InfoAxisGrp.Count > 0)
                             {
@@ -3073,7 +3072,7 @@ namespace SelControllerLibrary.Ctrl.Function
                         indxAxisPhysical++;
                     }
                     else if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                             || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                             || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                     {
                         indxAxisPhysical++;
                     }
@@ -3109,7 +3108,7 @@ namespace SelControllerLibrary.Ctrl.Function
                 if (maxNoAxisGrp == noAxisGrp)
                 {
                     if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                        || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                        || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                     {
                         // 物理軸情報生成
                         this.SetNoAxisPhysical(infoControllerCom);
@@ -4155,7 +4154,7 @@ namespace SelControllerLibrary.Ctrl.Function
 
                 TypeController tgtController = infoControllerCom.TypeController;
                 if (tgtController == TypeController.XSEL2_TSX_TLX
-                    || tgtController == TypeController.XSEL2_TSX_TLX_NS)
+                    || tgtController == TypeController.XSEL2_TS_TL)
                 {
                     infoControllerCom.IsTimingCheckPositionVelocityOperation = (list[7].Value == 1);
                     infoControllerCom.IsTimingCheckPositionAccDclOperation = (list[9].Value == 1);
@@ -4406,7 +4405,7 @@ namespace SelControllerLibrary.Ctrl.Function
             try
             {
                 if (infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX
-                    || infoControllerCom.TypeController == TypeController.XSEL2_TSX_TLX_NS)
+                    || infoControllerCom.TypeController == TypeController.XSEL2_TS_TL)
                 {
                     InfoInqPara info = (InfoInqPara)recvData;
                     infoControllerCom.infoInqPara.Add(info.TypCtgryInq, info);

@@ -1,7 +1,6 @@
 using SelControllerLibrary.Ctrl.IO;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.EventArges;
-using SelControllerLibrary.PlatformDependent;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -827,7 +827,7 @@ namespace SelControllerLibrary.Ctrl.Function
                         break;
 
                     case TypeController.XSEL2_TSX_TLX:
-                    case TypeController.XSEL2_MSX_PSX_PCX_YSX:
+                    case TypeController.XSEL2_TS_TL:
                         systemName = "XSEL2";
                         break;
                 }

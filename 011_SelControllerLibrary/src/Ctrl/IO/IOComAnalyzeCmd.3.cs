@@ -138,7 +138,7 @@ namespace SelControllerLibrary.Ctrl.IO
 
                 // Only the two known version kinds are decoded; any other kind returns null even
                 // though the header was read.
-                if (typeVerInfo != TypeVersionEachAxis.EtherCAT && typeVerInfo != TypeVersionEachAxis.Encorder)
+                if (typeVerInfo != TypeVersionEachAxis.Driver && typeVerInfo != TypeVersionEachAxis.Encorder)
                 {
                     return ret;
                 }
@@ -156,7 +156,7 @@ namespace SelControllerLibrary.Ctrl.IO
                     // used here.
                     dataPos += 3;
 
-                    if (typeVerInfo == TypeVersionEachAxis.EtherCAT)
+                    if (typeVerInfo == TypeVersionEachAxis.Driver)
                     {
                         // Driver versions are in hundredths, so 250 shows as "2.50"; encoder
                         // versions are shown as four hex digits instead.
@@ -206,7 +206,7 @@ namespace SelControllerLibrary.Ctrl.IO
                         strDateTime = "0000/00/00 00:00:00";
                     }
 
-                    if (typeVerInfo == TypeVersionEachAxis.EtherCAT)
+                    if (typeVerInfo == TypeVersionEachAxis.Driver)
                     {
                         info.VerUpDateDriver = strDateTime;
                     }

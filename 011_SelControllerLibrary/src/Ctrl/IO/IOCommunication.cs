@@ -76,7 +76,7 @@ namespace SelControllerLibrary.Ctrl.IO
         {
             get
             {
-                if (m_socketTcpClient.StatusConnection == StatusConnection.Connected)
+                if (m_socketTcpClient.StatusConnection == StatusConnection.Connection)
                 {
                     return true;
                 }

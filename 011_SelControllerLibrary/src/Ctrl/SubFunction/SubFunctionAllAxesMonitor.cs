@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ptalcl;
-using ptalfw;
 using SelControllerLibrary.Ctrl.IO;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Enum;
@@ -173,7 +171,7 @@ namespace SelControllerLibrary.Ctrl.SubFunction
             if (m_cmdName == NameCmd.InqStatAxisUnitAxis || m_cmdName == NameCmd.InqStatAxisSpecCrdUnitGrpAxis)
             {
                 TypeAxisSel typeAxisSel = m_infoController.InfoAxisGrp[m_noGroupAxisMonitor].TypeAxis;
-                if (typeAxisSel == TypeAxisSel.SEL_SPEC || typeAxisSel == TypeAxisSel.CRD_SPEC)
+                if (typeAxisSel == TypeAxisSel.SCARA || typeAxisSel == TypeAxisSel.RECT_6AXIS)
                 {
                     m_cmdName = NameCmd.InqStatAxisSpecCrdUnitGrpAxis;
                 }

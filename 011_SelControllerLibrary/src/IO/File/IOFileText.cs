@@ -1768,7 +1768,7 @@ namespace SelControllerLibrary.IO.File
                 if (loadedOutFncCode == string.Empty)
                 {
                     // An empty field maps to 0. WriteInfoDataPosition writes an empty field for
-                    // CodeOutFunction.Non, so the two sides agree only as long as Non has the
+                    // CodeOutFunction.Invalid, so the two sides agree only as long as Invalid has the
                     // value 0.
                     outFn = 0;
                 }
@@ -2054,7 +2054,7 @@ namespace SelControllerLibrary.IO.File
                 }
 
                 // 出力機能を代入
-                if (position.OutFn == CodeOutFunction.Non)
+                if (position.OutFn == CodeOutFunction.Invalid)
                 {
                     // Non is written as an empty field, which ConvertDataOutFn reads back as 0.
                     writeData.Add(string.Empty);
@@ -3378,7 +3378,7 @@ namespace SelControllerLibrary.IO.File
 
             // 出力機能
             writingString += ",";
-            if (positionData.OutFn != CodeOutFunction.Non)
+            if (positionData.OutFn != CodeOutFunction.Invalid)
             {
                 writingString += ((int)positionData.OutFn).ToString();
             }
@@ -3387,21 +3387,21 @@ namespace SelControllerLibrary.IO.File
             writingString += ",";
             // The output number and both parameters stay empty whenever OutFn is Non, even if
             // values are stored. A negative output number also stays empty.
-            if ((positionData.OutFn != CodeOutFunction.Non) && positionData.OutNo != null && positionData.OutNo >= 0)
+            if ((positionData.OutFn != CodeOutFunction.Invalid) && positionData.OutNo != null && positionData.OutNo >= 0)
             {
                 writingString += positionData.OutNo.ToString();
             }
 
             // 出力パラメータ1
             writingString += ",";
-            if ((positionData.OutFn != CodeOutFunction.Non) && positionData.OutPara1 != null)
+            if ((positionData.OutFn != CodeOutFunction.Invalid) && positionData.OutPara1 != null)
             {
                 writingString += positionData.OutPara1.Value.ToString("0.000");
             }
 
             // 出力パラメータ2
             writingString += ",";
-            if ((positionData.OutFn != CodeOutFunction.Non) && (positionData.OutPara2 != null))
+            if ((positionData.OutFn != CodeOutFunction.Invalid) && (positionData.OutPara2 != null))
             {
                 writingString += positionData.OutPara2.Value.ToString("0.000");
             }

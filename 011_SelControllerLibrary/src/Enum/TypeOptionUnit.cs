@@ -1,0 +1,10 @@
+namespace SelControllerLibrary.Enum
+{
+    /// <summary>
+    /// Types of Option Unit (InfoOptionUnit.TypeOptionUnit); only the kind the code checks.
+    /// </summary>
+    public enum TypeOptionUnit : ushort
+    {
+        Expansion_EC = 1,          // EC expansion interface unit
+    }
+}
