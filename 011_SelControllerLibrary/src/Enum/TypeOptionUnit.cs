@@ -5,6 +5,6 @@ namespace SelControllerLibrary.Enum
     /// </summary>
     public enum TypeOptionUnit : ushort
     {
-        Expansion_EC = 1,          // EC expansion interface unit
+        Expansion_EC = 2,          // EC expansion interface unit
     }
 }

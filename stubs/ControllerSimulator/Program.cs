@@ -1,0 +1,1 @@
+new ControllerSimulator.Sel.SelControllerSimulator().Start(System.Net.IPAddress.Parse(args.Length > 0 ? args[0] : "127.0.0.2"), args.Length > 1 ? int.Parse(args[1]) : 64511); Thread.Sleep(Timeout.Infinite);

@@ -1,0 +1,189 @@
+// Stand-in for a SEL-type controller: the controller's own data (configuration, parameters,
+// positions, axis states, maintenance counters) and the replies built from it, one method per
+// command type of stubs/native/IFRegLib.c.
+namespace ControllerSimulator.Sel;
+
+public class SelControllerState
+{
+    /// <summary>Error number of the error reply to a command the controller does not know.</summary>
+    public const ushort ErrorCommand = 0x0C0;
+
+    public uint TypeController { get; set; } = 220;              // RSEL
+    public uint Version { get; set; } = 123;                     // 1.23
+    public DateTime VersionDate { get; set; } = new(2024, 1, 15, 10, 20, 30);
+    public string SerialCode { get; set; } = "SIMSEL0000000001";
+
+    /// <summary>Slave (driver) units 1 to 8: code and the pattern of mounted axes.</summary>
+    public uint[] SlaveCode { get; } = [220, 220, 220, 220, 220, 220, 220, 220];
+    public byte[] SlaveAxisMount { get; } = new byte[8];
+
+    /// <summary>Parameters by (category, axis group, device, number).</summary>
+    public Dictionary<(int Category, int Group, int Device, int No), int> Parameters { get; } = new();
+
+    /// <summary>Minimum and maximum numbers of the variable/flag kinds (TypeVarFlg).</summary>
+    public Dictionary<int, (uint Min, uint Max)> VarFlg { get; } = new() { [13] = (300, 399), [14] = (300, 999) };
+
+    public uint SupportBitInfoMaintenance { get; set; } = 0x1;
+    public uint InfoControllerFunction1 { get; set; }
+
+    /// <summary>Axis groups by number.</summary>
+    public Dictionary<byte, SelAxisGroup> Groups { get; } = new() { [1] = new SelAxisGroup() };
+
+    /// <summary>Maintenance information of the controller (data number to value).</summary>
+    public Dictionary<int, uint> MaintenanceController { get; } = new();
+
+    public uint[] Answer(int type, SelFields f, out ushort error)
+    {
+        error = 0;
+        switch (type)
+        {
+            case 0x301: return InqVer(f.Int());
+            case 0x302: return SerialWords(SerialCode, 4);
+            case 0x32A: return InqInfoSlvCtl(f);
+            case 0x32D: return InqInfoSlvAxis(f);
+            case 0x341: return InqPara(f);
+            case 0x33A: return InqMinMaxNoVarFlgSpt(f.Int());
+            case 0x33B: return [0, 0];                                   // multi channel: off
+            case 0x32E: return [SupportBitInfoMaintenance];
+            case 0x32F: return [0];                                      // error memory pattern
+            case 0x330: return [0, 0];                                   // fan: not connected
+            case 0x331: return [InfoControllerFunction1];
+            case 0x332: return [0];
+            case 0x333: return [0];
+            case 0x303: return [Groups.Keys.Aggregate(0u, (p, g) => p | 1u << (g - 1))];
+            case 0x304: { byte g = f.Byte(); return [g, Group(g).PtnAxis]; }
+            case 0x314: { byte g = f.Byte(); return [g, Group(g).PtnAxis, 0, 0, 0]; }
+            case 0x33C: return InqPtnSrvAddDat(f);
+            case 0x305: { byte g = f.Byte(); return [g, 0, 0, 0]; }     // linear axes
+            case 0x334: return InqInfoEachAxis(f);
+            case 0x33D: return InqInfoSlvOpt(f);
+            case 0x306: return [Groups.Where(g => g.Value.Positions.Count > 0).Aggregate(0u, (p, g) => p | 1u << (g.Key - 1))];
+            case 0x307: return [0, 32];                                  // comments: 32 characters
+            case 0x308: return InqInfoDefPnt(f.Byte());
+            case 0x309: { byte g = f.Byte(); return [g, .. new uint[32]]; }
+            case 0x30A: { byte g = f.Byte(); var a = Group(g); return [g, a.DefSpeed * 100, a.DefAcc, a.DefDcl, a.MaxSpeed * 100, a.MaxAcc, a.MaxDcl]; }
+            case 0x315: InfoControllerFunction1 = (uint)f.Read(4); return [];
+        }
+        error = ErrorCommand;
+        return null;
+    }
+
+    private SelAxisGroup Group(byte no) => Groups.TryGetValue(no, out var g) ? g : throw new ArgumentException("no such axis group");
+
+    private static uint Bcd(int value) => Convert.ToUInt32(value.ToString(), 16);
+
+    private uint[] InqVer(int typeVersion)
+    {
+        DateTime d = VersionDate;
+        return [(uint)typeVersion, typeVersion == 0 ? TypeController : 0, 0, Version,
+                Bcd(d.Hour), Bcd(d.Minute), Bcd(d.Second), Bcd(d.Year), Bcd(d.Month), Bcd(d.Day)];
+    }
+
+    /// <summary>Text as words of four characters, the first character in the high byte.</summary>
+    private static uint[] SerialWords(string text, int count)
+    {
+        byte[] bytes = new byte[count * 4];
+        System.Text.Encoding.ASCII.GetBytes(text, 0, Math.Min(text.Length, bytes.Length), bytes, 0);
+        return Enumerable.Range(0, count).Select(i => (uint)(bytes[i * 4] << 24 | bytes[i * 4 + 1] << 16 | bytes[i * 4 + 2] << 8 | bytes[i * 4 + 3])).ToArray();
+    }
+
+    private uint[] InqInfoSlvCtl(SelFields f)
+    {
+        byte top = f.Byte(), qnt = f.Byte();
+        var words = new List<uint> { qnt };
+        for (int unit = top; unit < top + qnt; unit++)
+        {
+            words.AddRange([(uint)unit, 0, SlaveCode[unit - 1], SlaveAxisMount[unit - 1], SlaveAxisMount[unit - 1]]);
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqInfoSlvAxis(SelFields f)
+    {
+        byte top = f.Byte(), qnt = f.Byte(), axis = f.Byte();
+        var words = new List<uint> { qnt, axis };
+        for (int unit = top; unit < top + qnt; unit++)
+        {
+            words.AddRange([(uint)unit, SlaveCode[unit - 1]]);
+            words.AddRange(SerialWords($"SIMAXIS{unit}{axis}", 4));
+            words.AddRange(SerialWords($"AX{unit}{axis}", 3));
+            words.AddRange(new uint[4 + 2 + 1 + 10]);
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqPara(SelFields f)
+    {
+        byte category = f.Byte(), group = f.Byte(), device = f.Byte();
+        short top = f.Short(), qnt = f.Short();
+        var words = new List<uint> { category, group, device, (uint)top, (uint)qnt };
+        for (int no = top; no < top + qnt; no++)
+        {
+            words.Add((uint)Parameters.GetValueOrDefault((category, group, device, no)));
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqMinMaxNoVarFlgSpt(int kind) =>
+        VarFlg.TryGetValue(kind, out var range) ? [(uint)kind, range.Min, range.Max] : null;
+
+    private uint[] InqPtnSrvAddDat(SelFields f)
+    {
+        byte g = f.Byte();
+        SelAxisGroup group = Group(g);
+        var words = new List<uint> { g, (uint)group.AxisCount };
+        for (int axis = 1; axis <= group.AxisCount; axis++)
+        {
+            words.Add((uint)axis);
+            words.AddRange(new uint[8]);
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqInfoEachAxis(SelFields f)
+    {
+        byte g = f.Byte();
+        SelAxisGroup group = Group(g);
+        var words = new List<uint> { g, (uint)group.AxisCount };
+        for (int axis = 1; axis <= group.AxisCount; axis++)
+        {
+            // axis, -, unit, axis of the unit, mechanism, -, -, synchro register, synchro, pair
+            words.AddRange([(uint)axis, 0, 1, (uint)(axis - 1), 0, 0, 0, 0, 0, 0]);
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqInfoSlvOpt(SelFields f)
+    {
+        byte top = f.Byte(), qnt = f.Byte();
+        var words = new List<uint> { qnt };
+        for (int unit = top; unit < top + qnt; unit++)
+        {
+            words.AddRange([(uint)unit, 0, 0, 0, 0]);                   // no option unit mounted
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqInfoDefPnt(byte g)
+    {
+        SelAxisGroup a = Group(g);
+        return [g, (uint)a.AxisCount, 32, (uint)a.MaxPositionNo, 1, (uint)a.MaxPositionNo, 0, 0];
+    }
+}
+
+/// <summary>One axis group of the controller.</summary>
+public class SelAxisGroup
+{
+    public int AxisCount { get; set; } = 2;
+    public uint PtnAxis => (1u << AxisCount) - 1;
+    public int MaxPositionNo { get; set; } = 1000;
+    public uint DefSpeed { get; set; } = 100;
+    public uint DefAcc { get; set; } = 30;                           // 0.30 G
+    public uint DefDcl { get; set; } = 30;
+    public uint MaxSpeed { get; set; } = 1000;
+    public uint MaxAcc { get; set; } = 100;
+    public uint MaxDcl { get; set; } = 100;
+
+    /// <summary>Positions by number, as the words of one record of the position reply (without the number).</summary>
+    public SortedDictionary<int, uint[]> Positions { get; } = new();
+}
