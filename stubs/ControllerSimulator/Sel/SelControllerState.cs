@@ -63,10 +63,21 @@ public class SelControllerState
             case 0x309: { byte g = f.Byte(); return [g, .. new uint[32]]; }
             case 0x30A: { byte g = f.Byte(); var a = Group(g); return [g, a.DefSpeed * 100, a.DefAcc, a.DefDcl, a.MaxSpeed * 100, a.MaxAcc, a.MaxDcl]; }
             case 0x315: InfoControllerFunction1 = (uint)f.Read(4); return [];
+            case 0x328: return InqStatAxisUnitAxis(f.Byte(), f.Byte());
+            case 0x31B: return InqPntEfct(f);
+            case 0x31C: return InqPntCmntEfct(f);
+            case 0x31E: _clear = (f.Byte(), (int)f.Long(), (int)f.Long()); return [];
+            case 0x31F: return CmndClrPnt();
+            case 0x320: return WrtPnt(f);
+            case 0x321: return WrtPntCmnt(f);
+            case 0x342: return InqInfoMntCtl(f.Short(), f.Short());
         }
         error = ErrorCommand;
         return null;
     }
+
+    /// <summary>Positions to clear by the next clear command: group, first number, count.</summary>
+    private (byte Group, int Top, int Qnt)? _clear;
 
     private SelAxisGroup Group(byte no) => Groups.TryGetValue(no, out var g) ? g : throw new ArgumentException("no such axis group");
 
@@ -164,6 +175,99 @@ public class SelControllerState
         return words.ToArray();
     }
 
+    private uint[] InqStatAxisUnitAxis(byte g, byte ptnAxis)
+    {
+        SelAxisGroup group = Group(g);
+        var words = new List<uint> { g, 0 };
+        for (int axis = 1; axis <= group.AxisCount; axis++)
+        {
+            if ((ptnAxis & 1 << (axis - 1)) == 0) continue;
+            SelAxisState a = group.Axes[axis - 1];
+            // servo in use (bit 0), home return (bits 1-2: 2 = completed), servo on (bit 3)
+            uint status = 1u | (a.HomeReturned ? 2u << 1 : 0) | (a.ServoOn ? 1u << 3 : 0);
+            words.AddRange([(uint)axis, (uint)a.Position, status << 16 | a.ErrorCode, 0, 0, 0]);
+            words[1]++;
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqPntEfct(SelFields f)
+    {
+        SelAxisGroup group = Group(f.Byte());
+        long top = f.Long(), qnt = f.Long();
+        var found = group.Positions.Where(p => p.Key >= top).Take((int)qnt).ToList();
+        var words = new List<uint> { 0, (uint)found.Count };
+        foreach (var (no, p) in found)
+        {
+            words.AddRange([(uint)no, p.PtnAxis, p.Acc, p.Dcl, p.Vel, p.Extend, p.Func, p.Port, p.Para1, p.Para2, p.Extend2]);
+            words.AddRange(p.Pos.Select(v => (uint)v));
+        }
+        return words.ToArray();
+    }
+
+    private uint[] InqPntCmntEfct(SelFields f)
+    {
+        SelAxisGroup group = Group(f.Byte());
+        long top = f.Long(), qnt = f.Long();
+        var found = group.Positions.Where(p => p.Key >= top && p.Value.Comment.Length > 0).Take((int)qnt).ToList();
+        var words = new List<uint> { 0, (uint)found.Count };
+        foreach (var (no, p) in found)
+        {
+            words.Add((uint)no);
+            words.AddRange(SerialWords(p.Comment, 8));
+        }
+        return words.ToArray();
+    }
+
+    private uint[] CmndClrPnt()
+    {
+        if (_clear is not { } c) return null;
+        for (int no = c.Top; no < c.Top + c.Qnt; no++)
+        {
+            Group(c.Group).Positions.Remove(no);
+        }
+        _clear = null;
+        return [];
+    }
+
+    private uint[] WrtPnt(SelFields f)
+    {
+        SelAxisGroup group = Group(f.Byte());
+        int top = f.Int(), qnt = f.Short();
+        for (int no = top; no < top + qnt; no++)
+        {
+            var p = new SelPosition
+            {
+                PtnAxis = f.Byte(), Acc = (uint)f.Read(4), Dcl = (uint)f.Read(4), Vel = (uint)f.Int(), Extend = (uint)f.Int(),
+                Func = f.Byte(), Port = (uint)f.Read(4), Para1 = (uint)f.Int(), Para2 = (uint)f.Int(), Extend2 = (uint)f.Int(),
+            };
+            for (int axis = 0; axis < 8; axis++)
+            {
+                if ((p.PtnAxis & 1 << axis) != 0) p.Pos[axis] = f.Int();
+            }
+            p.Comment = group.Positions.TryGetValue(no, out var old) ? old.Comment : "";
+            group.Positions[no] = p;
+        }
+        return [];
+    }
+
+    private uint[] WrtPntCmnt(SelFields f)
+    {
+        SelAxisGroup group = Group(f.Byte());
+        int top = f.Int(), qnt = f.Short();
+        for (int no = top; no < top + qnt; no++)
+        {
+            var text = new System.Text.StringBuilder();
+            for (int i = 0; i < 32; i++) text.Append((char)f.Byte());
+            if (!group.Positions.TryGetValue(no, out var p)) group.Positions[no] = p = new SelPosition();
+            p.Comment = text.ToString().TrimEnd('\0');
+        }
+        return [];
+    }
+
+    private uint[] InqInfoMntCtl(short top, short qnt) =>
+        Enumerable.Range(top, qnt).Select(no => MaintenanceController.GetValueOrDefault(no)).ToArray();
+
     private uint[] InqInfoDefPnt(byte g)
     {
         SelAxisGroup a = Group(g);
@@ -184,6 +288,25 @@ public class SelAxisGroup
     public uint MaxAcc { get; set; } = 100;
     public uint MaxDcl { get; set; } = 100;
 
-    /// <summary>Positions by number, as the words of one record of the position reply (without the number).</summary>
-    public SortedDictionary<int, uint[]> Positions { get; } = new();
+    public SelAxisState[] Axes { get; } = Enumerable.Range(0, 8).Select(_ => new SelAxisState()).ToArray();
+
+    /// <summary>Positions by number.</summary>
+    public SortedDictionary<int, SelPosition> Positions { get; } = new();
+}
+
+/// <summary>State of one axis: position in 0.001 mm, servo, home return, error code.</summary>
+public class SelAxisState
+{
+    public int Position { get; set; }
+    public bool ServoOn { get; set; }
+    public bool HomeReturned { get; set; }
+    public ushort ErrorCode { get; set; }
+}
+
+/// <summary>One stored position, in the controller's units (0.01 for acc/dcl/vel, 0.001 for the rest).</summary>
+public class SelPosition
+{
+    public uint PtnAxis, Acc, Dcl, Vel, Extend, Func, Port, Para1, Para2, Extend2;
+    public int[] Pos = new int[8];
+    public string Comment = "";
 }

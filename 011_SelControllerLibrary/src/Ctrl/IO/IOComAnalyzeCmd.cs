@@ -57,8 +57,8 @@ public partial class IOComAnalyzeCmd
 
     /// <summary>
     /// Reply decoder that the native library hands out through SearchTblFromFENROREXPrtIFReg
-    /// (STblIdFncIFReg.FuncRcv): fills an analysis block from the reply and returns the number of
-    /// 4-byte words in it, or a negative value when the reply cannot be read.
+    /// (STblIdFncIFReg.FuncRcv): fills the analysis block (1024 bytes) from the reply and returns
+    /// the number of 4-byte words the reply held, or a negative value when it cannot be read.
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     private delegate int FuncRcvIFReg(ref IntPtr ppDst, byte typCtl, IntPtr pRcvDat);
@@ -226,8 +226,8 @@ public partial class IOComAnalyzeCmd
             {
                 return null;
             }
-            UDatAnalysisIFReg analysis = Marshal.PtrToStructure<SDatAnalysisIFReg>(pDat).GetUDatAnalysisIFReg();
-            return analysis.ULONG.Take(Math.Min(qntWord, analysis.ULONG.Length)).ToArray();
+            // The converters read the whole block (words past the reply are 0).
+            return Marshal.PtrToStructure<SDatAnalysisIFReg>(pDat).GetUDatAnalysisIFReg().ULONG;
         }
         finally
         {
