@@ -136,4 +136,29 @@ public class SelControllerLibraryTests : IDisposable
         Assert.True(watch.ElapsedMilliseconds >= 900, $"answered after {watch.ElapsedMilliseconds} ms");
         Assert.Equal(7m, axes[1].CurrentPosition);
     }
+
+    [Fact]
+    public void ServoOn_OfOneAxis_IsSeenByTheAxisMonitor()
+    {
+        Assert.True(Connect().Result);
+        var servoOn = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+        var operated = new TaskCompletionSource<NoticeOperateAxisResultEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+        _manager.FuncAxisOpe.RegistEventNoticeInfoAxisMonitor((_, e) => { if (operated.Task.IsCompleted && e.Data.Value[1].IsServoOn) servoOn.TrySetResult(!e.Data.Value[2].IsServoOn); });
+        _manager.FuncAxisOpe.RegistEventNoticeOperateAxisResult((_, e) => operated.TrySetResult(e));
+        Assert.True(_manager.FuncAxisOpe.StartMonitor(1, 100));
+        try
+        {
+            SpinWait.SpinUntil(() => _manager.FuncAxisOpe.GetAxisStatus(1, 1) != null, Wait);
+
+            Assert.True(_manager.FuncAxisOpe.OperateAxisSwitchServo(1, [1], true));
+            Assert.True(operated.Task.Wait(Wait), "no operation result");
+            Assert.True(operated.Task.Result.Result);
+            Assert.True(servoOn.Task.Wait(Wait), "servo never seen on");
+            Assert.True(servoOn.Task.Result, "axis 2 was switched too");
+        }
+        finally
+        {
+            _manager.FuncAxisOpe.StopMonitor(1);
+        }
+    }
 }

@@ -23,6 +23,10 @@ public class SelControllerState
     /// <summary>Minimum and maximum numbers of the variable/flag kinds (TypeVarFlg).</summary>
     public Dictionary<int, (uint Min, uint Max)> VarFlg { get; } = new() { [13] = (300, 399), [14] = (300, 999) };
 
+    /// <summary>System mode (2: manual) and status bits (bit 18: ready for operation).</summary>
+    public uint ModeSystem { get; set; } = 2;
+    public uint SystemStatus { get; set; } = 1u << 18;
+
     public uint SupportBitInfoMaintenance { get; set; } = 0x1;
     public uint InfoControllerFunction1 { get; set; }
 
@@ -71,6 +75,17 @@ public class SelControllerState
             case 0x320: return WrtPnt(f);
             case 0x321: return WrtPntCmnt(f);
             case 0x342: return InqInfoMntCtl(f.Short(), f.Short());
+            case 0x319: return [ModeSystem, 0, 0, SystemStatus, 0, 0];
+            case 0x322: return OperateAxes(f, servo: true);
+            case 0x323: return OperateAxes(f, servo: false);
+            case 0x327: { byte qnt = f.Byte(); return qnt > 0 ? [] : null; }  // halt: the axes stand still
+            case 0x348:
+                {
+                    byte category = f.Byte(), group = f.Byte(), device = f.Byte();
+                    short no = f.Short();
+                    Parameters[(category, group, device, no)] = (int)f.Long();
+                    return [];
+                }
         }
         error = ErrorCommand;
         return null;
@@ -189,6 +204,24 @@ public class SelControllerState
             words[1]++;
         }
         return words.ToArray();
+    }
+
+    /// <summary>Servo on/off (flag field first) or home return of the axes in the pattern of each group.</summary>
+    private uint[] OperateAxes(SelFields f, bool servo)
+    {
+        byte qnt = f.Byte();
+        bool on = servo && f.Byte() == 1;
+        byte[] groups = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
+        byte[] patterns = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
+        var axes = groups.Zip(patterns).SelectMany(gp => Enumerable.Range(0, Group(gp.First).AxisCount)
+            .Where(i => (gp.Second & 1 << i) != 0).Select(i => Group(gp.First).Axes[i])).ToList();
+        if (!servo && axes.Any(a => !a.ServoOn)) return null;     // home return needs the servo on
+        foreach (SelAxisState a in axes)
+        {
+            if (servo) a.ServoOn = on;
+            else (a.HomeReturned, a.Position) = (true, 0);
+        }
+        return [];
     }
 
     private uint[] InqPntEfct(SelFields f)
