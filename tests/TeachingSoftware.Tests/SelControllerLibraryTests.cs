@@ -49,6 +49,18 @@ public class SelControllerLibraryTests : IDisposable
         Assert.Equal(2, _manager.FuncCom.GetInfoAxisGrp(1).CntAxis);
     }
 
+    [Fact]
+    public void Connect_FailsOnAnErrorReply()
+    {
+        _simulator.State.VarFlg.Remove(14);                        // the controller answers '&' to this inquiry
+
+        NoticeConnectResultEventArgs result = Connect();
+
+        Assert.False(result.Result);
+        Assert.Contains(SelControllerState.ErrorCommand.ToString(), result.ErrorContent);
+        Assert.False(_manager.FuncCom.IsConnection);
+    }
+
     private NoticeInfoMonitorEventArgs<KeyValuePair<byte, Dictionary<int, InfoAxisStatus>>> MonitorAxesOnce()
     {
         var received = new TaskCompletionSource<NoticeInfoMonitorEventArgs<KeyValuePair<byte, Dictionary<int, InfoAxisStatus>>>>(TaskCreationOptions.RunContinuationsAsynchronously);

@@ -38,7 +38,7 @@ public class SelControllerState
 
     public uint[] Answer(int type, SelFields f, out ushort error)
     {
-        error = 0;
+        error = ErrorCommand;
         switch (type)
         {
             case 0x301: return InqVer(f.Int());
@@ -87,7 +87,6 @@ public class SelControllerState
                     return [];
                 }
         }
-        error = ErrorCommand;
         return null;
     }
 
