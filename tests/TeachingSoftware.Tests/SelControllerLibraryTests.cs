@@ -173,4 +173,25 @@ public class SelControllerLibraryTests : IDisposable
             _manager.FuncAxisOpe.StopMonitor(1);
         }
     }
+
+    [Fact]
+    public void MonitorRelated_ReadsFlagsAndIntegerVariables()
+    {
+        _simulator.State.Flags[(0, 601)] = true;
+        _simulator.State.Integers[(0, 201)] = -5;
+        Assert.True(Connect().Result);
+        var results = new System.Collections.Concurrent.BlockingCollection<NameCmd>();
+        _manager.FuncMonitor.RegistEventControllerMonitorRelatedResult((_, cmd) => results.Add(cmd));
+        _manager.FuncMonitor.SetEnableMonitor();
+
+        Assert.True(_manager.FuncMonitor.GetFlags(0, 600, 3).Result);
+        Assert.True(results.TryTake(out NameCmd first, Wait));
+        Assert.True(_manager.FuncMonitor.GetIntegerVariables(200, 0, 200, 2).Result);
+        Assert.True(results.TryTake(out NameCmd second, Wait));
+
+        InfoController info = _manager.GetInfoCtrl().InfoControllerCom;
+        Assert.Equal((NameCmd.InqFlg, NameCmd.InqVarItg), (first, second));
+        Assert.Equal([0u, 1u, 0u], info.InfoFlagDict.FlagsData);
+        Assert.Equal([0, -5], info.InfoVariablesInteger.VariablesData.Select(v => (int)v));
+    }
 }

@@ -23,6 +23,15 @@ public class SelControllerState
     /// <summary>Minimum and maximum numbers of the variable/flag kinds (TypeVarFlg).</summary>
     public Dictionary<int, (uint Min, uint Max)> VarFlg { get; } = new() { [13] = (300, 399), [14] = (300, 999) };
 
+    /// <summary>Tasks by number: status word (bits 0-2 state, 20-31 program) and step word.</summary>
+    public Dictionary<int, (uint Status, uint Steps)> Tasks { get; } = new();
+
+    /// <summary>I/O ports (on/off) by number; flags, integer and real variables by (program, number), program 0 global.</summary>
+    public Dictionary<int, bool> Ports { get; } = new();
+    public Dictionary<(int Program, int No), bool> Flags { get; } = new();
+    public Dictionary<(int Program, int No), int> Integers { get; } = new();
+    public Dictionary<(int Program, int No), double> Reals { get; } = new();
+
     /// <summary>System mode (2: manual) and status bits (bit 18: ready for operation).</summary>
     public uint ModeSystem { get; set; } = 2;
     public uint SystemStatus { get; set; } = 1u << 18;
@@ -79,6 +88,16 @@ public class SelControllerState
             case 0x322: return OperateAxes(f, servo: true);
             case 0x323: return OperateAxes(f, servo: false);
             case 0x327: { byte qnt = f.Byte(); return qnt > 0 ? [] : null; }  // halt: the axes stand still
+            case 0x358: return InqStatTsk(f.Byte(), f.Byte());
+            case 0x35A: { short top = f.Short(), qnt = f.Short(); return [(uint)top, (uint)qnt, .. Range(top, qnt).Select(no => Ports.GetValueOrDefault(no) ? 1u : 0u)]; }
+            case 0x35B: return Variables(f, (prg, no) => [Flags.GetValueOrDefault((prg, no)) ? 1u : 0u]);
+            case 0x35C: return Variables(f, (prg, no) => [(uint)Integers.GetValueOrDefault((prg, no))]);
+            case 0x35D:
+                return Variables(f, (prg, no) =>
+                {
+                    long bits = BitConverter.DoubleToInt64Bits(Reals.GetValueOrDefault((prg, no)));
+                    return [(uint)(bits >> 32), (uint)bits];
+                });
             case 0x348:
                 {
                     byte category = f.Byte(), group = f.Byte(), device = f.Byte();
@@ -203,6 +222,26 @@ public class SelControllerState
             words[1]++;
         }
         return words.ToArray();
+    }
+
+    private static IEnumerable<int> Range(int top, int qnt) => Enumerable.Range(top, Math.Max(qnt, 0));
+
+    private uint[] InqStatTsk(byte top, byte qnt)
+    {
+        var words = new List<uint> { qnt };
+        foreach (int no in Range(top, qnt))
+        {
+            var (status, steps) = Tasks.GetValueOrDefault(no);
+            words.AddRange([(uint)no, status, steps, 0]);
+        }
+        return words.ToArray();
+    }
+
+    /// <summary>Flags or variables: program, first number, count, then the words of each.</summary>
+    private static uint[] Variables(SelFields f, Func<int, int, uint[]> value)
+    {
+        short program = f.Short(), top = f.Short(), qnt = f.Short();
+        return [(uint)program, (uint)top, (uint)qnt, .. Range(top, qnt).SelectMany(no => value(program, no))];
     }
 
     /// <summary>Servo on/off (flag field first) or home return of the axes in the pattern of each group.</summary>
