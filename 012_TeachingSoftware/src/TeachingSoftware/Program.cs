@@ -1,6 +1,11 @@
 using Fluxor;
+using Microsoft.EntityFrameworkCore;
 using Serilog.Events;
+using TeachingSoftware.Data._01_FunctionAuthentication.Database;
 using TeachingSoftware.Hubs;
+using TeachingSoftware.Services._00_FunctionBasicApplication.Database;
+using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
+using TeachingSoftware.Services._01_FunctionAuthentication.Authorization;
 using TeachingSoftwareLibrary.Logger;
 
 namespace TeachingSoftware
@@ -29,7 +34,21 @@ namespace TeachingSoftware
             builder.Services.AddSignalR();
             builder.Services.AddFluxor(options => options.ScanAssemblies(typeof(App).Assembly));
 
+            // Databases (SQLite files under the app's folder); the schema is created at start.
+            builder.Services.AddDbContextFactory<ApplicationDbContext>(options => options.UseSqlite(SqliteConnection(builder.Configuration, "ApplicationDb")));
+            builder.Services.AddDbContextFactory<DefaultDbContext>(options => options.UseSqlite(SqliteConnection(builder.Configuration, "DefaultDb")));
+
+            // Authentication and authorization
+            builder.Services.AddSingleton<PasswordHasher>();
+            builder.Services.AddSingleton<LoginAttemptTracker>();
+            builder.Services.AddSingleton<InitializedSetupService>();
+            builder.Services.AddSingleton<AuthorizationService>();
+            builder.Services.AddScoped<RecoveryService>();
+            builder.Services.AddScoped<DefaultDbService>();
+
             var app = builder.Build();
+
+            CreateDatabases(app.Services);
 
             if (!app.Environment.IsDevelopment())
             {
@@ -43,6 +62,30 @@ namespace TeachingSoftware
             app.MapFallbackToPage("/_Host");
 
             app.Run();
+        }
+
+        /// <summary>
+        /// SQLite connection string from the setting, with the file under the app's folder.
+        /// </summary>
+        private static string SqliteConnection(IConfiguration configuration, string name)
+        {
+            var connection = new Microsoft.Data.Sqlite.SqliteConnectionStringBuilder(configuration.GetConnectionString(name));
+            connection.DataSource = Path.Combine(AppContext.BaseDirectory, connection.DataSource);
+            Directory.CreateDirectory(Path.GetDirectoryName(connection.DataSource));
+            return connection.ToString();
+        }
+
+        private static void CreateDatabases(IServiceProvider services)
+        {
+            using (var context = services.GetRequiredService<IDbContextFactory<ApplicationDbContext>>().CreateDbContext())
+            {
+                context.Database.EnsureCreated();
+                context.Database.ExecuteSqlRaw("PRAGMA journal_mode=WAL;");
+            }
+            using (var context = services.GetRequiredService<IDbContextFactory<DefaultDbContext>>().CreateDbContext())
+            {
+                context.Database.EnsureCreated();
+            }
         }
     }
 }

@@ -37,6 +37,30 @@ namespace TeachingSoftware.Properties {
             }
         }
         
+        public static string MessageRecoveryCodeWrongTooManyTimes {
+            get {
+                return ResourceManager.GetString("MessageRecoveryCodeWrongTooManyTimes", resourceCulture);
+            }
+        }
+        
+        public static string MessageRecoveryCodeIsUnsetedOrDisabled {
+            get {
+                return ResourceManager.GetString("MessageRecoveryCodeIsUnsetedOrDisabled", resourceCulture);
+            }
+        }
+        
+        public static string MessageRecoveryCodeWrongTooManyTimesTryAgainLater {
+            get {
+                return ResourceManager.GetString("MessageRecoveryCodeWrongTooManyTimesTryAgainLater", resourceCulture);
+            }
+        }
+        
+        public static string MessageRecoveryCodeRequirements {
+            get {
+                return ResourceManager.GetString("MessageRecoveryCodeRequirements", resourceCulture);
+            }
+        }
+        
         public static string ReturnToHome {
             get {
                 return ResourceManager.GetString("ReturnToHome", resourceCulture);

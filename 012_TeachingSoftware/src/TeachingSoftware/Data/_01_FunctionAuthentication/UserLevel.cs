@@ -9,6 +9,10 @@ namespace TeachingSoftware.Data._01_FunctionAuthentication
         Administrator,
         Employee,
         Operator,
-        Developer
+        Developer,
+        /// <summary>
+        /// 未設定 (権限なし)
+        /// </summary>
+        Unset = -1
     }
 }

@@ -1,7 +1,3 @@
-using TeachingSoftware.Data._15_FunctionAuthorization;
-using TeachingSoftware.Data._83_FunctionPayloadSetting;
-using TeachingSoftware.Data._A2_FunctionRestore;
-using TeachingSoftware.Data._A3_FunctionBackup;
 
 namespace TeachingSoftware.Shared.Routing.Enumeration
 {
