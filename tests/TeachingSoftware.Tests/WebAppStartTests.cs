@@ -1,5 +1,7 @@
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
 using TeachingSoftware.Properties;
+using TeachingSoftware.Services._00_FunctionBasicApplication.Settings;
 
 namespace TeachingSoftware.Tests;
 
@@ -19,5 +21,18 @@ public class WebAppStartTests
 
         var script = await client.GetByteArrayAsync("/_framework/blazor.server.js");
         Assert.NotEmpty(script);
+    }
+
+    [Fact]
+    public void SharePasswordsAreEncryptedWithTheShippedKey()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        var encryptor = factory.Services.GetRequiredService<IPasswordEncryptor>();
+
+        string first = encryptor.Encrypt("share-pass");
+        Assert.NotEqual("share-pass", first);
+        Assert.NotEqual(first, encryptor.Encrypt("share-pass"));
+        Assert.Equal("share-pass", encryptor.Decrypt(first));
+        Assert.Equal(string.Empty, encryptor.Encrypt(string.Empty));
     }
 }

@@ -1,9 +1,12 @@
 using Fluxor;
 using Microsoft.EntityFrameworkCore;
 using Serilog.Events;
+using TeachingSoftware.Data._00_FunctionBasicApplication.Settings;
 using TeachingSoftware.Data._01_FunctionAuthentication.Database;
 using TeachingSoftware.Hubs;
 using TeachingSoftware.Services._00_FunctionBasicApplication.Database;
+using TeachingSoftware.Services._00_FunctionBasicApplication.Settings;
+using TeachingSoftware.Services._F0_FunctionSmartWebUnit;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authorization;
 using TeachingSoftwareLibrary.Logger;
@@ -29,6 +32,10 @@ namespace TeachingSoftware
             // Log files go under the app's folder.
             LogService.Initialize(Path.Combine(AppContext.BaseDirectory, "log"), LogEventLevel.Information, 31, 10 * 1024 * 1024);
 
+            // The AES key that encrypts the share passwords in the user settings.
+            builder.Configuration.AddJsonFile(Path.Combine(AppContext.BaseDirectory, "encryptionkey.json"), optional: false);
+            builder.Services.Configure<EncryptionSettings>(builder.Configuration.GetSection(nameof(EncryptionSettings)));
+
             builder.Services.AddRazorPages(options => options.RootDirectory = "/src/TeachingSoftware/Pages");
             builder.Services.AddRazorComponents().AddInteractiveServerComponents();
             builder.Services.AddSignalR();
@@ -46,7 +53,20 @@ namespace TeachingSoftware
             builder.Services.AddScoped<RecoveryService>();
             builder.Services.AddScoped<DefaultDbService>();
 
+            // Settings and the unit's Linux
+            builder.Services.AddSingleton<IPasswordEncryptor, PasswordEncryptor>();
+            builder.Services.AddSingleton<LinuxProcessService>();
+            builder.Services.AddSingleton<MountCifsService>();
+
             var app = builder.Build();
+
+            // Relative data paths (temp/, the default TEMPORARY_FILE_DIRECTORY) are under the app's
+            // folder, beside backup/ and monitor/.
+            Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+            foreach (string folder in new[] { "backup", "monitor", Constants.TemporaryFileDirectory })
+            {
+                Directory.CreateDirectory(folder);
+            }
 
             CreateDatabases(app.Services);
 
