@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using ApplicationControlLibrary = BranoFen.AllPlatform.Misao.ApplicationControlLayerLibrary;
 
 namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 {
@@ -291,8 +290,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	this.communications
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -325,8 +324,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	this.communications
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -861,7 +860,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				//アプリケーションの機能
 				else if (ApplicationControlLibrary.Properties.Resource_acll.IdApplication == idFunctionDestination) {
 					//要求メッセージ取得
-					if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringGet == messageRequest[(int)IndexMessageCommon.MessageType]) {
+					if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringGet == messageRequest[(int)IndexMessageCommon.OperationCommand]) {
 						//取得の返却メッセージを生成
 						messageResponse = SendRequestMessageGet(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 					}
@@ -871,27 +870,27 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						//機能プロファイルの辞書が確保されているとき
 						if (dictionaryFunction != null) {
 							//予約
-							if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringReserve == messageRequest[(int)IndexMessageCommon.MessageType]) {
+							if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringReserve == messageRequest[(int)IndexMessageCommon.OperationCommand]) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageReserve(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//解放
-							else if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringRelease == messageRequest[(int)IndexMessageCommon.MessageType]) {
+							else if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringRelease == messageRequest[(int)IndexMessageCommon.OperationCommand]) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageRelease(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//生成
-							else if (messageRequest[(int)IndexMessageCommon.MessageType] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringGenerate) {
+							else if (messageRequest[(int)IndexMessageCommon.OperationCommand] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringGenerate) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageGenerate(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//中止
-							else if (messageRequest[(int)IndexMessageCommon.MessageType] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringAbort) {
+							else if (messageRequest[(int)IndexMessageCommon.OperationCommand] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringAbort) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageAbort(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//書き換え
-							else if (messageRequest[(int)IndexMessageCommon.MessageType] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringChange) {
+							else if (messageRequest[(int)IndexMessageCommon.OperationCommand] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringChange) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageChange(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
@@ -929,9 +928,9 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					//応答送信時のメッセージを初期化
 					messageResponse = new string[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + Enum.GetNames(typeof(OffsetResponseMessageGetApplicationAttribute)).GetLength(0)];
 					//メッセージタイプ、対象識別、機能識別
-					messageResponse[(int)IndexMessageCommon.MessageType] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
-					messageResponse[(int)IndexMessageCommon.IdTarget] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringApplication;
-					messageResponse[(int)IndexMessageCommon.IdFunction] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringAttribute;
+					messageResponse[(int)IndexMessageCommon.OperationCommand] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
+					messageResponse[(int)IndexMessageCommon.IdTargetProcess] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringApplication;
+					messageResponse[(int)IndexMessageCommon.TypeData] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringAttribute;
 					//16進数表記で提示する値か
 					bool isHexadecimal = bool.Parse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)]);
 					//データベースのバージョン
@@ -971,9 +970,9 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					//応答送信時のメッセージを初期化
 					messageResponse = new string[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + Enum.GetNames(typeof(OffsetResponseMessageGetAreaStatus)).GetLength(0)];
 					//メッセージタイプ、対象識別、機能識別
-					messageResponse[(int)IndexMessageCommon.MessageType] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
-					messageResponse[(int)IndexMessageCommon.IdTarget] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringArea;
-					messageResponse[(int)IndexMessageCommon.IdFunction] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringStatus;
+					messageResponse[(int)IndexMessageCommon.OperationCommand] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
+					messageResponse[(int)IndexMessageCommon.IdTargetProcess] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringArea;
+					messageResponse[(int)IndexMessageCommon.TypeData] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringStatus;
 					//生成されている対象識別を格納
 					List<string> sourceGenerationStatus = new List<string>();
 					sourceGenerationStatus.Clear();
@@ -1608,8 +1607,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1628,8 +1627,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1648,8 +1647,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1668,8 +1667,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1688,8 +1687,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1708,8 +1707,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1728,8 +1727,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1748,8 +1747,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1768,8 +1767,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1794,8 +1793,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1814,8 +1813,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1834,8 +1833,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1854,8 +1853,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1874,8 +1873,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1894,8 +1893,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1914,8 +1913,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1934,8 +1933,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1954,8 +1953,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 						);
@@ -1994,12 +1993,12 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 			//返却用のパラメータ
 			Dictionary<string, string>[] arrayParameter = new Dictionary<string, string>[Enum.GetNames(typeof(IndexArrayParameter)).GetLength(0)];
 			// Both dictionaries exist even when no parameters are requested, so callers can always
-			// index Normal and Information. An empty idsProcessTarget returns them empty without
+			// index StartUp and Normal. An empty idsProcessTarget returns them empty without
 			// sending any request.
+			arrayParameter[(int)IndexArrayParameter.StartUp] = new Dictionary<string, string>();
+			arrayParameter[(int)IndexArrayParameter.StartUp].Clear();
 			arrayParameter[(int)IndexArrayParameter.Normal] = new Dictionary<string, string>();
 			arrayParameter[(int)IndexArrayParameter.Normal].Clear();
-			arrayParameter[(int)IndexArrayParameter.Information] = new Dictionary<string, string>();
-			arrayParameter[(int)IndexArrayParameter.Information].Clear();
 			//処理対象が指定されている場合
 			if (string.Empty != idsProcessTarget) {
 				//処理対象の分列挙
@@ -2018,12 +2017,12 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 								+ Enum.GetNames(typeof(OffsetResponseMessageGetParameterData)).GetLength(0)) <= messageResponse.GetLength(0))
 							&& (ApplicationControlLibrary.Properties.Resource_acll.MessageStringFailed != messageResponse[0])) {
 						//パラメータ値を格納
-						arrayParameter[(int)IndexArrayParameter.Normal].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)]);
+						arrayParameter[(int)IndexArrayParameter.StartUp].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)]);
 						// Each id is requested separately and all of them must succeed. The first
 						// missing or failed one throws GeneratingApplicationControlException
 						// naming the function. An id listed twice makes Add throw
 						// ArgumentException.
-						arrayParameter[(int)IndexArrayParameter.Information].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1]);
+						arrayParameter[(int)IndexArrayParameter.Normal].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1]);
 					}
 					else {
 						//アプリケーション制御レイヤに向けた例外を発生させる(機能の生成に必要なパラメータを取得できない)

@@ -16,7 +16,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         public byte CountWord => this.countWord;
         public UInt16 OffsetRegister => this.offsetRegister;
         public String SqlCommand => this.sqlCommand;
-        public override String[] DataResult 
+        public String[] DataResult 
         { 
             get 
             {
@@ -105,7 +105,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             OffsetRegister,
         }
 
-        public override PhysicalTargetVirtualizationLayer.DataDatabase CreateCopyInstance()
+        public PhysicalTargetVirtualizationLayer.DataDatabase CreateCopyInstance()
         {
             // The copy rebuilds the query from the same keys, then takes the loaded values through
             // the validating setter.
@@ -116,7 +116,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             return attributeDataNerowk;
         }
 
-        public override PhysicalTargetVirtualizationLayer.CreateDataListDelegate CreateDataList()
+        public PhysicalTargetVirtualizationLayer.CreateDataListDelegate CreateDataList()
         {
             return null;
         }

@@ -1,4 +1,4 @@
-using BranoFen.AllPlatform.Misao.ClassLibraryFam;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

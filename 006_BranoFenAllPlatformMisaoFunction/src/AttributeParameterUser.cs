@@ -285,7 +285,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// 取得した属性を保持するプロパティ
         /// </summary>
-        public override string[] DataResult
+        public string[] DataResult
         {
             get
             {
@@ -484,7 +484,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// 新しいコピー インスタンスを作成します
         /// </summary>
         /// <returns>このインスタンスへの参照</returns>
-        public override DataDatabase CreateCopyInstance()
+        public DataDatabase CreateCopyInstance()
         {
             // The copy is rebuilt through the constructor and then the DataResult setter, so it
             // passes the same validation as a loaded row.
@@ -500,7 +500,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// パラメータオブジェクトのリストを作成します
         /// </summary>
         /// <returns>常にnull</returns>
-        public override CreateDataListDelegate CreateDataList()
+        public CreateDataListDelegate CreateDataList()
         {
             // デリゲートインスタンスを作成していないためnullを返す
             return null;

@@ -161,7 +161,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// 当クラスの初期化インスタンス 作成
         /// </summary>
         /// <returns>当クラスの初期化したインスタンス クラス型：DataDatabase</returns>
-        public override DataDatabase CreateCopyInstance()
+        public DataDatabase CreateCopyInstance()
         {
             //ディープコピーを作成する
             InformationSuportNetwork idn = new InformationSuportNetwork(codeSystem, codeUnit, version)
@@ -176,7 +176,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// データベースから検索結果をとるDelegate メソッドを作成
         /// </summary>
         /// <returns>データベースから検索結果をとるDelegate データベース情報クラス[] (DataResultMessageのDataBaseと同じオブジェクトの参照)</returns>
-        public override CreateDataListDelegate CreateDataList()
+        public CreateDataListDelegate CreateDataList()
         {
             // The method group is returned so the caller can feed in the rows that this instance's
             // query produces.

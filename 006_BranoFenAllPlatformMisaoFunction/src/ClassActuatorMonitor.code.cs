@@ -4,8 +4,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Misao.OffBoardTuningToolSoftware;
-using BranoFen.AllPlatform.Misao.FirmwareAbstractionLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 using ERRORINFO = System.UInt16;

@@ -9,7 +9,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
         public AttributeTypeNetwork AttributeTypeNetwork => this.attributeTypeNetwork;
         public String SqlCommand => this.sqlCommand;
-        public override String[] DataResult
+        public String[] DataResult
         {
             get
             {
@@ -64,7 +64,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             AttributeTypeNetwork,
         }
 
-        public override PhysicalTargetVirtualizationLayer.DataDatabase CreateCopyInstance()
+        public PhysicalTargetVirtualizationLayer.DataDatabase CreateCopyInstance()
         {
             // The copy rebuilds the query from the network type and reloads the result through the
             // validating setter.
@@ -75,7 +75,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             return dataAttributeTypeNetwork;
         }
 
-        public override PhysicalTargetVirtualizationLayer.CreateDataListDelegate CreateDataList()
+        public PhysicalTargetVirtualizationLayer.CreateDataListDelegate CreateDataList()
         {
             return null;
         }

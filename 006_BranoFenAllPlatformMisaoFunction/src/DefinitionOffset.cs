@@ -54,7 +54,12 @@ internal enum OffsetIndexMessageRequest
     Option19=18,
     Option20=19,
     Option21=20,
-    Option22=21
+    Option22=21,
+    // Members the functions layer names (added).
+    MovementCharacteristicCycletime2 = 22,
+    InformationMoveTest = 23,
+    ControlMode = 24,
+    TestEnvironment = 25,
 }
 /// <summary>
 /// ドライバからの応答詳細の項目指定

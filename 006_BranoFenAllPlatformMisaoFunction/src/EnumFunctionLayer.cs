@@ -132,7 +132,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// 従機
         /// </summary>
-        SlaveMachine
+        SlaveMachine,
+        // Members the functions layer names (added).
+        ProgramsWithinMessageSwitching = 4,
     }
 
     /// <summary>
@@ -183,7 +185,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// 情報
         /// </summary>
-        Information
+        Information,
+        // Members the functions layer names (added).
+        Notice = 9,
+        Trace = 10,
     }
 
     /// <summary>

@@ -202,7 +202,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// 取得した属性を保持するプロパティ
         /// </summary>
-        public override string[] DataResult
+        public string[] DataResult
         {
             get
             {
@@ -351,7 +351,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// 新しいコピー インスタンスを作成します。
         /// </summary>
         /// <returns>このインスタンスへの参照</returns>
-        public override DataDatabase CreateCopyInstance()
+        public DataDatabase CreateCopyInstance()
         {
             // The copy keeps the original filter conditions, not the loaded codes, so its
             // SqlCommand matches the source's.
@@ -367,7 +367,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// パラメータオブジェクトのリストを作成します。
         /// </summary>
         /// <returns>常にnull</returns>
-        public override CreateDataListDelegate CreateDataList()
+        public CreateDataListDelegate CreateDataList()
         {
             return null;
         }

@@ -466,7 +466,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		/// インスタンスの複製
 		/// </summary>
 		/// <returns>新しいインスタンス</returns>
-		public override DataDatabase CreateCopyInstance()
+		public DataDatabase CreateCopyInstance()
 		{
 			// The copy goes through a text round trip. The constructor rebuilds the query and mask
 			// from the codes, then the initializer parses the current row back in, so every value
@@ -481,7 +481,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		/// データリストの生成
 		/// </summary>
 		/// <returns>新しいリスト</returns>
-		public override CreateDataListDelegate CreateDataList()
+		public CreateDataListDelegate CreateDataList()
 		{
 			return null;
 		}

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.ModbusTcp;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

@@ -1,4 +1,3 @@
-using AlarmManagement;
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;

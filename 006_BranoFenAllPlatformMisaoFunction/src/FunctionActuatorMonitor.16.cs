@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using BranoFen.AllPlatform.Misao.IntegratedFramework;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using FunctionsLayerLibrary.Properties;
 

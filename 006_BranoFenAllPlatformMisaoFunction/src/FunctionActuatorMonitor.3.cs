@@ -1,5 +1,5 @@
-using ClassLibraryFam;
-using ClassLibraryOffBrdTune;
+using FamDll;
+using OffBrdTuneDll;
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
@@ -310,11 +310,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     // ドライバ:未接続 中断処理中モード 不正状態確認
-                    var resultCheckCommand = ProcessCheckRealtimeStatusStart(idSequence, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                    var resultCheckCommand = ProcessCheckRealtimeStatusStart(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                     // If the check reports a failure, it is expected to raise here. The timer and
                     // sequence setup below run only for an allowed start.
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)OffsetIndexMessageRequest.CommandType], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     try
                     {
@@ -332,7 +332,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         var informationSequenceEntity = new InformationSequenceActuatorMonitor(idParentSequence, idTargetSource, idFunctionSource, null);
 
                         // 親シーケンス識別子を登録
-                        SetInformationSequenceMonitor(idParentSequence, informationSequenceEntity, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                        SetInformationSequenceMonitor(idParentSequence, informationSequenceEntity, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                         // Any failure after the parent sequence is registered removes it again, so
                         // no orphaned monitor sequence remains. Other exceptions are wrapped with
@@ -369,7 +369,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     }
                                     catch (Exception exception)
                                     {
-                                        throw new MessageTriggerProcessingException(exception, 0xCB30, messageRequest[(int)OffsetIndexMessageRequest.CommandType], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
+                                        throw new MessageTriggerProcessingException(exception, 0xCB30, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
                                     }
                                 }
 
@@ -389,10 +389,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                                 catch (Exception exception)
                                 {
-                                    throw new MessageTriggerProcessingException(exception, 0xCB30, messageRequest[(int)OffsetIndexMessageRequest.CommandType], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
+                                    throw new MessageTriggerProcessingException(exception, 0xCB30, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
                                 }
 
-                                var informationsRegisterStupMonitorDriver = GetInformationsRegister(VirtualSlaveMachine, IdCategoryModbus.MonitorDriver, null, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                                var informationsRegisterStupMonitorDriver = GetInformationsRegister(VirtualSlaveMachine, IdCategoryModbus.MonitorDriver, null, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                                 // Command current is assumed valid unless the gateway path with
                                 // feedback current below clears it.
@@ -426,7 +426,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 isRippleCurrentValid = informationsRegisterStupMonitorDriver.ContainsKey(Resource_fll.SymbolCrpl);
 
                                 // モータ定格電流値の取得
-                                valueMotorRatedCurrent = GetValueMotorRatedCurrent(messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                                valueMotorRatedCurrent = GetValueMotorRatedCurrent(messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                                 // 最高速度
                                 var symbolMaximum = Resource_fll.SymbolMaxv;
@@ -445,11 +445,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // Both the maximum speed and the lead are requested in one call.
                                 // The lead is read from this same result later, during pulse
                                 // conversion.
-                                var informationRegisterMaximum = GetInformationsRegister(IdCategoryModbus.Axis, new string[] { symbolMaximum, Resource_fll.SymbolLead }, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                                var informationRegisterMaximum = GetInformationsRegister(IdCategoryModbus.Axis, new string[] { symbolMaximum, Resource_fll.SymbolLead }, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                                 // 最大速度の取得
                                 if (informationRegisterMaximum.ContainsKey(symbolMaximum))
                                 {
-                                    GetValueRegisterResult getValueRegister = GetValueRegister(informationRegisterMaximum, VirtualSlaveMachine.AddressSlave, (uint)IdCategoryModbus.Axis, symbolMaximum, 0, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                                    GetValueRegisterResult getValueRegister = GetValueRegister(informationRegisterMaximum, VirtualSlaveMachine.AddressSlave, (uint)IdCategoryModbus.Axis, symbolMaximum, 0, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                                     if (!getValueRegister.Result)
                                     {
                                         throw new MessageTriggerProcessingException(getValueRegister.Exception.CodeDecision, getValueRegister.Exception.HistoryTargetProcess, getValueRegister.Exception.Details);
@@ -466,7 +466,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 if (isSupportPulseDriver && speedMaximumMilliMeter != null)
                                 {
                                     // リード値取得
-                                    var getValueRegisterLeadDat = GetValueRegister(informationRegisterMaximum, VirtualSlaveMachine.AddressSlave, (uint)IdCategoryModbus.Axis, Resource_fll.SymbolLead, 0, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                                    var getValueRegisterLeadDat = GetValueRegister(informationRegisterMaximum, VirtualSlaveMachine.AddressSlave, (uint)IdCategoryModbus.Axis, Resource_fll.SymbolLead, 0, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                                     if (!getValueRegisterLeadDat.Result)
                                     {
                                         throw new MessageTriggerProcessingException(getValueRegisterLeadDat.Exception.CodeDecision, getValueRegisterLeadDat.Exception.HistoryTargetProcess, getValueRegisterLeadDat.Exception.Details);
@@ -474,8 +474,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     lengthBallScrewLead = getValueRegisterLeadDat.Value;
 
                                     // エンコーダパルス数の取得
-                                    var informationRegisterEncoderPulse = GetInformationsRegister(IdCategoryModbus.ControlDriver, new string[] { Resource_fll.SymbolEpls }, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
-                                    getValueRegisterLeadDat = GetValueRegister(informationRegisterEncoderPulse, VirtualSlaveMachine.AddressSlave, (uint)IdCategoryModbus.ControlDriver, Resource_fll.SymbolEpls, 0, messageRequest[(int)OffsetIndexMessageRequest.CommandType]);
+                                    var informationRegisterEncoderPulse = GetInformationsRegister(IdCategoryModbus.ControlDriver, new string[] { Resource_fll.SymbolEpls }, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
+                                    getValueRegisterLeadDat = GetValueRegister(informationRegisterEncoderPulse, VirtualSlaveMachine.AddressSlave, (uint)IdCategoryModbus.ControlDriver, Resource_fll.SymbolEpls, 0, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                                     if (!getValueRegisterLeadDat.Result)
                                     {
                                         throw new MessageTriggerProcessingException(getValueRegisterLeadDat.Exception.CodeDecision, getValueRegisterLeadDat.Exception.HistoryTargetProcess, getValueRegisterLeadDat.Exception.Details);
@@ -526,7 +526,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         catch (Exception exception)
                         {
                             RemoveInformationSequence(idParentSequence);
-                            throw new MessageTriggerProcessingException(exception, 0xCB00, messageRequest[(int)OffsetIndexMessageRequest.CommandType], new string[] { String.Join(Resource_fll.StringInputRangeJoin, new string[] { IdFunction, messageRequest[(int)OffsetIndexMessageRequest.CommandType] }) });
+                            throw new MessageTriggerProcessingException(exception, 0xCB00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { String.Join(Resource_fll.StringInputRangeJoin, new string[] { IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess] }) });
                         }
                     }
                     catch (MessageTriggerProcessingException exceptionMessageTriggerProcessing)
@@ -574,7 +574,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 // An unknown sequence id is an error, and no monitor state is touched.
-                throw new MessageTriggerProcessingException(0xCD00, messageRequest[(int)OffsetIndexMessageRequest.CommandType], new string[] { idSequence });
+                throw new MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idSequence });
             }
 
             return messageResponse.ToArray();
@@ -597,7 +597,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             if (informationSequence == null)
             {
-                throw new MessageTriggerProcessingException(0xCD00, messageRequest[(int)OffsetIndexMessageRequest.CommandType], new string[] { idSequence });
+                throw new MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idSequence });
             }
 
             // 受信メッセージの要素数チェック

@@ -1,4 +1,3 @@
-using CommonLibrary;
 using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using static BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.FunctionProfile;
-using static BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.EnumMisaoSlaveMachineStatus;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

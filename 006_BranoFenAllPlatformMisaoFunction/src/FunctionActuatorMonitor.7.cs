@@ -3,9 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using BranoFen.AllPlatform.Misao.DataCommunicationLayer.MedianaIf;
-using BranoFen.AllPlatform.Misao.FundamentalTechnologyLayer.Clerk;
-using BranoFen.AllPlatform.Misao.FundamentalTechnologyLayer.Common;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using Properties = FunctionsLayerLibrary.Properties;
 

@@ -110,7 +110,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // that arrives while another is pending is rejected as parallel running.
                         if(StatusProcessingSource.CommandActMonitoringStop == informationSequences[item].StatusProcessingSource)
                         {
-                            throw new MessageTriggerProcessingException(ErrorApplicationCodeCommon.ExecutionForbiddenProcessParallelRunning, messageRequest[(int)IndexMessageCommon.CommandName], new string[]{GetTypeProcessing(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestBuffering, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestAbort, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestData), GetTypeProcessing(messageRequest[(int)IndexMessageCommon.CommandName], messageRequest[(int)IndexMessageCommon.ResponseType], messageRequest[(int)IndexMessageCommon.TypeData])});
+                            throw new MessageTriggerProcessingException(ErrorApplicationCodeCommon.ExecutionForbiddenProcessParallelRunning, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[]{GetTypeProcessing(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestBuffering, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestAbort, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestData), GetTypeProcessing(messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)IndexMessageCommon.OperationCommand], messageRequest[(int)IndexMessageCommon.TypeData])});
                         }
                     }
                 }
@@ -212,7 +212,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // The status check runs before the reply is built. A failed check throws, so no reply
             // is returned in that case.
             ResultCheckCommand result = ProcessCheckRealtimeStatusClear(idSequence, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestData);
-            CheckResultCheckCommand(result, messageRequest[(int)IndexMessageCommon.CommandName], true);
+            CheckResultCheckCommand(result, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
             messageResponse.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseProcessing);
             messageResponse.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseRealtime);
             messageResponse.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseData);
@@ -243,12 +243,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // The error detail is the slave address, formatted with the resource's
                     // hexadecimal format.
-                    throw new MessageTriggerProcessingException(exception, ErrorApplicationCodeCommon.CommunicationErrorAccessPerformance, messageRequest[(int)IndexMessageCommon.CommandName], new string[]{VirtualSlaveMachine.AddressSlave.ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString001)});
+                    throw new MessageTriggerProcessingException(exception, ErrorApplicationCodeCommon.CommunicationErrorAccessPerformance, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[]{VirtualSlaveMachine.AddressSlave.ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString001)});
                 }
             }
             else
             {
-                throw new MessageTriggerProcessingException(ErrorApplicationCodeCommon.TargetForProcessingNotSpecified, messageRequest[(int)IndexMessageCommon.CommandName], new string[]{idSequence});
+                throw new MessageTriggerProcessingException(ErrorApplicationCodeCommon.TargetForProcessingNotSpecified, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[]{idSequence});
             }
             string[] messageResponseExecution = messageResponse.ToArray();
             return messageResponseExecution;

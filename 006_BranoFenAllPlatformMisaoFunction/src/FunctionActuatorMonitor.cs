@@ -1,6 +1,4 @@
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.AllPlatform.Misao.AutomaschineBus;
-using BranoFen.AllPlatform.Misao.Structure;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System.Collections.Immutable;
 using System.Collections.Generic;
@@ -21,18 +19,14 @@ public partial class FunctionActuatorMonitor : FunctionProfileSlaveMachine
 #endregion //"定義"
 #region "情報"
 #region "状態報知"
-private List<FunctionProfile.InformationMessageTriggerProcessing> informationMessageTriggerProcessing;
 #endregion // 状態報知
 #region "変数"
-ushort periodGettingData;
-int countMaxRecord;
 int monitorTargetAllowableLevel;
 byte? addressSlaveGatewayDriverStatus;
 private bool isFeedbackCurrentValid;
 private bool isRippleCurrentValid;
 private bool isSupportPulseDriver;
 private bool isSupportSafeTorqueOff;
-Dictionary<ItemsSaveRealtime, List<string>> recordsRealtimeMonitorInternalHolding;
 bool isSavingRealtimeMonitorInternalHolding;
 private int valueMotorRatedCurrent;
 private int speedMotorRated;
@@ -52,17 +46,10 @@ int periodBuffering;
 bool isCompareDataValidity;
 int numberDecimalPlaces;
 uint dataSup2Register;
-private List<int> idSignalIoAssignment;
 private InformationMonitorItemBuffering[] informationMonitorItemBuffering;
 private InformationDataTriggerBuffering[] informationDataTriggerBuffering;
 private InformationTriggerBuffering[] informationTriggerBuffering;
-private System.Threading.Timer? timerRealtimeMonitor;
-private System.Threading.Timer? timerWaitBufferingAbort;
 AttributeSlaveMachine attributeSlaveMachineFileMode;
-/// <summary>
-/// Lock object shared by the realtime and buffering-abort timer callbacks.
-/// </summary>
-private object identifierSynchronization;
 #endregion 変数
 #endregion “情報ス”
 #region "コード"
@@ -235,24 +222,6 @@ const int NumberHistoryAlarmCanGettingRegisterAttributeAlarmList = 4;
 const UInt32 ValueTimeInvalidBufferingStart = 0xFFFFFFFF;
 #endregion //マスク
 #region バッファ状態
-//バッファリング
-string[] symbolBitMaxBufferingMonitorRecords = { "最大数", "Maximum records", "Enregistrement maximum" };
-//RAMチャンネル最大数
-string[] symbolBitMaxBufferingMonitorChannel = { "最大ﾁｬﾝﾈﾙ数", "Maximum channel number", "Nombre maximum de canaux de RAM" };
-//ROMページ最大数
-string[] symbolBitMaxBufferingMonitorPages = { "最大ﾍﾟｰｼﾞ数", "Maximum Page Number", "Nombre maximum de pages ROM" };
-string[] symbolBitMonitoringMode = { "ﾓﾆﾀBfrでのﾓﾆﾀ実行は動作ﾓｰﾄﾞｰがMANUAL,ADVANCEDのときのみ有効です", "Monitoring can only be performed with a monitor buffer when the operation mode is MANUAL or ADVANCED.", "Monitoring dans le moniteur n’est valide que lorsque le mode de fonctionnement est sélectionné sur MANUAL ou ADVANCED." };
-/// <summary>
-/// Entries are ordered Japanese, English, French, the same as the other message arrays, so one
-/// language index selects the same language in each.
-/// </summary>
-string[] symbolBitCountHistoryAlarm = { "履歴は0～3まで指定可能です", "History allows setting from 0 to 3.", "L'historique peut être réglé de 0 à 3." };
-/// <summary>
-/// The records message and the before-trigger message share the same text but are kept as separate
-/// fields, so either can change on its own.
-/// </summary>
-string[] symbolBitDriveRecorderBufferingMonitorRecords = { "記録数はBufferingMonitorでの最大値の範囲で設定してください", "Set the number of records within the maximum value for buffering monitor.", "Définissez le nombre d’enregistrements dans la plage de la valeur maximale du mode de surveillance du tampon." };
-string[] symbolBitDriveRecorderBufferingMonitorBeforeTriggerRecords = { "記録数はBufferingMonitorでの最大値の範囲で設定してください", "Set the number of records within the maximum value for buffering monitor.", "Définissez le nombre d’enregistrements dans la plage de la valeur maximale du mode de surveillance du tampon." };
 #endregion バッファ状態
 #endregion 変数
 #endregion 規定区

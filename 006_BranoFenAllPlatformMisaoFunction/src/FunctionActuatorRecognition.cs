@@ -1,3 +1,4 @@
+using Properties = global::FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;
 using System.Collections.Generic;
@@ -364,7 +365,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			InformationSequenceActuatorRecognition informationSequenceActuatorRecognition = GetInformationSequence<InformationSequenceActuatorRecognition>(idSequence);
 			if (null == informationSequenceActuatorRecognition)
 			{
-				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 			}
 
 			if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, true))
@@ -444,7 +445,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					informationSequenceActuatorRecognition.Option2GetActuatorCommand = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1];
 					// Check Actuator Status
 					FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckActuatorStatusGet(idSequence);
-					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Command], true);
+					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
 					// Processing status setting
 					informationSequenceActuatorRecognition.StatusProcessingSource = StatusProcessingSource.ReadingEncoderAreaUserAreg;
@@ -455,7 +456,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					}
 					catch (Exception e)
 					{
-						throw new FunctionProfile.MessageTriggerProcessingException(e, ErrorDaemon.InitializeResultDistributeIncreaseCommunicationData, messageRequest[(int)IndexMessageCommon.Command], VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
+						throw new FunctionProfile.MessageTriggerProcessingException(e, ErrorDaemon.InitializeResultDistributeIncreaseCommunicationData, messageRequest[(int)IndexMessageCommon.IdTargetProcess], VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
 					}
 					// Making reply message
 					// Processing result
@@ -483,7 +484,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			}
 			else
 			{
-				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 			}
 			return messageResponse.ToArray();
 		}
@@ -563,7 +564,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			// Release process sequence information when an error occurs or the process is complete
 			RemoveInformationSequence(idSequence);
 
-			return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Command], option1GetCommand, idTargetSource, idFunctionSource, messageRequest);
+			return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option1GetCommand, idTargetSource, idFunctionSource, messageRequest);
 		}
 
 		/// <summary>
@@ -675,7 +676,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							else
 							{
 								// Throws a content target option incorrect
-								throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeInformationSequenceCanNotBeFoundOptionMissingRequest, messageRequest[(int)IndexMessageCommon.Command], GetTypeProcessing(messageRequest[(int)IndexMessageCommon.Command], messageRequest[(int)IndexMessageCommon.FunctionId], messageRequest[(int)IndexMessageCommon.Type]));
+								throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeInformationSequenceCanNotBeFoundOptionMissingRequest, messageRequest[(int)IndexMessageCommon.IdTargetProcess], GetTypeProcessing(messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)IndexMessageCommon.OperationCommand], messageRequest[(int)IndexMessageCommon.TypeData]));
 							}
 						}
 					}
@@ -701,7 +702,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						{
 							// The first detail is the negative remainder, and the second is the
 							// allowed range 0 to 124.
-							throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeSettingFailedSizeAreaExceeded, messageRequest[(int)IndexMessageCommon.Command], new string[] { numberEmptyBuffer.ToString(), 0.ToString() + Properties.Resource_fll.StringInputRangeJoin + SizeEncoderAreaInformationUserManagement.ToString() });
+							throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeSettingFailedSizeAreaExceeded, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { numberEmptyBuffer.ToString(), 0.ToString() + Properties.Resource_fll.StringInputRangeJoin + SizeEncoderAreaInformationUserManagement.ToString() });
 						}
 						// To perform ShiftJIS conversion
 						try
@@ -721,7 +722,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						}
 						catch (Exception e)
 						{
-							throw new FunctionProfile.MessageTriggerProcessingException(e, ErrorDaemon.ResultDistributeExecutionFailurePerformingConversionData, messageRequest[(int)IndexMessageCommon.Command], informationManagementUser);
+							throw new FunctionProfile.MessageTriggerProcessingException(e, ErrorDaemon.ResultDistributeExecutionFailurePerformingConversionData, messageRequest[(int)IndexMessageCommon.IdTargetProcess], informationManagementUser);
 						}
 					}
 					// To be judged by the user as a response
@@ -757,7 +758,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			}
 			else
 			{
-				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 			}
 			return messageResponse.ToArray();
 		}
@@ -784,7 +785,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			InformationSequenceActuatorRecognition informationSequenceActuatorRecognition = GetInformationSequence<InformationSequenceActuatorRecognition>(idSequence);
 			if (null == informationSequenceActuatorRecognition)
 			{
-				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 			}
 			// Command classification
 			informationSequenceActuatorRecognition.TypeCommandOperation = TypeCommandOperation.Prepare;
@@ -858,7 +859,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			InformationSequenceActuatorRecognition informationSequenceActuatorRecognition = GetInformationSequence<InformationSequenceActuatorRecognition>(idSequence);
 			if (null == informationSequenceActuatorRecognition)
 			{
-				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 			}
 
 			// The reply is acted on only while the parent is waiting for actuator data. In any
@@ -955,7 +956,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			InformationSequenceActuatorRecognition informationSequenceActuatorRecognition = GetInformationSequence<InformationSequenceActuatorRecognition>(idSequence);
 			if (null == informationSequenceActuatorRecognition)
 			{
-				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 			}
 
 			// The servo request below runs as a sub-sequence. Its reply is routed to
@@ -997,7 +998,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			InformationSequenceActuatorRecognition informationSequenceActuatorRecognition = GetInformationSequence<InformationSequenceActuatorRecognition>(idSequence);
 			if (null == informationSequenceActuatorRecognition)
 			{
-				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+				throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 			}
 
 			informationSequenceActuatorRecognition.StatusProcessingSource = StatusProcessingSource.ReadingRegistersSwitchToEncoderStanbyState;
@@ -1042,7 +1043,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				InformationSequenceActuatorRecognition informationSequenceActuatorRecognition = GetInformationSequence<InformationSequenceActuatorRecognition>(idSequence);
 				if (null == informationSequenceActuatorRecognition)
 				{
-					throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.Command], idSequence);
+					throw new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeLackInformationSequenceFetchList, messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
 				}
 				// Command classification
 				informationSequenceActuatorRecognition.TypeCommandOperation = TypeCommandOperation.Wait;

@@ -754,7 +754,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             //コマンド 処理開始 状態確認
             FunctionProfile.ResultCheckCommand resultCheckCommnad = ProcessCheckAlarmStatusStart(idSequence, messageRequest[2]);
-            CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.TargetProcessing], true);
+            CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
             try
             {
                 //トリガー コマンドオプション [監視シーケンス識別子]
@@ -802,14 +802,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception ex)
                 {
-                    throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCB00, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { string.Join(ResourceLibraryFunctionLayer.StringInputRangeJoin, this.IdFunction, messageRequest[(int)IndexMessageCommon.TargetProcessing]) });
+                    throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCB00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { string.Join(ResourceLibraryFunctionLayer.StringInputRangeJoin, this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]) });
                 }
                 
                 try
                 {
                     //情報シーケンスの作成
                     InformationSequenceAlarmInformationControl informationSequence = new InformationSequenceAlarmInformationControl(idSequenceMonitor, idTargetSource, idFunctionSource, null);
-                    SetInformationSequenceMonitor(idSequenceMonitor, informationSequence, messageRequest[(int)IndexMessageCommon.TargetProcessing]);
+                    SetInformationSequenceMonitor(idSequenceMonitor, informationSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     informationSequence.StatusProcessingSource = StatusProcessingSource.AlarmOccurrenceMonitoring;
                     informationSequence.TimeSendAlarmLast = DateTime.Now;
                     informationSequence.AddressSlaveGatewayDriverStatus = addressSlaveGatewayDriverStatus;
@@ -831,7 +831,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // ProcessCheckAlarmStatusStart.
                     this.timerAlarmMonitor = null;
 
-                    throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCB00, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { string.Join(ResourceLibraryFunctionLayer.StringInputRangeJoin, this.IdFunction, messageRequest[(int)IndexMessageCommon.TargetProcessing]) });
+                    throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCB00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { string.Join(ResourceLibraryFunctionLayer.StringInputRangeJoin, this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]) });
                 }
             }
             catch (FunctionProfile.MessageTriggerProcessingException ex)
@@ -904,7 +904,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             if (informationSequence == null)
             {
                 //1200 ERROR_INNER_VALUE
-                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.TargetProcessing],new []{idSequence});
+                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.IdTargetProcess],new []{idSequence});
             }
 
             if(CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1,false))
@@ -972,7 +972,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 //1200 ERROR_INNER_VALUE
-                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.TargetProcessing],new []{idSequence});
+                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.IdTargetProcess],new []{idSequence});
             }
 
             listMessageResponse.Add(ResourceLibraryFunctionLayer.MessageResponseGot);
@@ -1060,7 +1060,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 //コマンド存在確認
                 FunctionProfile.ResultCheckCommand resultCheckCommnad = ProcessCheckAlarmStatus(idSequence);
-                CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.TargetProcessing], true);
+                CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                 filesDriveRecorder = new Dictionary<UInt32, string>();
                 pathAlarmListFileGetAlarmDataFile = messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 1];
@@ -1105,7 +1105,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception ex)
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xC84B, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] {messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) +1] });
+                            throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xC84B, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] {messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) +1] });
                         }
 
                         //属性中 アラーム 発生データ 形式リスト
@@ -1119,7 +1119,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // An archive without an alml entry has no alarm list and is rejected.
                         if (dataAlmlFile == null)
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)0xC84B, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] {messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1] });
+                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)0xC84B, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] {messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1] });
                         }
                         else
                         {
@@ -1223,7 +1223,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 {
                                     throw (FunctionProfile.MessageTriggerProcessingException)ex;
                                 }
-                                throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xC84B, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] {messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1] });
+                                throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xC84B, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] {messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1] });
                             }
 
                             listMessageResponse.Add(ResourceLibraryFunctionLayer.MessageResponseGot);
@@ -1468,7 +1468,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             //情報シーケンスの削除
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.TargetProcessing], targetProcessingIdMessageRequest, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], targetProcessingIdMessageRequest, idTargetSource, idFunctionSource, messageRequest);
 
         }
         //メッセージ処理:設定 アラーム 情報
@@ -1488,7 +1488,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             if (informationSequence == null)
             {
                 //1200 ERROR_INNER_VALUE
-                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[]{idSequence});
+                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[]{idSequence});
             }
 
             try
@@ -1530,7 +1530,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             CreateFolderTemporaryForZip();
 
                             //Alarmリストファイル保存
-                            SaveFileAlarmListCannotRead(pathTemporaryDirectory + VirtualFile.SeparatorPath + ResourceLibraryFunctionLayer.NameAlarmListFileCannotRead, messageRequest[(int)IndexMessageCommon.TargetProcessing], messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)+3]);
+                            SaveFileAlarmListCannotRead(pathTemporaryDirectory + VirtualFile.SeparatorPath + ResourceLibraryFunctionLayer.NameAlarmListFileCannotRead, messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)+3]);
                             //仮想スレーブ起動無しの場合
                             if (this.VirtualSlaveMachine == null)
                             {
@@ -1596,7 +1596,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         //csv かつ 取得しない
                         else if (extension == LowercaseFirstLetter(AlarmListFileExtension.Csv.ToString()) && messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2)] == ResourceLibraryFunctionLayer.MessageRequestFalse)
                         {
-                            SaveFileAlarmListCannotRead(pathAlarmListFileSetAlarmData, messageRequest[(int)IndexMessageCommon.TargetProcessing], messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)+3]);
+                            SaveFileAlarmListCannotRead(pathAlarmListFileSetAlarmData, messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)+3]);
                             listMessageResponse.Clear();
                             listMessageResponse.Add(ResourceLibraryFunctionLayer.MessageResponseSeted);
                             listMessageResponse.Add(ResourceLibraryFunctionLayer.MessageResponseAlarm);
@@ -1657,7 +1657,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             catch (Exception ex)
                             {
-                                throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC09, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { pathAlarmListFileSetAlarmData, messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 2] });
+                                throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC09, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { pathAlarmListFileSetAlarmData, messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 2] });
                             }
 
                             listMessageResponse.Clear();
@@ -1728,7 +1728,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         //コマンド 消去 リスト
                         FunctionProfile.ResultCheckCommand resultCheckCommnad = ProcessCheckAlarmStatusClearList(idSequence);
-                        CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.TargetProcessing], true);
+                        CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                         informationSequence.StatusProcessingSource = StatusProcessingSource.AlarmListClear;
 
@@ -1739,7 +1739,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception ex)
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC0A, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { this.VirtualSlaveMachine.AddressSlave.ToString(ResourceLibraryFunctionLayer.HexadecimalFormatString001) });
+                            throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC0A, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { this.VirtualSlaveMachine.AddressSlave.ToString(ResourceLibraryFunctionLayer.HexadecimalFormatString001) });
                         }
                     }
                     //[NOW] 現在リセット
@@ -1747,7 +1747,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         //コマンド 消去 現在
                         FunctionProfile.ResultCheckCommand resultCheckCommnad = ProcessCheckAlarmStatusClearNow(idSequence);
-                        CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.TargetProcessing], true);
+                        CheckResultCheckCommand(resultCheckCommnad, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                         informationSequence.StatusProcessingSource = StatusProcessingSource.CurrentlyAlarmClear;
                         //マシンコマンド送信
@@ -1757,7 +1757,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception ex)
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC0A, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { this.VirtualSlaveMachine.AddressSlave.ToString(ResourceLibraryFunctionLayer.HexadecimalFormatString001) });
+                            throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC0A, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { this.VirtualSlaveMachine.AddressSlave.ToString(ResourceLibraryFunctionLayer.HexadecimalFormatString001) });
                         }
                     }
                     else
@@ -1768,7 +1768,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 else
                 {
                     //1200 ERROR_INNER_VALUE
-                    throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { idSequence });
+                    throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { idSequence });
                 }
             }
             else
@@ -3301,7 +3301,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                                 catch (Exception ex)
                                 {
-                                    throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC09, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { pathAlarmListFileSetAlarmData, messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 2] });
+                                    throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC09, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { pathAlarmListFileSetAlarmData, messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 2] });
 
                                 }
                                 fileFormat = ResourceLibraryFunctionLayer.NameFormatFileDriveRecorderMonitorCanRead;
@@ -3319,7 +3319,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             catch (Exception ex)
                             {
-                                throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC09, messageRequest[(int)IndexMessageCommon.TargetProcessing], new[] { pathAlarmListFileSetAlarmData, messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 2] });
+                                throw new FunctionProfile.MessageTriggerProcessingException(ex, (ushort)0xCC09, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new[] { pathAlarmListFileSetAlarmData, messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 2] });
 
                             }
 

@@ -6,8 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using static BranoFen.AllPlatform.Xylem.ClassLibraryOffBrdTune.OffBrdModTune;
-using static BranoFen.AllPlatform.Xylem.ClassLibraryFam.Fam;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

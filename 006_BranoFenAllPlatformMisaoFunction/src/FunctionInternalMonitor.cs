@@ -716,7 +716,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckHardwareStatusStart(idSequence, Resource_fll.MessageRequestData);
 
             // 検査結果判定
-            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.MessageCode], true);
+            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
             // The sequence id for the periodic notices is the message element just after the
             // common header fields, not the id of this request. The request's own sequence entry
@@ -778,7 +778,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // 不許可及び不正による例外発生を通知する
                     throw new MessageTriggerProcessingException(
-                        (ushort)ErrorApplication.ForbiddenDeviceProcess, messageRequest[(int)IndexMessageCommon.MessageCode],
+                        (ushort)ErrorApplication.ForbiddenDeviceProcess, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                         GetCodeMachine(VirtualSlaveMachine), VirtualSlaveMachine.TypeSlaveMachine.ToString() });
                 }
@@ -795,8 +795,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 catch (Exception ex)
                 {
                     throw new MessageTriggerProcessingException(ex,
-                        (ushort)ErrorApplication.CanNotInitializeClass, messageRequest[(int)IndexMessageCommon.MessageCode],
-                        new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, messageRequest[(int)IndexMessageCommon.MessageCode]) });
+                        (ushort)ErrorApplication.CanNotInitializeClass, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
+                        new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]) });
                 }
 
                 // If any step here fails, the periodic sequence is removed again, so no orphan
@@ -807,7 +807,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     InformationSequenceInternalMonitor informationSequence = new InformationSequenceInternalMonitor(idSequenceGetting, idTargetSource, idFunctionSource, null);
                     // The periodic sequence is registered before the timer is armed, so the first
                     // callback can already look it up.
-                    SetInformationSequenceMonitor(idSequenceGetting, informationSequence, messageRequest[(int)IndexMessageCommon.MessageCode]);
+                    SetInformationSequenceMonitor(idSequenceGetting, informationSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                     // 監視対象を明確化する
                     informationSequence.StatusProcessingSource = StatusProcessingSource.GettingDataHardwarePeriodic;
@@ -824,8 +824,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // 当該シーケンス識別子に対応した当該機能内に閉じた情報シーケンス管理リストの情報を消去する
                     RemoveInformationSequence(idSequenceGetting);
                     throw new MessageTriggerProcessingException(ex,
-                        (ushort)ErrorApplication.CanNotInitializeClass, messageRequest[(int)IndexMessageCommon.MessageCode],
-                        new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, messageRequest[(int)IndexMessageCommon.MessageCode]) });
+                        (ushort)ErrorApplication.CanNotInitializeClass, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
+                        new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]) });
                 }
             }
             // メッセージ処理例外発生時
@@ -892,7 +892,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckRegistersStatusStart(idSequence, Resource_fll.MessageRequestData);
 
                 // 検査結果判定
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.MessageCode], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                 // The timer state here is just the sequence id string. Staleness is checked
                 // through GetInformationSequenceStartProcessingTimerHandler rather than by a timer
@@ -917,7 +917,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         InformationSequenceInternalMonitor informationSequence = new InformationSequenceInternalMonitor(idSequenceTarget, idTargetSource, idFunctionSource, null);
 
                         // 情報シーケンス管理情報を監視用として登録する
-                        SetInformationSequenceMonitor(idSequenceTarget, informationSequence, messageRequest[(int)IndexMessageCommon.MessageCode]);
+                        SetInformationSequenceMonitor(idSequenceTarget, informationSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                         // 情報シーケンス管理情報へ自ファンクション内監視情報（連続ポーリング用の情報）の取得を更新する
                         informationSequence.StatusProcessingSource = StatusProcessingSource.GettingDataRegistersPeriodic;
@@ -934,8 +934,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // 当該シーケンス識別子に対応した当該機能内に閉じた情報シーケンス管理リストの情報を消去する
                         RemoveInformationSequence(idSequenceTarget);
                         throw new MessageTriggerProcessingException(ex,
-                            (ushort)ErrorApplication.CanNotInitializeClass, messageRequest[(int)IndexMessageCommon.MessageCode],
-                            new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, messageRequest[(int)IndexMessageCommon.MessageCode]) });
+                            (ushort)ErrorApplication.CanNotInitializeClass, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
+                            new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]) });
                     }
                 }
                 // メッセージ処理例外発生時
@@ -1005,7 +1005,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // 停止失敗の例外発生
                 throw new MessageTriggerProcessingException(ex,
-                        (ushort)ErrorApplication.CanNotInitializeExternalDevice, messageRequest[(int)IndexMessageCommon.MessageCode],
+                        (ushort)ErrorApplication.CanNotInitializeExternalDevice, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, Resource_fll.MessageRequestIo) });
             }
             finally
@@ -1055,7 +1055,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // 停止失敗の例外発生
                 throw new MessageTriggerProcessingException(ex,
-                        (ushort)ErrorApplication.CanNotInitializeExternalDevice, messageRequest[(int)IndexMessageCommon.MessageCode],
+                        (ushort)ErrorApplication.CanNotInitializeExternalDevice, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, Resource_fll.MessageRequestIo) });
             }
             finally
@@ -1189,7 +1189,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckHardwareStatusGet(idSequence, Resource_fll.MessageRequestData);
 
                 // 検査結果判定
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.MessageCode], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                 // 固有情報を追加する
                 answerMessage.AddRange(GetDataMonitorHardware());
@@ -1496,7 +1496,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // 監視中ではない状態の例外発生
                 throw new MessageTriggerProcessingException(
-                    (ushort)ErrorApplication.NotMonitoring, messageRequest[(int)IndexMessageCommon.MessageCode],
+                    (ushort)ErrorApplication.NotMonitoring, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { string.Join(Resource_fll.StringInputRangeJoin, IdFunction, Resource_fll.MessageRequestRegisters) });
             }
 
@@ -1592,7 +1592,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
 
             // 生成した検査結果情報を引用してメッセージ情報群を生成したのち返す
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.MessageCode],
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                 messageCode, idTargetSource, idFunctionSource, messageRequest);
         }
 
@@ -1663,7 +1663,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
 
             // 生成した検査結果情報を引用してメッセージ情報群を生成したのち返す
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.MessageCode],
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                 messageCode, idTargetSource, idFunctionSource, messageRequest);
         }
 
@@ -1723,7 +1723,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 範囲外パラメータの例外を発生させます。
                 throw new MessageTriggerProcessingException(
                     (ushort)ErrorApplication.OutOfRangeParameter,
-                    messageRequest[(int)IndexMessageCommon.MessageCode],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[]{
                         ((uint)addressTarget + sizeRegister).ToString(Resource_fll.HexadecimalFormatString003),
                         string.Join(Resource_fll.StringInputRangeJoin,
@@ -1847,7 +1847,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                 // 読み込み専用領域を更新できない状態である
                                 throw new MessageTriggerProcessingException(
-                                    (ushort)ErrorApplication.IllegalUpdateReadOnlyArea, messageRequest[(int)IndexMessageCommon.MessageCode],
+                                    (ushort)ErrorApplication.IllegalUpdateReadOnlyArea, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                                         idCategory == 0 ? string.Empty : idCategory.ToString(Resource_fll.HexadecimalFormatString004),
                                         symbolRegister});
@@ -1862,7 +1862,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             {
                                 // 値が規定外である配置を含んでいる
                                 throw new MessageTriggerProcessingException(
-                                    (ushort)ErrorApplication.UnmatchSizeRegisterRegardValue, messageRequest[(int)IndexMessageCommon.MessageCode],
+                                    (ushort)ErrorApplication.UnmatchSizeRegisterRegardValue, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 2],
                                         TypeFormatImpropriety.UnmatchSizeRegisterRegardValue.ToString() });
                             }
@@ -1871,14 +1871,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckRegistersStatusSet(idSequence, Resource_fll.MessageRequestData);
 
                             // 検査結果判定
-                            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.MessageCode], true);
+                            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                             // 不可応答が行われたとき
                             if (!AskUserApproval(idTargetSource, idFunctionSource, idSequence, Resource_fll.MessageRequestRegisters, Resource_fll.MessageCode940301, null))
                             {
                                 // 承認の拒否による例外発生
                                 throw new MessageTriggerProcessingException(
-                                    (ushort)ErrorApplication.CanNotSendExternalDevice, messageRequest[(int)IndexMessageCommon.MessageCode],
+                                    (ushort)ErrorApplication.CanNotSendExternalDevice, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 1],
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 2]});
@@ -1924,7 +1924,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // raw request strings. The finally block still removes the entry
                                 // only if the state never left None.
                                 throw new MessageTriggerProcessingException(ex,
-                                    (ushort)ErrorApplication.CanNotSendExternalDevice, messageRequest[(int)IndexMessageCommon.MessageCode],
+                                    (ushort)ErrorApplication.CanNotSendExternalDevice, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 1],
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 2]});
@@ -1984,7 +1984,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                 // 読み込み専用領域を更新できない状態である
                                 throw new MessageTriggerProcessingException(
-                                    (ushort)ErrorApplication.IllegalUpdateReadOnlyArea, messageRequest[(int)IndexMessageCommon.MessageCode],
+                                    (ushort)ErrorApplication.IllegalUpdateReadOnlyArea, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                                         idCategory == 0 ? string.Empty : idCategory.ToString(Resource_fll.HexadecimalFormatString004),
                                         symbolRegister});
@@ -1994,14 +1994,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckRegistersStatusSet(idSequence, Resource_fll.MessageRequestData);
 
                             // 検査結果判定
-                            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.MessageCode], true);
+                            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                             // 不可応答が行われたとき
                             if (!AskUserApproval(idTargetSource, idFunctionSource, idSequence, Resource_fll.MessageRequestRegisters, Resource_fll.MessageCode940302, null))
                             {
                                 // 承認の拒否による例外発生
                                 throw new MessageTriggerProcessingException(
-                                    (ushort)ErrorApplication.DenyApplicationUserOperation, messageRequest[(int)IndexMessageCommon.MessageCode],
+                                    (ushort)ErrorApplication.DenyApplicationUserOperation, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 1],
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 2]});
@@ -2024,7 +2024,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // Send failures for a bit write are reported with the same code
                                 // used for a rejected approval.
                                 throw new MessageTriggerProcessingException(ex,
-                                    (ushort)ErrorApplication.DenyApplicationUserOperation, messageRequest[(int)IndexMessageCommon.MessageCode],
+                                    (ushort)ErrorApplication.DenyApplicationUserOperation, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 1],
                                         messageRequest[System.Enum.GetNames(typeof(IndexMessageCommon)).Length + 2]});
@@ -2053,7 +2053,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // 情報シーケンス管理エリア情報取得失敗の例外発生
                 throw new MessageTriggerProcessingException(
-                    (ushort)ErrorApplication.FailureGettingInformationSequence, messageRequest[(int)IndexMessageCommon.MessageCode],
+                    (ushort)ErrorApplication.FailureGettingInformationSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { idSequence});
             }
 

@@ -71,7 +71,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     {
         Failure = 0,
         True,
-        False
+        False,
+        // Members the functions layer names (added).
+        Error = 3,
+        NotOk = 4,
     }
 
     /// <summary>
@@ -197,6 +200,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// 範囲内かつ非推奨：上限値超過
         /// </summary>
         ExcessRecommendedUpperLimitValue = 0xD000,
+        // Members the functions layer names (added).
+        Match = 53249,
+        PropertyNotRegistered = 53250,
+        Correct = 53251,
+        Success = 53252,
     }
 
     /// <summary>
@@ -673,12 +681,22 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         Hexadecimal,
         Binary,
         IpAddress,
+        // Members the functions layer names (added).
+        Undefine = 5,
+        Unused = 6,
+        None = 7,
+        EnumerateString = 8,
     }
 
     public enum TypeFormatFile
     {
         OriginalHeader = 0,
-        CommonHeader
+        CommonHeader,
+        // Members the functions layer names (added).
+        PressProgramDataNormal = 2,
+        FenrorexOriginal = 3,
+        Csv = 4,
+        Original = 5,
     }
 
     /// <summary>
@@ -879,7 +897,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// コメント
         /// </summary>
-        Comment
+        Comment,
+        // Members the functions layer names (added).
+        Signal = 26,
     }
 
     /// <summary>
@@ -1251,7 +1271,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
         CcLinkIeGateway = 0x0100_FFA0,
 
-        CcLinkIeTsnGateway = 0x0100_FFA1
+        CcLinkIeTsnGateway = 0x0100_FFA1,
+        // Members the functions layer names (added).
+        EthercatCoE = 16841377,
     }
 
     public enum TypeOperatingNoiseAdjustment
@@ -1278,6 +1300,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         A = 0,
         B,
         GreaseUp,
+        // Members the functions layer names (added).
+        Markr = 3,
+        Encoder = 4,
     }
 
     /// <summary>
@@ -1293,6 +1318,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         EnabledDataSetLocal = 2,
 
         DisabledSystemParameter = 4,
+        // Members the functions layer names (added).
+        None = 5,
     }
 
     /// <summary>
@@ -1312,6 +1339,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         Percent = 0,
         Digit1Newton,
         Digit2Newton,
+        // Members the functions layer names (added).
+        Newton = 3,
+        Count = 4,
+        Percentage = 5,
     }
 
     /// <summary>
@@ -1379,7 +1410,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         DoubleSolenoid = 0x00000000,
         SingleSolenoid = 0x00000003,
         Position3 = 0x00000004,
-        MultiIo = 0x00000005
+        MultiIo = 0x00000005,
+        // Members the functions layer names (added).
+        NormalControl = 6,
+        Timer = 7,
     }
 
     /// <summary>
@@ -1393,6 +1427,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         Zone,
         PushingWhiff,
         MinorFailure,
-        AutoManu
+        AutoManu,
+        // Members the functions layer names (added).
+        AbsoluteCoordinateSystemKind = 7,
     }
 }

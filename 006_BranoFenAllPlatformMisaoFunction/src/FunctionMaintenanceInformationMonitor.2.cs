@@ -1,5 +1,3 @@
-using BranoFen.AllPlatform.Misao.ApplicationLibrary;
-using BranoFen.AllPlatform.Misao.DriverIoBoard;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;
 using System.Collections.Generic;

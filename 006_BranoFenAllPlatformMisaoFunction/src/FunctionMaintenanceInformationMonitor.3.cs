@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Essential.ElementsDevice;
-using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.ElementsDevice;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using static FunctionsLayerLibrary.Properties.Resource_fll;
 

@@ -65,12 +65,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (Enum.GetNames(typeof(IndexMessageRequestDataSetDivided)).GetLength(0) == messageRequestData.GetLength(0))
                             {
                                 /* 入力されるメンテナンスデータ種別が入力可能メンテナンスデータの場合 */
-                                if (dataMaintenanceDictionary.ContainsKey(messageRequestData[(int)IndexMessageRequestDataSetDivided.Type].ToUpper()))
+                                if (dataMaintenanceDictionary.ContainsKey(messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper()))
                                 {
                                     // The symbol is upper-cased so it matches the dictionary keys.
                                     // Enum.Parse below ignores case, so one upper-cased string
                                     // serves both lookups.
-                                    string symbol = messageRequestData[(int)IndexMessageRequestDataSetDivided.Type].ToUpper();
+                                    string symbol = messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper();
                                     // Enum.Parse throws if the symbol is a dictionary key but not
                                     // a SymbolMonitorMaintenance name, so the two sets of names
                                     // must stay aligned.
@@ -83,7 +83,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // a named TypeMaintenanceInformation value, for example a
                                         // numeric cast with no name. Its type range could not be
                                         // checked below.
-                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMainteData, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
+                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMainteData, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
                                     }
 
                                     /* メンテナンスデータの取得種別の登録 */
@@ -94,7 +94,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     informationSequenceMaintenanceInformationMonitor.ListTypeMaintenanceNotSend.Add(symbolMaintenance);
 
                                     /* メッセージ要求から取得したデータ値を保持する配列 */
-                                    string[] dataValue = messageRequestData[(int)IndexMessageCommon.Procesing].Split(Properties.Resource_fll.StringSemicolon[0], StringSplitOptions.None);
+                                    string[] dataValue = messageRequestData[(int)IndexMessageRequestDataSetDivided.Data].Split(Properties.Resource_fll.StringSemicolon[0], StringSplitOptions.None);
                                     /* 入力値の数がメンテナンスデータの設定部数と一致する場合 */
                                     if (dataMaintenanceDictionary[symbol].Count == dataValue.GetLength(0))
                                     {
@@ -108,7 +108,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                 // before it is written. If a later entry is
                                                 // read-only, the earlier entries have already
                                                 // received their new values.
-                                                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol][indexSetData].AttributeMaintenance.RegisterNumber.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Type] });
+                                                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol][indexSetData].AttributeMaintenance.RegisterNumber.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
                                             }
 
                                             try
@@ -238,13 +238,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                 // The exception carries the rejected text and the
                                                 // joined minimum and maximum, so the reply can show
                                                 // the allowed range next to the input.
-                                                throw new FunctionProfile.MessageTriggerProcessingException(idErrorDetail, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { dataValue[indexSetData], inputRangeMaintenanceData });
+                                                throw new FunctionProfile.MessageTriggerProcessingException(idErrorDetail, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { dataValue[indexSetData], inputRangeMaintenanceData });
                                             }
                                             catch (FormatException)
                                             {
                                                 // Text that does not parse as a number is reported
                                                 // as a format error, separately from range errors.
-                                                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.SetMaintenanceDataFormatImpropriety, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { dataValue[indexSetData], TypeFormatImpropriety.MistakingDataMaintenance.ToString() });
+                                                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.SetMaintenanceDataFormatImpropriety, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { dataValue[indexSetData], TypeFormatImpropriety.MistakingDataMaintenance.ToString() });
                                             }
                                         }
                                         /* メンテナンスデータ設定部数に満たない入力の場合 */
@@ -253,14 +253,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     {
                                         // The expected entry count is formatted in hexadecimal
                                         // with the same format as register numbers.
-                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.DataMaintenanceAreaImpropriety, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol].Count.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Type] });
+                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.DataMaintenanceAreaImpropriety, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol].Count.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
                                     }
                                 }
                                 else
                                 {
                                     // 512u is the same value passed to GetRegisters for the
                                     // maintenance block in the reset path below.
-                                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMaintenanceDataCorrespond, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), 512u.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Type] });
+                                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMaintenanceDataCorrespond, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), 512u.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
                                 }
                             }
                             else
@@ -278,14 +278,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
 
                         /* メンテナンスデータ更新情報処理します。 */
-                        UpdateMaintenanceInformation(idSequence, messageRequest[(int)OffsetIndexMessageRequest.Procesing]);
+                        UpdateMaintenanceInformation(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
                     /* 処理種別がエンコーダの場合 */
                     else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Properties.Resource_fll.MessageRequestEncoder))
                     {
                         // The encoder check also takes the interface field of the request, which
                         // the mechanism check does not.
-                        FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckMaintenanceStatusSetEncoder(idSequence, messageRequest[(int)OffsetIndexMessageRequest.InterfImplementingSlave]);
+                        FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckMaintenanceStatusSetEncoder(idSequence, messageRequest[(int)IndexMessageCommon.TypeData]);
                         this.CheckResultCheckCommand(resultCheckCommand, messageRequest[1], true);
 
                         var dataMaintenanceDictionary = this.CreateDictionaryDataEncoderMaintenance();
@@ -298,9 +298,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (Enum.GetNames(typeof(IndexMessageRequestDataSetDivided)).GetLength(0) == messageRequestData.GetLength(0))
                             {
                                 /* 入力されるメンテナンスデータ種別が入力可能メンテナンスデータの場合 */
-                                if (dataMaintenanceDictionary.ContainsKey(messageRequestData[(int)IndexMessageRequestDataSetDivided.Type].ToUpper()))
+                                if (dataMaintenanceDictionary.ContainsKey(messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper()))
                                 {
-                                    string symbol = messageRequestData[(int)IndexMessageRequestDataSetDivided.Type].ToUpper();
+                                    string symbol = messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper();
                                     // The symbol is parsed as SymbolMonitorEncoderMaintenance and
                                     // then cast to TypeMaintenanceInformationAreg by numeric
                                     // value. Both enums must therefore keep matching values for
@@ -310,7 +310,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     /* メンテナンスデータ種別の型が定義されていない場合 */
                                     if (!Enum.GetNames(typeof(TypeMaintenanceInformationAreg)).Contains(((TypeMaintenanceInformationAreg)symbolMaintenance).ToString()))
                                     {
-                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMainteData, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
+                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMainteData, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
                                     }
 
                                     /* 取得対象のメンテナンスデータが書き込み不可能の場合 */
@@ -319,7 +319,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // The write-permission check comes before the value is
                                         // parsed. A read-only item is refused even if its value is
                                         // valid.
-                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol].AttributeMaintenance.RegisterNumber.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Type] });
+                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol].AttributeMaintenance.RegisterNumber.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
                                     }
 
                                     try
@@ -361,18 +361,18 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         {
                                             idErrorDetail = (ushort)ErrorProcessing.UnderMaintenanceData;
                                         }
-                                        throw new FunctionProfile.MessageTriggerProcessingException(idErrorDetail, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { messageRequestData[(int)IndexMessageRequestDataSetDivided.Data], inputRangeMaintenanceData });
+                                        throw new FunctionProfile.MessageTriggerProcessingException(idErrorDetail, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { messageRequestData[(int)IndexMessageRequestDataSetDivided.Data], inputRangeMaintenanceData });
                                     }
                                     catch (FormatException)
                                     {
-                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.SetMaintenanceDataFormatImpropriety, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { messageRequestData[(int)IndexMessageRequestDataSetDivided.Data], TypeFormatImpropriety.MistakingDataMaintenance.ToString() });
+                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.SetMaintenanceDataFormatImpropriety, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { messageRequestData[(int)IndexMessageRequestDataSetDivided.Data], TypeFormatImpropriety.MistakingDataMaintenance.ToString() });
                                     }
                                 }
                                 else
                                 {
                                     // 32u plays here the role that 512u plays in the mechanism
                                     // branch.
-                                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMaintenanceDataCorrespond, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), 32u.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Type] });
+                                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.UnmatchesMaintenanceDataCorrespond, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), 32u.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
                                 }
                             }
                             else
@@ -427,7 +427,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // A request with no stored sequence is answered with an error carrying the
                 // sequence identifier.
-                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.InformationResponseMessageNone, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { idSequence });
+                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.InformationResponseMessageNone, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idSequence });
             }
 
             /* 設定した応答メッセージを返します。 */
@@ -604,7 +604,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     informationSequenceMaintenanceInformationMonitor.TypeMaintenanceLastReset = TypeMaintenanceInformation.TlmcType;
 
                                     /* メンテナンス情報更新情報送信処理 */
-                                    this.SendUpdateMaintenanceInformation(TypeMaintenanceInformation.TlmcType, new uint[] { registerMaintenance[SymbolMonitorMaintenance.Tlmc.ToString().ToUpper()][0].Value.Value }, idSequence, messageRequest[(int)OffsetIndexMessageRequest.Procesing]);
+                                    this.SendUpdateMaintenanceInformation(TypeMaintenanceInformation.TlmcType, new uint[] { registerMaintenance[SymbolMonitorMaintenance.Tlmc.ToString().ToUpper()][0].Value.Value }, idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                                 }
                                 /* ファン累積通電時間　(CUMTE，符号無16ビットの整数) の場合 */
                             }
@@ -614,7 +614,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 informationSequenceMaintenanceInformationMonitor.TypeMaintenanceLastReset = TypeMaintenanceInformation.CumteType;
 
                                 /* メンテナンス情報更新情報送信処理 */
-                                this.SendUpdateMaintenanceInformation(TypeMaintenanceInformation.CumteType, new uint[1], idSequence, messageRequest[(int)OffsetIndexMessageRequest.Procesing]);
+                                this.SendUpdateMaintenanceInformation(TypeMaintenanceInformation.CumteType, new uint[1], idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                             }
                             /* 未定義定数の場合 */
                         }
@@ -629,7 +629,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         // The reset item is passed to the encoder status check before it is
                         // parsed, so an unknown item may be rejected here first.
-                        FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckMaintenanceStatusResetEncoder(idSequence, messageRequest[(int)OffsetIndexMessageRequest.InterfImplementingSlave], messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1]);
+                        FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckMaintenanceStatusResetEncoder(idSequence, messageRequest[(int)IndexMessageCommon.TypeData], messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1]);
                         this.CheckResultCheckCommand(resultCheckCommand, messageRequest[1], true);
 
                         try
@@ -762,7 +762,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             // Any transfer failure becomes a register write error carrying the
                             // slave address, with the cause attached.
-                            throw new FunctionProfile.MessageTriggerProcessingException(exception, (ushort)ErrorProcessing.RegisterWriteFailed, messageRequest[(int)OffsetIndexMessageRequest.Procesing], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
+                            throw new FunctionProfile.MessageTriggerProcessingException(exception, (ushort)ErrorProcessing.RegisterWriteFailed, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
                         }
                     }
 

@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using PhysicalTargetVirtualizationLayer;
-using All.ExtensionBranoFen.Misao;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
@@ -65,7 +63,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         foreach (string keyDataMaintenance in dictionaryDataMaintenance.Keys)
                         {
                             // 項目に該当するメンテナンス情報が存在するかを確かめる
-                            if ((string)keyDataMaintenance == informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Item].ToUpper())
+                            if ((string)keyDataMaintenance == informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper())
                             {
                                 // メンテナンス情報を格納する
                                 maintenanceInformation.Add(dictionaryDataMaintenance[keyDataMaintenance]);
@@ -83,7 +81,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         foreach (string keyDataMaintenance in dictionaryDataMaintenance.Keys)
                         {
                             // 項目に該当するメンテナンス情報が存在するかを確かめる
-                            if ((string)keyDataMaintenance == informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Item].ToUpper())
+                            if ((string)keyDataMaintenance == informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper())
                             {
                                 // メンテナンス情報を格納する
                                 maintenanceInformation.AddRange(dictionaryDataMaintenance[keyDataMaintenance]);
@@ -119,12 +117,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             listDetails.Add(((uint)VirtualSlaveMachine.SymbolMaintenanceFunctionManageInformation.Hmi).ToString(Properties.Resource_fll.HexadecimalFormatString004));
                         }
-                        listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Item]);
+                        listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol]);
                     }
                     else
                     {
                         // 送信されたメンテナンスの設定を分割
-                        string[] maintenanceValueSeparatePartition = informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Value].Split(Properties.Resource_fll.StringSemicolon[0], StringSplitOptions.None);
+                        string[] maintenanceValueSeparatePartition = informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data].Split(Properties.Resource_fll.StringSemicolon[0], StringSplitOptions.None);
                         // 送信されてきた設定データ数と取得したメンテナンス情報の数が一致するか
                         if (maintenanceInformation.Count == maintenanceValueSeparatePartition.GetLength(0))
                         {
@@ -175,7 +173,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             listDetails.Add(string.Empty);
                             // The count mismatch reports the raw value field so the client can see
                             // what it sent.
-                            listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Value]);
+                            listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data]);
                             listDetails.Add(TypeFormatImpropriety.MistakingCountItem.ToString());
                         }
                     }
@@ -188,7 +186,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     listDetails.Add(string.Empty);
                     // The same detail layout is used when the field count itself is wrong, so both
                     // format faults look alike to the client.
-                    listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Value]);
+                    listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data]);
                     listDetails.Add(TypeFormatImpropriety.MistakingCountItem.ToString());
                 }
             }
@@ -372,11 +370,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (Enum.GetNames(typeof(IndexMessageRequestDataSetDivided)).GetLength(0) == informationMaintenanceSeparatePartition.GetLength(0))
                 {
                     // データ種別情報内に送信されたメンテナンス情報が存在するか確認
-                    if (dictionaryDataMaintenance.ContainsKey(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Item].ToUpper()))
+                    if (dictionaryDataMaintenance.ContainsKey(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper()))
                     {
                         // The same upper-cased key is used for both the permission check and the
                         // stored value.
-                        string item = informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Item].ToUpper();
+                        string item = informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol].ToUpper();
                         // 設定できる設定情報か判定
                         if (dictionaryDataMaintenance[item].AttributeMaintenance.CanWrite)
                         {
@@ -384,14 +382,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             {
                                 // Assigning ValueFormat checks and converts the value;
                                 // ValueRegister read below depends on this assignment succeeding.
-                                dictionaryDataMaintenance[item].ValueFormat = informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Value];
+                                dictionaryDataMaintenance[item].ValueFormat = informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data];
                             }
                             catch (ArgumentOutOfRangeException)
                             {
                                 // 最小値と最大値を作成する
                                 string inputRange = string.Join(Properties.Resource_fll.StringInputRangeJoin, dictionaryDataMaintenance[item].AttributeMaintenance.MinimumValue, dictionaryDataMaintenance[item].AttributeMaintenance.MaximumValue);
                                 // 判定値がどちらから不正かを判定する
-                                long numDetermination = dictionaryDataMaintenance[item].AttributeMaintenance.ConvertValueRealType(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Value]);
+                                long numDetermination = dictionaryDataMaintenance[item].AttributeMaintenance.ConvertValueRealType(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data]);
                                 // Both bounds and the input are converted to the same long form so
                                 // they can be compared; a value equal to the maximum is reported
                                 // as below the minimum, because only a strictly greater value
@@ -415,7 +413,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 throw new MessageTriggerProcessingException
                                     (codeErrorMessageProcessingException
                                     , Properties.Resource_fll.MessageRequestDiagnosis
-                                    , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Value]
+                                    , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data]
                                     , inputRange);
                             }
                             catch (FormatException)
@@ -424,7 +422,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 throw new MessageTriggerProcessingException
                                     ((ushort)ErrorMessageProcessingException.MistakingTheFormatOfTheDataMaintenanceValue
                                     , Properties.Resource_fll.MessageRequestDiagnosis
-                                    , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Value]
+                                    , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data]
                                     , TypeFormatImpropriety.MistakingDataMaintenance.ToString());
                             }
                         }
@@ -436,7 +434,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 , Properties.Resource_fll.MessageRequestDiagnosis
                                 , VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001)
                                 , symbolTransferRegister.ToString(Properties.Resource_fll.HexadecimalFormatString004)
-                                , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Item]);
+                                , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol]);
                         }
                         // 送信される情報を格納
                         dictionaryDataIssue.Add(item, [new uint?(dictionaryDataMaintenance[item].ValueRegister)]);
@@ -449,7 +447,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             , Properties.Resource_fll.MessageRequestDiagnosis
                             , VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001)
                             , symbolTransferRegister.ToString(Properties.Resource_fll.HexadecimalFormatString004)
-                            , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Item]);
+                            , informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol]);
                     }
                 }
                 else
@@ -484,7 +482,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     throw new MessageTriggerProcessingException
                         (exception
                         , (ushort)ErrorMessageProcessingException.ErrorTransferToTransferRegister
-                        , messageRequest[(int)IndexMessageRequestDataSetDivided.Value]
+                        , messageRequest[(int)IndexMessageRequestDataSetDivided.Data]
                         , VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
                 }
             }
@@ -493,7 +491,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 外部アプリケーションから送信された識別名称の行程が存在しなかった場合
                 throw new MessageTriggerProcessingException
                     ((ushort)ErrorMessageProcessingException.NotExistIdCurrentSeqence,
-                    messageRequest[(int)IndexMessageRequestDataSetDivided.Value],
+                    messageRequest[(int)IndexMessageRequestDataSetDivided.Data],
                     idSequence);
             }
         }

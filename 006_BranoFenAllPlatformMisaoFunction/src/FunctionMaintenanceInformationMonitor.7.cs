@@ -1,5 +1,4 @@
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using Misao.Amv.multilanguageization;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection.Metadata;
 using BranoFen.AllPlatform.Misao;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.AllPlatform.Misao.IssueNotice;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 using Properties = FunctionsLayerLibrary.Properties;

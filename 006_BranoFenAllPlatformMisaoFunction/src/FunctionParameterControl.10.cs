@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BranoFen.AllPlatform.Misao.AlarmLibrary;
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
@@ -12,77 +11,17 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     /// </summary>
     public partial class FunctionParameterControl : FunctionProfileSlaveMachine
     {
-        /// <summary>
-        /// アクチュエータ情報
-        /// </summary>
-        private Dictionary<UInt16, AttributeParameterUser> informationAttributeParameterUser = null;
 
-        /// <summary>
-        /// マルチドロップ許可フラグ
-        /// </summary>
-        private const UInt32 ParameterMultidropAllowed = 0x4452_4F50;
 
-        /// <summary>
-        /// 通信種別補正フィールドバスネットワーク種別
-        /// </summary>
-        private const UInt32 ValueCorrectionTypeNetwork = 0x0100_0000;
 
-        /// <summary>
-        /// 最大通信設置軸アドレス値（フィールドバス機器：DeviceNet/CompoNet）
-        /// </summary>
-        private const int ValueMaximumAddressFieldBusDeviceNetCompoNet = 63;
 
-        /// <summary>
-        /// デフォルトサイズ ゲートウェイ ヘッダ領域
-        /// </summary>
-        private const UInt32 DefaultSizeAreaHeaderGateway = 16;
 
-        /// <summary>
-        /// 最大しきい値
-        /// </summary>
-        /// <remarks>
-        /// リモート 1ch 占有数 オプションスロット 4点 アナログ入出力ボード
-        /// </remarks>
-        private const UInt32 MaximumThresholdTimes1Channel4DataSizeCcLink = 32;
 
-        /// <summary>
-        /// 最大しきい値
-        /// </summary>
-        /// <remarks>
-        /// リモート 4ch 占有数 オプションスロット 2点 アナログ入出力ボード
-        /// </remarks>
-        private const UInt32 MaximumThresholdTimes4Channel2DataSizeCcLink = 64;
 
-        /// <summary>
-        /// 最大しきい値
-        /// </summary>
-        /// <remarks>
-        /// リモート 8ch 占有数 オプションスロット 2点 アナログ入出力ボード
-        /// </remarks>
-        private const UInt32 MaximumThresholdTimes8Channel2DataSizeCcLink = 128;
 
-        /// <summary>
-        /// 最大しきい値
-        /// </summary>
-        /// <remarks>
-        /// リモート 8ch 占有数 オプションスロット 4点 アナログ入出力ボード
-        /// </remarks>
-        private const UInt32 MaximumThresholdTimes8Channel4DataSizeCcLink = 256;
 
-        /// <summary>
-        /// RSPビットのビット位置
-        /// </summary>
-        private const int CountValueNoiseAdjustment = 15;
 
-        /// <summary>
-        /// RSP（回転なし）を除いたモード動作の取り得る値の範囲
-        /// </summary>
-        private const int RangeIncrementRotationSpeed = 75;
 
-        /// <summary>
-        /// 多重IO関数の入出力信号の組み合わせに対するパラメータ値を紐づけた辞書
-        /// </summary>
-        private readonly Dictionary<byte, Dictionary<byte, UInt32>> dictionaryValueConversionMultiIo;
 
         /// <summary>
         /// 文脈を考慮した符号付整数値を計算します。

@@ -6,7 +6,6 @@ using System.Collections.Concurrent;
 using FunctionsLayerLibrary.Properties;
 
 // プロファクトリ envs
-using BranoFen.AllPlatform.Misao.ApplicationLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary

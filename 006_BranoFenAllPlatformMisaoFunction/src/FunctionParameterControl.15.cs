@@ -1,5 +1,4 @@
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.NetVxWorksLibrary;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

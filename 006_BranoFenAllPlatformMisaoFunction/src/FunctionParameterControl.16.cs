@@ -3,12 +3,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using BranoFen.AllPlatform.Misao.BusLayer;
 	using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-	using VirtualDb = AllPlatform.Misao.ApplicationIfLayer.Library.SlaveMachineAttributeDb;
-	using BranoFen.AllPlatform.Misao.TransmissionExpress;
 	using Properties = global::FunctionsLayerLibrary.Properties;
-	using RecordValidity = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.RecordValidity;
 	using VirtualSlaveMachine = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.VirtualSlaveMachine;
 
 	/// <summary>

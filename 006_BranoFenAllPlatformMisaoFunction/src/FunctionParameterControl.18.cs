@@ -1,15 +1,10 @@
 #region Prologue
-using static BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.CommonFOrLl;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Xml.Serialization;
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.DelegationServiceLayer;
-using BranoFen.AllPlatform.Misao.NetWorkTransferServiceLayer;
-using BranoFen.AllPlatform.Misao.PlatformServiceLayer;
-using BranoFen.AllPlatform.Misao.PaatformMemory;
 #endregion
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary

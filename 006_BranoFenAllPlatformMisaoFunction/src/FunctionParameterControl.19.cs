@@ -4,9 +4,9 @@ using System.Linq;
 using System.Xml.Linq;
 using System.IO.Compression;
 using System.Collections.Concurrent;
-using BranoFen.AllPlatform.Misao.ClassLibraryOffBrdTune;
+using OffBrdTuneDll;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Misao.ClassLibraryFam;
+using FamDll;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {

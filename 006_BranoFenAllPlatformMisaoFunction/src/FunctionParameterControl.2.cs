@@ -1,5 +1,3 @@
-using BranoFen.AllPlatform.Misao.FunctionsLayerCommon.Control;
-using BranoFen.AllPlatform.Misao.PhysicalTargetCommon.Control;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;
 using System.Collections.Generic;
@@ -7,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using BranoFen.AllPlatform.Misao.FunctionsLayerCommon.Exception;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

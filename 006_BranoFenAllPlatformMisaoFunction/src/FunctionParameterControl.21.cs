@@ -1,3 +1,4 @@
+using Properties = global::FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;

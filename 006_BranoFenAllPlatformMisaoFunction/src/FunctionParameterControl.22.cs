@@ -1129,6 +1129,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             /// <summary>加減速度 原点復帰加速度未満</summary>
             ControllerDriverParameter9LessThanRacc = 0xD000,
+            // Members the functions layer names (added).
+            FieldBusAddressOverValueLimitMaximum = 53249,
+            FieldBusAddressOverValueLimitMinimum = 53250,
         }
 
         /// <summary>
@@ -1150,6 +1153,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             /// <summary>ベルトカットセンサ</summary>
             BeltCutSensorInputPolarity = 76,
+            // Members the functions layer names (added).
+            ClampLevelSettings = 77,
+            HoldingCompletionDetectionThreshold = 78,
+            OffsetAdjustmentValueAutomatic = 79,
+            RangeAdjustmentGain = 80,
+            OffsetAdjustmentValue = 81,
         }
 
         /// <summary>
@@ -1791,6 +1800,89 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             /// <summary>衝突検知機能 出力選択</summary>
             CollisionDetectionFunctionOutputSelection = 225,
+            // Members the functions layer names (added).
+            InputSignalType = 226,
+            AreaSensorEffectiveSignal = 227,
+            HomeSignalInputSetting = 228,
+            StopMode = 229,
+            AreaSensorEffectiveSignalSetting = 230,
+            AIO1DrainLevel = 231,
+            AIO1SourceLevel = 232,
+            CloggingTorqueLowLevel = 233,
+            EncoderAlarmDetectionDelayTime = 234,
+            CurrentTalkAlarmLevel = 235,
+            DropClear = 236,
+            TorqueLimiter = 237,
+            RegenerationMode = 238,
+            ArrangementSignalInput = 239,
+            FieldBusInput = 240,
+            FieldBusSlaveInputType = 241,
+            FieldBusSlaveInputPolarity = 242,
+            AIO1TransmissionMeasurementData = 243,
+            PositioningCompletionGainMultiplication = 244,
+            UniaxialRotationType = 245,
+            InputRmsTime = 246,
+            InputRmsDirection = 247,
+            Type = 248,
+            ExtensionInputOutputTypeExtensionMode1 = 249,
+            FIO0 = 250,
+            PresetCompletedIdlingFlagReset = 251,
+            LowDefaultUpload = 252,
+            CollectSideSpecify = 253,
+            MagneticPoleDetectionDetermineCount = 254,
+            PresetResponseMonitoring = 255,
+            ImpositionScopeExclusion = 256,
+            MotorWindingCounts = 257,
+            MotorVectorPhaseCorrectionValue = 258,
+            PresetGuardSignalInput = 259,
+            AxisSensorRowDefaultInstructionType = 260,
+            HighCommunicationProtocolSelect = 261,
+            DropZoneSetting = 262,
+            AllAxisInputRmsDirection = 263,
+            OldBitRead = 264,
+            InputIpo1ControlLeft0 = 265,
+            ServoPowerOnMethod = 266,
+            UniaxialInputComprehensiveEncoder = 267,
+            SerialTransmissionDataLength = 268,
+            UniaxialSingleAxisEffectiveSignalSelect = 269,
+            BoissonFullBusyStopInput = 270,
+            BuiltInPLCGuardSignalInput = 271,
+            TargetSpeedAttributeSelect = 272,
+            TargetSpeedAttributeThreshold = 273,
+            UpperLimitPositionRegistrationStatusAndStatusPlugging = 274,
+            MagneticPoleCorrectionChangeDirection = 275,
+            AutomaticDSChangeAndStopTime = 276,
+            InputIpo1ControlLeft1 = 277,
+            InputDataImportTiming = 278,
+            TwoAxisSynchronousControl = 279,
+            JointAutoCheck = 280,
+            ExternalModeSignalInputSetting = 281,
+            AdvancedSequenceEndCondition = 282,
+            AdvancedNoOperationOutputSettingTime = 283,
+            PhaseLengthAccompanyingPulseTrainMode = 284,
+            BasicSynchronousControlMode = 285,
+            UniaxialInputCommandValueAttribute = 286,
+            PaletteTakeOutConfirmationZone = 287,
+            AfterDetectionStrongMagneticFieldProcessingSetting = 288,
+            PositioningCompletionDetectionConditions = 289,
+            PositioningCompletionConditionInStationaryState = 290,
+            OperationLimitationCheckConditionSetting = 291,
+            AccelerationOperationLimitationCheckRange = 292,
+            SlimeHighDetectionRepetitionCount = 293,
+            TimingMode = 294,
+            EachAxisSensorImbalanceDetectionImpossibleTime = 295,
+            SettingOperatingModeCaseDoubleNotification = 296,
+            FIO2EffectiveSetting = 297,
+            StopModeUpdateTime = 298,
+            DrHistoryLowDefaultIndication = 299,
+            DrVectorPhaseCorrectionValueLowDefaultIndication = 300,
+            ConflictInterferenceDetectionReferencePositionSetting1 = 301,
+            CollisionDetectionReactionMode1 = 302,
+            ConflictInterferenceDetectionReferencePositionSetting2 = 303,
+            CollisionDetectionReactionMode2 = 304,
+            ConflictInterferenceDetectionReferencePositionSetting3 = 305,
+            CollisionDetectionReactionMode3 = 306,
+            PositioningCompletionCondition = 307,
         }
 
         /// <summary>
@@ -1808,6 +1900,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             /// 無線機能設定
             /// </summary>
             SettingWirelessFunction,
+            // Members the functions layer names (added).
+            OutputModeOfSpeedForceDependsDeviceData = 5,
+            OutputModeOfStopStatusSignal = 6,
         }
 
         /// <summary>

@@ -371,7 +371,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             SettingAutoSwitchModeLedLighting = 10,
             TypeMovementCommand = 12,
             ErrorOverRangePushing,
-            AcrOperationReadySignal = 16
+            AcrOperationReadySignal = 16,
+            // Members the functions layer names (added).
+            UpDownOperationMode = 17,
+            OutputModeOfSpeedForceDependsDeviceData = 18,
+            OutputModeOfStopStateSignal = 19,
+            AbsentEmergencyStopPermission = 20,
+            OutputRunCompleteSignal = 21,
+            TargetCompleteStaus = 22,
+            OutputCompletionSignalAtStop = 23,
+            OutputModeOfOriginStatusSignal = 24,
         }
 
         /// <summary>
@@ -405,7 +414,34 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             OmAreaOutputStatusLatchAtLcStop,
             OptionUnitOutputStatusLatchAtCommunicationError,
             HoldClearSelection = 131,
-            EwsOpsFieldbusAreaAllocation = 141
+            EwsOpsFieldbusAreaAllocation = 141,
+            // Members the functions layer names (added).
+            EnumOrExtraMode = 142,
+            TorqueAnalysis = 143,
+            CoordinateMoveUsingEnableTransferData = 144,
+            CoordinateMove = 145,
+            ConversionInchUnitUsingFourLevelAxisDataRange = 146,
+            NetworkMonitor = 147,
+            AllAxisFilingHome = 148,
+            CheckPowerWhetherSupplyMotor = 149,
+            WorkpieceVerificationMethodConversion = 150,
+            NewControlLimiter = 151,
+            TransitionTypePermissionFunction = 152,
+            BootExistenceAutoInputJogMode = 153,
+            BootSetting = 154,
+            SlaveBoardVersion = 155,
+            SensorExtensionInputDefinition = 156,
+            CorrectionWhenByteOfDataReverseOrder = 157,
+            CorrectionWhenWordOfDataReverseOrder = 158,
+            ContactShiftRead = 159,
+            ReadContactEdge = 160,
+            ContactEdgeReadFrequency = 161,
+            QuasiAbsoluteMode = 162,
+            GeneralPurposeFlags = 163,
+            OverheadLandingStatus = 164,
+            TcpConnectionDisconnection = 165,
+            HomingCompleteStateLostOutput = 166,
+            EnableParameterModification = 167,
         }
 
         /// <summary>
@@ -585,7 +621,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             ModeEnergySaving = 3,
             ModeSelectMonitoring = 6,
-            MonitoringCycle = 7
+            MonitoringCycle = 7,
+            // Members the functions layer names (added).
+            Forcu = 8,
+            Fmnt = 9,
+            Fmnt2 = 10,
         }
 
         public enum ValueInputPortMulti : ushort

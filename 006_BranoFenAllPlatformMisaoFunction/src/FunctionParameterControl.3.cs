@@ -1,13 +1,6 @@
-using BranoFen.AllPlatform.Misao.ApplicationLayer;
-using BranoFen.AllPlatform.Misao.BodyMotionBoardTune;
-using BranoFen.AllPlatform.Misao.ClassLibraryOffBrdTune;
-using BranoFen.AllPlatform.Misao.Common;
-using BranoFen.AllPlatform.Misao.Communication;
-using BranoFen.AllPlatform.Misao.Communication.Modbus;
+using OffBrdTuneDll;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.AllPlatform.Misao.ManagementLayerBodyMotionBoard;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.PresentationConcepts;
 using System.Globalization;
 using System.IO.Compression;
 using System.Text.RegularExpressions;
@@ -60,7 +53,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Resource_fll.MessageRequestRegister))
 					{
 						ResultCheckCommand resultCheckCommand = ProcessCheckParameterStatusGetMachine(idSequence);
-						CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+						CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 						bool isErrorIgnore = false;
 						try
 						{
@@ -164,7 +157,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 									IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
 								}
 								ResultCheckCommand resultCheckCommandParameterAttribute = ProcessCheckParameterStatusGetMachineSystem(idSequence);
-								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 								// Setting a non-None processing source keeps the sequence alive at
 								// the end of this method so the asynchronous read can report into
 								// it.
@@ -188,7 +181,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 									IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
 								}
 								ResultCheckCommand resultCheckCommandParameterAttribute = ProcessCheckParameterStatusGetMachineUser(idSequence);
-								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 								informationSequence.StatusProcessingSource = StatusProcessingSource.InquiryParameterUser;
 								informationAttributeParameterUser = GetAttributeParameterUser(idSequence);
 							}
@@ -224,18 +217,18 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 								{
 									// Any read failure is wrapped with the slave address in hex so
 									// that the error identifies the controller.
-									throw new MessageTriggerProcessingException(exception, 51456, messageRequest[(int)IndexMessageCommon.FunctionName], [VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001)]);
+									throw new MessageTriggerProcessingException(exception, 51456, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001)]);
 								}
 							}
 							listStringMessageResponse.Add(Resource_fll.MessageResponseProcessing);
 							listStringMessageResponse.Add(Resource_fll.MessageResponseParameter);
 							listStringMessageResponse.Add(Resource_fll.MessageResponseData);
 						}
-						else if (VirtualSlaveMachine != null && !isErrorIgnore && getResult != ErrorApplication.None)
+						else if (VirtualSlaveMachine != null && !isErrorIgnore && getResult != ErrorApplication.Non)
 						{
 							// Without the error-ignore flag, a failed parameter-state check on an
 							// online slave becomes an error carrying the collected data names.
-							throw new MessageTriggerProcessingException((ushort)getResult, messageRequest[(int)IndexMessageCommon.FunctionName], [.. listStringMessageResultDataNameMachine]);
+							throw new MessageTriggerProcessingException((ushort)getResult, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [.. listStringMessageResultDataNameMachine]);
 						}
 						else
 						{
@@ -250,7 +243,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 									IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
 								}
 								ResultCheckCommand resultCheckCommandParameterAttribute = ProcessCheckParameterStatusGetMachineSystem(idSequence);
-								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 								parameterDataArray = EnumrateSystemParameter();
 							}
 							else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Resource_fll.MessageRequestUser))
@@ -268,7 +261,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 									IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
 								}
 								ResultCheckCommand resultCheckCommandParameterAttribute = ProcessCheckParameterStatusGetMachineUser(idSequence);
-								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+								CheckResultCheckCommand(resultCheckCommandParameterAttribute, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 								parameterDataArray = EnumrateUserParameter(idSequence, false);
 							}
 							else
@@ -326,7 +319,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					}
 					// エンコーダを取得する場合
 					ResultCheckCommand resultCheckCommand = ProcessCheckParameterStatusGetEncoder(idSequence, Resource_fll.MessageRequestData);
-					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 					listReadAreaInformationActuatorAreg.Clear();
 					// Encoder areas named in the fourth option slot are taken as integer area
 					// numbers; any one that does not parse goes to the format-error path.
@@ -393,7 +386,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						}
 						catch (Exception exception)
 						{
-							throw new MessageTriggerProcessingException(exception, 51456, messageRequest[(int)IndexMessageCommon.FunctionName], [VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001)]);
+							throw new MessageTriggerProcessingException(exception, 51456, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001)]);
 						}
 						listStringMessageResponse.Add(Resource_fll.MessageRequestGetting);
 						listStringMessageResponse.Add(Resource_fll.MessageRequestParameter);
@@ -413,7 +406,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestBrake))
 				{
 					ResultCheckCommand resultCheckCommand = ProcessCheckParameterStatusGetBrake(idSequence);
-					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 					listStringMessageResponse.Add(Resource_fll.MessageResponseGot);
 					listStringMessageResponse.Add(Resource_fll.MessageResponseParameter);
 					listStringMessageResponse.Add(Resource_fll.MessageResponseData);
@@ -460,14 +453,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						listStringMessageResponse.Add(Resource_fll.MessageResponseParameter);
 						listStringMessageResponse.Add(Resource_fll.MessageResponseData);
 						ResultCheckCommand resultCheckCommand = ProcessCheckParameterStatusGetFile(idSequence, Resource_fll.MessageRequestData);
-						CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.FunctionName], true);
+						CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 						// The file path is the first option after the common header (header length
 						// + 1).
 						string completeFilePhysicalDirectories = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1];
 						// ファイルの存在チェックを行う
 						if (!VirtualFile.ExistFile(completeFilePhysicalDirectories))
 						{
-							throw new MessageTriggerProcessingException(51272, messageRequest[(int)IndexMessageCommon.FunctionName], [completeFilePhysicalDirectories]);
+							throw new MessageTriggerProcessingException(51272, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [completeFilePhysicalDirectories]);
 						}
 						// 指定されたファイル名に含まれるファイル形式の部分を除外してディレクトリ名を取得する
 						string fileDirectoryPhysical = Regex.Replace(completeFilePhysicalDirectories, Resource_fll.RegexPatternString007, Resource_fll.RegexChaptureGroupNumberString02);
@@ -481,7 +474,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						}
 						catch (Exception exceptionVariable)
 						{
-							throw new MessageTriggerProcessingException(exceptionVariable, 51275, messageRequest[(int)IndexMessageCommon.FunctionName], [completeFilePhysicalDirectories]);
+							throw new MessageTriggerProcessingException(exceptionVariable, 51275, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [completeFilePhysicalDirectories]);
 						}
 						Dictionary<ushort, ushort> informationSlaveMachineFile = [];
 						informationSlaveMachineFile.Clear();
@@ -535,7 +528,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			else
 			{
 				// An unknown sequence ID is reported with error 52480 and the ID as its argument.
-				throw new MessageTriggerProcessingException(52480, messageRequest[(int)IndexMessageCommon.FunctionName], [idSequence]);
+				throw new MessageTriggerProcessingException(52480, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [idSequence]);
 			}
 			return [.. listStringMessageResponse];
 		}

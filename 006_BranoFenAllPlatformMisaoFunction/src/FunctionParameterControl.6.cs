@@ -13,36 +13,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     /// </summary>
     public partial class FunctionParameterControl : FunctionProfileSlaveMachine
     {
-        /// <summary>
-        /// リスト_トリガ処理機能
-        /// </summary>
-        private List<FunctionProfile.InformationMessageTriggerProcessing> informationMessageTriggerProcessingList;
-        /// <summary>
-        /// マシン共通ファイルモード（OFFLINE）
-        /// </summary>
-        private VirtualSlaveMachine virtualSlaveMachineFileMode;
-        /// <summary>
-        /// エンコーダ対象エリア数
-        /// </summary>
-        private double countTargetAreaEncoder =0;
-        /// <summary>
-        /// リスト_アクチュエータ認識エリア情報
-        /// </summary>
-        private List<AreaInformationActuatorAreg> listWriteAreaInformationActuatorAreg;
-        /// <summary>
-        /// リスト_アクチュエータ認識エリア情報（エンコーダFRAM書込用）
-        /// </summary>
-        private List<AreaInformationActuatorAreg> listTransferAreaInformationActuatorAreg;
-        /// <summary>
-        /// 拡張情報(ファイル読み取りモードでの動作）
-        /// </summary>
-        private ExtensionParameterFile informationExtensionRead;
-        private Dictionary<string, string> dictionaryTempSequence = new Dictionary<string, string>();
 
-        /// <summary>
-        /// 機能ID取得
-        /// </summary>
-        public override string IdFunction => IdFunctionFunctionLayer.ParameterControl.ToString();
 
         #region エンコーダパラメータ設定
 

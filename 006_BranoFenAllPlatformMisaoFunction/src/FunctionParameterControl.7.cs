@@ -5,7 +5,6 @@ using System.Linq;
 
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using static BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.PhysicalTargetVirtualizationLayer;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

@@ -11,26 +11,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     /// </summary>
     public partial class FunctionParameterControl : FunctionProfileSlaveMachine
     {
-        /// <summary>仮想スレーブ機(ファイル読込用)</summary>
-        private VirtualSlaveMachine virtualSlaveMachineFileMode;
 
-        /// <summary>
-        /// 属性ごとのパラメータユーザ情報
-        /// </summary>
-        private Dictionary<ushort, AttributeParameterUser> informationAttributeParameterUser;
 
-        /// <summary>ネットワーク上での補正用値</summary>
-        private const uint ValueCorrectionTypeNetwork = 0x0100_0000;
-        /// <summary>CC-Linkの接続IDの最大値</summary>
-        private const int ValueMaximumAddressFieldBusCcLinkBase = 65;
-        /// <summary>DeviceNet／CompoNetの接続IDの最大値</summary>
-        private const int ValueMaximumAddressFieldBusDeviceNetCompoNet = 63;
-        /// <summary>SSCNETの接続IDの最大値</summary>
-        private const int ValueMaximumAddressFieldBusSscNet = 64;
-        /// <summary>増減調整となるレジスター値(読書き可かそれ以外)</summary>
-        private const int CountValueNoiseAdjustment = 15;
-        /// <summary>回転速度のセグメント</summary>
-        private const int RangeIncrementRotationSpeed = (int)75;
 
         #region フィールドバスの入出力サイズ
         /// <summary>

@@ -1,5 +1,4 @@
 using global::FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Lam;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

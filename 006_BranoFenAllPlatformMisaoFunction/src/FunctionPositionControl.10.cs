@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.UtilityCommonLayer;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary

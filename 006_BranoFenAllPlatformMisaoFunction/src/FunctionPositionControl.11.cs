@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using FunctionsLayerLibrary.Properties;
 
 using static BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.FunctionProfileSlaveMachine;
-using BranoFen.AllPlatform.Misao.CategoryLayerLibrary;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using BranoFen.AllPlatform.Fam.TangoMasterFrontVirtualDevice.FormatNormalized;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using FunctionsLayerLibrary.Properties;
 

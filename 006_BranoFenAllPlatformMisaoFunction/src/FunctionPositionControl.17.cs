@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using ClassLibraryOffBrdTune;
-using ClassLibraryFam;
+using OffBrdTuneDll;
+using FamDll;
 
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 

@@ -2,10 +2,6 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Misao.ConsoleLibrary.Shape;
-using BranoFen.AllPlatform.Misao.FunctionProfile;
-using BranoFen.AllPlatform.Misao.FunctionProfile.Extensions;
-using BranoFen.AllPlatform.Misao.EndpointTransceiverLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
@@ -47,7 +43,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // the request cannot be answered and is rejected as a specification inconsistency.
                 if (dictionaryAttributeItemPositionDefault == null)
                 {
-                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)MessageTriggerProcessingType.SpecificationInconsistency, messageRequest[(int)IndexMessageCommon.IdFunction], [string.Empty]);
+                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)MessageTriggerProcessingType.SpecificationInconsistency, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [string.Empty]);
                 }
                 result.Add(LowercaseFirstLetter(formatPositionData.ToString()));
 
@@ -110,7 +106,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 UpdateAttributeItemPosition(idSequence);
                 if (dictionaryAttributeItemPositionDefault == null)
                 {
-                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)MessageTriggerProcessingType.SpecificationInconsistency, messageRequest[(int)IndexMessageCommon.IdFunction], [string.Empty]);
+                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)MessageTriggerProcessingType.SpecificationInconsistency, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [string.Empty]);
                 }
 
                 // Branches are chosen by how many option fields are filled. Option1 alone asks for
@@ -164,7 +160,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 UpdateAttributeItemPosition(idSequence);
                 if (dictionaryAttributeItemPositionDefault == null)
                 {
-                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)MessageTriggerProcessingType.SpecificationInconsistency, messageRequest[(int)IndexMessageCommon.IdFunction], [string.Empty]);
+                    throw new FunctionProfile.MessageTriggerProcessingException((ushort)MessageTriggerProcessingType.SpecificationInconsistency, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [string.Empty]);
                 }
                 // Rc16Word is the fallback if the designated format cannot be parsed and the error
                 // call returns.
@@ -233,7 +229,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     var requestFormatPositionData = FormatPositionData.Rc16Word;
                     // The extension is looked up together with the codes. The entry found fixes
                     // the format, the default decimal places and the maximum count for this file.
-                    var extensionPositionFileSelect = GetExtensionSupported(extension, extension, messageRequest[(int)IndexMessageCommon.IdFunction], null, codeSystem, codeUnit);
+                    var extensionPositionFileSelect = GetExtensionSupported(extension, extension, messageRequest[(int)IndexMessageCommon.IdTargetProcess], null, codeSystem, codeUnit);
                     requestFormatPositionData = extensionPositionFileSelect.FormatPositionData;
                     // This local table is separate from the instance field of the same name. It is
                     // built for the requested file format and does not touch the current state

@@ -1,9 +1,6 @@
 using System;
-using BranoFen.AllPlatform.Misao.ClassLibraryFam;
-using BranoFen.AllPlatform.Misao.ClassLibraryOffBrdTune;
-using BranoFen.AllPlatform.Misao.LogicLayerLibrary;
-using BranoFen.AllPlatform.Misao.LogicLayerLibrary.Serial;
-using BranoFen.AllPlatform.Misao.LogicLayerLibrary.ModuleServiceC;
+using FamDll;
+using OffBrdTuneDll;
 #if DEBUG
 using System.Runtime.CompilerServices;
 #endif // DEBUG
@@ -44,7 +41,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			CommentIncludedProhibitedCharacters = 32769,					// コメントに使用禁止文字が含まれる
 			BelowingRecommendMinimumValue = 49152,								// 設定値メンバの推奨下限値未満
 			ExceedingRecommendMaximumValue = 53248,								// 設定値メンバの推奨上限値超過
-			CodeNothingAreaInternalOnly = 65537										// 未対応データ（内部のみ扱い）
+			CodeNothingAreaInternalOnly = 65537,										// 未対応データ（内部のみ扱い）
+			// Members the functions layer names (added).
+			Normal = 65538,
+			DuplicationPositionNumber = 65539,
+			NonNumericTargetItem = 65540,
+			OutsideRangeTargetItemNumber = 65541,
+			BelowMinimumSettingValue = 65542,
+			UnsupportedTypeAreaSelectParameter = 65543,
+			MismatchTargetTypeAreaSelectParameter = 65544,
 		}
 
 
@@ -125,7 +130,22 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			Ucm2 = 10,	// マルチコメント指定子２（20～30文字：UNICODE上位バイト保存先）
 			Ucm3 = 11,	// マルチコメント指定子（30～40文字：UNICODE上位バイト保存先）
 			Ucm4 = 12,	// マルチコメント指定子４ （40～50文字：UNICODE上位バイト保存先）
-			Ucm5 = 13		// マルチコメント指定子５（50～56文字：UNICODE上位バイト保存先）
+			Ucm5 = 13,		// マルチコメント指定子５（50～56文字：UNICODE上位バイト保存先）
+			// Members the functions layer names (added).
+			Number = 14,
+			Position = 15,
+			Speed = 16,
+			AccelerControl = 17,
+			SpeedPushingOrderValueTorqueLimit = 18,
+			Pushing = 19,
+			Command = 20,
+			Threshold = 21,
+			CommentFollowingSignal = 22,
+			ThresholdFollowingSignalWithCondition = 23,
+			CodeStatusFollowingSignalWithCondition = 24,
+			ModeOperationMovement = 25,
+			AccelerationDeceleration = 26,
+			ModeArrivingPosition = 27,
 		}
 
 
@@ -138,7 +158,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			Ucm2 = 1,	// マルチコメント指定子２（20～30文字：UNICODE上位バイト保存先）
 			Ucm3 = 2,	// マルチコメント指定子（30～40文字：UNICODE上位バイト保存先）
 			Ucm4 = 3,	// マルチコメント指定子４ （40～50文字：UNICODE上位バイト保存先）
-			Ucm5 = 4		// マルチコメント指定子５（50～56文字：UNICODE上位バイト保存先）
+			Ucm5 = 4,		// マルチコメント指定子５（50～56文字：UNICODE上位バイト保存先）
+			// Members the functions layer names (added).
+			Code1 = 5,
+			Code2 = 6,
+			Code3 = 7,
+			Code4 = 8,
+			Code5 = 9,
 		}
 
 
@@ -211,7 +237,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		private enum IndexLimitValuesArray
 		{
 			LowerLimitValues,		//  下限値
-			UpperLimitValues		//  上限値
+			UpperLimitValues,		//  上限値
+			// Members the functions layer names (added).
+			Block0 = 2,
+			Position0 = 3,
 		}
 
 
@@ -315,7 +344,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			ValueNowDataPositionDisplayMiddle,						// 中間位置に入力された値（実数）（ユーザー表示単位）
 			ValueLastDataPositionDisplayMiddle,						// 中間位置に入力された値（実数）（ユーザー表示単位）
 			ValueNowDataPositionDisplayPercentageMiddle,	// 中間位置に入力された値（％）
-			ValueLastDataPositionDisplayPercentageMiddle	// 中間位置に入力された値（％）
+			ValueLastDataPositionDisplayPercentageMiddle,	// 中間位置に入力された値（％）
+			// Members the functions layer names (added).
+			ValueNowDataPositionMovingBackword = 257,
 		}
 
 
@@ -453,7 +484,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		private enum TypeItemPositionDataOnlyFile
 		{
 			Mode = -1,							//  モード
-			AreaSelectParameter = -2	//  特定機種（ゲインセットあり）で使用する領域選択パラメーター
+			AreaSelectParameter = -2,	//  特定機種（ゲインセットあり）で使用する領域選択パラメーター
+			// Members the functions layer names (added).
+			ControlFlag = 2,
+			Croaf = 3,
 		}
 
 

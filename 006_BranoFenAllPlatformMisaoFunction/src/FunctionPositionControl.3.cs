@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.SessionLayerLibrary;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
@@ -166,7 +165,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // Cached data is returned only when the status check reports no
                                 // error. messageAdditional carries any details for the error text.
                                 ErrorApplication errorApplication = CheckStatusGettingDataPosition(messageAdditional);
-                                if (errorApplication != ErrorApplication.None)
+                                if (errorApplication != ErrorApplication.Non)
                                 {
                                     throw new FunctionProfile.MessageTriggerProcessingException((ushort)errorApplication, messageRequest[1], messageAdditional.ToArray());
                                 }

@@ -5,23 +5,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
     using System.Globalization;
     using System.Linq;
     using static FunctionProfile;
-    using static PhysicalTargetVirtualizationLayer.DataAccessRegisterOperation;
-    using static PhysicalTargetVirtualizationLayer.DataCheckCommunicationProcessing;
     using static PhysicalTargetVirtualizationLayer.VirtualSlaveMachine;
-    using PhysicalTargetVirtualizationLayer;
-    using Robo.Commons;
-    using Robo.Utils;
-    using Thread;
-    using TransformationUtils;
-    using static PhysicalTargetVirtualizationLayer.ApplicationOperation;
-    using static PhysicalTargetVirtualizationLayer.CommunicationRoute;
-    using static PhysicalTargetVirtualizationLayer.DataCheckMessage;
-    using static PhysicalTargetVirtualizationLayer.ProcessingRequestMessage;
-    using static PhysicalTargetVirtualizationLayer.ProcessingResponseMessage;
+    using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
     using static System.Convert;
     using static System.Text.Encoding;
     using static System.Threading.Thread;
-    using static Utility.OperationSystemDependency;
     using Properties = global::FunctionsLayerLibrary.Properties;
 
     public partial class FunctionPositionControl : FunctionProfileSlaveMachine {
@@ -146,7 +134,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             else {
                 throw new MessageTriggerProcessingException(
                                            (ushort)ErrorApplicationInternalOnly.FailureGetInformationSequence
-                                         , messageRequest[(int)OffsetIndexMessageRequest.Option0]
+                                         , messageRequest[(int)IndexMessageCommon.IdTargetProcess]
                                          , idSequence
                 );
             }
@@ -181,7 +169,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
                 if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Properties.Resource_fll.MessageRequestPosition)) {
                     ResultCheckCommand resultCheck = ProcessCheckPositionStatusConvert(idSequence);
-                    CheckResultCheckCommand(resultCheck, messageRequest[(int)OffsetIndexMessageRequest.Option0], true);
+                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     bool appendDecelerationPushingValue = false;
                     try {
@@ -249,7 +237,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                             // number.
                             throw new MessageTriggerProcessingException(
                                            (ushort)ErrorApplicationInternalOnly.BadFormatDataNumberRowsAttribute
-                                         , messageRequest[(int)OffsetIndexMessageRequest.Option0]
+                                         , messageRequest[(int)IndexMessageCommon.IdTargetProcess]
                                          , messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 3]
                                          , TypeFormatImpropriety.NumberPositionInvalid.ToString()
                             );
@@ -262,7 +250,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                         throw new MessageTriggerProcessingException(
                                            e
                                          , (ushort)ErrorApplicationInternalOnly.BadFormatDataNumberRowsAttribute
-                                         , messageRequest[(int)OffsetIndexMessageRequest.Option0]
+                                         , messageRequest[(int)IndexMessageCommon.IdTargetProcess]
                                          , messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 3]
                                          , TypeFormatImpropriety.DiscrepancyFormatDataPosition.ToString()
                         );
@@ -298,7 +286,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                                     || code == CodeResultCheckDataPosition.DesignationNotDefinedItem) {
                                 throw new MessageTriggerProcessingException(
                                            (ushort)ErrorApplicationInternalOnly.BadFormatDataNumberRowsAttribute
-                                         , messageRequest[(int)OffsetIndexMessageRequest.Option0]
+                                         , messageRequest[(int)IndexMessageCommon.IdTargetProcess]
                                          , messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 3]
                                          , TypeFormatImpropriety.DiscrepancyFormatDataPosition.ToString()
                                 );
@@ -331,7 +319,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
                                 throw new MessageTriggerProcessingException(
                                           (ushort)codeArrow
-                                        , messageRequest[(int)OffsetIndexMessageRequest.Option0]
+                                        , messageRequest[(int)IndexMessageCommon.IdTargetProcess]
                                         , messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 3]
                                         , valiueValiedPattern
                                 );
@@ -374,7 +362,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                     // The force-unit path needs only the system parameters and the pushing
                     // attribute, not the position rows.
                     ResultCheckCommand resultCheck = ProcessCheckPositionStatusConvertUnitForce(idSequence, Properties.Resource_fll.MessageRequestData);
-                    CheckResultCheckCommand(resultCheck, messageRequest[(int)OffsetIndexMessageRequest.Option0], true);
+                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // The value is a usage rate in percent. uint.Parse rejects negative or
                     // non-numeric text with an exception that is not caught here.

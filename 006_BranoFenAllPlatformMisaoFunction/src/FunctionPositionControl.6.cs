@@ -1,10 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BranoFen.ModularDriver.Functions.Common.OperationResultInformation;
-using BranoFen.ModularDriver.Functions.Common.Extensions;
-using BranoFen.ModularDriver.Functions.Common.Modbus;
-using BranoFen.AllPlatform.Misao.ConsolidationDataLibrary;
-using BranoFen.AllPlatform.Misao.Models;
 using Resource = global::FunctionsLayerLibrary.Properties.Resource_fll;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary

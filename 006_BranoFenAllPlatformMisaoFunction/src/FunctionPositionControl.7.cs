@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Misao.CrossCategoryLibraryResource;
 
-using BranoFen.AllPlatform.Misao.ConstituentElementLibraryOffBrdTune;
-using BranoFen.AllPlatform.Misao.ConstituentElementLibrary.AlarmManagement;
-using BranoFen.AllPlatform.Misao.ConstituentElementLibraryOffBrdTune.Parameter;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

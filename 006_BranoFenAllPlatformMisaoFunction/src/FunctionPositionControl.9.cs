@@ -13,46 +13,18 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     /// FunctionsLayerLibrary namespaceに含まれるクラス.
     /// 位置制御プロファイルクラス.
     /// </summary>
-    public class FunctionPositionControl : FunctionProfileSlaveMachine
+    public partial class FunctionPositionControl : FunctionProfileSlaveMachine
     {
         /////////////////////////////////////////////////
         //// Global Variables ///////////////////////////
         /////////////////////////////////////////////////
 
-        /// <summary>
-        /// スレーブマシンインスタンス.
-        /// </summary>
-        private VirtualSlaveMachine virtualSlaveMachineFunctionControlPosition;
 
-        /// <summary>
-        /// フォーマットデータ位置.
-        /// </summary>
-        private FormatPositionData formatPositionData;
 
-        /// <summary>
-        /// ディクショナリ属性項目位置.
-        /// </summary>
-        private Dictionary<TypeItemPositionData, AttributeItemPosition> dictionaryAttributeItemPosition;
 
-        /// <summary>
-        /// ディクショナリデータ位置.
-        /// </summary>
-        private Dictionary<int, DataPosition> dictionaryDataPosition;
 
-        /// <summary>
-        /// 辞書情報データファイル書込不可EC16ワード.
-        /// </summary>
-        private Dictionary<int, string> dictionaryInformationDataFileCanNotWriteEc16Word;
 
-        /// <summary>
-        /// 測位幅最小値.
-        /// </summary>
-        private uint widthPositioningMinimum;
 
-        /// <summary>
-        /// 単位系フラグ.
-        /// </summary>
-        private bool isUnitSystem;
 
         /////////////////////////////////////////////////
         //// Function Definition ////////////////////////

@@ -1,13 +1,6 @@
 using System.Globalization;
-using BranoFen.AllPlatform.Misao.DataLayerLibrary;
-using BranoFen.AllPlatform.Misao.DataLayerLibrary.Exceptions;
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.PostLayerLibrary;
-using BranoFen.AllPlatform.Misao.ProcessingLayerLibrary;
-using BranoFen.AllPlatform.Misao.TransmissionLayerLibrary;
-using BranoFen.AllPlatform.Misao.VirtualizationLayerLibrary.SlaveMachine693Library;
-using BranoFen.AllPlatform.Misao.VirtualizationLayerLibrary.SlaveMachineLibrary;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 #pragma warning disable CS1591

@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Misao.Clou.ClassLibraryFam;
-using BranoFen.AllPlatform.Misao.ClassLibraryOffBrdTune;
+using OffBrdTuneDll;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
-    public class FunctionPositionControl : FunctionProfileSlaveMachine
+    public partial class FunctionPositionControl : FunctionProfileSlaveMachine
     {
 
         #region クラス定数

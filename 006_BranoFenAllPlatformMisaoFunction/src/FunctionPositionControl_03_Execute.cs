@@ -65,7 +65,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         if (dictionaryAttributeItemPositionDefault == null) {
                             throw new FunctionProfile.MessageTriggerProcessingException(
                                     (ushort)MessageCodeCommon.CodeStartedFunctionDeviceSpecify8025,
-                                    pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                    pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { string.Empty });
                         }
 
@@ -89,7 +89,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 ProcessCheckPositionStatusSetMachine(pIdSequence,
                                 Resource_fll.MessageRequestData);
                         CheckResultCheckCommand(lResultCheckCommand,
-                                pMessageRequest[(int)IndexMessageCommon.IdToken], true);
+                                pMessageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                         List<string> lListDataPosition = new List<string>();
                         lListDataPosition.Clear();
@@ -116,7 +116,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             } else {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
                                         (ushort)MessageCodeCommon.CodeSuppliedValueImproper91BBF,
-                                        pMessageRequest[(int)IndexMessageCommon.IdToken], new string[] {
+                                        pMessageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] {
                                                 lSourcePositionData, TypeFormatImpropriety.TypeUnsupported.ToString() });
                             }
 
@@ -214,7 +214,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // replaced by its normalized form, so only the remaining results can
                             // stop the request.
                             AnalysisCheckResult(lListDataCheckResultAll,
-                                    pMessageRequest[(int)IndexMessageCommon.IdToken]);
+                                    pMessageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                             // From here on the normalized rows returned by CheckPositionDataAll
                             // are used; the raw request rows are discarded.
                             lListDataPosition = lListDataPositionNormalization;
@@ -279,7 +279,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                         (ushort)
                                                         MessageCodeCommon.
                                                         CodeFormatInvalid91BBD,
-                                                        pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                                        pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                         new string[] {
                                                             lMoving,
                                                             TypeFormatImpropriety.
@@ -392,7 +392,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     throw new FunctionProfile.MessageTriggerProcessingException(
                                             pException,
                                             (ushort)MessageCodeCommon.CodeAccessingServedFunctionDevice91B1C,
-                                            pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                            pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                             new string[] { (IdTarget.Value & 0xFF).ToString(
                                                             Resource_fll.HexadecimalFormatString001) });
                                 }
@@ -464,7 +464,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // this function; the device address is shown in hex.
                                         throw new FunctionProfile.MessageTriggerProcessingException(
                                                         (ushort)MessageCodeCommon.CodeNotMatchFunctionTarget916C8,
-                                                        pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                                        pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                         new string[] { virtualSlaveMachineFunctionControlPosition.
                                                                 AddressSlave.ToString(Resource_fll.
                                                                         HexadecimalFormatString001) });
@@ -473,7 +473,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             } else {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
                                         (ushort)MessageCodeCommon.CodeSuppliedValueImproper91BBF,
-                                        pMessageRequest[(int)IndexMessageCommon.IdToken], new string[] {
+                                        pMessageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] {
                                                 lSourcePositionData, TypeFormatImpropriety.TypeUnsupported.ToString() });
                             }
                         } else {
@@ -490,7 +490,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             throw new FunctionProfile.MessageTriggerProcessingException(
                                     (ushort)MessageCodeCommon.
                                      CodeExceedMaximumNumberPositionDataCandidate91BC1,
-                                     pMessageRequest[(int)IndexMessageCommon.IdToken], new string[] { });
+                                     pMessageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { });
                         }
                         // The state is set before the task starts, so the finally block below does
                         // not remove the sequence while the task still uses it.
@@ -673,7 +673,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                     throw new FunctionProfile.MessageTriggerProcessingException(
                                                         (ushort)(MessageCodeCommon.
                                                         CodeNotExecutableModeMachine91BC2),
-                                                        pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                                        pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                         new string[] { lForceUnitApplicationData.ToString(),
                                                         lForceUnitApplication.ToString() });
                                                 }
@@ -752,7 +752,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         if (dictionaryAttributeItemPositionDefault == null) {
                             throw new FunctionProfile.MessageTriggerProcessingException(
                                     (ushort)MessageCodeCommon.CodeStartedFunctionDeviceSpecify8025,
-                                    pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                    pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                     new string[] { string.Empty });
                         }
 
@@ -774,7 +774,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 ProcessCheckPositionStatusSetFile(pIdSequence,
                                 pMessageRequest[lCountIndexMessageCommon + 2]);
                         CheckResultCheckCommand(lResultCheckCommandFile,
-                                pMessageRequest[(int)IndexMessageCommon.IdToken], true);
+                                pMessageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                         List<string> lListDataPosition = new List<string>();
                         lListDataPosition.Clear();
@@ -831,7 +831,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             GetListStringDataPositionItemDivided(lMoving[1]).GetLength(0)) {
                                         throw new FunctionProfile.MessageTriggerProcessingException(
                                                 (ushort)MessageCodeCommon.CodeFormatInvalid91BBD,
-                                                pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                                pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                 new string[] { pMessageRequest[lIndex], TypeFormatImpropriety.
                                                     MistakingCountItem.ToString() });
                                     }
@@ -879,7 +879,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             ConvertInternalOnlyCodeResult(lListDataCheckResult);
 
                             AnalysisCheckResult(lListDataCheckResult,
-                                    pMessageRequest[(int)IndexMessageCommon.IdToken]);
+                                    pMessageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                             lListDataPositionFromFileHeader = lListDataPositionFileInformationOnly;
                             // Ec16Word file rows are rebuilt in a fixed order: current backward,
@@ -1146,7 +1146,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 lCountIndexMessageCommon + 2]);
                         ExtensionPositionFile lExtensionPositionFile = GetExtensionSupported(lExtensionForceUnitApplication,
                                 pMessageRequest[lCountIndexMessageCommon + 2],
-                                pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                 TypeRestrictionExtension.DisabledWrite,
                                 lAddressSlave, lIdFunction);
                         {
@@ -1156,7 +1156,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (lFormatPositionData != formatPositionData) {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
                                                 (ushort)MessageCodeCommon.CodeFormatInvalid91BBD,
-                                                pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                                pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                 new string[] { lFormatPositionData.ToString(),
                                                         TypeFormatImpropriety.
                                                         DiscrepancyFormatDataPosition.ToString() });
@@ -1223,7 +1223,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     throw new FunctionProfile.MessageTriggerProcessingException(
                                             pException, (ushort)MessageCodeCommon.
                                             CodeCanNotAccessEditTargetFile91BB2,
-                                            pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                            pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                             new string[] {pMessageRequest[lCountIndexMessageCommon + 2],
                                                     string.Join(Resource_fll.StringNewLine,
                                                     lListStringWriteFile) });
@@ -1256,7 +1256,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 throw new FunctionProfile.MessageTriggerProcessingException(
                                         (ushort)MessageCodeCommon.
                                         CodeUnfulfilledConditionExecution91B4F,
-                                        pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                        pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                         new string[] {pMessageRequest[lCountIndexMessageCommon + 2]});
                             }
                             lListStringAnswer.Add(Resource_fll.MessageResponseSeted);
@@ -1272,7 +1272,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 ProcessCheckPositionStatusSetLocal(pIdSequence, 
                                 Resource_fll.MessageRequestData);
                         CheckResultCheckCommand(lResultCheckCommandLocal,
-                                pMessageRequest[(int)IndexMessageCommon.IdToken], true);
+                                pMessageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                         if (CheckMessageOption(pMessageRequest, OffsetIndexMessageRequest.Option2,
                                 Resource_fll.MessageRequestRegister)) {
@@ -1327,7 +1327,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 if (0 == lListExtensionPositionFile.Count) {
                                     throw new FunctionProfile.MessageTriggerProcessingException(
                                                 (ushort)MessageCodeCommon.CodeStartedFunctionDeviceSpecify8025,
-                                                pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                                pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                 new string[] {
                                                     lValueSlaveMachinePositionController[(int)
                                                             IndexInformationSlaveMachine.AddressSlave] +
@@ -1370,7 +1370,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     throw new FunctionProfile.MessageTriggerProcessingException(
                                             pException,
                                             (ushort)MessageCodeCommon.CodeAccessingServedFunctionDevice91B1C,
-                                            pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                            pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                             new string[] { (IdTarget.Value & 0xFF).
                                                         ToString(Resource_fll.
                                                         HexadecimalFormatString001) });
@@ -1414,7 +1414,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         if (lValue == null) {
                                             throw new FunctionProfile.MessageTriggerProcessingException(
                                                     (ushort)MessageCodeCommon.CodeFailedAbsoluteUnitProcess91B89,
-                                                    pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                                    pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                     new string[] { virtualSlaveMachineFunctionControlPosition.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001),
                                                             8u.ToString(Resource_fll.HexadecimalFormatString003),
                                                             Resource_fll.SymbolCtlf });
@@ -1494,7 +1494,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     dictionaryDataPosition = null;
                                     throw new FunctionProfile.MessageTriggerProcessingException(
                                             (ushort)MessageCodeCommon.CodeNotSupportedSlaveMachinePositionData,
-                                            pMessageRequest[(int)IndexMessageCommon.IdToken],
+                                            pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                             new string[] { });
                                 }
                                 codeSystem = virtualSlaveMachineFunctionControlPosition.CodeSystem.ToString(
@@ -1571,7 +1571,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // error names the identifier.
                 throw new FunctionProfile.MessageTriggerProcessingException(
                         (ushort)MessageCodeCommon.CodeStateTransitionMiss91C40,
-                        pMessageRequest[(int)IndexMessageCommon.IdToken], new string[] { pIdSequence });
+                        pMessageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { pIdSequence });
             }
 
             return lListStringAnswer.ToArray();

@@ -6,7 +6,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     /// Press program controller built on FunctionProfileSlaveMachine. This part only fills a
     /// register lookup table, and a key's place in that table decides what its value refers to.
     /// </summary>
-    public class FunctionPressProgramControl:FunctionProfileSlaveMachine
+    public partial class FunctionPressProgramControl : FunctionProfileSlaveMachine
     {
         /// <summary>
         /// インデックステーブルのデータを設定する

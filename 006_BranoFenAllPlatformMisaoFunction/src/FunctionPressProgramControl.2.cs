@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BranoFen.AllPlatform.Misao.ClassLibrary.OffBrdTune;
+using OffBrdTuneDll;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using FunctionsLayerLibrary.Properties;
 
@@ -54,13 +54,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestMachine))
                 {
                     // 取得要求メッセージ内容を不適合形式としているか(二重取得禁止)
-                    CheckInformationSequenceAsynchronousProcessing(messageRequest[(int)IndexMessageCommon.TargetProcessing], messageRequest[(int)IndexMessageCommon.Source], messageRequest[(int)IndexMessageCommon.IdSequence]);
+                    CheckInformationSequenceAsynchronousProcessing(messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)IndexMessageCommon.OperationCommand], messageRequest[(int)IndexMessageCommon.TypeData]);
 
                     // チェック実行
                     ResultCheckCommand resultCheckCommand = ProcessCheckPressStatusGetMachine(idSequence);
 
                     // チェック結果確認
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.TargetProcessing], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // メカニカルプレスプログラムNo指定指示とメカニカルプレスプログラム取得処理を取得しているか
                     if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Resource_fll.MessageRequestNormal)
@@ -168,7 +168,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 catch (Exception ex)
                                 {
                                     // トリガ処理例外生成・送出(システム起先のエラー事象の場合、ターゲット識別子在り)
-                                    throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC980, messageRequest[(int)IndexMessageCommon.TargetProcessing], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
+                                    throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC980, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
                                 }
                             }
                             else
@@ -198,7 +198,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         if (!dictionaryDataPressProgram.ContainsKey(targetNumber))
                                         {
                                             // トリガ処理事象発生アプリケーション事象例外生成・送出
-                                            throw new FunctionProfile.MessageTriggerProcessingException(0xC980, messageRequest[(int)IndexMessageCommon.TargetProcessing], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
+                                            throw new FunctionProfile.MessageTriggerProcessingException(0xC980, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
                                         }
                                     }
                                     // 例外捕捉
@@ -214,7 +214,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     catch (Exception ex)
                                     {
                                         // トリガ処理例外生成・送出(システム起先のエラー事象の場合、ターゲット識別子在り)
-                                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC980, messageRequest[(int)IndexMessageCommon.TargetProcessing], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
+                                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC980, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
                                     }
                                 }
                                 else
@@ -240,7 +240,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                     if (!dictionaryScheduledSlaveRegisterAddress[valueKey][indexPressProgramNumber].Value.HasValue)
                                                     {
                                                         // 定義値,値域,アドレス異常・欠落 例外コード追加
-                                                        throw new FunctionProfile.MessageTriggerProcessingException(0xC88B, messageRequest[(int)IndexMessageCommon.TargetProcessing], [virtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001), 22u.ToString(Resource_fll.HexadecimalFormatString003), valueKey]);
+                                                        throw new FunctionProfile.MessageTriggerProcessingException(0xC88B, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [virtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001), 22u.ToString(Resource_fll.HexadecimalFormatString003), valueKey]);
                                                     }
                                                 }
                                             }
@@ -274,7 +274,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         catch (Exception ex)
                                         {
                                             // トリガ処理例外生成・送出(システム起先のエラー事象の場合、ターゲット識別子在り)
-                                            throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC980, messageRequest[(int)IndexMessageCommon.TargetProcessing], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
+                                            throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC980, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
                                         }
                                     }
                                 }
@@ -310,7 +310,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     ResultCheckCommand resultCheckCommand = ProcessCheckPressStatusGetFile(idSequence, Resource_fll.MessageRequestData);
 
                     // チェック結果確認
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.TargetProcessing], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // 取得要求メッセージ要素2（ファイルパス情報）取得
                     string filePath = messageRequest[(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 1];
@@ -319,7 +319,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     if (!VirtualFile.ExistFile(filePath))
                     {
                         // トリガ処理例外生成・送出(ターゲット所依存ファイル処理関連例外)
-                        throw new FunctionProfile.MessageTriggerProcessingException(0xC848, messageRequest[(int)IndexMessageCommon.TargetProcessing], [filePath]);
+                        throw new FunctionProfile.MessageTriggerProcessingException(0xC848, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [filePath]);
                     }
 
                     // 拡張子・ファイルプレスプログラムの設定種別取得
@@ -337,7 +337,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     catch (Exception ex)
                     {
                         // トリガ処理例外生成・送出(ターゲット所依存ファイル処理関連例外)
-                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC84B, messageRequest[(int)IndexMessageCommon.TargetProcessing], [filePath]);
+                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC84B, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [filePath]);
                     }
                     // The extension is recorded as soon as the read returns without throwing. This
                     // happens before the null check, so the field holds the new extension even
@@ -398,7 +398,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         catch (Exception ex)
                         {
                             //入力データ不正
-                            throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC884, messageRequest[(int)IndexMessageCommon.TargetProcessing], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
+                            throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC884, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [((UInt16)IdTarget & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001)]);
                         }
 
                         // プレスプログラムデータ属性項目設定
@@ -416,13 +416,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         catch (Exception ex)
                         {
                             // トリガ処理例外生成・送出(システム起先のエラー事象の場合、ターゲット識別子在り)
-                            throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC990, messageRequest[(int)IndexMessageCommon.TargetProcessing], []);
+                            throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xC990, messageRequest[(int)IndexMessageCommon.IdTargetProcess], []);
                         }
                     }
                     else
                     {
                         // トリガ処理例外生成・送出(ターゲット所依存ファイル処理関連例外)
-                        throw new FunctionProfile.MessageTriggerProcessingException(0xC84B, messageRequest[(int)IndexMessageCommon.TargetProcessing], [messageRequest[(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 1]]);
+                        throw new FunctionProfile.MessageTriggerProcessingException(0xC84B, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [messageRequest[(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 1]]);
                     }
                 }
                 else
@@ -440,7 +440,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 // トリガ処理例外生成・送出(トリガ処理過程にて対応情報取得失敗)
-                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.TargetProcessing], [idSequence]);
+                throw new FunctionProfile.MessageTriggerProcessingException(0xCD00, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [idSequence]);
             }
 
             // 応答メッセージ戻す
@@ -547,7 +547,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             RemoveInformationSequence(idSequence);
 
             // 応答メッセージ戻す
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.TargetProcessing], actionType, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], actionType, idTargetSource, idFunctionSource, messageRequest);
         }
 
         /// <summary>
@@ -604,7 +604,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     stackMessageResponse.Clear();
 
                     // 処理結果チェック返却情報確認 
-                    stackMessageResponse.AddRange(CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.TargetProcessing], [], idTargetSource, idFunctionSource, messageRequest));
+                    stackMessageResponse.AddRange(CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [], idTargetSource, idFunctionSource, messageRequest));
                 }
             }
             else

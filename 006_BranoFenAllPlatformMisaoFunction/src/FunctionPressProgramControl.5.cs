@@ -9,17 +9,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     /// <summary>
     /// プレスプログラム操作
     /// </summary>
-    public class FunctionPressProgramControl : FunctionProfileSlaveMachine
+    public partial class FunctionPressProgramControl : FunctionProfileSlaveMachine
     {
-        /// <summary>
-        /// 仮想スレーブマシーン保存しておく
-        /// </summary>
-        private VirtualSlaveMachine virtualSlaveMachineFunctionControlPressProgram;
 
-        /// <summary>
-        /// プレスプログラムデータ
-        /// </summary>
-        private Dictionary<byte, DataPressProgram> dictionaryDataPressProgram;
 
         /// <summary>
         /// PDOに書き込む文字列を作成する

@@ -1,4 +1,4 @@
-using ClassLibraryOffBrdTune;
+using OffBrdTuneDll;
 using global::FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 

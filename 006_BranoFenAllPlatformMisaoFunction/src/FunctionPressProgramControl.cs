@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ExtensionMethodsConvert;
-using ExtensionMethodsEnvironmentSetting;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

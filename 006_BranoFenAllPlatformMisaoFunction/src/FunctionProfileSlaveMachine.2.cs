@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using FunctionsLayerLibrary.Properties;
-using ptalcl;
-using ptall;
-using ptvll;
-using BranoFen.AllPlatform.Misao.OffBrdTunLibrary;
-using BranoFen.AllPlatform.Misao.OffBrdTunLibrary.Properties;
-using BranoFen.AllPlatform.Misao.FamilyLibrary;
+using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+using OffBrdTuneDll;
 
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary

@@ -1,9 +1,6 @@
 using System;
-using BranoFen.AllPlatform.Misao.ClassLibraryCommon;
-using BranoFen.AllPlatform.Misao.ClassLibraryFam.MasterMachine;
-using BranoFen.AllPlatform.Misao.ClassLibraryFam.SlaveMachine;
-using BranoFen.AllPlatform.Misao.ClassLibraryOffBrdTune;
-using BranoFen.AllPlatform.Misao.PlatformLibrary;
+using FamDll;
+using OffBrdTuneDll;
 using FunctionsLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary

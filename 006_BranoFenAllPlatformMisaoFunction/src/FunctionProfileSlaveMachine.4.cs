@@ -1,4 +1,3 @@
-using Library;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.LogicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.BusinessLogicLayer;
 using System.Xml.Serialization;
 using PropertyResource = global::FunctionsLayerLibrary.Properties.Resource_fll;
 using PropertyResourceFill = global::FunctionsLayerLibrary.Properties.Resource_fll;

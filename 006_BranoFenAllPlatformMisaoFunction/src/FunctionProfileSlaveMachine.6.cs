@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Globalization;
-using ClassLibraryFam;
+using FamDll;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using FunctionsLayerLibrary.Properties;
 

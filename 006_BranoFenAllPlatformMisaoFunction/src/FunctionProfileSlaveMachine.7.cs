@@ -126,14 +126,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             JogSwitch,
 
-            Rotate
+            Rotate,
+            // Members the functions layer names (added).
+            NotOperating = 11,
         }
 
         protected enum IndexSupportSymbol : int
         {
             SymbolRegister = 0,
 
-            SymbolBit
+            SymbolBit,
+            // Members the functions layer names (added).
+            Symbol = 2,
+            BitSymbol = 3,
         }
 
         protected enum IndexInformationRegister : int
@@ -181,7 +186,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             Ceiling,
 
-            Floor
+            Floor,
+            // Members the functions layer names (added).
+            Up_Down = 3,
+            Down_Up = 4,
+            ISO = 5,
         }
 
         protected enum TimeMaximum : int

@@ -6,10 +6,8 @@ using System.Text.RegularExpressions;
 using System.Diagnostics;
 using System.Collections.Concurrent;
 
-using BranoFen.AllPlatform.Misao.BasicDeviceLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
-using BranoFen.AllPlatform.Misao.FunctionsLayerLibraryJob;
 
 using Properties = global::FunctionsLayerLibrary.Properties;
 

@@ -1,18 +1,13 @@
-using ClassLibraryOffBrdTune;
+using OffBrdTuneDll;
 using FunctionsLayerLibrary;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.InformationTechnologyLayer;
-using BranoFen.AllPlatform.InformationTechnologyLayer.ApuLayer;
-using BranoFen.AllPlatform.InformationTechnologyLayer.BlcLayer;
 using BranoFen.AllPlatform.Misao;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.TransparentLayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UtilityPlatform;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
     /// <summary>
@@ -81,7 +76,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <summary>
         /// 操作種別列挙型(TypeOperationActuator)
         /// </summary>
-        private enum TypeOperationActuator { Idle, Servo, HomeStandard, HomePress, Jog, Inching, Position, ProgramEasy, ProgramPress, Move, Stop, JogSwitch, Rotate, BrakeForceRelease }
+        private enum TypeOperationActuator { Idle, Servo, HomeStandard, HomePress, Jog, Inching, Position, ProgramEasy, ProgramPress, Move, Stop, JogSwitch, Rotate, BrakeForceRelease,
+        // Members the functions layer names (added).
+        Invalid = 1,
+ }
 
         /// <summary>
         /// 操作エアロ装置種別列挙型(OperateSuctionRelease)

@@ -2,17 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using BranoFen.AllPlatform.Common;
 using BranoFen.AllPlatform.Misao;
-using BranoFen.AllPlatform.Misao.VirtualPhysicalActuatorLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.VirtualPhysicalCommonControlLayer;
-using BranoFen.AllPlatform.Misao.DataAccessLayer;
-using BranoFen.AllPlatform.Misao.DataAccessMisaoLayer;
-using BranoFen.AllPlatform.Misao.BusinessLayer;
-using BranoFen.AllPlatform.Database;
-using BranoFen.AllPlatform.Parameter;
-using BranoFen.Cs60;
 using System.Globalization;
 using System.Collections.Concurrent;
 using FunctionsLayerLibrary.Properties;
@@ -385,7 +376,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					ResultCheckCommand resultCheckCommand = ProcessCheckActuatorStatusGet(idSequence);
 
 					//結果チェック
-					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Code], true);
+					CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
 					//監視ミラー情報要求
 					if (isNotificationStart)
@@ -407,7 +398,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							throw new MessageTriggerProcessingException(
 								executeEx,
 								0xCB03,
-								messageRequest[(int)IndexMessageCommon.Code],
+								messageRequest[(int)IndexMessageCommon.IdTargetProcess],
 								new string[] { String.Join(
 									Resource_fll.StringInputRangeJoin,
 									new string[] { IdFunction, Resource_fll.MessageRequestActuator })
@@ -445,7 +436,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				//要求シーケンスIDなし
 				throw new MessageTriggerProcessingException(
 					0xCD00,
-					messageRequest[(int)IndexMessageCommon.Code],
+					messageRequest[(int)IndexMessageCommon.IdTargetProcess],
 					new string[] { idSequence }
 					);
 			}
@@ -650,7 +641,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					// + 2) then Skip(count), as the option words echoed in the reply.
 					ret = CreateMessageResponseCommandCheckStatus(
 								resultResultCheckCommand,
-								messageRequest[(int)IndexMessageCommon.Code],
+								messageRequest[(int)IndexMessageCommon.IdTargetProcess],
 								messageRequest
 									//要求メッセージの文言部分を抽出
 									.Take((Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1) + 1)
@@ -667,7 +658,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					//要求シーケンスIDなし
 					throw new MessageTriggerProcessingException(
 						0xCD00,
-						messageRequest[(int)IndexMessageCommon.Code],
+						messageRequest[(int)IndexMessageCommon.IdTargetProcess],
 						new string[] { idSequence }
 						);
 				}

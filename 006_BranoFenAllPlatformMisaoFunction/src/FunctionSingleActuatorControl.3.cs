@@ -4,10 +4,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Threading;
-using BranoFen.AllPlatform.Misao.ApplicationLayerLibrary;
-using BranoFen.AllPlatform.Misao.RuntimeCore;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
-using BranoFen.AllPlatform.Misao.ArchiveDataLibrary;
 using Properties = FunctionsLayerLibrary.Properties;
 
 #endregion
@@ -62,7 +59,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             messageResponse.Add(Properties.Resource_fll.MessageResponseActuator);
             // The response echoes the request's action field. The fixed-response handlers return a
             // resource string instead.
-            messageResponse.Add(messageRequest[(int)IndexMessageCommon.Action]);
+            messageResponse.Add(messageRequest[(int)IndexMessageCommon.TypeData]);
 
             // 2.00
             InformationSequenceSingleActuatorControl informationSequence =
@@ -165,7 +162,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             informationSequence.IsOperateServoOn);
                     // The servo state check runs after the on/off value is stored, because the
                     // check is given that value to decide whether the change is allowed.
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // 3.80
                     List<object> routeCommunication = GenerateInformationRouteCommunication(informationSequence);
@@ -229,7 +226,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         throw new FunctionProfile.MessageTriggerProcessingException(
                             tssx,
                             (ushort)IdError.ErrorTargetCommunicationSend,
-                            messageRequest[(int)IndexMessageCommon.Operation],
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                             new[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
                     }
                 }
@@ -252,7 +249,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 
@@ -295,7 +292,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             messageResponse.Clear();
             messageResponse.Add(Properties.Resource_fll.MessageResponseProcessing);
             messageResponse.Add(Properties.Resource_fll.MessageResponseActuator);
-            messageResponse.Add(messageRequest[(int)IndexMessageCommon.Action]);
+            messageResponse.Add(messageRequest[(int)IndexMessageCommon.TypeData]);
 
             // 2.00
             InformationSequenceSingleActuatorControl informationSequence =
@@ -382,7 +379,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 
@@ -482,7 +479,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             idSequence,
                             Properties.Resource_fll.MessageRequestOperate,
                             TypeOperationActuator.Jog);
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // 3.60
                     OperateCommandJogMove(
@@ -508,7 +505,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 
@@ -614,7 +611,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             idSequence,
                             Properties.Resource_fll.MessageRequestOperate,
                             TypeOperationActuator.Inching);
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // 3.60
                     OperateCommandInchingMove(
@@ -638,7 +635,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 
@@ -711,7 +708,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             TypeOperationActuator.Move);
                     // The move check runs before the gateway address update, so a refused move
                     // never touches the gateway state.
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // 3.40
                     UpdateAddressSlaveGatewayDriverStatus(idSequence);
@@ -740,7 +737,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 
@@ -853,7 +850,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // 実施要求に設定したポジション番号が不正
                         throw new FunctionProfile.MessageTriggerProcessingException(
                             (ushort)IdError.ErrorNumberPositionNotAvailable,
-                            messageRequest[(int)IndexMessageCommon.Operation],
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                             new[] { numberPosition.ToString() });
                     }
 
@@ -928,7 +925,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             Properties.Resource_fll.MessageRequestOperate,
                             TypeOperationActuator.Position,
                             numberPosition.ToString());
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // 3.80
                     informationSequence.StatusProcessingSource = StatusProcessingSource.OperatePosition;
@@ -960,7 +957,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 
@@ -1097,7 +1094,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     idSequence,
                                     Properties.Resource_fll.MessageRequestOperate,
                                     TypeOperationActuator.ProgramEasy);
-                            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                             // 3.90
                             informationSequence.StatusProcessingSource = StatusProcessingSource.OperateProgram;
@@ -1156,7 +1153,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 idSequence,
                                 Properties.Resource_fll.MessageRequestOperate,
                                 TypeOperationActuator.ProgramPress);
-                        CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                        CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                         // 3.99
                         // 4.00
@@ -1190,7 +1187,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // 押付プログラムの情報が無効のため異常終了とする
                             throw new FunctionProfile.MessageTriggerProcessingException(
                                 (ushort)IdError.ErrorNumberPressProgramNotAvailable,
-                                messageRequest[(int)IndexMessageCommon.Operation],
+                                messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                 new[] { string.Empty });
                         }
 
@@ -1218,7 +1215,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             throw new FunctionProfile.MessageTriggerProcessingException(
                                 tssx,
                                 (ushort)IdError.ErrorTargetCommunicationSend,
-                                messageRequest[(int)IndexMessageCommon.Operation],
+                                messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                 new[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
                         }
                     }
@@ -1251,7 +1248,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 
@@ -1294,7 +1291,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             messageResponse.Add(Properties.Resource_fll.MessageResponseProcessing);
             messageResponse.Add(Properties.Resource_fll.MessageResponseActuator);
             // The stop response echoes the request's action, as the servo and homing responses do.
-            messageResponse.Add(messageRequest[(int)IndexMessageCommon.Action]);
+            messageResponse.Add(messageRequest[(int)IndexMessageCommon.TypeData]);
 
             // 2.00
             InformationSequenceSingleActuatorControl informationSequence =
@@ -1340,7 +1337,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         ProcessCheckActuatorStatusOperateStop(
                             idSequence,
                             Properties.Resource_fll.MessageRequestOperate);
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.Operation], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     // 3.40
                     informationSequence.StatusProcessingSource = StatusProcessingSource.OperateStop;
@@ -1361,7 +1358,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         throw new FunctionProfile.MessageTriggerProcessingException(
                             tssx,
                             (ushort)IdError.ErrorTargetCommunicationSend,
-                            messageRequest[(int)IndexMessageCommon.Operation],
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                             new[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) });
                     }
                 }
@@ -1383,7 +1380,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 記録されているシーケンス情報を見つけられない失敗
                 throw new FunctionProfile.MessageTriggerProcessingException(
                     (ushort)IdError.ErrorFunctionProcessNotAvailable,
-                    messageRequest[(int)IndexMessageCommon.Operation],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new[] { idSequence });
             }
 

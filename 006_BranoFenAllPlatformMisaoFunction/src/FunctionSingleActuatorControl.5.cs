@@ -1,6 +1,3 @@
-using Common = FamilyFenrorexAll.PtbuuLibrary.Common;
-using FamilyPtalLibrary;
-using Ptall.TextGeneration;
 using System;
 using System.Collections.Generic;
 using System.Linq;

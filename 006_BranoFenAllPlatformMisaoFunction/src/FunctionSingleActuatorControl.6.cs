@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.ClassLibraryPedestal;
 using Resources_fll = global::FunctionsLayerLibrary.Properties.Resource_fll;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary

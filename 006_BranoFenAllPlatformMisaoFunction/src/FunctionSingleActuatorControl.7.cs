@@ -1,11 +1,7 @@
 using System;
 using System.Globalization;
 using System.Collections.Generic;
-using BranoFen.AllPlatform.Misao.Definition;
-using BranoFen.AllPlatform.Misao.FormatLibrary;
-using BranoFen.AllPlatform.Misao.Internal;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.VirtualizationLayerLibrary;
 using FunctionsLayerLibrary.Properties;
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

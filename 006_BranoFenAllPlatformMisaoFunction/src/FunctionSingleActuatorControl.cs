@@ -3,10 +3,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     using System;
     using System.Threading;
     using System.Collections.Generic;
-    using FunctionsLayerLibrary.Properties;
     using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-    using BranoFen.AllPlatform.Misao.ErrorLibrary;
-    using BranoFen.AllPlatform.Misao.TransactionDataManagementDbLayer;
+    using global::FunctionsLayerLibrary.Properties;
 
     /// <summary>
     /// Defines the <see cref="

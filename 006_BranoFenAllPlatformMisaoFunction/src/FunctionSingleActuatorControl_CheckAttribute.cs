@@ -2,7 +2,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     using global::FunctionsLayerLibrary.Properties;
     using PhysicalTargetAccessLayer;
-    using Process;
     using System.Collections.Generic;
 
     /// <summary>

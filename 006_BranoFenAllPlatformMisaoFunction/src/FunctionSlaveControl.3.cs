@@ -34,7 +34,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 var resultCheckCommand = ProcessCheckModeDriveStatusGet(idSequence);
                 // The third argument makes a failed check stop the request before support is
                 // queried.
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                 hasModeDrive = GetSupportFunctionStatus(IdTarget, idSequence, ObjectSupport.PulseDrive);
                 listMessageResponse.Add(Resource_fll.MessageResponseGot);
@@ -114,7 +114,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             // The option text is echoed back in the response. It stays empty when the request had
             // no option.
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -228,7 +228,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -327,7 +327,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -383,7 +383,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -471,7 +471,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -523,7 +523,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -569,7 +569,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -623,7 +623,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             RemoveInformationSequence(idSequence);
 
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], option, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], option, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -675,7 +675,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             RemoveInformationSequence(idSequence);
 
             // The kind, not the numeric value, is echoed as the response option.
-            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], kind, idTargetSource, idFunctionSource, messageRequest);
+            return CreateMessageResponseCommandCheckStatus(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], kind, idTargetSource, idFunctionSource, messageRequest);
         }
 
         #endregion
@@ -711,11 +711,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // CheckResultCheckCommand therefore stops processing before any parameter
                     // write is built.
                     var resultCheckCommandSelf = ProcessCheckSlaveMachineStatusSet(idSequence);
-                    CheckResultCheckCommand(resultCheckCommandSelf, messageRequest[(int)IndexMessageCommon.IdSequence], true);
+                    CheckResultCheckCommand(resultCheckCommandSelf, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     var name = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)];
                     var resultCheckCommand = ProcessCheckSlaveMachineData(idSequence, name);
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     var stringBuilder = new StringBuilder();
                     var listCode = new List<string>();
@@ -765,7 +765,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     var messageExchangeEventArgsLast = new MessageExchangeEventArgs(IdTarget, IdFunctionFunctionLayer.ParameterControl.ToString(), idSequence, messageRequestLast.ToArray());
                     // The request's own sequence id is stored before sending, so the later
                     // parameter reply can be matched to this request.
-                    informationSequenceProcessing.CommandRequestSource = messageRequest[(int)IndexMessageCommon.IdSequence];
+                    informationSequenceProcessing.CommandRequestSource = messageRequest[(int)IndexMessageCommon.IdTargetProcess];
 
                     FunctionProfile.InformationMessageCommunication informationMessageCommunication = new FunctionProfile.InformationMessageCommunication(IdTarget, IdFunctionFunctionLayer.ParameterControl.ToString(), new List<InformationMessageTriggerProcessing>());
                     // This registers ExecuteSetedParameterData to handle the parameter layer's
@@ -796,7 +796,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else
             {
-                throw new FunctionProfile.MessageTriggerProcessingException((ushort)Status.MisunderstoodContext, messageRequest[(int)IndexMessageCommon.IdSequence], new string[] { idSequence });
+                throw new FunctionProfile.MessageTriggerProcessingException((ushort)Status.MisunderstoodContext, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idSequence });
             }
             return listMessageResponse.ToArray();
         }
@@ -831,7 +831,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     var resultCheckCommandSelf = ProcessCheckTimeStatusSet(informationSequenceProcessing, idSequence, messageRequest[2]);
-                    CheckResultCheckCommand(resultCheckCommandSelf, messageRequest[(int)IndexMessageCommon.IdSequence], true);
+                    CheckResultCheckCommand(resultCheckCommandSelf, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     var dateTime = DateTime.MinValue;
                     try
@@ -869,7 +869,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         informationSequenceProcessing.StatusProcessingSource = StatusProcessingSource.None;
                         // The error details carry the slave address formatted with the resource
                         // hex format.
-                        throw new FunctionProfile.MessageTriggerProcessingException(exception, (ushort)Status.NetworkSendMessageError, messageRequest[(int)IndexMessageCommon.IdSequence], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
+                        throw new FunctionProfile.MessageTriggerProcessingException(exception, (ushort)Status.NetworkSendMessageError, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
                     }
 
                     listMessageResponse.Add(Resource_fll.MessageResponseProcessing);
@@ -888,7 +888,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else
             {
-                throw new FunctionProfile.MessageTriggerProcessingException((ushort)Status.MisunderstoodContext, messageRequest[(int)IndexMessageCommon.IdSequence], new string[] { idSequence });
+                throw new FunctionProfile.MessageTriggerProcessingException((ushort)Status.MisunderstoodContext, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idSequence });
             }
             return listMessageResponse.ToArray();
         }

@@ -1,9 +1,5 @@
-using FunctionProfile.Properties;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Common.DriverLowerLayerCommunication.Misao;
-using BranoFen.AllPlatform.Common.DriverLowerLayerCommunication.Misao.BasicDriverLowerLayer.Common;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.AllPlatform.Misao.InterApplicationLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System.Text;
 

@@ -6,7 +6,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     using System.Text;
     using System.Threading;
     using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-    using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.CommonSectionModbus;
     using Properties = global::FunctionsLayerLibrary.Properties;
 
     /// <summary>

@@ -1,6 +1,4 @@
-using ClassLibraryFAM;
-using BranoFen.AllPlatform.Misao.DataUnitDefinition;
-using BranoFen.AllPlatform.Misao.OffBrdTune_Definition;
+using FamDll;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;
 using System.Collections.Generic;

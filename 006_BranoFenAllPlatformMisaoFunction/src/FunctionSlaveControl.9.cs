@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BranoFen.AllPlatform.Misao.HomnLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.ProtocolLayerLibraryModbus;
-using BranoFen.AllPlatform.Misao.AdaptationLayerLibraries.Axis;
 using Properties = FunctionsLayerLibrary.Properties;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {

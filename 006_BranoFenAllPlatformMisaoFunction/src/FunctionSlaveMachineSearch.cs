@@ -1146,8 +1146,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         GetTypeProcessing(Properties.Resource_fll.MessageRequestSearch, Properties.Resource_fll.MessageRequestSearch, Properties.Resource_fll.MessageRequestData)
                         ,
-                        GetTypeProcessing(messageRequest[(byte)IndexMessageCommon.Function],
-                            messageRequest[(byte)IndexMessageCommon.Get], messageRequest[(byte)IndexMessageCommon.Type])
+                        GetTypeProcessing(messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
+                            messageRequest[(byte)IndexMessageCommon.OperationCommand], messageRequest[(byte)IndexMessageCommon.TypeData])
                     }
                 );
             }

@@ -1,5 +1,3 @@
-using BranoFen.AllPlatform.Misao.FunctionsLayerExternalInterface;
-using BranoFen.AllPlatform.Misao.InformationsLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;

@@ -1,12 +1,8 @@
-using BranoFen.AllPlatform.Misao.Entity;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using ModBusCommon;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using static FunctionsLayerLibrary.FunctionProfileGeneral;
-using static FunctionsLayerLibrary.FunctionProfileTopControllerMonitor;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
@@ -52,7 +48,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 ResultCheckCommand resultCheckCommand = ProcessCheckIoStatusStart(idSequence, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestData);
 
                 // レスポンス結果確認を実行
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)OffsetIndexMessageRequest.ModeBase], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                 // データ入出力種別を取得
                 string typeIoData = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)];
@@ -67,7 +63,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // 情報．自機能（要求側）シーケンス情報を作成
                     InformationSequenceTopControllerMonitor informationSequenceMonitor = new InformationSequenceTopControllerMonitor(typeIoData, idTargetSource, idFunctionSource);
                     // 情報．自機能（要求側）シーケンス情報を保存
-                    SetInformationSequenceMonitor(typeIoData, informationSequenceMonitor, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]);
+                    SetInformationSequenceMonitor(typeIoData, informationSequenceMonitor, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                     // 仮想スレーブ機器．機器種別 == ＣＣ−Ｌｉｎｋ
                     if (TypeSlaveMachine.CcLinkMaster == this.VirtualSlaveMachine.TypeSlaveMachine)
@@ -94,15 +90,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception exception)
                         {
-                            throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                            throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                 string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringInputRangeJoin,
-                                this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]));
+                                this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]));
                         }
 
                         #endregion
 
                         // ユーザパラメータ取得
-                        Dictionary<int, string> dictionaryUserParameter = GetParameterUser(informationSequenceSource, idSequence, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]);
+                        Dictionary<int, string> dictionaryUserParameter = GetParameterUser(informationSequenceSource, idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
                         // #40（Ｉ／Ｏネットワーク指定）をチェック
                         if (!dictionaryUserParameter.ContainsKey((int)IndexUserParameter.NetworkType))
@@ -110,7 +106,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // #40 is required. Without it the gateway type cannot be chosen, so
                             // the start is refused.
                             throw new MessageTriggerProcessingException((int)ResultCode.ParameterInsufficient,
-                                messageRequest[(int)OffsetIndexMessageRequest.ModeBase], ((int)IndexUserParameter.NetworkType).ToString());
+                                messageRequest[(int)IndexMessageCommon.IdTargetProcess], ((int)IndexUserParameter.NetworkType).ToString());
                         }
 
                         // #40（Ｉ／Ｏネットワーク指定）を変換して種別取得
@@ -119,7 +115,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         if (!Enum.IsDefined(typeof(TypeNetwork), targetTypeNetwork))
                         {
                             throw new MessageTriggerProcessingException((int)ResultCode.DataRangeOutError,
-                                messageRequest[(int)OffsetIndexMessageRequest.ModeBase], TypeValueSettingMonitorIo.TypeNetwork.ToString(), targetTypeNetwork.ToString());
+                                messageRequest[(int)IndexMessageCommon.IdTargetProcess], TypeValueSettingMonitorIo.TypeNetwork.ToString(), targetTypeNetwork.ToString());
                         }
 
                         TypeNetwork typeNetwork = (TypeNetwork)targetTypeNetwork;
@@ -129,7 +125,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         if (typeNetwork == TypeNetwork.NonGateway)
                         {
                             throw new MessageTriggerProcessingException((int)ResultCode.DataRangeOutError,
-                                messageRequest[(int)OffsetIndexMessageRequest.ModeBase], TypeValueSettingMonitorIo.TypeNetwork.ToString(), dictionaryUserParameter[(int)IndexUserParameter.NetworkType]);
+                                messageRequest[(int)IndexMessageCommon.IdTargetProcess], TypeValueSettingMonitorIo.TypeNetwork.ToString(), dictionaryUserParameter[(int)IndexUserParameter.NetworkType]);
                         }
                         #region #15（入出力モニタ）を取得
                         //------------------------------------------------------------------
@@ -207,9 +203,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception exception)
                         {
-                            throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                            throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                 string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringInputRangeJoin,
-                                this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]));
+                                this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]));
                         }
 
                         #region #48・#49（制御部ワード数用助指定）を取得
@@ -463,7 +459,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 if (!dictionaryUserParameter.ContainsKey((int)IndexUserParameter.SupportDesignationFlag))
                                 {
                                     throw new MessageTriggerProcessingException((int)ResultCode.ParameterInsufficient,
-                                        messageRequest[(int)OffsetIndexMessageRequest.ModeBase], ((int)IndexUserParameter.SupportDesignationFlag).ToString());
+                                        messageRequest[(int)IndexMessageCommon.IdTargetProcess], ((int)IndexUserParameter.SupportDesignationFlag).ToString());
                                 }
 
                                 try
@@ -473,7 +469,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 catch (Exception exception)
                                 {
                                     throw new MessageTriggerProcessingException(exception, (int)ResultCode.DataRangeOutError,
-                                        messageRequest[(int)OffsetIndexMessageRequest.ModeBase], TypeValueSettingMonitorIo.FlagValidFrontFilling.ToString(),
+                                        messageRequest[(int)IndexMessageCommon.IdTargetProcess], TypeValueSettingMonitorIo.FlagValidFrontFilling.ToString(),
                                         dictionaryUserParameter[(int)IndexUserParameter.SupportDesignationFlag]);
                                 }
                             }
@@ -494,7 +490,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     if (!dictionaryUserParameter.ContainsKey(paramHandlingPositionAxis[i]))
                                     {
                                         throw new MessageTriggerProcessingException((int)ResultCode.ParameterInsufficient,
-                                            messageRequest[(int)OffsetIndexMessageRequest.ModeBase], ((int)paramHandlingPositionAxis[i]).ToString());
+                                            messageRequest[(int)IndexMessageCommon.IdTargetProcess], ((int)paramHandlingPositionAxis[i]).ToString());
                                     }
 
                                     if (1.ToString() != dictionaryUserParameter[paramHandlingPositionAxis[i]])
@@ -502,7 +498,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         if (0.ToString() != dictionaryUserParameter[paramHandlingPositionAxis[i]])
                                         {
                                             throw new MessageTriggerProcessingException((int)ResultCode.DataRangeOutError,
-                                                messageRequest[(int)OffsetIndexMessageRequest.ModeBase], TypeValueSettingMonitorIo.FlagSupportFunctionFrontFilling.ToString(),
+                                                messageRequest[(int)IndexMessageCommon.IdTargetProcess], TypeValueSettingMonitorIo.FlagSupportFunctionFrontFilling.ToString(),
                                                 dictionaryUserParameter[paramHandlingPositionAxis[i]]);
                                         }
                                     }
@@ -534,7 +530,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             if (!Enum.IsDefined(typeof(ModeActionNetwork), MaskTypeNetworkGateway | registerTypeControl))
                                             {
                                                 throw new MessageTriggerProcessingException((int)ResultCode.DataRangeOutError,
-                                                     messageRequest[(int)OffsetIndexMessageRequest.ModeBase], TypeValueSettingMonitorIo.TypeControlChannelModuleBus.ToString(),
+                                                     messageRequest[(int)IndexMessageCommon.IdTargetProcess], TypeValueSettingMonitorIo.TypeControlChannelModuleBus.ToString(),
                                                          dictionarySystemParameter[symbolRegisterTypeControl[i].ToUpper()][(int)IndexSystemParameterName.ControlUnitDesignation]);
                                             }
 
@@ -581,7 +577,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     else
                                     {
                                         throw new MessageTriggerProcessingException((int)ResultCode.CanNotGetSystemParameter,
-                                            messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                                            messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                              VirtualSlaveMachine.AddressSlave.ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString001),
                                              ((uint)(CheckExistenceIdCategory(IdCategoryModbus.TypeAxisCotrol) ? IdCategoryModbus.TypeAxisCotrol : IdCategoryModbus.TypeAxisCotrolOld)).ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString004),
                                              symbolRegisterTypeControl[i].ToUpper());
@@ -633,9 +629,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception exception)
                         {
-                            throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                            throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                               string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringInputRangeJoin,
-                              this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]));
+                              this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]));
                         }
                         #region 専用入力信号ビットマスクを取得
 
@@ -656,9 +652,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             catch (Exception exception)
                             {
-                                throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                                throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                   string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringInputRangeJoin,
-                                  this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]));
+                                  this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]));
                             }
                         }
                         #endregion
@@ -694,9 +690,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                                 catch (Exception exception)
                                 {
-                                    throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                                    throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                       string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringInputRangeJoin,
-                                      this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]));
+                                      this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]));
                                 }
                             }
                             // 情報．IoData取得要因を更新
@@ -719,7 +715,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             catch (Exception exception)
                             {
                                 throw new MessageTriggerProcessingException(exception, (int)ResultCode.ExchangeProcessingException,
-                                    messageRequest[(int)OffsetIndexMessageRequest.ModeBase]);
+                                    messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                             }
 
                             // 応答メッセージの配列 = [処理中]を設定
@@ -748,7 +744,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         // 例外発生
                         throw new MessageTriggerProcessingException((int)ResultCode.UnsupportedMachine,
-                            messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                             VirtualSlaveMachine.AddressSlave.ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString001),
                            GetCodeMachine(VirtualSlaveMachine), VirtualSlaveMachine.TypeSlaveMachine.ToString());
 
@@ -781,9 +777,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // Exceptions other than MessageTriggerProcessingException are wrapped as
                     // framework errors. MessageTriggerProcessingException is rethrown as is after
                     // cleanup.
-                    throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)OffsetIndexMessageRequest.ModeBase],
+                    throw new MessageTriggerProcessingException(exception, (int)ResultCode.ProcessingExceptionErrorFramework, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                       string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringInputRangeJoin,
-                      this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.ModeBase]));
+                      this.IdFunction, messageRequest[(int)IndexMessageCommon.IdTargetProcess]));
                 }
             }
             // The source sequence is removed here only if nothing left it in a pending state. The
@@ -908,7 +904,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                 // 応答結果不正ならば例外
                 // レスポンス結果確認を実行
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)OffsetIndexMessageRequest.ModeBase], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                 // Machines without IO plus data control report empty allocation lists, which join
                 // to empty strings.
@@ -956,7 +952,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // An unknown sequence is treated as a program error and reports the sequence id.
                 throw new MessageTriggerProcessingException((int)ResultCode.OutRangeValueProgramError,
-                            messageRequest[(int)OffsetIndexMessageRequest.ModeBase], idSequence);
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess], idSequence);
             }
 
             return resultMessageResponse.ToArray();

@@ -1,8 +1,6 @@
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     using global::FunctionsLayerLibrary.Properties;
-    using BranoFen.AllPlatform.Common.AutoEditing;
-    using BranoFen.AllPlatform.Common.Internal;
     using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
     using System;
     using System.Linq;

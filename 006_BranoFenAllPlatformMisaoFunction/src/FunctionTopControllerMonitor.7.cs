@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 
-using BranoFen.AllPlatform.Misao.ModulesLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
-using ClassLibraryFam;
+using FamDll;
 
 using FunctionsLayerLibrary.Properties;
 

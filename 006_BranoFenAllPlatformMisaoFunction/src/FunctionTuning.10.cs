@@ -1,11 +1,7 @@
 using System.Numerics;
 using System.Xml.Serialization;
 using OffBrdTuneDll;
-using MechatroLinkIIIDLLItems;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using TypePortOperationDll;
-using TypeControlPolarity = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeControlPolarity;
-using TypeInputDevice = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeInputDevice;
 using TypeMonitoringData = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeMonitoringData;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
@@ -427,7 +423,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 messageExchange = new MessageExchangeEventArgs(IdTarget,
                                     IdFunctionFunctionLayer.ModeAction.ToString(), idSequence,
                                     new string[] { Properties.Resource_fll.MessageRequestSet, Properties.Resource_fll.MessageRequestAction,
-                                    Properties.Resource_fll.MessageRequestTest, messageExchange.MessageResponse[(int) IndexMessageCommon.ItemsMax + 1], false.ToString().ToLower() });
+                                    Properties.Resource_fll.MessageRequestTest, messageExchange.MessageResponse[(int) IndexMessageCommon.TypeData + 1], false.ToString().ToLower() });
                                 ExchangeMessageHasResponseCheck(this, messageExchange);
                             }
                             else
@@ -440,7 +436,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // A round trip is started only when the actuator reports it is not
                                 // in service; otherwise the replying target is remembered for
                                 // routing on the next pass.
-                                if (messageExchange.MessageResponse[(int)IndexMessageCommon.ItemsMax + (int)IndexAreaActuatorController.IsService] ==
+                                if (messageExchange.MessageResponse[(int)IndexMessageCommon.TypeData + (int)IndexAreaActuatorController.IsService] ==
                                     Properties.Resource_fll.StringFalse.ToLower())
                                 {
                                     // Each move is wrapped separately so a failed move is reported

@@ -1,3 +1,4 @@
+using Properties = global::FunctionsLayerLibrary.Properties;
 using System.Collections.Concurrent;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using static BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.FunctionProfile;
@@ -78,7 +79,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // parameter read happens for it.
                 throw new MessageTriggerProcessingException(
                     51872,
-                    messageRequest[(int)IndexMessageCommon.IdRequestOriginal],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { dataMovement[(int)IndexParameterDataMovement.PositionStart] });
             }
 
@@ -102,7 +103,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 throw new MessageTriggerProcessingException(
                     e,
                     51299,
-                    messageRequest[(int)IndexMessageCommon.IdRequestOriginal],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { valueStopConverted, TypeFormatImpropriety.TypeUnsupported.ToString() });
             }
 
@@ -112,7 +113,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 Dictionary<string, uint> param = GetParameterDesignation(
                     idSequence,
-                    messageRequest[(int)IndexMessageCommon.IdRequestOriginal],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { Properties.Resource_fll.SymbolLiml },
                     true);
 
@@ -148,7 +149,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // list or the dictionary lookup will throw KeyNotFoundException.
             Dictionary<string, uint> param = GetParameterDesignation(
                     idSequence,
-                    messageRequest[(int)IndexMessageCommon.IdRequestOriginal],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { Properties.Resource_fll.SymbolMaxv, Properties.Resource_fll.SymbolMaxa, Properties.Resource_fll.SymbolMaxd, symbolGain[(int)IndexSetGain.FilterBandSpeedSettingVoltage], symbolGain[(int)IndexSetGain.FilterBandTorquProfile200Hz], Properties.Resource_fll.SymbolScrv },
                     true);
             long unitTelegramMaxv = param[Properties.Resource_fll.SymbolMaxv];

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BranoFen.AllPlatform.Misao.Devices;
-using BranoFen.AllPlatform.Misao.FunctionProfile;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using FunctionsLayerLibrary.Properties;
 using OffBrdTuneDll;

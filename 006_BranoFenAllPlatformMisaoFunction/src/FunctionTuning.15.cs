@@ -1,5 +1,4 @@
 using BranoFen.AllPlatform.Misao;
-using BranoFen.AllPlatform.Misao.GuiProfileIntermediaryLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using OffBrdTuneDll;
 using System;
@@ -72,7 +71,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 処理結果：加速・減速時間不足
             /// </summary>
-            LackTimeAccelerationDeceleration
+            LackTimeAccelerationDeceleration,
+            // Members the functions layer names (added).
+            Success = 6,
+            Normal = 7,
         }
 
         /// <summary>
@@ -273,7 +275,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 荷重
             /// </summary>
-            LoadCarrier
+            LoadCarrier,
+            // Members the functions layer names (added).
+            SetGain_0_0 = 7,
+            SetGain_1_7 = 8,
+            SetGain_2_8 = 9,
+            SetGain_3_9 = 10,
+            SetGain_4_10 = 11,
+            SetGain_5_11 = 12,
+            SetGain_6_12 = 13,
         }
 
         /// <summary>
@@ -314,7 +324,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 設定値
             /// </summary>
-            Value
+            Value,
+            // Members the functions layer names (added).
+            XxxxValue = 2,
+            IndexSymbol = 3,
         }
 
         /// <summary>
@@ -519,7 +532,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 速度ループ比例ゲイン
             /// </summary>
-            GainProportionalLoopVelocity
+            GainProportionalLoopVelocity,
+            // Members the functions layer names (added).
+            Maxv = 6,
+            Maxa = 7,
+            Maxd = 8,
+            Scrv = 9,
+            FilterBandSpeedSettingVoltage = 10,
+            FilterBandTorquProfile200Hz = 11,
         }
 
         /// <summary>
@@ -734,7 +754,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 現在電流フィードバック値
             /// </summary>
-            CurrentFeedback
+            CurrentFeedback,
+            // Members the functions layer names (added).
+            ActualSpeed = 2,
         }
 
         /// <summary>
@@ -813,7 +835,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 電流指令値
             /// </summary>
-            CurrentCommand
+            CurrentCommand,
+            // Members the functions layer names (added).
+            TimeStamp = 5,
         }
 
         /// <summary>
@@ -833,7 +857,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 終了位置
             /// </summary>
-            PositionEnd
+            PositionEnd,
+            // Members the functions layer names (added).
+            Next = 3,
+            End = 4,
+            Distance = 5,
+            CountStroke = 6,
+            CountLoop = 7,
+            PositionPitch = 8,
         }
 
         /// <summary>

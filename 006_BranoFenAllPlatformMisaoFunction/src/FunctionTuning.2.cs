@@ -1,14 +1,9 @@
-using Document;
 using FunctionsLayerLibrary.Properties;
-using MediaLibrary;
-using Message;
 using OffBrdTuneDll;
 using System.Numerics;
 using System.Xml.Serialization;
-using static FunctionsLayerLibrary.FunctionProfile;
-using static FunctionsLayerLibrary.FunctionProfileSlave;
-using static FunctionsLayerLibrary.FunctionProfileSlaveMachine;
-using static FunctionsLayerLibrary.FunctionProfileSlaveSystem;
+using static BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.FunctionProfile;
+using static BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.FunctionProfileSlaveMachine;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
@@ -516,7 +511,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
             // 移動ゲインが取得出来ないかつ位置決めデータ書式がファイル位置決めデータ形式1.00対応以外の場合
-            if (formatPositionData != FunctionProfileSlaveSystem.FormatPositionData.Ec16Word
+            if (formatPositionData != FormatPositionData.Ec16Word
                 && !bodyReference.ContainsKey(TypeItemPositionData.NumberGainSet.ToString()))
             {
                 attributePatternMovingRangeData[TypeItemPatternMoving.SetGain] = String.Join(Resource_fll.StringComma, new Object[] { 0, 0 });

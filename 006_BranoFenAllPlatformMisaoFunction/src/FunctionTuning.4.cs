@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using BranoFen.AllPlatform.Misao.DataAccessLayerLibrary;
-using BranoFen.AllPlatform.Misao.InformationLayerLibrary;
-using BranoFen.AllPlatform.Misao.ProtocolLayerLibrary;
-using BranoFen.AllPlatform.Misao.ProtocolLayerLibrary.ProtocolConfiguration;
-using MecFamData;
 using OffBrdTuneDll;
 using Properties = global::FunctionsLayerLibrary.Properties;
 

@@ -5,8 +5,7 @@ using System.Linq;
 using FunctionsLayerLibrary;
 using Properties = FunctionsLayerLibrary.Properties;
 
-using BranoFen.AllPlatform.Misao.ClassLibraryFam;
-using BranoFen.AllPlatform.Misao.ClassLibraryFam.Device.Ec16;
+using FamDll;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
@@ -87,7 +86,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // 応答メッセージ内容の生成
             return CreateMessageResponseCommandCheckStatusTuning(
                 resultCheckCommand, messageRequest[(int)
-                    IndexMessageCommon.TargetProcess],
+                    IndexMessageCommon.IdTargetProcess],
                     option1, idTargetSource, idFunctionSource,
                     messageRequest);
         }
@@ -211,7 +210,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // 応答メッセージ内容の生成
             return CreateMessageResponseCommandCheckStatusTuning(
                 resultCheckCommand, messageRequest[(int)
-                    IndexMessageCommon.TargetProcess],
+                    IndexMessageCommon.IdTargetProcess],
                     option1, idTargetSource, idFunctionSource,
                     messageRequest);
         }
@@ -242,7 +241,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // A failed status check is handled here, before any response field is added.
             CheckResultCheckCommand(
                 resultCheckCommandCheck, messageRequest[
-                    (int)IndexMessageCommon.TargetProcess], true);
+                    (int)IndexMessageCommon.IdTargetProcess], true);
 
             // 応答メッセージ内容の生成
             response.Add(Properties.Resource_fll.MessageResponseChecked);
@@ -255,7 +254,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // 座標系は対象外とする
             UpdateAttributePatternMoving(
                     idSequence,
-                    messageRequest[(int)IndexMessageCommon.TargetProcess],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     null,
                     true);
 

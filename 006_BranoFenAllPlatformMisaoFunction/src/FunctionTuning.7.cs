@@ -35,7 +35,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     ResultCheckCommand resultCheckCommand = ProcessCheckOffboardtuningStatusSet(idSequence);
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.FunctionCode], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     short numberInformationAdjusted = 0;
 
@@ -99,7 +99,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     dataRecordAdjusted = new OffBrdTuneDll.DataRecordAdjusted();
 
                                     OffBrdTuneDll.OffBrdTuneDll offBrdTuneDllCreateDictionaryDefault = new OffBrdTuneDll.OffBrdTuneDll(OffBrdTuneDll.TypeLanguage.English);
-                                    ProcessUpdateActuatorAttribute(idSequence, messageRequest[(int)IndexMessageCommon.FunctionCode],
+                                    ProcessUpdateActuatorAttribute(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                         null, offBrdTuneDllCreateDictionaryDefault);
 
                                     string[] items = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3].Split(Resource_fll.StringComma[0]);
@@ -139,7 +139,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             string[] symbolOrder = { Resource_fll.SymbolStn1, Resource_fll.SymbolStn2, Resource_fll.SymbolEpls };
 
                             Dictionary<string, uint> mappingListDeviceAcutuator
-                               = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageCommon.FunctionCode], symbolOrder, false);
+                               = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], symbolOrder, false);
 
                             string[] symbolOrderGain = GetSymbolCorrespondSetGain(idSequence, (byte)dataRecordAdjusted.DataGainShipped.NoGain);
 
@@ -406,7 +406,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                     if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Resource_fll.MessageRequestTrapezoidal))
                     {
-                        SetInformationParameterTrapezoidalModeSlave(idSequence, messageRequest[(int)IndexMessageCommon.FunctionCode]);
+                        SetInformationParameterTrapezoidalModeSlave(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
                     else
                     {
@@ -425,7 +425,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     ResultCheckCommand resultCheckCommand = ProcessCheckOffboardtuningStatusSet(idSequence);
-                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.FunctionCode], true);
+                    CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     messageResponseList.Add(Resource_fll.MessageResponseSeted);
                     messageResponseList.Add(Resource_fll.MessageRequestOffboardtuning);
@@ -449,7 +449,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     if (!(dictionaryDataRecordAdjusted.ContainsKey(noDataRecordAdjusted)))
                     {
                         throw new MessageTriggerProcessingException((ushort)ErrorCode.NoTargetInformationData_51873,
-                           messageRequest[(int)IndexMessageCommon.FunctionCode],
+                           messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                            new string[] { noDataRecordAdjusted.ToString() });
                     }
 
@@ -457,7 +457,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     if (32 < dataComment.GetLength(0))
                     {
                         throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorCode.NumValueOutsideSetupRange_51297,
-                         messageRequest[(int)IndexMessageCommon.FunctionCode],
+                         messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                          new string[] { 32.ToString() });
                     }
 
@@ -469,7 +469,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             throw new MessageTriggerProcessingException(
                           (ushort)ErrorCode.ExceedsRegistrationCapacity_51874,
-                          messageRequest[(int)IndexMessageCommon.FunctionCode],
+                          messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                           new string[] { CountDataRecordAdjustMaximum.ToString() });
                         }
 
@@ -503,7 +503,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorCode.NotRegisteredMachineProcess_52480,
-                  messageRequest[(int)IndexMessageCommon.FunctionCode],
+                  messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                   new string[] { idSequence });
             }
 

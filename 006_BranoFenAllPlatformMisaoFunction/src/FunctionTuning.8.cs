@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Misao.CommonLayerLibrary;
-using BranoFen.AllPlatform.Misao.FunctionProfile;
-using BranoFen.AllPlatform.Misao.FunctionTuningLibrary;
-using BranoFen.AllPlatform.Misao.OffBrdTuneDll;
+using OffBrdTuneDll;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using static BranoFen.AllPlatform.Misao.FunctionTuningLibrary.FunctionTuning;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 public partial class FunctionTuning : FunctionProfileSlaveMachine {
@@ -37,7 +33,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
         if(VirtualSlaveMachine is not null) {
             valueRatedLimitMotorTorque =
                 (short)GetParameterDesignation(
-                    idSequence, messageRequest[(int)IndexMessageCommon.IdSequence],
+                    idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] {
                         Resource_fll.SymbolScrv,
                     })[Resource_fll.SymbolScrv];
@@ -45,10 +41,10 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
 
         // This must run before any attributePatternMoving lookup below, because every conversion
         // of position, speed and time depends on those attributes.
-        UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageCommon.IdSequence]);
+        UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
         if(CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestCycletime)) {
             ResultCheckCommand resultCheckCommand = ProcessCheckCycletimeStatusCalculateCycletime(idSequence);
-            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence]);
+            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
             bool isPlus = false;
             try {
@@ -109,7 +105,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                 } catch(Exception exception) {
                     throw new MessageTriggerProcessingException(exception,
                         (ushort)ItemErrQueMisao.CannotCalculateCycletime,
-                        messageRequest[(int)IndexMessageCommon.IdSequence]);
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                 }
             } else {
                 // With no registered instance, the stroke limit comes from the position
@@ -216,7 +212,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         .ConvertStringValue(patternMovings.TimeStop));
                 Dictionary<
                     TypeCheckCalculateCycletime, InformationResultCheckCalculateCycletime> resultCheckCalculateCycletimes =
-                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdSequence],
+                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         coordinateMaxValue, offBrdTuneDllTemp, checkCycletimeParameters);
                 // The check covers every field, and any result that is not Normal stops the whole
                 // request. No partial results are returned.
@@ -226,7 +222,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         .CodeResultCheckCalculateCycletime != CodeResultCheckCalculateCycletime.Normal) {
                         throw new MessageTriggerProcessingException(
                             (ushort)ItemErrQueMisao.CannotCalculateCycletime,
-                            messageRequest[(int)IndexMessageCommon.IdSequence]);
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
                 }
 
@@ -269,7 +265,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                     // Server 問い合わせ先により、ポジションゲイン、フィードフォワード、比例ループゲインを算出します。
                     string[] symbolGains = GetSymbolCorrespondSetGain(idSequence, patternMovings.SetGain);
                     Dictionary<string, uint> setGainValues = GetParameterDesignation(
-                        idSequence, messageRequest[(int)IndexMessageCommon.IdSequence], symbolGains, false);
+                        idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], symbolGains, false);
                     // Every one of the three gain symbols must be present. The error message names
                     // only the position and feed-forward symbols.
                     if(!setGainValues.ContainsKey(symbolGains[(int)IndexGainItemValueTuning.ValueGainPosition])
@@ -277,7 +273,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         || !setGainValues.ContainsKey(symbolGains[(int)IndexGainItemValueTuning.ValueGainSpeedProportionalTarget])) {
                         throw new MessageTriggerProcessingException(
                             (ushort)ItemErrQueMisao.NotExistDesignationParameter,
-                            messageRequest[(int)IndexMessageCommon.IdSequence],
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                             string.Join(Resource_fll.StringComma,
                                 symbolGains[(int)IndexGainItemValueTuning.ValueGainPosition],
                                 symbolGains[(int)IndexGainItemValueTuning.ValueGainPositionFeedforward]));
@@ -644,7 +640,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                 } catch(Exception exception) {
                     throw new MessageTriggerProcessingException(exception,
                         (ushort)ItemErrQueMisao.CannotCalculateCycletime,
-                        messageRequest[(int)IndexMessageCommon.IdSequence]);
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                 }
             }
 
@@ -662,7 +658,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
             messageResponse.AddRange(messageDrivePattern);
         } else if(CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestFastest)) {
             ResultCheckCommand resultCheckCommand = ProcessCheckCycletimeStatusCalculateFastest(idSequence);
-            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence]);
+            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
             AttributeParameterTuning attributeParameterTuning
                 = attributePatternMoving[TypeItemPatternMoving.Position];
@@ -695,14 +691,14 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                 if(start < 0) {
                     throw new MessageTriggerProcessingException(
                         (ushort)ItemErrQueMisao.InvalidValueRange,
-                        messageRequest[(int)IndexMessageCommon.IdSequence],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2],
                         inputRange);
                 }
                 if(coordinateMaxValue < start) {
                     throw new MessageTriggerProcessingException(
                         (ushort)ItemErrQueMisao.InvalidRangeOutsideStrokeLength,
-                        messageRequest[(int)IndexMessageCommon.IdSequence],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2],
                         inputRange);
                 }
@@ -718,14 +714,14 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                 if(end < 0) {
                     throw new MessageTriggerProcessingException(
                         (ushort)ItemErrQueMisao.InvalidValueRange,
-                        messageRequest[(int)IndexMessageCommon.IdSequence],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3],
                         inputRange);
                 }
                 if(coordinateMaxValue < end) {
                     throw new MessageTriggerProcessingException(
                         (ushort)ItemErrQueMisao.InvalidRangeOutsideStrokeLength,
-                        messageRequest[(int)IndexMessageCommon.IdSequence],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3],
                         inputRange);
                 }
@@ -733,7 +729,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                 if(end == start) {
                     throw new MessageTriggerProcessingException(
                         (ushort)ItemErrQueMisao.StartEndCoordinatesNotDifference,
-                        messageRequest[(int)IndexMessageCommon.IdSequence],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3]);
                 }
 
@@ -786,7 +782,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         typeDrive.ToString()));
                 Dictionary<
                     TypeCheckCalculateCycletime, InformationResultCheckCalculateCycletime> resultCheckCalculateCycletimes =
-                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdSequence],
+                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         coordinateMaxValue, offBrdTuneDll, checkCycletimeParameters);
                 foreach(TypeCheckCalculateCycletime typeCheckCalculateCycletime
                     in resultCheckCalculateCycletimes.Keys) {
@@ -794,19 +790,19 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         .CodeResultCheckCalculateCycletime != CodeResultCheckCalculateCycletime.Normal) {
                         throw new MessageTriggerProcessingException(
                             (ushort)ItemErrQueMisao.ShortestTaktTimeCalculationFailed,
-                            messageRequest[(int)IndexMessageCommon.IdSequence]);
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
                 }
 
                 try {
                     messageResponse.AddRange(CalculatePatternFastest(idSequence,
-                        messageRequest[(int)IndexMessageCommon.IdSequence],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         move, coordinateMaxValue, preparationWeightConveyance,
                         valueRatedLimitMotorTorque, typeDrive));
                 } catch(Exception exception) {
                     throw new MessageTriggerProcessingException(exception,
                         (ushort)ItemErrQueMisao.ShortestTaktTimeCalculationFailed,
-                        messageRequest[(int)IndexMessageCommon.IdSequence]);
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                 }
             } else if(CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Resource_fll.MessageRequestDetail)) {
                 if(!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, true)) {
@@ -880,7 +876,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         .ConvertStringValue(patternMovings.TimeStop));
                 Dictionary<
                     TypeCheckCalculateCycletime, InformationResultCheckCalculateCycletime> resultCheckCalculateCycletimes =
-                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdSequence],
+                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         coordinateMaxValue, offBrdTuneDll, checkCycletimeParameters);
                 foreach(TypeCheckCalculateCycletime typeCheckCalculateCycletime
                     in resultCheckCalculateCycletimes.Keys) {
@@ -888,7 +884,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         .CodeResultCheckCalculateCycletime != CodeResultCheckCalculateCycletime.Normal) {
                         throw new MessageTriggerProcessingException(
                             (ushort)ItemErrQueMisao.ShortestTaktTimeCalculationFailed,
-                            messageRequest[(int)IndexMessageCommon.IdSequence]);
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
                 }
 
@@ -898,14 +894,14 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
 
                 try {
                     messageResponse.AddRange(CalculatePatternFastest(idSequence,
-                        messageRequest[(int)IndexMessageCommon.IdSequence],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         distanceMovingDatas[(int)IndexCalculateDistanceMoving.CountStroke],
                         coordinateMaxValue, patternMovings.LoadCarrier,
                         valueRatedLimitMotorTorque, patternMovings.TypeDrive, patternMovings.SetGain));
                 } catch(Exception exception) {
                     throw new MessageTriggerProcessingException(exception,
                         (ushort)ItemErrQueMisao.ShortestTaktTimeCalculationFailed,
-                        messageRequest[(int)IndexMessageCommon.IdSequence]);
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                 }
             } else {
                 IssueErrorFormatMessageImpropriety(
@@ -914,7 +910,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
         } else if(CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestPositionEnd)) {
             ResultCheckCommand resultCheckCommand =
                 ProcessCheckCycletimeStatusCalculatePositionEnd(idSequence);
-            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdSequence]);
+            CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 
             // This mode needs completed initialization. Otherwise the request fails with
             // library-not-loaded instead of going on with defaults.
@@ -962,7 +958,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         .ConvertStringValue(coordinateSystem));
                 Dictionary<
                     TypeCheckCalculateCycletime, InformationResultCheckCalculateCycletime> resultCheckCalculateCycletimes =
-                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdSequence],
+                    CheckCycletimeData(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         coordinateMaxValue, offBrdTuneDll, checkCycletimeParameters);
                 foreach(TypeCheckCalculateCycletime typeCheckCalculateCycletime
                     in resultCheckCalculateCycletimes.Keys) {
@@ -970,7 +966,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                         .CodeResultCheckCalculateCycletime != CodeResultCheckCalculateCycletime.Normal) {
                         throw new MessageTriggerProcessingException(
                             (ushort)ItemErrQueMisao.TargetCoordinatesRetrievalFailed,
-                            messageRequest[(int)IndexMessageCommon.IdSequence]);
+                            messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
                 }
 
@@ -985,7 +981,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
             } else {
                 throw new MessageTriggerProcessingException(
                     (ushort)ItemErrQueMisao.MachineTuningLibraryNotLoaded,
-                    messageRequest[(int)IndexMessageCommon.IdSequence]);
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
             }
         } else {
             IssueErrorFormatMessageImpropriety(

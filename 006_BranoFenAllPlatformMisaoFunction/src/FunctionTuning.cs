@@ -6,9 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 // MisaO:PhysicalTargetVirtualizationLayer
-using BranoFen.AllPlatform.Misao.InformationObjectLibrary;
 // MisaO:InformationObjectLibrary
-using BranoFen.AllPlatform.Misao.ProcessControlFrameworkLibrary;
 // MisaO:ProcessControlFrameworkLibrary
 using Properties = global::FunctionsLayerLibrary.Properties;
 

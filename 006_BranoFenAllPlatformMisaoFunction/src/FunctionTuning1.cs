@@ -1,6 +1,5 @@
 using FunctionsLayerLibrary.Properties;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.AllPlatform.Misao.InformationMessageCommunication;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using OffBrdTuneDll;
 using System.Diagnostics.CodeAnalysis;

@@ -1,5 +1,5 @@
-using BranoFen.AllPlatform.Misao.ClassLibraryOffBrdTune;
-using BranoFen.AllPlatform.Misao.ClassLibraryFam;
+using OffBrdTuneDll;
+using FamDll;
 
 using FunctionsLayerLibrary.Properties;
 

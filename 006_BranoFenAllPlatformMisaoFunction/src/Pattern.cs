@@ -19,7 +19,10 @@ public enum PatternDataRealtime
 public enum PatternUnitForce
 {
     Pattern0 = 0,
-    Pattern1 = 1
+    Pattern1 = 1,
+    // Members the functions layer names (added).
+    Percent = 2,
+    None = 3,
 }
 /// <summary>
 /// Fieldbusの入出力エリアのパターン
@@ -52,6 +55,9 @@ public enum PatternSizeIoAreaFieldbus
     Pattern4_5 = 4 * 256 + 5,
     Pattern4_6 = 4 * 256 + 6,
     Pattern4_7 = 4 * 256 + 7,
+    // Members the functions layer names (added).
+    Unused = 22,
+    UseSpecification = 23,
 }
 /// <summary>
 /// 値の変換方式、コードを検索する対象の指定
@@ -77,5 +83,7 @@ public enum PatternConversionSystem
     /// <summary>
     /// 直値的に記述する
     /// </summary>
-    HardCoding = 4
+    HardCoding = 4,
+    // Members the functions layer names (added).
+    None = 5,
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Misao.ModulesLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;

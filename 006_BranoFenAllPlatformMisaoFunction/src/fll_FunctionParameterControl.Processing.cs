@@ -8,14 +8,7 @@ using System.Threading.Tasks;
 using System.Runtime.Versioning;
 using System.Security.Cryptography;
 using System.Threading.Channels;
-using BranoFen.AllPlatform.Misao.CommonDataTypeDefinition;
-using BranoFen.AllPlatform.Misao.ControlManagementServer;
-using BranoFen.AllPlatform.Misao.FamilyClassParameter;
-using BranoFen.AllPlatform.Misao.InheritanceParameterEditing;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.TargetInformationParameter;
-using BranoFen.AllPlatform.Misao.VirtualSlaveMachineData;
-using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.Information;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using Properties = global::FunctionsLayerLibrary.Properties;
 

@@ -1,7 +1,7 @@
 using System;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
-namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
+namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     /**********************************
      * Class name : DataMaintenance   *

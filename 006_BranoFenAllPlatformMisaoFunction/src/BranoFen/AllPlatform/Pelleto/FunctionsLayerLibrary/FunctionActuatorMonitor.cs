@@ -1,39 +1,22 @@
 using System;
 using System.Collections.Generic;
 using FunctionsLayerLibrary.Properties;
-namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
+namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     /// <summary>
     /// Actuator monitor function class.
     /// </summary>
-    public class FunctionActuatorMonitor : FunctionProfileSlaveMachine
+    public partial class FunctionActuatorMonitor : FunctionProfileSlaveMachine
     {
 
         #region プロパティ - Public プロパティの定義
-        /// <summary>
-        /// External function name.
-        /// </summary>
-        public override string IdFunction
-        {
-            // The external name is the trouble ID, an underscore resource, then the
-            // ActuatorMonitor name.
-            get { return IdFunctionTrouble + FenrorexLibrary.Properties.Resource.Underbar + IdFunctionFunctionLayer.ActuatorMonitor.ToString(); }
-        }
         #endregion
 
 
         #region フィールド - 変更可能インスタンスのプライベートコレクションの定義
-        /// <summary>
-        /// 実時間モニタのシーケンス情報。
-        /// </summary>
-        Dictionary<ItemsSaveRealtime, List<string>> recordsRealtimeMonitorInternalHolding;
         #endregion
 
         #region フィールド - Private、Protected、Friend フィールドの宣言
-        int valueMotorRatedCurrent;
-        string informationInputSignalAllocation;
-        string informationOutputSignalAllocation;
-        string speedMaximum;
         #endregion
 
 
@@ -56,7 +39,7 @@ namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
                             // fields, which is the index read below.
                             if (Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1 + 1 != messageRequest.GetLength(0))
                             {
-                                ExchangeMessage(this, CreateErrorMessage(null, informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, ErrorApplication.FormatMessageImpropriety.ToString(Resource_fll.HexadecimalFormatString003), messageRequest[(int)IndexMessageCommon.RequestResponseProcessing], new string[] { idTargetSource == null ? string.Empty : ((ushort)idTargetSource).ToString(Resource_fll.HexadecimalFormatString003), idFunctionSource, ((ushort)IdTarget).ToString(Resource_fll.HexadecimalFormatString003), IdFunction, string.Join(Resource_fll.StringSpace, messageRequest) }));
+                                ExchangeMessage(this, CreateErrorMessage(null, informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, ErrorApplication.FormatMessageImpropriety.ToString(Resource_fll.HexadecimalFormatString003), messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idTargetSource == null ? string.Empty : ((ushort)idTargetSource).ToString(Resource_fll.HexadecimalFormatString003), idFunctionSource, ((ushort)IdTarget).ToString(Resource_fll.HexadecimalFormatString003), IdFunction, string.Join(Resource_fll.StringSpace, messageRequest) }));
                             }
                             else
                             {
@@ -80,7 +63,7 @@ namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
                             // plus two entries.
                             if (Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1 + 1 != messageRequest.GetLength(0))
                             {
-                                ExchangeMessage(this, CreateErrorMessage(null, informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, ErrorApplication.FormatMessageImpropriety.ToString(Resource_fll.HexadecimalFormatString003), messageRequest[(int)IndexMessageCommon.RequestResponseProcessing], new string[] { idTargetSource == null ? string.Empty : ((ushort)idTargetSource).ToString(Resource_fll.HexadecimalFormatString003), idFunctionSource, ((ushort)IdTarget).ToString(Resource_fll.HexadecimalFormatString003), IdFunction, string.Join(Resource_fll.StringSpace, messageRequest) }));
+                                ExchangeMessage(this, CreateErrorMessage(null, informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, ErrorApplication.FormatMessageImpropriety.ToString(Resource_fll.HexadecimalFormatString003), messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idTargetSource == null ? string.Empty : ((ushort)idTargetSource).ToString(Resource_fll.HexadecimalFormatString003), idFunctionSource, ((ushort)IdTarget).ToString(Resource_fll.HexadecimalFormatString003), IdFunction, string.Join(Resource_fll.StringSpace, messageRequest) }));
                             }
                             else
                             {

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BranoFen.AllPlatform.Pelleto.PhysicalTargetVirtualizationLayer;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
-namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
+namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     /// <summary>
     /// 抽象ファンクション層のポジション制御機能服の集合体。

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Linq;
-using ClassInformationFunctionTuning;
-using ClassInformationFunction;
-using CodeCheckApplication;
-using ArduinoComplexControlLibrary;
 
 
-namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
+namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     public partial class FunctionPositionControl : FunctionProfileSlaveMachine
     {

@@ -1,9 +1,7 @@
-using BranoFen.AllPlatform.Pelleto.FamilyLibrary;
-using BranoFen.AllPlatform.Pelleto.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Pelleto.TuneLibrary;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
-namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
+namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     /// <summary>
     /// Class that processes the control of the press program

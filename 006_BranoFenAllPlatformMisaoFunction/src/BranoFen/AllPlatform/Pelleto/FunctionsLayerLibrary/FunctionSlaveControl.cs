@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Pelleto.ClassLibraryOffBrdTune;
-using BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary.DataExchange;
-using BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary.Exceptions;
-using BranoFen.AllPlatform.Pelleto.PhysicalTargetVirtualizationLayer;
-namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary;
+using OffBrdTuneDll;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 
 public partial class FunctionSlaveControl : FunctionProfileSlaveMachine
 {

@@ -1,13 +1,10 @@
-using BranoFen.AllPlatform.C8051F12xSingleBoard;
-using BranoFen.AllPlatform.AldcProduct;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.Pelleto.ProductLibrary;
 using OffBrdTuneDll;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary
+namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     /// <summary>
     /// Function Tuning.
