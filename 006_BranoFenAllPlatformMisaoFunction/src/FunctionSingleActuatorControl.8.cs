@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;
 using System.Linq;
 using System.Collections.Generic;

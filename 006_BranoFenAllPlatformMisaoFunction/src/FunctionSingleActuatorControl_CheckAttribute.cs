@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     using global::FunctionsLayerLibrary.Properties;

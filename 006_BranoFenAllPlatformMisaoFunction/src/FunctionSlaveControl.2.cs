@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;

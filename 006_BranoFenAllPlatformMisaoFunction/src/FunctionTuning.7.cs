@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System.Text;
 using FunctionsLayerLibrary.Properties;
 using OffBrdTuneDll;

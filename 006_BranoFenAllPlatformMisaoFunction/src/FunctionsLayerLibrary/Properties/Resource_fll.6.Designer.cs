@@ -239,6 +239,15 @@ namespace FunctionsLayerLibrary.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to False.
+        /// </summary>
+        internal static string StringFalse {
+            get {
+                return ResourceManager.GetString("StringFalse", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to HTA.
         /// </summary>
         internal static string StringIdApplication {
