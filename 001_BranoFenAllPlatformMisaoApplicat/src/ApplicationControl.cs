@@ -277,7 +277,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				//共通ログ機能のプロパティ群を取得
 				arrayDictionaryStringString = this.GetParameterFunction(
 						IdFunctionFunctionLayer.Logger.ToString()
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetLogger
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetLogger
 				);
 				//共通ログ機能プロファイルのインスタンスを生成
 				FunctionLogger functionLogger;
@@ -312,7 +312,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				//スレーブ機器探査機能のプロパティ群を取得
 				arrayDictionaryStringString = this.GetParameterFunction(
 						IdFunctionFunctionLayer.ProductSearch.ToString()
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetProductSearch
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetProductSearch
 				);
 				//スレーブ機器探査機能プロファイルのインスタンスを生成
 				FunctionSlaveMachineSearch functionSlaveMachineSearch;
@@ -1061,7 +1061,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						dictionaryStringStringInformation = new Dictionary<string, string>();
 						dictionaryStringStringInformation.Clear();
 						//生成する機能のパラメータに格納パラメータ名と値を挿入
-						dictionaryStringStringNormal.Add(Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdProcessTargetConnection, indexRouteNumberNew.ToString());
+						dictionaryStringStringNormal.Add(ApplicationControlLibrary.Properties.Resource_acll.IdProcessTargetConnection, indexRouteNumberNew.ToString());
 						//生成する機能の対象識別を格納する変数
 						ushort idTargetNew = (ushort)(indexRouteNumberNew << 8);
 						//機能プロファイルの辞書にプロパティを追加
@@ -1232,7 +1232,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					if (this.dictionaryInformationRelationNumberRoute.Keys.Contains(subIdTarget) && parseMessageRequestId[subIdTarget].Contains((byte)0)) {
 						//仮想スレーブグループが存在しない または 未接続のとき
 						if ((this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup == null)
-								 || ((this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup != null) && (this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup.StatusConnection == StatusConnection.NonConnection))) {
+								 || ((this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup != null) && (this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup.StatusConnection == StatusConnection.Disconnection))) {
 							//指定された機能を全て解放
 							foreach (byte indexSlaveMachine in parseMessageRequestId[subIdTarget]) {
 								// Functions under a route are released only when the route itself
@@ -1600,7 +1600,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				// a failed construction.
 				Dictionary<string, string>[] arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSupportMonitor
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSupportMonitor
 				);
 				FunctionSupportMonitor functionSupportMonitor = new FunctionSupportMonitor(
 						idTarget
@@ -1620,7 +1620,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.ParameterControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetParameterControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetParameterControl
 				);
 				FunctionParameterControl functionParameterControl = new FunctionParameterControl(
 						idTarget
@@ -1640,7 +1640,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.PositionControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetPositionControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetPositionControl
 				);
 				FunctionPositionControl functionPositionControl = new FunctionPositionControl(
 						idTarget
@@ -1660,7 +1660,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.ActuatorMonitor.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetActuatorMonitor
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetActuatorMonitor
 				);
 				FunctionActuatorMonitor functionActuatorMonitor = new FunctionActuatorMonitor(
 						idTarget
@@ -1680,7 +1680,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.Backup.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetBackup
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetBackup
 				);
 				FunctionBackup functionBackup = new FunctionBackup(
 						idTarget
@@ -1700,7 +1700,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.Tuning.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetTuning
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetTuning
 				);
 				FunctionTuning functionTuning = new FunctionTuning(
 						idTarget
@@ -1720,7 +1720,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.PressProgramControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetPressProgramControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetPressProgramControl
 				);
 				FunctionPressProgramControl functionPressProgramControl = new FunctionPressProgramControl(
 						idTarget
@@ -1740,7 +1740,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.AlarmInformationControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetAlarmInformationControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetAlarmInformationControl
 				);
 				FunctionAlarmInformationControl functionAlarmInformationControl = new FunctionAlarmInformationControl(
 						idTarget
@@ -1760,7 +1760,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.VibrationControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetVibrationControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetVibrationControl
 				);
 				FunctionVibrationControl functionVibrationControl = new FunctionVibrationControl(
 						idTarget
@@ -1786,7 +1786,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					// in SendRequestMessageError sends nothing for it.
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSingleActuatorControl
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSingleActuatorControl
 					);
 					FunctionSingleActuatorControl functionSingleActuatorControl = new FunctionSingleActuatorControl(
 							idTarget
@@ -1806,7 +1806,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.InternalMonitor.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetInternalMonitor
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetInternalMonitor
 					);
 					FunctionInternalMonitor functionInternalMonitor = new FunctionInternalMonitor(
 							idTarget
@@ -1826,7 +1826,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.MaintenanceInformationMonitor.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetMaintenanceInformationMonitor
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetMaintenanceInformationMonitor
 					);
 					FunctionMaintenanceInformationMonitor functionMaintenanceInformationMonitor = new FunctionMaintenanceInformationMonitor(
 							idTarget
@@ -1846,7 +1846,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.TopControllerMonitor.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						, Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetTopControllerMonitor
+						, ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetTopControllerMonitor
 					);
 					FunctionTopControllerMonitor functionTopControllerMonitor = new FunctionTopControllerMonitor(
 							idTarget
@@ -1866,7 +1866,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.LoadcellControl.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetLoadcellControl
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetLoadcellControl
 					);
 					FunctionLoadcellControl functionLoadcellControl = new FunctionLoadcellControl(
 							idTarget
@@ -1886,7 +1886,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.ActuatorRecognition.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetActuatorRecognition
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetActuatorRecognition
 					);
 					FunctionActuatorRecognition functionActuatorRecognition = new FunctionActuatorRecognition(
 							idTarget
@@ -1906,7 +1906,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.SoftwareReset.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSoftwareReset
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSoftwareReset
 					);
 					FunctionSoftwareReset functionSoftwareReset = new FunctionSoftwareReset(
 							idTarget
@@ -1926,7 +1926,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.ModeAction.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetModeAction
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetModeAction
 					);
 					FunctionModeAction functionModeAction = new FunctionModeAction(
 							idTarget
@@ -1946,7 +1946,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.SlaveMachineControl.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSlaveMachineControl
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSlaveMachineControl
 					);
 					FunctionSlaveControl functionSlaveControl = new FunctionSlaveControl(
 							idTarget

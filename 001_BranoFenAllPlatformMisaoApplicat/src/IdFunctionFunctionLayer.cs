@@ -114,5 +114,10 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
         /// 振動制御機能.
         /// </summary>
         VibrationControl = 0x15,
+
+        /// <summary>
+        /// Clearing of the virtual machines; no function class of its own.
+        /// </summary>
+        ClearVirtualMachine = 0x16,
     }
 }

@@ -207,7 +207,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
                 // アプリケーション領域が生成されているかをチェック.
                 if (fileOperation.ExistDirectory(pathDirectoryApplicationArea) == false)
                 {
-                    throw new FileOperationException(null!, TypeFileOperationException.DirectoryCreateError, new string[] { pathDirectoryApplicationArea });
+                    throw new FileOperationException(null!, TypeFileOperationException.DirectoryCreation, new string[] { pathDirectoryApplicationArea });
                 }
             }
             this.version = version;

@@ -412,6 +412,12 @@ public partial class FunctionActuatorMonitor : FunctionProfileSlaveMachine
 		/// Processing selects the drive recorder alarm history.
 		/// </summary>
 		CommandSelectHistoryDriveRecorderAlarm = 32,
+		// Members the functions layer names (added).
+		Unavailable = 33,
+		StartFunction = 34,
+		CompleteSequenceCallerElement = 35,
+		Ready = 36,
+		Single = 37,
 	}
 
 	/// <summary>

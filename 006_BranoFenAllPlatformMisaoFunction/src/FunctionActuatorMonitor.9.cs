@@ -237,7 +237,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // A single bit is written to true without pausing. The reply already says
                     // "processing", since completion is not awaited.
-                    VirtualSlaveMachine.TransferBit(GenerateInformationRouteCommunication(informationSequence), global::FunctionsLayerLibrary.Properties.Resource_fll.BitSymbolCpcl, (uint)idCategoryModbus, 0, true, false, PatternPause.NotPause);
+                    VirtualSlaveMachine.TransferBit(GenerateInformationRouteCommunication(informationSequence), global::FunctionsLayerLibrary.Properties.Resource_fll.BitSymbolCpcl, (uint)idCategoryModbus, 0, true, false, PatternPause.None);
                 }
                 catch (Exception exception)
                 {

@@ -1753,7 +1753,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         //マシンコマンド送信
                         try
                         {
-                            this.VirtualSlaveMachine.CommandExecuteReset(this.GenerateInformationRouteCommunication(informationSequence), (byte)TargetDriverSpxcelA21.Non, TypeReset.DriverReset, false, PatternPause.Non);
+                            this.VirtualSlaveMachine.CommandExecuteReset(this.GenerateInformationRouteCommunication(informationSequence), (byte)TargetDriverSpxcelA21.Non, TypeReset.DriverReset, false, PatternPause.None);
                         }
                         catch (Exception ex)
                         {

@@ -347,27 +347,27 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
             // 接続の状態を確認する。
-            StatusConnection statusConnection = StatusConnection.Offline;
-            // Without a group the status is always Offline, even if sequences remain.
+            StatusConnection statusConnection = StatusConnection.Disconnection;
+            // Without a group the status is always Disconnection, even if sequences remain.
             if (this.virtualSlaveMachineGroup != null)
             {
-                // A sequence in the establishment state takes priority, so Processing is reported
+                // A sequence in the establishment state takes priority, so Connecting is reported
                 // even while some machines are already connected.
                 if (informationSequenceCommunicationEstablishing != null)
                 {
                     // 通信の確立処理の実行中です。
-                    statusConnection = StatusConnection.Processing;
+                    statusConnection = StatusConnection.Connecting;
                 }
                 else if (0 < this.addressSlavesCommunicationEstablished.Count)
                 {
-                    statusConnection = StatusConnection.Online;
+                    statusConnection = StatusConnection.Connection;
                 }
             }
-            // The status is sent in lower case, for example "online".
+            // The status is sent in lower case, for example "connection".
             messageResponse.Add(statusConnection.ToString().ToLower());
 
             // オフライン以外を確認する。
-            if (StatusConnection.Offline != statusConnection)
+            if (StatusConnection.Disconnection != statusConnection)
             {
                 // ルート通信方法を検証する。
                 string methodCommunication = this.GetMethodCommunication();
@@ -434,14 +434,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
             // ルート通信方法を検証する。
-            MethodCommunication methodCommunication = MethodCommunication.Serial;
+            MethodCommunication methodCommunication = MethodCommunication.VirtualComPort;
             if (this.CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Properties.Resource_fll.MessageRequestSerial))
             {
-                methodCommunication = MethodCommunication.Serial;
+                methodCommunication = MethodCommunication.VirtualComPort;
             }
             else if (this.CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Properties.Resource_fll.MessageRequestEthernet))
             {
-                methodCommunication = MethodCommunication.Ethernet;
+                methodCommunication = MethodCommunication.EthernetTcpClient;
             }
             else
             {
@@ -892,7 +892,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 機器の接続の要求の検証する。
                 string settingCommunication = string.Empty;
                 string addressesSlaveText = string.Empty;
-                MethodCommunication methodCommunication = MethodCommunication.Serial;
+                MethodCommunication methodCommunication = MethodCommunication.VirtualComPort;
 
                 // シリアル通信
                 if (this.CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Properties.Resource_fll.MessageRequestSerial))
@@ -943,7 +943,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         addressesSlaveText = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3];
                     }
 
-                    methodCommunication = MethodCommunication.Serial;
+                    methodCommunication = MethodCommunication.VirtualComPort;
                     // The serial setting string is "COM-prefix + port, baud, data bits, parity,
                     // stop bits", for example prefix + "3,115200,8,0,1". Other methods read the
                     // baud back from field index 1 of this string.
@@ -978,7 +978,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         addressesSlaveText = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2];
                     }
 
-                    methodCommunication = MethodCommunication.Ethernet;
+                    methodCommunication = MethodCommunication.EthernetTcpClient;
                     // The Ethernet setting is "ip,502". Other methods read the IP back from field
                     // index 0.
                     settingCommunication = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1] + Properties.Resource_fll.StringComma + PortModbusTcp.ToString();
@@ -2081,7 +2081,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 // 接続の状態を取得する。
-                StatusConnection statusConnection = StatusConnection.Offline;
+                StatusConnection statusConnection = StatusConnection.Disconnection;
                 try
                 {
                 	statusConnection = this.GetStatusConnection();
@@ -2100,7 +2100,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if(errorApplication == ErrorApplication.Non)
                 {
                     // オフラインを確認する。
-                    if (StatusConnection.Offline != statusConnection)
+                    if (StatusConnection.Disconnection != statusConnection)
                     {
                         // 結果測定成功の情報を取得する。
                         statusResultCheck = StatusResultCheck.True;
@@ -2234,7 +2234,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 // 接続の状態を取得する。
-                StatusConnection statusConnection = StatusConnection.Offline;
+                StatusConnection statusConnection = StatusConnection.Disconnection;
                 try
                 {
                     statusConnection = this.GetStatusConnection();
@@ -2251,7 +2251,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if(errorApplication == ErrorApplication.Non)
                 {
                     // オフラインを確認する。
-                    if (StatusConnection.Offline != statusConnection)
+                    if (StatusConnection.Disconnection != statusConnection)
                     {
                         // 結果測定成功の情報を取得する。
                         statusResultCheck = StatusResultCheck.True;
@@ -2293,15 +2293,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
             // 接続の状態を取得する。
-            StatusConnection statusConnection = StatusConnection.Offline;
+            StatusConnection statusConnection = StatusConnection.Disconnection;
             if (isExistenceInformationSequenceCommunicationEstablishing)
             {
                 // 通信の確立処理の実行中です。
-                statusConnection = StatusConnection.Processing;
+                statusConnection = StatusConnection.Connecting;
             }
             else if (0 < this.addressSlavesCommunicationEstablished.Count)
             {
-                statusConnection = StatusConnection.Online;
+                statusConnection = StatusConnection.Connection;
             }
             return statusConnection;
         }
@@ -2314,7 +2314,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             // ルート通信方法を確認する。
             string methodCommunication = string.Empty;
-            if (this.virtualSlaveMachineGroup.MethodCommunication == MethodCommunication.Serial)
+            if (this.virtualSlaveMachineGroup.MethodCommunication == MethodCommunication.VirtualComPort)
             {
                 // シリアル。
                 methodCommunication = Properties.Resource_fll.MessageRequestSerial;

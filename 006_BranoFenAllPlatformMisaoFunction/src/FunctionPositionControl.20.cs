@@ -215,7 +215,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			CodeSystem,		// システム
 			CodeUnit,			// ユニット
 			Version,			// 型式
-			AddressSlave	// スレーブ機器アドレス
+			AddressSlave,	// スレーブ機器アドレス
+			// Members the functions layer names (added).
+			IdFunction = 4,
+			IdRegister = 5,
+			IdSubstituteRegister = 6,
 		}
 
 
@@ -441,7 +445,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			InquiryParameterNormal,										// 通常用途に使用する垂直・減算で格納した信号類の領域選択パラメータ情報の問い合わせ:0x0115
 			InquiryParameterRegister,									// 設定用途に使用する垂直・減算で格納した信号類の領域選択パラメータ情報の問い合わせ:0x0299
 			TransferingPosition,											// 位置決めデータ項目を１つごとに扱う転送＞コンバート 要求＞
-			SendingClearCommand												// 位置データ クリアーコマンド＜要求＞：0x0203
+			SendingClearCommand,												// 位置データ クリアーコマンド＜要求＞：0x0203
+			// Members the functions layer names (added).
+			AcceptSetCommand = 9,
 		}
 
 

@@ -274,7 +274,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // Only the low byte of IdTarget goes into the error text. IdTarget.Value throws if
                 // IdTarget is null.
                 String idTarget = (IdTarget.Value & 0x00ff).ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString001);
-                throw new FunctionProfile.MessageTriggerProcessingException(0xc980, messageRequest[(int)IndexMessageRequest.Command], new string[] { idTarget });
+                throw new FunctionProfile.MessageTriggerProcessingException(0xc980, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idTarget });
             }
 
             // Master attributes are read from the target only on the first attribute request and
@@ -336,7 +336,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception ex)
                 {
-                    throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xc984, messageRequest[(int)IndexMessageRequest.Command]);
+                    throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xc984, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                 }
 
                 #endregion
@@ -355,7 +355,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
                     catch (Exception ex)
                     {
-                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xc984, messageRequest[(int)IndexMessageRequest.Command]);
+                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xc984, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
 
                     #endregion
@@ -370,7 +370,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
                     catch (Exception ex)
                     {
-                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xc984, messageRequest[(int)IndexMessageRequest.Command]);
+                        throw new FunctionProfile.MessageTriggerProcessingException(ex, 0xc984, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
 
                     #endregion
@@ -467,7 +467,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // search SQL and the count found (always 0 here).
             if (dataFilesSearch.GetLength(0) == 0)
             {
-                throw new FunctionProfile.MessageTriggerProcessingException(0xc851, messageRequest[(int)IndexMessageRequest.Command], new string[] { VirtualDb.Path, new ExtensionPressProgramFile(null, null).SqlCommand, dataFilesSearch.GetLength(0).ToString() });
+                throw new FunctionProfile.MessageTriggerProcessingException(0xc851, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualDb.Path, new ExtensionPressProgramFile(null, null).SqlCommand, dataFilesSearch.GetLength(0).ToString() });
             }
 
             List<string> picturesExtensionTarget = new List<string>();

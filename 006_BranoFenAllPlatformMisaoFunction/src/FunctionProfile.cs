@@ -1319,7 +1319,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             /// <summary> 小数部 </summary>
             Decimal = 1,
-
+            // Members the functions layer names (added).
+            IntegerPart = 2,
+            DecimalPart = 3,
         }
 
         /// <summary> 通信デバッグ : 範囲指定値の結合時の文字 </summary>
@@ -3029,14 +3031,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 details.Add($"{exceptionTarget.SettingCommunication}");
                 details.Add(addressSlave);
 
-                if (TypeCommunicationException.UnableToAccessPacketCount == exceptionTarget.TypeCommunicationException) {
+                if (TypeCommunicationException.Timeout == exceptionTarget.TypeCommunicationException) {
                     ushort temporaryCode = 50176;
                     code = temporaryCode.ToString(Properties.Resource_fll.HexadecimalFormatString003);
 
-                } else if (TypeCommunicationException.UnableToAccessPort == exceptionTarget.TypeCommunicationException) {
+                } else if (TypeCommunicationException.Connection == exceptionTarget.TypeCommunicationException) {
                     ushort temporaryCode = 50177;
                     code = temporaryCode.ToString(Properties.Resource_fll.HexadecimalFormatString003);
-                } else if (TypeCommunicationException.UnableToAccessEthernetCable == exceptionTarget.TypeCommunicationException) {
+                } else if (TypeCommunicationException.Disconnection == exceptionTarget.TypeCommunicationException) {
                     ushort temporaryCode = 50178;
                     code = temporaryCode.ToString(Properties.Resource_fll.HexadecimalFormatString003);
 

@@ -445,14 +445,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
         protected bool CheckValidFunctionSingleActuatorControl(string idSequence, byte addressSlave)
         {
-            return this.GetResultCheckStatusMessage(addressSlave, FunctionProfileSlaveMachine.IdFunctionFunctionLayer.SingleActuatorControl.ToString(), idSequence, Properties.Resource_fll.MessageRequestActuator);
+            return this.GetResultCheckStatusMessage(addressSlave, IdFunctionFunctionLayer.SingleActuatorControl.ToString(), idSequence, Properties.Resource_fll.MessageRequestActuator);
         }
 
         protected ActuatorOperateStatus GetActuatorOperateStatus(string idSequence, byte addressSlave)
         {
             MessageExchangeEventArgs messageExchangeEventArgs = new MessageExchangeEventArgs(
                 addressSlave,
-                FunctionProfileSlaveMachine.IdFunctionFunctionLayer.SingleActuatorControl.ToString(),
+                IdFunctionFunctionLayer.SingleActuatorControl.ToString(),
                 idSequence,
                 Properties.Resource_fll.MessageRequestGet,
                 Properties.Resource_fll.MessageRequestActuator,

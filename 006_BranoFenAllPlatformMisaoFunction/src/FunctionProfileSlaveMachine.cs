@@ -384,7 +384,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // The address list is read only when the status field at the header index is not
                 // Connect.ToString(). When it equals Connect, recvValue stays empty and the method
                 // returns false.
-                if (StatusConnection.Connect.ToString() !=
+                if (StatusConnection.Connection.ToString() !=
                         messageExchangeEventArgs.MessageResponse[
                             Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)])
                 {
@@ -412,7 +412,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     messageExchangeEventArgs.MessageResponse[
                         Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1])
             {
-                if (StatusConnection.Connect.ToString() !=
+                if (StatusConnection.Connection.ToString() !=
                         messageExchangeEventArgs.MessageResponse[
                             Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)])
                 {

@@ -71,7 +71,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <summary>
         /// 処理状態列挙型(StatusProcessingSource)
         /// </summary>
-        private enum StatusProcessingSource { None, AcquireActuatorOperationStatus, InquiryMonitorMirror, InquiryGettingControlIo, InquiryOperatingControlIo, OperateServo1Axis, OperateServo2Axis, GettingServoStatus, ReadingRegisterMirrorMonitor, ReadingRegisterMirrorMonitor9, OperateHome, OperateHomePress, OperateJog, OperateInching, OperateMove, OperatePosition, OperateProgram, OperatePressProgram, OperateStop, OperateJogSwitch, OperateRotate, OperateStopRotate, OperateBrakeForceRelease, RefreshCommandPositionJog, RefreshCommandPositionInching, RefreshCommandPositionMove }
+        private enum StatusProcessingSource { None, AcquireActuatorOperationStatus, InquiryMonitorMirror, InquiryGettingControlIo, InquiryOperatingControlIo, OperateServo1Axis, OperateServo2Axis, GettingServoStatus, ReadingRegisterMirrorMonitor, ReadingRegisterMirrorMonitor9, OperateHome, OperateHomePress, OperateJog, OperateInching, OperateMove, OperatePosition, OperateProgram, OperatePressProgram, OperateStop, OperateJogSwitch, OperateRotate, OperateStopRotate, OperateBrakeForceRelease, RefreshCommandPositionJog, RefreshCommandPositionInching, RefreshCommandPositionMove,
+        // Members the functions layer names (added).
+        Invalid = 1,
+        Idle = 2,
+}
 
         /// <summary>
         /// 操作種別列挙型(TypeOperationActuator)

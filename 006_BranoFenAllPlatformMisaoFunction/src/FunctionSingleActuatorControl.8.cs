@@ -21,7 +21,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // Any transfer failure is rethrown as an anomaly that carries the slave address in
                 // hex.
-                throw new MessageTriggerProcessingException(exception, (ushort)TypeExceptionCodeFll.AnomalyIssue, messageRequest[(int)IndexMessageRequest.Function], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
+                throw new MessageTriggerProcessingException(exception, (ushort)TypeExceptionCodeFll.AnomalyIssue, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001) });
             }
         }
 
@@ -113,7 +113,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 TypeOperationActuator typeDataOperationActuator = TypeOperationActuator.Idle;
 
-                if (messageRequest[(int)IndexMessageRequest.Data1] == Resource_fll.MessageRequestHome)
+                if (messageRequest[(int)IndexMessageCommon.TypeData] == Resource_fll.MessageRequestHome)
                 {
                     if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestStandard))
                     {
@@ -128,7 +128,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         throw new ArgumentOutOfRangeException();
                     }
                 }
-                else if (messageRequest[(int)IndexMessageRequest.Data1] == Resource_fll.MessageRequestProgram)
+                else if (messageRequest[(int)IndexMessageCommon.TypeData] == Resource_fll.MessageRequestProgram)
                 {
                     if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestEasy))
                     {
@@ -148,7 +148,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // Any Data1 other than home or program must match a TypeOperationActuator
                     // name, case-insensitively; an unknown name throws and is reported as a format
                     // error.
-                    typeDataOperationActuator = (TypeOperationActuator)Enum.Parse(typeof(TypeOperationActuator), messageRequest[(int)IndexMessageRequest.Data1], true);
+                    typeDataOperationActuator = (TypeOperationActuator)Enum.Parse(typeof(TypeOperationActuator), messageRequest[(int)IndexMessageCommon.TypeData], true);
                 }
 
                 informationSequence.TypeDataOperationActuator = typeDataOperationActuator;
@@ -163,7 +163,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             //二重指令確認
             if (CheckExecutingDuplicationOperationAxis(idSequence, informationSequence.TypeDataOperationActuator) && informationSequence.TypeDataOperationActuator != TypeOperationActuator.Rotate)
             {
-                throw new MessageTriggerProcessingException((ushort)TypeExceptionCodeFll.StatusConfliction, messageRequest[(int)IndexMessageRequest.Function], new string[] { GetTypeProcessing(Resource_fll.MessageRequestActuator, Resource_fll.MessageRequestOperate, LowercaseFirstLetter(informationSequence.TypeDataOperationActuator.ToString())), GetTypeProcessing(messageRequest[(int)IndexMessageRequest.Function], messageRequest[(int)IndexMessageRequest.Main], messageRequest[(int)IndexMessageRequest.Data1]) });
+                throw new MessageTriggerProcessingException((ushort)TypeExceptionCodeFll.StatusConfliction, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { GetTypeProcessing(Resource_fll.MessageRequestActuator, Resource_fll.MessageRequestOperate, LowercaseFirstLetter(informationSequence.TypeDataOperationActuator.ToString())), GetTypeProcessing(messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)IndexMessageCommon.OperationCommand], messageRequest[(int)IndexMessageCommon.TypeData]) });
             }
         }
 

@@ -663,15 +663,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         private string[] ExecuteStartTimeData(ushort? idTargetSource, string idFunctionSource, string idSequence, string[] messageRequest)
         {
             // メッセージ要求書式(最小フィールド数)チェック
-            if (!this.CheckMessageFillLength(messageRequest, FunctionProfileSlaveMachine.OffsetIndexMessageRequest.Option1, true))
+            if (!this.CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, true))
             {
                 this.IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, this.IdTarget, this.IdFunction, messageRequest);
             }
 
             // オプション別の処理
             // [引数説明]ILLUSTRATION_10_004_08
-            FunctionProfile.ResultCheckCommand resultCheckCommandOption = this.ProcessCheckTimeStatusStart(idSequence, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1Detail1]);
-            this.CheckResultCheckCommand(resultCheckCommandOption, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1], true);
+            FunctionProfile.ResultCheckCommand resultCheckCommandOption = this.ProcessCheckTimeStatusStart(idSequence, messageRequest[(int)OffsetIndexMessageRequest.Option1Detail1]);
+            this.CheckResultCheckCommand(resultCheckCommandOption, messageRequest[(int)OffsetIndexMessageRequest.Option1], true);
 
             // 情報シーケンス名を取得
             try
@@ -738,7 +738,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception exception)
                 {
-                    throw new FunctionProfile.MessageTriggerProcessingException(exception, 51968, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1], string.Join(Properties.Resource_fll.StringInputRangeJoin, this.IdFunction, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1]));
+                    throw new FunctionProfile.MessageTriggerProcessingException(exception, 51968, messageRequest[(int)OffsetIndexMessageRequest.Option1], string.Join(Properties.Resource_fll.StringInputRangeJoin, this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.Option1]));
                 }
 
                 try
@@ -747,7 +747,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     InformationSequenceSlaveControl informationSequenceSlaveControl = new InformationSequenceSlaveControl(nameInformation, idTargetSource, idFunctionSource, null);
 
                     // 日時データ取得の応答情報シーケンスを登録
-                    this.SetInformationSequenceMonitor(nameInformation, informationSequenceSlaveControl, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1]);
+                    this.SetInformationSequenceMonitor(nameInformation, informationSequenceSlaveControl, messageRequest[(int)OffsetIndexMessageRequest.Option1]);
 
                     // 状況種別を変更
                     informationSequenceSlaveControl.StatusProcessingSource = FunctionSlaveControl.StatusProcessingSource.GettingDateTimePeriod;
@@ -760,7 +760,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // The sequence registered just above is removed on failure, so a failed start
                     // leaves no monitor sequence behind.
                     this.RemoveInformationSequence(nameInformation);
-                    throw new FunctionProfile.MessageTriggerProcessingException(exception, 51968, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1], string.Join(Properties.Resource_fll.StringInputRangeJoin, this.IdFunction, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1]));
+                    throw new FunctionProfile.MessageTriggerProcessingException(exception, 51968, messageRequest[(int)OffsetIndexMessageRequest.Option1], string.Join(Properties.Resource_fll.StringInputRangeJoin, this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.Option1]));
                 }
             }
             catch (FunctionProfile.MessageTriggerProcessingException exception)
@@ -793,7 +793,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         private string[] ExecuteStartDriverStatusData(ushort? idTargetSource, string idFunctionSource, string idSequence, string[] messageRequest)
         {
             // メッセージ要求書式(最小フィールド数)チェック
-            if (!this.CheckMessageFillLength(messageRequest, FunctionProfileSlaveMachine.OffsetIndexMessageRequest.Option1, true))
+            if (!this.CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, true))
             {
                 this.IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, this.IdTarget, this.IdFunction, messageRequest);
             }
@@ -803,8 +803,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             try
             {
                 // 確認して結果を構築
-                FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckDriverStatusStatusStart(idSequence, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1Detail1]);
-                this.CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1], true);
+                FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckDriverStatusStatusStart(idSequence, messageRequest[(int)OffsetIndexMessageRequest.Option1Detail1]);
+                this.CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)OffsetIndexMessageRequest.Option1], true);
 
                 try
                 {
@@ -819,7 +819,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception exception)
                 {
-                    throw new FunctionProfile.MessageTriggerProcessingException(exception, 51968, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1], string.Join(Properties.Resource_fll.StringInputRangeJoin, this.IdFunction, messageRequest[(int)FunctionProfile.OffsetIndexMessageRequest.Option1]));
+                    throw new FunctionProfile.MessageTriggerProcessingException(exception, 51968, messageRequest[(int)OffsetIndexMessageRequest.Option1], string.Join(Properties.Resource_fll.StringInputRangeJoin, this.IdFunction, messageRequest[(int)OffsetIndexMessageRequest.Option1]));
                 }
             }
             finally

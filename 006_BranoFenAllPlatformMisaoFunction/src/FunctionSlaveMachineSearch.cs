@@ -919,7 +919,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 throw new MessageTriggerProcessingException(
                     (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0200),
-                    messageRequest[(byte)IndexMessageRequest.IdSequence],
+                    messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                     new string[] { messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)] }
                 );
             }
@@ -1095,7 +1095,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 throw new MessageTriggerProcessingException(
                     (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0200),
-                    messageRequest[(byte)IndexMessageRequest.IdSequence],
+                    messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                     new string[] { messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)] }
                 );
             }
@@ -1141,7 +1141,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 throw new MessageTriggerProcessingException(
                     (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0819),
-                    messageRequest[(byte)IndexMessageRequest.IdSequence],
+                    messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                     new string[]
                     {
                         GetTypeProcessing(Properties.Resource_fll.MessageRequestSearch, Properties.Resource_fll.MessageRequestSearch, Properties.Resource_fll.MessageRequestData)
@@ -1183,7 +1183,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     throw new MessageTriggerProcessingException(
                         (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0D00),
-                        messageRequest[(byte)IndexMessageRequest.IdSequence],
+                        messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                         new string[] { idSequence }
                     );
                 }
@@ -1218,7 +1218,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         throw new MessageTriggerProcessingException(
                             e,
                             (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0201),
-                            messageRequest[(byte)IndexMessageRequest.IdSequence],
+                            messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                             new string[]
                             {
                             messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1]
@@ -1227,7 +1227,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     // シリアル通信
-                    informationSequenceSlaveMachineSearch.MethodCommunication = MethodCommunication._232CSio;
+                    informationSequenceSlaveMachineSearch.MethodCommunication = MethodCommunication.VirtualComPort;
                     resultsSearch = resultsSearchSerial;
                     // The type list sits after the baudrate for serial, but directly after the
                     // method option for Ethernet.
@@ -1248,7 +1248,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     // イーサネット通信
-                    informationSequenceSlaveMachineSearch.MethodCommunication = MethodCommunication.Ethernet;
+                    informationSequenceSlaveMachineSearch.MethodCommunication = MethodCommunication.EthernetTcpClient;
                     resultsSearch = resultsSearchEthernet;
                     indexStart = Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1;
                 }
@@ -1256,7 +1256,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     throw new MessageTriggerProcessingException(
                         (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0200),
-                        messageRequest[(byte)IndexMessageRequest.IdSequence],
+                        messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                         new string[] { messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)] }
                     );
                 }
@@ -1365,7 +1365,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                 foreach (string idCommunication in identifierValid)
                 {
-                    if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication._232CSio)
+                    if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication.VirtualComPort)
                     {
                         // シリアル通信の場合
                         informationSequenceSlaveMachineSearch.SettingsCommunicationSearch.Add(string.Join(
@@ -1412,7 +1412,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 informationSequenceSlaveMachineSearch.CountIdentifierValid = identifierValid.Count;
 
                 // 探索通信方式に応じて探索のステップ数を決める
-                if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication._232CSio)
+                if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication.VirtualComPort)
                 {
                     // 総探索アドレス数
                     informationSequenceSlaveMachineSearch.CountStepTotalSearchSlaveMachine = countAddressSlaveSearchTarget * informationSequenceSlaveMachineSearch.SettingsCommunicationSearch.Count;
@@ -1555,7 +1555,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                     throw new MessageTriggerProcessingException(
                         (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0861),
-                        messageRequest[(byte)IndexMessageRequest.IdSequence],
+                        messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                         parameterImpropriety.ToArray()
                     );
                 }
@@ -1636,7 +1636,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 throw new MessageTriggerProcessingException(
                     (ushort)(ExceptionCategory.FunctionLayer | ExceptionLocation.FunctionSlaveMachineSearch | 0x0D00),
-                    messageRequest[(byte)IndexMessageRequest.IdSequence],
+                    messageRequest[(byte)IndexMessageCommon.IdTargetProcess],
                     new string[] { idSequence }
                 );
             }
@@ -1865,7 +1865,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 string idCommunication = informationSequenceSlaveMachineSearch.SettingsCommunicationSearch[0].Split(Properties.Resource_fll.StringComma.ToCharArray()[0])[0];
                                 string numberPort = string.Empty;
 
-                                if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication.Ethernet)
+                                if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication.EthernetTcpClient)
                                 {
                                     // Field 2 of an Ethernet entry is the PC-side port, so the key
                                     // has the form "ip:pcPort".
@@ -1893,7 +1893,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 informationSequenceSlaveMachineSearch.SlaveMachineSearches[idCommunication].InformationLogMessageIssued += InformationLogMessageIssuedEventHandler;
 
                                 // 設定しているリストの先頭を作成しに渡す、渡したら先頭を消す
-                                if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication.Ethernet)
+                                if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication.EthernetTcpClient)
                                 {
                                     informationSequenceSlaveMachineSearch.SlaveMachineSearches[idCommunication].SearchEerthernet(
                                         informationSequenceSlaveMachineSearch.SettingsCommunicationSearch[0],
@@ -2073,7 +2073,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             if (!string.IsNullOrEmpty(idSequenceLocal))
             {
                 // シリアル探索の場合
-                if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication._232CSio)
+                if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.VirtualComPort)
                 {
                     informationSequenceSlaveMachineSearch[idSequenceLocal].AddPositionStepSearchedSlaveMachine();
                 }
@@ -2095,7 +2095,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                     // 探索結果
                     Dictionary<string, List<string>> resultsSearchSaveSource = null;
-                    if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication._232CSio)
+                    if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.VirtualComPort)
                     {
                         resultsSearchSaveSource = resultsSearchSerial;
                     }
@@ -2229,7 +2229,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                     // TCPの通信は、IPアドレスをループ回す前提で組んでいるが、
                     // 探索結果が見つからない場合は1つずらす必要があるため、その処理だけloopの最後で走らせている。
-                    if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.Ethernet)
+                    if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.EthernetTcpClient)
                     {
                         informationSequenceSlaveMachineSearch[idSequenceLocal].AddPositionStepSearchedSlaveMachine();
                     }
@@ -2243,9 +2243,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // Serial and not-found events are always sent. A found Ethernet unit is sent
                     // only for the first hit from its IP.
-                    if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication != MethodCommunication.Ethernet ||
-                        (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.Ethernet && !e.IsFound) ||
-                        (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.Ethernet && !informationSequenceSlaveMachineSearch[idSequenceLocal].AddressesIpNotified.Contains(idCommunication))
+                    if (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication != MethodCommunication.EthernetTcpClient ||
+                        (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.EthernetTcpClient && !e.IsFound) ||
+                        (informationSequenceSlaveMachineSearch[idSequenceLocal].MethodCommunication == MethodCommunication.EthernetTcpClient && !informationSequenceSlaveMachineSearch[idSequenceLocal].AddressesIpNotified.Contains(idCommunication))
                      )
                     {
                         ExchangeMessage(

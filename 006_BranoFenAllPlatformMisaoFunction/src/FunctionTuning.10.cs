@@ -43,13 +43,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 ResultCheckCommand resultCheckCommand = ProcessCheckOffboardtuningStatusOperateIdentification(idSequence, Properties.Resource_fll.MessageRequestIdentification);
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageRequest.Kind], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
-                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageRequest.Kind], null, true);
+                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], null, true);
 
                 // Fields after the common header are addressed by the count of IndexMessageCommon
                 // names plus the item index, so adding a common field moves every item.
-                string typeSysIdentify = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.Item1]);
+                string typeSysIdentify = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option1]);
 
                 try
                 {
@@ -59,7 +59,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception exception)
                 {
-                    throw new MessageTriggerProcessingException(exception, (UInt16)IdUserDefinition.TuningIncorrectFormat, messageRequest[(int)IndexMessageRequest.Kind], new string[] { typeSysIdentify, TypeFormatImpropriety.TypeUnsupported.ToString() });
+                    throw new MessageTriggerProcessingException(exception, (UInt16)IdUserDefinition.TuningIncorrectFormat, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { typeSysIdentify, TypeFormatImpropriety.TypeUnsupported.ToString() });
                 }
 
                 GetOptionCommonOperateOffboardtuning(idSequence, informationSequence, messageRequest);
@@ -67,7 +67,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 GetInformationMove(idSequence, informationSequence, GetMoveDataOperateOffboardtuningIdentification(messageRequest), messageRequest);
 
                 informationSequence.LoadCarrier = GetValueMessage(idTargetSource, idFunctionSource,
-                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.ItemsMax], messageRequest,
+                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageCommon.TypeData], messageRequest,
                     attributePatternMoving[TypeItemPatternMoving.LoadCarrier]);
 
                 // Identification always uses gain set 0 and S-motion driving, whatever the request
@@ -93,7 +93,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     throw new MessageTriggerProcessingException(
                         (UInt16)IdUserDefinition.TuningParameterImpropriety,
-                        messageRequest[(int)IndexMessageRequest.Kind],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         new string[] { attributePatternMoving[TypeItemPatternMoving.TimeStop].ConvertStringValue(timeTotalPlanRunningTakt), 10.ToString() + Properties.Resource_fll.StringInputRangeJoin });
                 }
 
@@ -143,7 +143,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 throw new MessageTriggerProcessingException((UInt16)IdUserDefinition.CheckProcessingIdSequenceOrder,
-                    messageRequest[(int)IndexMessageRequest.Kind],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { idSequence });
 
             }
@@ -181,13 +181,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 ResultCheckCommand resultCheckCommand = ProcessCheckOffboardtuningStatusOperateTest(idSequence, Properties.Resource_fll.MessageRequestTest);
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageRequest.Kind], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
-                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageRequest.Kind], null, true);
+                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], null, true);
 
                 try
                 {
-                    informationSequence.IsFourChannel = bool.Parse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.Item1]);
+                    informationSequence.IsFourChannel = bool.Parse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option1]);
                 }
                 catch (Exception exception)
                 {
@@ -198,7 +198,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                 GetInformationMove(idSequence, informationSequence, GetMoveDataOperateOffboardtuningTest(messageRequest), messageRequest);
 
-                string modeAcclerationDeceleration = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.ItemsMax]);
+                string modeAcclerationDeceleration = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageCommon.TypeData]);
 
                 // S-motion is the fallback when parsing fails, but the format error is raised
                 // first.
@@ -214,7 +214,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 informationSequence.ModeAcclerationDeceleration = (Byte)typeDrive;
 
                 informationSequence.NumberSetGain = (byte)GetValueMessage(idTargetSource, idFunctionSource,
-                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.ItemsMax + 1],
+                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageCommon.TypeData + 1],
                     messageRequest, attributePatternMoving[TypeItemPatternMoving.SetGain]);
 
                 long[] parameterCommonOperateOffboardtuning = GetParameterCommonOperateOffboardtuning(idSequence, messageRequest, informationSequence);
@@ -229,7 +229,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                 string[] symbolCorrespondSetGain = GetSymbolCorrespondSetGain(idSequence, informationSequence.NumberSetGain);
 
-                var dictionaryParameterCommon = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageRequest.Kind],
+                var dictionaryParameterCommon = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { symbolCorrespondSetGain[(int)IndexResultGetSymbOffbrdGain.SymbolLoadCarrier] }, true);
 
                 informationSequence.LoadCarrier = dictionaryParameterCommon[symbolCorrespondSetGain[(int)IndexResultGetSymbOffbrdGain.SymbolLoadCarrier]];
@@ -304,7 +304,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 // 指定速度でのパルス速度計算
-                var dictionaryParameter = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageRequest.Kind],
+                var dictionaryParameter = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { Properties.Resource_fll.SymbolEpls }, true);
 
                 var typeMotion = offBrdTuneDll.GetTypeMotion();
@@ -429,7 +429,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             else
                             {
                                 MessageExchangeEventArgs messageExchange = new MessageExchangeEventArgs(IdTarget,
-                                    IdFunctionFunctionLayer.ActuatorController.ToString(), idSequence,
+                                    IdFunctionFunctionLayer.SingleActuatorControl.ToString(), idSequence,
                                     new string[] { Properties.Resource_fll.MessageRequestGet, Properties.Resource_fll.MessageRequestOperate,
                                         Properties.Resource_fll.MessageRequestActuator });
                                 ExchangeMessageHasResponseCheck(this, messageExchange);
@@ -491,7 +491,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 throw new MessageTriggerProcessingException((UInt16)IdUserDefinition.CheckProcessingIdSequenceOrder,
-                    messageRequest[(int)IndexMessageRequest.Kind], new string[] { idSequence });
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idSequence });
             }
 
             return resultMessage.ToArray();
@@ -576,7 +576,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             if (informationSequence == null)
             {
                 throw new MessageTriggerProcessingException((UInt16)IdUserDefinition.CheckProcessingIdSequenceOrder,
-                    messageRequest[(int)IndexMessageRequest.Kind],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { idSequence });
             }
 
@@ -590,7 +590,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
             ResultCheckCommand ptUnit = ProcessCheckOffboardtuningStatusOperateStop(idSequence, Properties.Resource_fll.MessageRequestTest);
-            CheckResultCheckCommand(ptUnit, messageRequest[(int)IndexMessageRequest.Kind], true);
+            CheckResultCheckCommand(ptUnit, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
             #region メッセージ通信情報追加
             // The stop reply handler is registered before the stop request is sent, so it is in

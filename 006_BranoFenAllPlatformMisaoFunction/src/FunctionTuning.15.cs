@@ -1049,7 +1049,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <summary>
             /// 試運転のパラメータの設定中
             /// </summary>
-            SettingParameterTest
+            SettingParameterTest,
+            // Members the functions layer names (added).
+            MovingTest = 14,
+            Main = 15,
         }
 
         /// <summary>

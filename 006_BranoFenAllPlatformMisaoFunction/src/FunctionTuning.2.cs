@@ -56,7 +56,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     String[] items = bodyResp[cntrResp].Split(Resource_fll.StringComma[0]);
                     // Record names are compared after capitalising the first letter, so a
                     // lower-case name such as "numberGainSet" still matches the enum name.
-                    if (CapitalizeFirstLetter(items[0]) == FunctionProfileSlaveMachine.TypeItemPositionData.NumberGainSet.ToString())
+                    if (CapitalizeFirstLetter(items[0]) == TypeItemPositionData.NumberGainSet.ToString())
                     {
                         // Only whether any record carries the gain-set category matters here. The
                         // loop does not stop early, and later matches change nothing.

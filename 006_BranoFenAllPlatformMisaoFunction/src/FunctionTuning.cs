@@ -423,7 +423,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             // 結果確認コマンド信号電文(「検査結果ファイル」の場合、パス情報(ファイル名含む))の取得とメッセージ要求の格式エラーの確認
             FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckActuatorStatusInitialize (idSequence);
             // 結果確認コマンド信号電文(「検査結果ファイル」の場合、パス情報(ファイル名含む))の判定
-            CheckResultCheckCommand (resultCheckCommand, messageRequest [(int)IndexMessageRequest.ModeDescription], true);
+            CheckResultCheckCommand (resultCheckCommand, messageRequest [(int)IndexMessageCommon.IdTargetProcess], true);
             // 初期化未完了の場合にて(1/2)
             if (false == isCompleteInitialization) {
                 // 第1オプション情報の存在確認
@@ -471,7 +471,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                         // 処理要求メッセージ値を使用不可に含む引数の値へ変更してエラー記憶して、外側の処理に本処理の終端処理を任せる
                         throw new MessageTriggerProcessingException (
                             (ushort)ErrorMessageTriggerProcessing.AssumptionParameterAbnormalRange,
-                            messageRequest [(int)IndexMessageRequest.ModeDescription],
+                            messageRequest [(int)IndexMessageCommon.IdTargetProcess],
                             new string [] { 
                                 valueParameter, 
                                 TypeFormatImpropriety.TypeUnsupported.ToString (),
@@ -533,7 +533,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 // Complete only after it returns. If initialization throws, the status stays
                 // Reading and the initialization flag stays false, so the next request runs the
                 // whole block again.
-                offBrdTuneDll = InitializeOffBrdTuneDll (idSequence, messageRequest[(int)IndexMessageRequest.ModeDescription], null);
+                offBrdTuneDll = InitializeOffBrdTuneDll (idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], null);
                 // The initialization flag is set only after the parameter loader has been updated.
                 // A throw in that update also leaves the next request free to retry
                 // initialization.
@@ -629,7 +629,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 // This library instance is local and is built for the requested ordered type. The
                 // setters below change this instance, not the instance held in the field that
                 // other requests read.
-                OffBrdTuneDll.OffBrdTuneDll offBrdTuneDll = InitializeOffBrdTuneDll (idSequence, messageRequest[(int)IndexMessageRequest.ModeDescription], typeOrdered);
+                OffBrdTuneDll.OffBrdTuneDll offBrdTuneDll = InitializeOffBrdTuneDll (idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], typeOrdered);
                 // 当該のオプション情報の新規設定するパラメータの初期化
                 short lengthStroke = default (short);
                 OffBrdTuneDll.TypeDirInstall typeDirInstall = default (OffBrdTuneDll.TypeDirInstall);
@@ -645,7 +645,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                         // 処理要求メッセージ値を使用不可に含む引数の値へ変更してエラー記憶して、外側の処理に本処理の終端処理を任せる
                         throw new MessageTriggerProcessingException (
                             (ushort)ErrorMessageTriggerProcessing.AssumptionParameterAbnormalRange,
-                            messageRequest [(int)IndexMessageRequest.ModeDescription],
+                            messageRequest [(int)IndexMessageCommon.IdTargetProcess],
                             new string [] { 
                                 stringTypeActuator, 
                                 TypeFormatImpropriety.TypeUnsupported.ToString (),
@@ -722,7 +722,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                     // カテゴリ情報の設定する値を取得
                     OffBrdTuneDll.ResultSystemIdentified resultSystemIdentified = offBrdTuneDll.GetLoadFromAttributeData();
                     // カテゴリ属性パターン動作を更新する。
-                    UpdateAttributePatternMoving (idSequence, messageRequest [(int)IndexMessageRequest.ModeDescription], null, false);
+                    UpdateAttributePatternMoving (idSequence, messageRequest [(int)IndexMessageCommon.IdTargetProcess], null, false);
                     // パターン動作の配置搭載質量の埋め込む値を文字列にして記憶する。
                     listMessageResponse.Add (attributePatternMoving [TypeItemPatternMoving.LoadCarrier].ConvertStringValue (resultSystemIdentified.MaxLoadCarrier));
                     // The stroke checked here is the one parsed from this request, not the
@@ -757,7 +757,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             listMessageResponse.Add (Properties.Resource_fll.MessageResponseActuator);
             listMessageResponse.Add (Properties.Resource_fll.MessageResponseData);
             // オフボードチューニング結果ファイルの情報の更新を依頼
-            SetParameterInstanceOffBrdTuneDll (idSequence, messageRequest [(int)IndexMessageRequest.ModeDescription]);
+            SetParameterInstanceOffBrdTuneDll (idSequence, messageRequest [(int)IndexMessageCommon.IdTargetProcess]);
             // アクチュエータ種別
             listMessageResponse.Add (LowercaseFirstLetter (offBrdTuneDll.TypeOrdered.ToString ()));
             // アクチュエータ型式
@@ -782,7 +782,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 typeAxisUnit = (TypeAxisUnit)Enum.Parse (typeof (TypeAxisUnit), messageRequest [System.Enum.GetNames (typeof (IndexMessageCommon)).GetLength (0)], true);
             }
             // カテゴリ属性パターン動作を更新する。
-            UpdateAttributePatternMoving (idSequence, messageRequest [(int)IndexMessageRequest.ModeDescription], typeAxisUnit, false);
+            UpdateAttributePatternMoving (idSequence, messageRequest [(int)IndexMessageCommon.IdTargetProcess], typeAxisUnit, false);
             // 配置搭載質量の文字列用の記憶
             List<string> listLoadString = new List<string> ();
             listLoadString.Clear ();

@@ -21,6 +21,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
 		/// <summary>
 		/// 切断
 		/// </summary>
-		Disconnection
+		Disconnection,
+		// Members the functions layer names (added).
+		TimeOut = 3,
+		Pause_0_1ms = 4,
+		Pause_1ms = 5,
+		Pause_0_5ms = 6,
 	}
 }

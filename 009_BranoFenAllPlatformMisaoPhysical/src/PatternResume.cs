@@ -16,6 +16,8 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
 		/// <summary>
 		/// 通信
 		/// </summary>
-		Communication
+		Communication,
+		// Members the functions layer names (added).
+		Resume_1ms = 2,
 	}
 }

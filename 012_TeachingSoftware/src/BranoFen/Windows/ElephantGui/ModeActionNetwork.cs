@@ -17,6 +17,7 @@ namespace BranoFen.Windows.ElephantGui
         HalfDirectValue2,
         RemoteIo3,
         HalfDirectValue3,
+        FullDirectValue2,
 
         //圧送動作モード
         RemoteIoServoPress = 0x10000,
@@ -24,6 +25,7 @@ namespace BranoFen.Windows.ElephantGui
         /// 0x10001 follows RemoteIoServoPress at 0x10000.
         /// </summary>
         FullFunctionServoPress = 0x10001,
+        DirectValueServoPress = 0x10002,
        
 
         //Gateway
@@ -42,7 +44,7 @@ namespace BranoFen.Windows.ElephantGui
         /// <summary>
         /// 直値２ デバイスゲートウェイ
         /// </summary>
-        DirectValueGateway2 = 0x100005,
+        DirectValueGateway2 = 0x1000005,
         /// <summary>
         /// N軸コントローラ２ デバイスゲートウェイ
         /// </summary>
@@ -95,5 +97,9 @@ namespace BranoFen.Windows.ElephantGui
         /// ＲＩＯ互換 デバイスゲートウェイ  Reserve領域
         /// </summary>
         RemoteIoGatewayReserve = 0x1008031,
+        FullDirectValueGateway = 0x1000002,
+        FullDirectValueGatewayReserve = 0x1008002,
+        FullDirectValue2Gateway = 0x1000004,
+        FullDirectValue2GatewayReserve = 0x1008004,
     }
 }
