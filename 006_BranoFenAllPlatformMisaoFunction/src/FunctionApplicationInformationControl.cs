@@ -264,7 +264,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             list.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseGot);
             list.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseApplication);
             list.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseData);
-            if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, istEmpty: false))
+            if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, isErrorCountOver: false))
             {
                 // Reloading replaces informationApplication completely. Values set through
                 // Set/Application/Data that were not saved first are discarded.
@@ -272,7 +272,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestParameter))
             {
-                if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, istEmpty: false))
+                if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, isErrorCountOver: false))
                 {
                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                 }
@@ -298,7 +298,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option3, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestFunction))
                 {
-                    if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option5, istEmpty: false))
+                    if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option5, isErrorCountOver: false))
                     {
                         IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                     }
@@ -419,7 +419,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             list.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseSeted);
             list.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseApplication);
             list.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseData);
-            if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, istEmpty: false))
+            if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, isErrorCountOver: false))
             {
                 try
                 {
@@ -440,7 +440,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestParameter))
             {
-                if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, istEmpty: false))
+                if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, isErrorCountOver: false))
                 {
                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                 }
@@ -473,7 +473,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option3, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestFunction))
                 {
-                    if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option7, istEmpty: false))
+                    if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option7, isErrorCountOver: false))
                     {
                         IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                     }
@@ -661,7 +661,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 list4.Clear();
                 List<InformationConnection> list5 = new List<InformationConnection>();
                 list5.Clear();
-                if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option2, istEmpty: false))
+                if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option2, isErrorCountOver: false))
                 {
                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                 }

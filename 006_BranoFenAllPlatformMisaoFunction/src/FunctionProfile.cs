@@ -1029,7 +1029,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <param name="details">
             ///     The details.
             /// </param>
-            public MessageTriggerProcessingExceptionEx(ushort codeDecision, string historyTargetProcess, string[] details) {
+            public MessageTriggerProcessingExceptionEx(ushort codeDecision, string historyTargetProcess, params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1059,7 +1059,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             ///     The details.
             /// </param>
             public MessageTriggerProcessingExceptionEx(Exception exception, ushort codeDecision, string historyTargetProcess,
-                                                       string[] details) {
+                                                       params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1101,7 +1101,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 string stackTrace,
                 ushort codeDecision,
                 string historyTargetProcess,
-                string[] details) {
+                params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1182,7 +1182,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <param name="details">
             ///     The details.
             /// </param>
-            public MessageTriggerProcessingException(ushort codeDecision, string historyTargetProcess, string[] details) {
+            public MessageTriggerProcessingException(ushort codeDecision, string historyTargetProcess, params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1210,7 +1210,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             ///     The details.
             /// </param>
             public MessageTriggerProcessingException(System.Exception exception, ushort codeDecision, string historyTargetProcess,
-                                                     string[] details) : base(exception.Message, exception) {
+                                                     params string[] details) : base(exception.Message, exception) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1252,7 +1252,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 string stackTrace,
                 ushort codeDecision,
                 string historyTargetProcess,
-                string[] details) {
+                params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -2243,7 +2243,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                                                                         string idSequence,
                                                                         string codeDecision,
                                                                         string historyTargetProcess,
-                                                                        string[]? arrayDetailedInformation) {
+                                                                        params string[]? arrayDetailedInformation) {
             var stringList = new List<string>();
             stringList.Clear();
 
@@ -4243,7 +4243,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     true: 要素数が一致しなければエラー, false: 要素数以上ならOK
         /// </param>
         /// <returns> 判定結果 </returns>
-        internal bool CheckMessageFillLength(string[] messageRequest, OffsetIndexMessageRequest offsetIndexMessageRequest, bool isErrorCountOver) {
+        internal bool CheckMessageFillLength(string[] messageRequest, OffsetIndexMessageRequest offsetIndexMessageRequest, bool isErrorCountOver = true) {
             bool isCheckMessageFillLength = false;
 
             // The required length is header + offset + 1. For example, a header of N with offset 2

@@ -70,7 +70,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="idFunction">機能ID</param>
         /// <param name="idSequence">シーケンスID</param>
         /// <param name="messageRequest">メッセージ要求</param>
-        public MessageExchangeEventArgs(ushort? idTarget, string idFunction, string idSequence, string[] messageRequest)
+        public MessageExchangeEventArgs(ushort? idTarget, string idFunction, string idSequence, params string[] messageRequest)
         {
             this.idTarget = idTarget;
             this.idFunction = idFunction;
