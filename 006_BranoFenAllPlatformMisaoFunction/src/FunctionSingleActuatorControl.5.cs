@@ -1,6 +1,4 @@
-using Common = FamilyFenrorexAll.PtbuuLibrary.Common;
-using FamilyPtalLibrary;
-using Ptall.TextGeneration;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
