@@ -1,8 +1,8 @@
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {
     using global::FunctionsLayerLibrary.Properties;
     using PhysicalTargetAccessLayer;
-    using Process;
     using System.Collections.Generic;
 
     /// <summary>
