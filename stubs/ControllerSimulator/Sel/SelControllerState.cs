@@ -98,6 +98,19 @@ public class SelControllerState
                     long bits = BitConverter.DoubleToInt64Bits(Reals.GetValueOrDefault((prg, no)));
                     return [(uint)(bits >> 32), (uint)bits];
                 });
+            case 0x32B: return InqInfoMntAct(f.Byte(), f.Byte(), f.Short(), f.Short());
+            case 0x343:
+                {
+                    byte g = f.Byte(), ptn = f.Byte();
+                    int[] axes = Range(1, Group(g).AxisCount).Where(a => (ptn & 1 << (a - 1)) != 0).ToArray();
+                    return [g, (uint)axes.Length, .. axes.SelectMany(a => new uint[] { (uint)a, 0 })];  // no alert
+                }
+            case 0x344: return [0];                                      // maintenance memory without error
+            case 0x34C:
+                {
+                    DateTime now = DateTime.Now;
+                    return [Bcd(now.Year), Bcd(now.Month), Bcd(now.Day), (uint)now.DayOfWeek, Bcd(now.Hour), Bcd(now.Minute), Bcd(now.Second)];
+                }
             case 0x348:
                 {
                     byte category = f.Byte(), group = f.Byte(), device = f.Byte();
@@ -237,6 +250,23 @@ public class SelControllerState
         return words.ToArray();
     }
 
+    /// <summary>
+    /// Maintenance data of the axes in the pattern: kind, group, axis count, first data number,
+    /// count, then for each axis its number and the values from the first data number on.
+    /// </summary>
+    private uint[] InqInfoMntAct(byte g, byte ptn, short top, short qnt)
+    {
+        SelAxisGroup group = Group(g);
+        int[] axes = Range(1, group.AxisCount).Where(a => (ptn & 1 << (a - 1)) != 0).ToArray();
+        var words = new List<uint> { 0, g, (uint)axes.Length, (uint)top, (uint)qnt };
+        foreach (int axis in axes)
+        {
+            words.Add((uint)axis);
+            words.AddRange(Range(top, qnt).Select(no => group.Axes[axis - 1].Maintenance.GetValueOrDefault(no)));
+        }
+        return words.ToArray();
+    }
+
     /// <summary>Flags or variables: program, first number, count, then the words of each.</summary>
     private static uint[] Variables(SelFields f, Func<int, int, uint[]> value)
     {
@@ -256,8 +286,15 @@ public class SelControllerState
         if (!servo && axes.Any(a => !a.ServoOn)) return null;     // home return needs the servo on
         foreach (SelAxisState a in axes)
         {
-            if (servo) a.ServoOn = on;
-            else (a.HomeReturned, a.Position) = (true, 0);
+            if (servo)
+            {
+                a.ServoOn = on;
+                continue;
+            }
+            // a home return is one movement over the distance back to 0 (maintenance data 1 and 2)
+            a.Maintenance[1] = a.Maintenance.GetValueOrDefault(1) + 1;
+            a.Maintenance[2] = a.Maintenance.GetValueOrDefault(2) + (uint)Math.Abs(a.Position);
+            (a.HomeReturned, a.Position) = (true, 0);
         }
         return [];
     }
@@ -372,6 +409,9 @@ public class SelAxisState
     public bool ServoOn { get; set; }
     public bool HomeReturned { get; set; }
     public ushort ErrorCode { get; set; }
+
+    /// <summary>Maintenance data by number: 1 total movements, 2 total distance, ...</summary>
+    public Dictionary<int, uint> Maintenance { get; } = new();
 }
 
 /// <summary>One stored position, in the controller's units (0.01 for acc/dcl/vel, 0.001 for the rest).</summary>
