@@ -1,7 +1,8 @@
 // Stand-in for the controller (the device), started by hand for a try: it listens on a loopback
 // address other than 127.0.0.1 (setting "Address", default 127.0.0.2) and answers the requests of
 // the access layer. Settings come from appsettings.json, then environment variables
-// (SIMULATOR_Address, SIMULATOR_PortModbus), then arguments (--Address=..., --PortModbus=...).
+// (SIMULATOR_Address, SIMULATOR_PortModbus, SIMULATOR_PortSel), then arguments (--Address=..., --PortModbus=...,
+// --PortSel=...).
 using System.Net;
 using ControllerSimulator.Modbus;
 using Microsoft.Extensions.Configuration;
@@ -17,9 +18,13 @@ IPAddress address = IPAddress.Parse(configuration["Address"] ?? "127.0.0.2");
 var modbus = new ModbusTcpSimulator(new ControllerModbusDevice(), address, int.Parse(configuration["PortModbus"] ?? "502"));
 modbus.Start();
 Console.WriteLine($"Modbus TCP on {address}:{modbus.Port}");
+var sel = new ControllerSimulator.Sel.SelControllerSimulator();
+sel.Start(address, int.Parse(configuration["PortSel"] ?? "64511"));
+Console.WriteLine($"SEL ASCII on {address}:{sel.EndPoint.Port}");
 
 // Runs until Ctrl+C (or the process is ended).
 var stop = new TaskCompletionSource();
 Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.TrySetResult(); };
 await stop.Task;
 modbus.Stop();
+sel.Stop();
