@@ -1029,7 +1029,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <param name="details">
             ///     The details.
             /// </param>
-            public MessageTriggerProcessingExceptionEx(ushort codeDecision, string historyTargetProcess, string[] details) {
+            public MessageTriggerProcessingExceptionEx(ushort codeDecision, string historyTargetProcess, params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1059,7 +1059,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             ///     The details.
             /// </param>
             public MessageTriggerProcessingExceptionEx(Exception exception, ushort codeDecision, string historyTargetProcess,
-                                                       string[] details) {
+                                                       params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1101,7 +1101,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 string stackTrace,
                 ushort codeDecision,
                 string historyTargetProcess,
-                string[] details) {
+                params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1182,7 +1182,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <param name="details">
             ///     The details.
             /// </param>
-            public MessageTriggerProcessingException(ushort codeDecision, string historyTargetProcess, string[] details) {
+            public MessageTriggerProcessingException(ushort codeDecision, string historyTargetProcess, params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1210,7 +1210,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             ///     The details.
             /// </param>
             public MessageTriggerProcessingException(System.Exception exception, ushort codeDecision, string historyTargetProcess,
-                                                     string[] details) : base(exception.Message, exception) {
+                                                     params string[] details) : base(exception.Message, exception) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1252,7 +1252,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 string stackTrace,
                 ushort codeDecision,
                 string historyTargetProcess,
-                string[] details) {
+                params string[] details) {
                 this.codeDecision = codeDecision;
                 this.historyTargetProcess = historyTargetProcess;
 
@@ -1319,7 +1319,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             /// <summary> 小数部 </summary>
             Decimal = 1,
-
+            // Members the functions layer names (added).
+            IntegerPart = 2,
+            DecimalPart = 3,
         }
 
         /// <summary> 通信デバッグ : 範囲指定値の結合時の文字 </summary>
@@ -2241,7 +2243,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                                                                         string idSequence,
                                                                         string codeDecision,
                                                                         string historyTargetProcess,
-                                                                        string[]? arrayDetailedInformation) {
+                                                                        params string[]? arrayDetailedInformation) {
             var stringList = new List<string>();
             stringList.Clear();
 
@@ -3029,14 +3031,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 details.Add($"{exceptionTarget.SettingCommunication}");
                 details.Add(addressSlave);
 
-                if (TypeCommunicationException.UnableToAccessPacketCount == exceptionTarget.TypeCommunicationException) {
+                if (TypeCommunicationException.Timeout == exceptionTarget.TypeCommunicationException) {
                     ushort temporaryCode = 50176;
                     code = temporaryCode.ToString(Properties.Resource_fll.HexadecimalFormatString003);
 
-                } else if (TypeCommunicationException.UnableToAccessPort == exceptionTarget.TypeCommunicationException) {
+                } else if (TypeCommunicationException.Connection == exceptionTarget.TypeCommunicationException) {
                     ushort temporaryCode = 50177;
                     code = temporaryCode.ToString(Properties.Resource_fll.HexadecimalFormatString003);
-                } else if (TypeCommunicationException.UnableToAccessEthernetCable == exceptionTarget.TypeCommunicationException) {
+                } else if (TypeCommunicationException.Disconnection == exceptionTarget.TypeCommunicationException) {
                     ushort temporaryCode = 50178;
                     code = temporaryCode.ToString(Properties.Resource_fll.HexadecimalFormatString003);
 
@@ -4241,7 +4243,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     true: 要素数が一致しなければエラー, false: 要素数以上ならOK
         /// </param>
         /// <returns> 判定結果 </returns>
-        internal bool CheckMessageFillLength(string[] messageRequest, OffsetIndexMessageRequest offsetIndexMessageRequest, bool isErrorCountOver) {
+        internal bool CheckMessageFillLength(string[] messageRequest, OffsetIndexMessageRequest offsetIndexMessageRequest, bool isErrorCountOver = true) {
             bool isCheckMessageFillLength = false;
 
             // The required length is header + offset + 1. For example, a header of N with offset 2

@@ -1,18 +1,13 @@
-using ClassLibraryOffBrdTune;
+using OffBrdTuneDll;
 using FunctionsLayerLibrary;
 using FunctionsLayerLibrary.Properties;
-using BranoFen.AllPlatform.InformationTechnologyLayer;
-using BranoFen.AllPlatform.InformationTechnologyLayer.ApuLayer;
-using BranoFen.AllPlatform.InformationTechnologyLayer.BlcLayer;
 using BranoFen.AllPlatform.Misao;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using BranoFen.AllPlatform.Misao.TransparentLayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UtilityPlatform;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
     /// <summary>
@@ -76,12 +71,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <summary>
         /// 処理状態列挙型(StatusProcessingSource)
         /// </summary>
-        private enum StatusProcessingSource { None, AcquireActuatorOperationStatus, InquiryMonitorMirror, InquiryGettingControlIo, InquiryOperatingControlIo, OperateServo1Axis, OperateServo2Axis, GettingServoStatus, ReadingRegisterMirrorMonitor, ReadingRegisterMirrorMonitor9, OperateHome, OperateHomePress, OperateJog, OperateInching, OperateMove, OperatePosition, OperateProgram, OperatePressProgram, OperateStop, OperateJogSwitch, OperateRotate, OperateStopRotate, OperateBrakeForceRelease, RefreshCommandPositionJog, RefreshCommandPositionInching, RefreshCommandPositionMove }
+        private enum StatusProcessingSource { None, AcquireActuatorOperationStatus, InquiryMonitorMirror, InquiryGettingControlIo, InquiryOperatingControlIo, OperateServo1Axis, OperateServo2Axis, GettingServoStatus, ReadingRegisterMirrorMonitor, ReadingRegisterMirrorMonitor9, OperateHome, OperateHomePress, OperateJog, OperateInching, OperateMove, OperatePosition, OperateProgram, OperatePressProgram, OperateStop, OperateJogSwitch, OperateRotate, OperateStopRotate, OperateBrakeForceRelease, RefreshCommandPositionJog, RefreshCommandPositionInching, RefreshCommandPositionMove,
+        // Members the functions layer names (added).
+        Invalid = 1,
+        Idle = 2,
+}
 
         /// <summary>
         /// 操作種別列挙型(TypeOperationActuator)
         /// </summary>
-        private enum TypeOperationActuator { Idle, Servo, HomeStandard, HomePress, Jog, Inching, Position, ProgramEasy, ProgramPress, Move, Stop, JogSwitch, Rotate, BrakeForceRelease }
+        private enum TypeOperationActuator { Idle, Servo, HomeStandard, HomePress, Jog, Inching, Position, ProgramEasy, ProgramPress, Move, Stop, JogSwitch, Rotate, BrakeForceRelease,
+        // Members the functions layer names (added).
+        Invalid = 1,
+ }
 
         /// <summary>
         /// 操作エアロ装置種別列挙型(OperateSuctionRelease)

@@ -1,11 +1,7 @@
 using System.Numerics;
 using System.Xml.Serialization;
 using OffBrdTuneDll;
-using MechatroLinkIIIDLLItems;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
-using TypePortOperationDll;
-using TypeControlPolarity = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeControlPolarity;
-using TypeInputDevice = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeInputDevice;
 using TypeMonitoringData = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeMonitoringData;
 using Properties = global::FunctionsLayerLibrary.Properties;
 
@@ -47,13 +43,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 ResultCheckCommand resultCheckCommand = ProcessCheckOffboardtuningStatusOperateIdentification(idSequence, Properties.Resource_fll.MessageRequestIdentification);
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageRequest.Kind], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
-                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageRequest.Kind], null, true);
+                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], null, true);
 
                 // Fields after the common header are addressed by the count of IndexMessageCommon
                 // names plus the item index, so adding a common field moves every item.
-                string typeSysIdentify = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.Item1]);
+                string typeSysIdentify = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option1]);
 
                 try
                 {
@@ -63,7 +59,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception exception)
                 {
-                    throw new MessageTriggerProcessingException(exception, (UInt16)IdUserDefinition.TuningIncorrectFormat, messageRequest[(int)IndexMessageRequest.Kind], new string[] { typeSysIdentify, TypeFormatImpropriety.TypeUnsupported.ToString() });
+                    throw new MessageTriggerProcessingException(exception, (UInt16)IdUserDefinition.TuningIncorrectFormat, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { typeSysIdentify, TypeFormatImpropriety.TypeUnsupported.ToString() });
                 }
 
                 GetOptionCommonOperateOffboardtuning(idSequence, informationSequence, messageRequest);
@@ -71,7 +67,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 GetInformationMove(idSequence, informationSequence, GetMoveDataOperateOffboardtuningIdentification(messageRequest), messageRequest);
 
                 informationSequence.LoadCarrier = GetValueMessage(idTargetSource, idFunctionSource,
-                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.ItemsMax], messageRequest,
+                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageCommon.TypeData], messageRequest,
                     attributePatternMoving[TypeItemPatternMoving.LoadCarrier]);
 
                 // Identification always uses gain set 0 and S-motion driving, whatever the request
@@ -97,7 +93,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     throw new MessageTriggerProcessingException(
                         (UInt16)IdUserDefinition.TuningParameterImpropriety,
-                        messageRequest[(int)IndexMessageRequest.Kind],
+                        messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                         new string[] { attributePatternMoving[TypeItemPatternMoving.TimeStop].ConvertStringValue(timeTotalPlanRunningTakt), 10.ToString() + Properties.Resource_fll.StringInputRangeJoin });
                 }
 
@@ -147,7 +143,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 throw new MessageTriggerProcessingException((UInt16)IdUserDefinition.CheckProcessingIdSequenceOrder,
-                    messageRequest[(int)IndexMessageRequest.Kind],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { idSequence });
 
             }
@@ -185,13 +181,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 ResultCheckCommand resultCheckCommand = ProcessCheckOffboardtuningStatusOperateTest(idSequence, Properties.Resource_fll.MessageRequestTest);
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageRequest.Kind], true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
-                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageRequest.Kind], null, true);
+                UpdateAttributePatternMoving(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess], null, true);
 
                 try
                 {
-                    informationSequence.IsFourChannel = bool.Parse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.Item1]);
+                    informationSequence.IsFourChannel = bool.Parse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option1]);
                 }
                 catch (Exception exception)
                 {
@@ -202,7 +198,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                 GetInformationMove(idSequence, informationSequence, GetMoveDataOperateOffboardtuningTest(messageRequest), messageRequest);
 
-                string modeAcclerationDeceleration = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.ItemsMax]);
+                string modeAcclerationDeceleration = CapitalizeFirstLetter(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageCommon.TypeData]);
 
                 // S-motion is the fallback when parsing fails, but the format error is raised
                 // first.
@@ -218,7 +214,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 informationSequence.ModeAcclerationDeceleration = (Byte)typeDrive;
 
                 informationSequence.NumberSetGain = (byte)GetValueMessage(idTargetSource, idFunctionSource,
-                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequest.ItemsMax + 1],
+                    messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageCommon.TypeData + 1],
                     messageRequest, attributePatternMoving[TypeItemPatternMoving.SetGain]);
 
                 long[] parameterCommonOperateOffboardtuning = GetParameterCommonOperateOffboardtuning(idSequence, messageRequest, informationSequence);
@@ -233,7 +229,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                 string[] symbolCorrespondSetGain = GetSymbolCorrespondSetGain(idSequence, informationSequence.NumberSetGain);
 
-                var dictionaryParameterCommon = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageRequest.Kind],
+                var dictionaryParameterCommon = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { symbolCorrespondSetGain[(int)IndexResultGetSymbOffbrdGain.SymbolLoadCarrier] }, true);
 
                 informationSequence.LoadCarrier = dictionaryParameterCommon[symbolCorrespondSetGain[(int)IndexResultGetSymbOffbrdGain.SymbolLoadCarrier]];
@@ -308,7 +304,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 // 指定速度でのパルス速度計算
-                var dictionaryParameter = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageRequest.Kind],
+                var dictionaryParameter = GetParameterDesignation(idSequence, messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { Properties.Resource_fll.SymbolEpls }, true);
 
                 var typeMotion = offBrdTuneDll.GetTypeMotion();
@@ -427,20 +423,20 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 messageExchange = new MessageExchangeEventArgs(IdTarget,
                                     IdFunctionFunctionLayer.ModeAction.ToString(), idSequence,
                                     new string[] { Properties.Resource_fll.MessageRequestSet, Properties.Resource_fll.MessageRequestAction,
-                                    Properties.Resource_fll.MessageRequestTest, messageExchange.MessageResponse[(int) IndexMessageCommon.ItemsMax + 1], false.ToString().ToLower() });
+                                    Properties.Resource_fll.MessageRequestTest, messageExchange.MessageResponse[(int) IndexMessageCommon.TypeData + 1], false.ToString().ToLower() });
                                 ExchangeMessageHasResponseCheck(this, messageExchange);
                             }
                             else
                             {
                                 MessageExchangeEventArgs messageExchange = new MessageExchangeEventArgs(IdTarget,
-                                    IdFunctionFunctionLayer.ActuatorController.ToString(), idSequence,
+                                    IdFunctionFunctionLayer.SingleActuatorControl.ToString(), idSequence,
                                     new string[] { Properties.Resource_fll.MessageRequestGet, Properties.Resource_fll.MessageRequestOperate,
                                         Properties.Resource_fll.MessageRequestActuator });
                                 ExchangeMessageHasResponseCheck(this, messageExchange);
                                 // A round trip is started only when the actuator reports it is not
                                 // in service; otherwise the replying target is remembered for
                                 // routing on the next pass.
-                                if (messageExchange.MessageResponse[(int)IndexMessageCommon.ItemsMax + (int)IndexAreaActuatorController.IsService] ==
+                                if (messageExchange.MessageResponse[(int)IndexMessageCommon.TypeData + (int)IndexAreaActuatorController.IsService] ==
                                     Properties.Resource_fll.StringFalse.ToLower())
                                 {
                                     // Each move is wrapped separately so a failed move is reported
@@ -495,7 +491,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 throw new MessageTriggerProcessingException((UInt16)IdUserDefinition.CheckProcessingIdSequenceOrder,
-                    messageRequest[(int)IndexMessageRequest.Kind], new string[] { idSequence });
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { idSequence });
             }
 
             return resultMessage.ToArray();
@@ -580,7 +576,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             if (informationSequence == null)
             {
                 throw new MessageTriggerProcessingException((UInt16)IdUserDefinition.CheckProcessingIdSequenceOrder,
-                    messageRequest[(int)IndexMessageRequest.Kind],
+                    messageRequest[(int)IndexMessageCommon.IdTargetProcess],
                     new string[] { idSequence });
             }
 
@@ -594,7 +590,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
             ResultCheckCommand ptUnit = ProcessCheckOffboardtuningStatusOperateStop(idSequence, Properties.Resource_fll.MessageRequestTest);
-            CheckResultCheckCommand(ptUnit, messageRequest[(int)IndexMessageRequest.Kind], true);
+            CheckResultCheckCommand(ptUnit, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
             #region メッセージ通信情報追加
             // The stop reply handler is registered before the stop request is sent, so it is in

@@ -21,7 +21,10 @@ public enum TypeDo
 {
     StatusDevice = 0,
     RegisterControlDo = 1,
-    RegisterControlDoOverride = 2
+    RegisterControlDoOverride = 2,
+    // Members the functions layer names (added).
+    PcMonitor = 3,
+    PcForce = 4,
 }
 
 /// <summary>
@@ -75,13 +78,118 @@ public enum TypeMonitoringData
     SafetyUnitTerminalStatusUpper = 68,
     SafetyUnitTerminalStatusLower = 69,
     SafetyUnitDetectionCurrentMcuA = 70,
-    SafetyUnitDetectionCurrentMcuB = 71
+    SafetyUnitDetectionCurrentMcuB = 71,
+    // Members the functions layer names (added).
+    CommandPositionDegreePulse = 72,
+    CommandPositionMicrometerPositional = 73,
+    FuturePositionMillimeterMicrometer = 74,
+    FuturePositionDegreePulse = 75,
+    CommandPositionMillimeterMicrometer = 76,
+    PresentPositionMillimeterMicrometer = 77,
+    PresentSpeedDegreePerSecond = 78,
+    PresentSpeedMicrometerPerSecondPositional = 79,
+    PresentSpeedMillimeterPerSecond = 80,
+    DriverLoadRate = 81,
+    DriverRegenerativeLoadRatio = 82,
+    DriverInstantaneousCurrentRatio = 83,
+    PresentCurrent = 84,
+    PresentCurrentFilterPassing = 85,
+    DriveUnitFinTemperature = 86,
+    DriverTemperature = 87,
+    DriverExtentionTemperature = 88,
+    DriverInputVoltageOnDcLine = 89,
+    DriverMotorElectricAngleStart = 90,
+    DriverStartStopInputVoltage = 91,
+    DriverExternalPowerSupply24vVoltage = 92,
+    DriverInputVoltageOnPowerLine = 93,
+    DriverRegenerativeConverterVoltageOnDcLine = 94,
+    DriverPowerConsumption = 95,
+    PositionDeviationRatio = 96,
+    CommandPositionPulse = 97,
+    FuturePositionPulse = 98,
+    RotationRatio = 99,
+    DriverCurrentOutput4_20Ma = 100,
+    DriverTankInternalPressurePressureSensor = 101,
+    PositionWorkCoordinateSystemAxis1 = 102,
+    PositionWorkCoordinateSystemAxis2 = 103,
+    TargetPositionAxis1 = 104,
+    TargetPositionAxis2 = 105,
+    TravelDistance = 106,
+    PositionDeviationAxis1 = 107,
+    FeedSpeedAxis1 = 108,
+    FeedSpeedAxis2 = 109,
+    TargetSpeed = 110,
+    AverageEffectiveCurrentAxis1 = 111,
+    AverageEffectiveCurrentAxis2 = 112,
+    TargetCurrent = 113,
+    CurrentMotorAxis1 = 114,
+    CurrentMotorAxis2 = 115,
+    TemperatureInsideController = 116,
+    TemperatureDriver = 117,
+    TemperatureMotorAxis = 118,
+    ServoPowerVoltage = 119,
+    MotorPowerVoltage = 120,
+    DcBusVoltage = 121,
+    VoltageMotorAxis = 122,
+    VoltageIn = 123,
+    VoltageAvailableAxis = 124,
+    PowerYAxis = 125,
+    OutputTorqueAxis1 = 126,
+    FluctuationValueAxis1 = 127,
+    NumberPulsesRemainingAxis = 128,
+    OutputUtilizationRateAxis1 = 129,
+    MachineSpeed = 130,
+    PressureRegenerationUnit = 131,
+    LoaderTransferSpeed = 132,
+    UnloaderTransferSpeed = 133,
+    CurrentCurrentMonitor = 134,
+    CommandCurrentOutput = 135,
+    FatigueRateMonitoring = 136,
+    CurrentFeedbackCurrentSensing = 137,
+    CurrentFixedForeignCurrentSensing = 138,
+    PcbTemp = 139,
+    PcbTempError = 140,
+    MotorTempError = 141,
+    DriverTempError = 142,
+    TemperatureRegenerativeDischargeResistor = 143,
+    TemperatureExternalRegenerativeDischargeResistor = 144,
+    TemperatureRegenerativeRegeneration = 145,
+    TemperatureExternalRegenerativeRegeneration = 146,
+    ChargeRate = 147,
+    OtherCurrentError = 148,
+    OverallError = 149,
+    OtherTempError = 150,
+    Model = 151,
+    OverheatModelOverheatState = 152,
+    Cmnd4OvropCurrentError = 153,
+    Cmnd4OvropCurrentIncludedError = 154,
+    Cmnd5OvropCurrentError = 155,
+    Cmnd5OvropCurrentIncludedError = 156,
+    CommonSensorOnlyPositionMonitoring = 157,
+    TrolleySensorOnlyPositionMonitoring = 158,
+    CurrentValuePositionHomeReturnCompletedCoordinateMonitor = 159,
+    CurrentPositionMonitorSensor = 160,
+    CurrentPositionMonitorOverall = 161,
+    CommandPositionOutput = 162,
+    CurrentSpeedMonitor = 163,
+    InputOutputPort = 164,
+    MotorTurnSpeed = 165,
+    CurrentDetecting = 166,
+    MonotonicIncreaseTime = 167,
+    AmountVelocityOperation = 168,
+    VelocityNow = 169,
+    CurrentFeedbackRate = 170,
+    Position = 171,
+    Vibration = 172,
+    AddData = 173,
 }
 
 public enum TypeReset
 {
     Alarm = 0,
-    Software = 1
+    Software = 1,
+    // Members the functions layer names (added).
+    DriverReset = 2,
 }
 
 public enum TypeLoadLoadcellMode
@@ -121,7 +229,27 @@ public enum TypeMonitoringTriggerData
     PioOutputPort = 2,
     DataWord = 3,
     DoubleWord = 4,
-    Time = 5
+    Time = 5,
+    // Members the functions layer names (added).
+    SignalInput = 6,
+    SignalOutput = 7,
+    WordRegister = 8,
+    DoubleWordRegister = 9,
+    DateTime = 10,
+    ChannelData = 11,
+    InputSignal = 12,
+    OutputSignal = 13,
+    StartTriggerDataMonitoring = 14,
+    SignalInputDataMonitoring = 15,
+    SignalOutputDataMonitoring = 16,
+    WordRegisterDataMonitoring = 17,
+    DoubleWordRegisterDataMonitoring = 18,
+    TriggerDataTime = 19,
+    TriggerDataIn = 20,
+    TriggerDataDi = 21,
+    TriggerDataDw = 22,
+    TriggerDataDd = 23,
+    AddData = 24,
 }
 
 public enum TypeEnableSignal
@@ -133,7 +261,9 @@ public enum TypeEnableSignal
 public enum TypeInitializeAbsolute
 {
     ReleaseReset = 0,
-    IdPairingClear = 1
+    IdPairingClear = 1,
+    // Members the functions layer names (added).
+    Bcd = 2,
 }
 
 public enum TypeResponseFormatModbusException
@@ -208,7 +338,72 @@ public enum TypeMaintenanceInformation
     TotalCountStartupSlaveMachine = 50, //spec_0.23_id20_take_01, 未登録. 互位相？
     CountMoveDriveAbnormalityBlockRelay = 51, //未登録. 互位相？
     //spec_0.26以降から変更もしくは追加された項目
-    CountDetectionOverHeatPowerDevice = 52 //未登録. 互位相？
+    CountDetectionOverHeatPowerDevice = 52, //未登録. 互位相？
+    // Members the functions layer names (added).
+    Int16T = 53,
+    Int32T = 54,
+    TlmcType = 55,
+    CumteType = 56,
+    Monem = 57,
+    OilLimitDistance = 58,
+    StopTime = 59,
+    StartNumbering = 60,
+    PowerSwitchingCount = 61,
+    AcUpdateTime = 62,
+    ZInformationClear = 63,
+    TLMC_SET_OF_COMMUNICATION = 64,
+    ODOM_MOVEMENT_AMOUNT = 65,
+    FMAX_MAXIMUM_CLIENT_FORCE = 66,
+    VMAX_MAXIMUM_CURRENT = 67,
+    MMAX_MAXIMUM_AMOUNT_OF_MEANDERING = 68,
+    CMAX_MAXIMUM_INSTRUCTION_PULSE_COUNT = 69,
+    TTIM_ACCUMULATION_TIME = 70,
+    EMGC_NUMBER_OF_SUBSCIPTIONS = 71,
+    TEMP_MAXIMUM_INERNAL_TEMPERATURE = 72,
+    TTPM_ACCUMULATED_TEMPERATURE_ABOVE_ALARM_THRESHOLD = 73,
+    ADMX_MAXIMUM_AD_CONVERTED_VALUE = 74,
+    TARM_ACCUMULATED_TIME_OF_AMP_ALARM = 75,
+    TACM_ACCUMULATED_TIME_OF_CM_ALARM = 76,
+    OLMX_MAXIMUM_OVERLOAD_VALUE = 77,
+    TOLM_ACCUMULATED_TIME_OF_OVERLOAD_ALARM = 78,
+    TLM2_USE_TIME_2 = 79,
+    ODO2_POSITION_EXCLUSION_AMOUNT = 80,
+    TIMN_MINISTE_TIMER_COUNT = 81,
+    TFMX_MAXIMUM_CLIENT_FORCE_OCCURRENCE_TIME = 82,
+    TVMX_MAXIMUM_CURRENT_OCCURRENCE_TIME = 83,
+    TMMX_MANE_RING_MAXIMUM_AMOUNT_OCCURRENCE_TIME = 84,
+    TCMX_MAXIMUM_INPUT_PULSE_COUNT_OCCURRENCE_TIME = 85,
+    TLM3_USE_TIME_3 = 86,
+    ODO3_POSITION_EXCLUSION_AMOUNT = 87,
+    ACHT_ACCUMULATIVE_VALUE = 88,
+    TFAN_FAN_OPERATIING_TIME = 89,
+    CAOC_ACCUMULATED_OPERATION_COUNT = 90,
+    CAOH_ACCUMULATIVE_OPERATIINO_OPERATION_TIME = 91,
+    CAMV_ACCUMULATED_TRAVEL_DISTANCE = 92,
+    TMP2_MAXIMUM_INTERNAL_TEMPERATURE_2 = 93,
+    TTP2_ACCUMULATED_TEMPERATURE_OVER_ALARM_THRASHOLD_2 = 94,
+    TMP3_MAXIMUM_INTANER_TEMPERATURE_3 = 95,
+    CETS_TRANSMIT_ERROR_RESEND = 96,
+    MNTF_TROUBLE_FREE_RECORD = 97,
+    LDMX_MAXIMUM_CURRENT_DEVIATION_VALUE = 98,
+    TLDM_ACCUMULATED_TIME_OF_CURRENT_DEVIATION_ALARM = 99,
+    CPST_PLS_STEP_LOST = 100,
+    CPRS_PLS_STEP_LOST_INDEX_COUNT = 101,
+    CPED_ENCODER_DISCONNECT = 102,
+    CPJO_COLLISION_DETECTION = 103,
+    CPJN_COLLISION_DETECTED_NUMBER = 104,
+    CLJO_ENCODER_COMMUNICATION_ERROR = 105,
+    CLJN_ENCODER_COMMUNICATION_ERROR_NUMBER = 106,
+    VOMX_MAXIMUM_OVERVOLTAGE_VALUE = 107,
+    IOMX_MAXIMUM_CURRENT_OVERCURRENT_VALUE = 108,
+    LOMX_MAXIMUM_ENCODER_CABLE_LENGTH = 109,
+    ECLF_TROUBLE_FREE_RECORD_IN_ENCODER_CLM = 110,
+    ECL2_USE_TIME_2_IN_ENCODER_CL = 111,
+    POWC_POWER_ON_COUNT = 112,
+    SDRC_SET_OF_SERVO_DRIVERS_DEVICE_ROLLCALL = 113,
+    RCRC_NUMBER_OF_FORCE_SLIP_RECOVER_COMMAND = 114,
+    DOHC_DRIVING_PERIOD_ACCUMULAITON = 115,
+    DBRC_NUMBER_OF_DRIVING_BREAK_INSTRUCTION = 116,
 }
 
 /// <summary>
@@ -233,7 +428,11 @@ public enum TypeMaintenanceInformationAreg
     TimeRefueling = 14, //未登録
     TotalDistanceAfterRefueling = 15, //未登録
     MaxCurrentFeedback = 16, //未登録
-    CountBreakOnAction = 17 //未登録
+    CountBreakOnAction = 17, //未登録
+    // Members the functions layer names (added).
+    Oillasttime = 18,
+    OilLimitZeroClear = 19,
+    SetDateAc = 20,
 }
 
 public enum TypeTotalDistanceMode
@@ -363,7 +562,9 @@ public enum TypeModeDrive
     /// <summary>
     /// パルス列仕様
     /// </summary>
-    PulseDrive = 1
+    PulseDrive = 1,
+    // Members the functions layer names (added).
+    ModeA = 2,
 }
 
 public enum TypeUpdate
@@ -390,7 +591,221 @@ public enum TypeSlaveMachine
     ConveyorControlMotor = 7, //互位相（このenum値により、テーブル受信はOKだが、フィールド受信はNG？）
     ConverterEthernetRs485 = 8, //互位相（このenum値により、テーブル受信はOKだが、フィールド受信はNG？）
     ConverterWlanBluetooth = 9, //互位相（このenum値により、テーブル受信はOKだが、フィールド受信はNG？）
-    ControllerSel = 10 //互位相（このenum値により、テーブル受信はOKだが、フィールド受信はNG？）
+    ControllerSel = 10, //互位相（このenum値により、テーブル受信はOKだが、フィールド受信はNG？）
+    // Members the functions layer names (added).
+    Local = 11,
+    InputOutput = 12,
+    Ews = 13,
+    Actuator = 14,
+    Device = 15,
+    Ops = 16,
+    INVALID = 17,
+    ActuatorBrdFam = 18,
+    ActuatorFam = 19,
+    ActuatorEcbBrd = 20,
+    ActuatorBrd = 21,
+    GatewayFam = 22,
+    ActuatorPrism = 23,
+    ActuatorRod = 24,
+    PowerSource = 25,
+    RCP6 = 26,
+    RCS6 = 27,
+    ACT = 28,
+    ElectricHand = 29,
+    DriveBoard = 30,
+    SerialGateway = 31,
+    ElectricActuator = 32,
+    LinearActuator = 33,
+    FENROREXDriverPnpClosedLoop = 34,
+    FENROREXDriverSimpleClosedLoop = 35,
+    FENROREXDriverStandardClosedLoop = 36,
+    FENROREXDriverSIOConverter = 37,
+    FENROREXDriverExtendedClosedLoop = 38,
+    RCON = 39,
+    RSEL = 40,
+    DIS = 41,
+    ServoGateway = 42,
+    ServoGateway9 = 43,
+    ServoNotice = 44,
+    ServoFieldNetwork = 45,
+    ModelVFenrorexRotationAxisEncoder = 46,
+    ModelIShutterAxisEncoder = 47,
+    ModelHFenrorexLinearAxisEncoder = 48,
+    ModelRFenrorexLinearAxisEncoder = 49,
+    InterfaceUnit = 50,
+    MonitorController = 51,
+    PayloadController = 52,
+    PipCalibrationSerialCommunication = 53,
+    AxisController = 54,
+    ServoPress = 55,
+    ModbusRtu = 56,
+    ModbusTcp = 57,
+    ModbusSlave = 58,
+    ActuatorSignalRecordingCapable = 59,
+    RegisterActuatorSignalRecordingCapable = 60,
+    RegisterActuatorStandardCompliant = 61,
+    ActuatorStandardCompliant = 62,
+    ConverterWireless = 63,
+    DriverStandardCompliant = 64,
+    TypeHardwareGateway = 65,
+    TypeDriverController = 66,
+    TypeDriverControllerGeneral = 67,
+    TypeDriverControllerLanteno = 68,
+    TypeDriverControllerGeneralCoaxer = 69,
+    TypePowerSupply = 70,
+    HelperNil = 71,
+    ControlServo = 72,
+    ControlInvalid = 73,
+    ActuatorServoUnbuilt = 74,
+    SymmetryMechanicalSeal = 75,
+    MachineControlUnit = 76,
+    SlaveMachineR = 77,
+    Gw301 = 78,
+    Gw4n = 79,
+    Gw411 = 80,
+    SlaveMachineMini = 81,
+    ConveyorControl = 82,
+    PumpDrive = 83,
+    TransferAssistanceTableType = 84,
+    PortableWindowsTeachingPendant = 85,
+    WindowsTeachingPendant = 86,
+    MelfaWorksPMX = 87,
+    Melfa3DVision = 88,
+    ControllerDriver = 89,
+    ControllerDriverWithoutDriver = 90,
+    GripPressRobo = 91,
+    AxisRobo = 92,
+    Elecylinder = 93,
+    PlcOrDriver = 94,
+    eMecCON = 95,
+    MecaI2sNPulseMotorDriver = 96,
+    MecaI3sNPulseMotorDriver = 97,
+    Ssio = 98,
+    Wsio = 99,
+    WsioSlave = 100,
+    SftySio = 101,
+    NetworkGateway = 102,
+    RcpPs = 103,
+    Sscnets = 104,
+    LabelPrinter = 105,
+    SA = 106,
+    SC = 107,
+    SG = 108,
+    GA = 109,
+    TetrisCoating = 110,
+    Mechanical_Endpoint = 111,
+    PgCp25_Ep = 112,
+    Mechanical_Endpoint2 = 113,
+    PgCp25_Ep3 = 114,
+    MODEL_ISV3 = 115,
+    MODEL_IS = 116,
+    MODEL_IXN = 117,
+    MODEL_ISV2 = 118,
+    MODEL_IG = 119,
+    GarplusSeries = 120,
+    CoreSError20xByRotaryAxis = 121,
+    FenrorexShopControllerWithIncEncoderCaseError = 122,
+    Cantilever = 123,
+    FenrorexShopControllerWithAbsEncoder = 124,
+    FenrorexShopControllerWithIncEncoder = 125,
+    AdaPositioner = 126,
+    IntegratorControllerFOC = 127,
+    IntegratorControllerSVON = 128,
+    IoLinkUnitType01 = 129,
+    PusherDriver = 130,
+    RoboCylinder = 131,
+    TransferDriver = 132,
+    Rcs3 = 133,
+    Xsel = 134,
+    RcEcw = 135,
+    Ec16Word = 136,
+    ISeriesDrive = 137,
+    we_case = 138,
+    ISeriesDrivePress = 139,
+    iSeries_Master = 140,
+    AntennaMaterial = 141,
+    CommunicationUnit = 142,
+    AxialConstraintlessActuator = 143,
+    UnitActuatorWithProgramFunctionTable = 144,
+    SemiIntegratedDriver = 145,
+    A3SRVCLEN = 146,
+    SRVCLN = 147,
+    RCONorRSEL = 148,
+    GripperDriverSpindle = 149,
+    GripperDriverSlider = 150,
+    OffLine = 151,
+    Dummy = 152,
+    ElectricCylinder = 153,
+    NotCached = 154,
+    ACServoMotor = 155,
+    MOTIFY_ALPHA_1000S = 156,
+    MOTIFY_ALPHA_1000XS = 157,
+    ZR_LZ = 158,
+    SENNOU_YUDO = 159,
+    DDASRA_TH = 160,
+    LINEAR_JAPAN_GATEWAY = 161,
+    TypeChuck = 162,
+    MultiCard = 163,
+    ProgramController = 164,
+    MotionController = 165,
+    Teach = 166,
+    MicroVision = 167,
+    DriverController = 168,
+    UnitAuxiliary = 169,
+    UnitController = 170,
+    UnitMonitor = 171,
+    UnitTestController = 172,
+    UnitCameraUnit = 173,
+    UnitGateway = 174,
+    BlueToothVirtual = 175,
+    RCX340 = 176,
+    RCX340IO = 177,
+    SRA4WTD = 178,
+    DS3W = 179,
+    WindowsRcIo = 180,
+    L = 181,
+    IntelligentActuator = 182,
+    IntelligentIoAndIntelligentIoSensor = 183,
+    SmartSpeedSeriesSmartSpeedAndRotationalAmplitudeChange = 184,
+    Traceability = 185,
+    IntelligentAxisMcbAssy = 186,
+    R_Unit2 = 187,
+    RDV = 188,
+    R_Unit = 189,
+    EBT = 190,
+    ModbusTypeCentralUnitStyleGateway = 191,
+    MisakoController = 192,
+    FenrorexController = 193,
+    ConFarEx = 194,
+    EtherCatMaster = 195,
+    CcLinkMaster = 196,
+    ControllerStandardSingle = 197,
+    ControllerStandardMulti = 198,
+    ControllerController = 199,
+    ControllerCss = 200,
+    RCP6S = 201,
+    RCS3 = 202,
+    RCS3S = 203,
+    StartupSystemGateway = 204,
+    ModuleElectricCylinderMonitor = 205,
+    ModuleElectricCylinderMonitor1 = 206,
+    ModuleElectricCylinderMonitor2 = 207,
+    ModuleElectricCylinderMonitor3 = 208,
+    TypeSwitch = 209,
+    TypeController = 210,
+    TypeMachine = 211,
+    TypeFeedingJig = 212,
+    TypeDrive = 213,
+    SERVO_DIGITAL_IO = 214,
+    SERVO_DIGITAL_AIO = 215,
+    TypeSlave_PCON = 216,
+    TypeSlave_PSEL = 217,
+    // Members the functions layer names (added).
+    Unit = 218,
+    AdapterGateway = 219,
+    Stsa = 220,
+    Unit_Driver = 221,
+    Monitor = 222,
 }
 
 /// <summary>
@@ -414,7 +829,9 @@ public enum TypeConstructionVirtualSlaveMachineException
 public enum TypeVirtualSlaveMachineGroupException
 {
     Baudrate = 0,
-    Connection = 1
+    Connection = 1,
+    // Members the functions layer names (added).
+    Communication = 2,
 }
 
 public enum TypeLogicholeException
@@ -482,14 +899,6 @@ internal enum NumberLevelPriority
     /// 第2水準
     /// </summary>
     Second = 1
-}
-
-internal enum StatusPeriodSynchronization
-{
-    None = 0,
-    Start = 1,
-    Stop = 2,
-    Change = 3
 }
 
 /// <summary>
@@ -1048,6 +1457,12 @@ internal enum CodeControlCommand2
     CodeSetTime = 37, // JPHN, DeviceOperation
 
     /// <summary>
+    /// 38: the list gives no code for the hardware reset that CommandExecuteReset sends; this is
+    /// the next free code of the DeviceOperation group, and the simulator reads the same.
+    /// </summary>
+    CodeExecuteHardwareReset = 38,
+
+    /// <summary>
     /// 48
     /// </summary>
     CodeChangeServoStatus = 48, // JPHN, ControlInstructionChangeServoStatus
@@ -1264,7 +1679,7 @@ public enum StatusTcpIpCommunication
 /// Category numbers have gaps, and from 256 on they no longer fit in a byte, so any field carrying
 /// them must be at least 16 bits.
 /// </summary>
-internal enum IdCategoryModbus
+public enum IdCategoryModbus
 {
     Undefine = 0,
     Support = 1,
@@ -1290,7 +1705,78 @@ internal enum IdCategoryModbus
     MirrorCommand3 = 260,
     WirelessTeachingSystemEcData = 292,
     Maintenance = 512, //Substitute Maintenance Information
-    MirrorMonitor2AxisCommon = 513
+    MirrorMonitor2AxisCommon = 513,
+    // Members the functions layer names (added).
+    NameGateway = 514,
+    DriveRecorderManagement = 515,
+    MirrorMonitor9 = 516,
+    MonitorSystemHardware = 517,
+    MonitorAllAxisGateway = 518,
+    MonitorHardwareCurrentConsumption = 519,
+    RegisterControlGateway = 520,
+    RegisterControlGatewayOld = 521,
+    MonitorUnitGateway = 522,
+    ActuatorAlarmList = 523,
+    FunctionSupport = 524,
+    ProductGateway = 525,
+    DataAlarmOccurrence = 526,
+    MirrorMonitorGateway = 527,
+    MonitorUnitGatewayOld = 528,
+    MirrorMonitor4 = 529,
+    ListAlarmGateway = 530,
+    ListAlarmOld = 531,
+    MaintenanceFunctionManageInformation = 532,
+    UnitGatewayOld = 533,
+    ParameterHardwareMonitoring = 534,
+    UnitGateway = 535,
+    ParameterGateway = 536,
+    ParameterGatewayOld = 537,
+    Parameter2GatewayOld = 538,
+    TypeAxisStatusOld = 539,
+    RegisterModeGatewayOld = 540,
+    ProductGatewayOld = 541,
+    TypeAxisCotrol = 542,
+    AreaUseToolGateway = 543,
+    ParameterDriverMonitoringOld = 544,
+    RegisterExtensionGateway = 545,
+    RegisterExtensionGatewayOld = 546,
+    DataClockOld = 547,
+    MonitorAllAxisGatewayOld = 548,
+    MonitorStatusGateway = 549,
+    MonitorStatusGatewayOld = 550,
+    OptionUnitControlType = 551,
+    MonitorHardwareGateway = 552,
+    MonitorHardware = 553,
+    None = 554,
+    MaintenanceEncoder = 555,
+    DatumMaintacneInformation = 556,
+    ComponentSetting = 557,
+    ContractingParameter = 558,
+    UnitTypeCode = 559,
+    NumberAxisOld = 560,
+    AreaUseToolGatewayOld = 561,
+    Start = 562,
+    MirrorMonitor8 = 563,
+    MonitorVoltageController = 564,
+    AreaInputFieldNetworkGateway = 565,
+    AreaOutputFieldNetworkGateway = 566,
+    MapInputFieldBusGateway = 567,
+    MapOutputFieldBusGateway = 568,
+    TypeAxisCotrolOld = 569,
+    MonitorSafetyUnit = 570,
+    MonitorSafetyUnitInput = 571,
+    FunctionAssignmentGateway = 572,
+    ControlWordUserStatusSupportModeGateway = 573,
+    InformationFunctionAssignment = 574,
+    InformationControlWordUserStatusSupportMode = 575,
+    MirrorMonitorIoIn = 576,
+    MonitorFieldBus = 577,
+    AreaOutputControllerMonitorIo = 578,
+    ControlServoController = 579,
+    ControlFieldBus = 580,
+    // Members the functions layer names (added).
+    RotaryAxisDatumPosition = 581,
+    MonitorPowerSupplyGateway = 582,
 }
 
 /// <summary>
@@ -1316,7 +1802,9 @@ public enum MethodControl
 public enum DriveModeSwitch
 {
     Disabled = 0,
-    Enabled = 1
+    Enabled = 1,
+    // Members the functions layer names (added).
+    Absolute = 2,
 }
 
 /// <summary>
@@ -1330,7 +1818,40 @@ public enum SeriesSlaveMachine
     Ec = 3,
     ConveyorControlMotor = 4,
     RoboPump = 5,
-    Sel = 6
+    Sel = 6,
+    // Members the functions layer names (added).
+    Fenrorex = 7,
+    Orientalmotor = 8,
+    INVALID = 9,
+    E = 10,
+    RegisterType = 11,
+    Aianp = 12,
+    RSeries = 13,
+    Elecylinder = 14,
+    ElectricCylinder = 15,
+    X_SERIES = 16,
+    I2s = 17,
+    PCon_CA3 = 18,
+    Other = 19,
+    Garp = 20,
+    GarpIii = 21,
+    OrdinaryType = 22,
+    ShortStrokeType = 23,
+    Detail = 24,
+    Dnebt = 25,
+    ESeriesMotionController = 26,
+    R_Unit_Gw = 27,
+    Twin2000 = 28,
+    DHop = 29,
+    Dark = 30,
+    Das = 31,
+    EC = 32,
+    Ele = 33,
+    PreModELO23 = 34,
+    ModelServerMachine = 35,
+    XSEL = 36,
+    // Members the functions layer names (added).
+    R_Unit = 37,
 }
 
 /// <summary>
@@ -1358,14 +1879,29 @@ public enum DirectionCommunication
 public enum ModeBufferingMonitor
 {
     ServoMonitor = 0,
-    DriveRecorder = 1
+    DriveRecorder = 1,
+    // Members the functions layer names (added).
+    Normal = 2,
+    Monitor = 3,
+    Recorder = 4,
+    DRIVERECORDER = 5,
+    MONITORING = 6,
+    Recording = 7,
+    Continuous = 8,
+    Tune = 9,
 }
 
 public enum TypeActionMonitoring
 {
     Stop = 0,
     Start = 1,
-    TriggerStart = 2
+    TriggerStart = 2,
+    // Members the functions layer names (added).
+    Normal = 3,
+    Trigger = 4,
+    Unavailable = 5,
+    TriggerType = 6,
+    Individual = 7,
 }
 
 public enum StatusCommunicationEstablishedSlaveMachine
@@ -1374,7 +1910,10 @@ public enum StatusCommunicationEstablishedSlaveMachine
     Doing = 1,
     SuccessSupport = 2,
     SuccessNonSupport = 3,
-    Failure = 4
+    Failure = 4,
+    // Members the functions layer names (added).
+    Succeeded = 5,
+    Unsupported = 6,
 }
 
 /// <summary>
@@ -1389,7 +1928,10 @@ internal enum RangeBitPatternForormat02
 public enum TypeBufferDriveRecorder
 {
     Fram = 0,
-    Ram = 1
+    Ram = 1,
+    // Members the functions layer names (added).
+    ROM = 2,
+    RAM = 3,
 }
 
 public enum PaternControlCommand
@@ -1433,4 +1975,97 @@ public enum StartAddressAreaInformationActuatorAreg
     MaintenanceB2 = 0x0680,
     InformationIndividualIdentification = 0x0700,
     User = 0x0780
+}
+
+/// <summary>
+/// エンコーダA-REG系の領域。値は領域番号(0～15)で、開始アドレスは
+/// StartAddressAreaInformationActuatorAreg の同名の値(番号 * 0x80)。
+/// </summary>
+public enum AreaInformationActuatorAreg
+{
+    TamagawaCommandAccess = 0,
+    BatteryLessAbsoluteUse1 = 1,
+    BatteryLessAbsoluteUse2 = 2,
+    BatteryLessAbsoluteUse3 = 3,
+    Parameter1 = 4,
+    Parameter2 = 5,
+    Parameter3 = 6,
+    Parameter4 = 7,
+    Parameter5 = 8,
+    Parameter6 = 9,
+    MaintenanceA1 = 10,
+    MaintenanceA2 = 11,
+    MaintenanceB1 = 12,
+    MaintenanceB2 = 13,
+    InformationIndividualIdentification = 14,
+    User = 15,
+    // Members the functions layer names (added).
+    UserAreaActuatorRecognition = 16,
+    EncoderTamagawaCommandAccess = 17,
+    EncoderParameter1 = 18,
+    EncoderParameter2 = 19,
+    EncoderParameter3 = 20,
+    EncoderParameter4 = 21,
+    EncoderParameter5 = 22,
+    EncoderParameter6 = 23,
+    EncoderMaintenanceA1 = 24,
+    EncoderMaintenanceA2 = 25,
+    EncoderMaintenanceB1 = 26,
+    EncoderMaintenanceB2 = 27,
+    EncoderInformationIndividualIdentification = 28,
+    EncoderUser = 29,
+    A1Processing = 30,
+    B1Processing = 31,
+    B2Processing = 32,
+    Communication = 33,
+    DeviceCustom3_64byte = 34,
+    DeviceCustom2_4byte = 35,
+    UserArea1_24byte = 36,
+    UserArea1_10byte = 37,
+    DetectedValueLatch = 38,
+    AbsoluteEncoder = 39,
+    IncrementalEncoder = 40,
+    MagneticSensor = 41,
+    OutputPulseEncoder = 42,
+    ExternalEncoder = 43,
+    ExtensionAbsoluteEncoder = 44,
+    ExtensionMagneticSensor = 45,
+    ExternalInputMagneticSensor = 46,
+    ExternalInputPulseEncoder = 47,
+    ExternalInputAbsoluteEncoder = 48,
+    IndividualIdentification = 49,
+}
+
+/// <summary>
+/// ボーレート。名前は Resource_ptvll.StringBaudrate + 転送速度、値は機器に送る番号。
+/// </summary>
+public enum Baudrate
+{
+    Baudrate9600 = 0,
+    Baudrate14400 = 1,
+    Baudrate19200 = 2,
+    Baudrate28800 = 3,
+    Baudrate38400 = 4,
+    Baudrate57600 = 5,
+    Baudrate76800 = 6,
+    Baudrate115200 = 7,
+    Baudrate230400 = 8
+}
+
+/// <summary>
+/// ボーレート変更指示で送るプロトコル番号。
+/// </summary>
+public enum Protocol
+{
+    Protocol5 = 5
+}
+
+/// <summary>
+/// 保守情報の更新モード変更指示のコマンド。0 はロードセルの荷重モード、それ以外は走行距離のモード
+/// (CommandChangeUpdateModeMaintenanceInformation がデータをそれぞれで検査する)。
+/// </summary>
+public enum CodeCommandChangeUpdateModeMaintenanceInformation
+{
+    ChangeMode = 0,
+    UpdateMode = 1
 }
