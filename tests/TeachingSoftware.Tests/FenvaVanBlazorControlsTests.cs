@@ -102,6 +102,38 @@ public class FenvaVanBlazorControlsTests : IDisposable
     }
 
     [Fact]
+    public async Task ABodyTemplateIsRenderedLiveForTheCellTheBrowserAsksFor()
+    {
+        var clicked = 0;
+        RenderFragment<IgbCellTemplateContext> body = context => b =>
+        {
+            b.OpenElement(0, "button");
+            b.AddAttribute(1, "onclick", EventCallback.Factory.Create(this, () => clicked++));
+            b.AddContent(2, context.Cell.Value);
+            b.CloseElement();
+        };
+        var grid = _ctx.Render<IgbGrid>(p => p
+            .Add(g => g.Data, new List<Row> { new Row { Name = "axis1", Value = 10 } })
+            .AddChildContent(b =>
+            {
+                b.OpenComponent<IgbColumn>(0);
+                b.AddAttribute(1, nameof(IgbColumn.Field), "Name");
+                b.AddAttribute(2, nameof(IgbColumn.BodyTemplate), body);
+                b.CloseComponent();
+            }));
+        var render = _ctx.JSInterop.Invocations.Last(i => i.Identifier == "igRender");
+        var templateRef = LastPayload().GetProperty("props").GetProperty("columnList")[0].GetProperty("bodyTemplateRef").GetString();
+        var callback = ((DotNetObjectReference<WebCallback>)render.Arguments[1]).Value;
+
+        await grid.InvokeAsync(() => callback.RenderTemplate((string)render.Arguments[2], templateRef.Substring("template:::".Length), "cell-0-0", "{\"cell\":{\"value\":\"axis1\"}}"));
+
+        var button = grid.Find("[data-ig-template-instance='cell-0-0'] button");
+        Assert.Equal("axis1", button.TextContent);
+        button.Click();
+        Assert.Equal(1, clicked);
+    }
+
+    [Fact]
     public void EnumValuesUseTheirBrowserSideNames()
     {
         Assert.Equal("single-required", RendererSerializer.EnumName(ButtonGroupSelection.SingleRequired));

@@ -12,7 +12,7 @@ namespace FenvaVan.Blazor.Controls
     ///   igInvoke(contEle, method, args, types, target) for methods ("p:Name" reads a property)
     ///   igRefNotify(contEle, refName, action, index, item) for changes of a data list
     ///   igDispose(contEle)
-    /// Browser events come back through the runtime's WebCallback.
+    /// Browser events and template renders come back through the runtime's WebCallback.
     /// </summary>
     public abstract partial class BaseRendererControl : BaseRendererElement, IAsyncDisposable, RefSink
     {
@@ -20,6 +20,7 @@ namespace FenvaVan.Blazor.Controls
         private bool _sentToBrowser;
         private string _controlId;
         private DataSourceManager _dataSourceManager;
+        private readonly Dictionary<string, (object Template, object Context)> _templateInstances = new Dictionary<string, (object, object)>();
 
         /// <summary>The children declared inside the component's tags.</summary>
         [Parameter]
@@ -72,7 +73,33 @@ namespace FenvaVan.Blazor.Controls
                 }
                 builder.AddContent(5, content);
             }
+            foreach (var instance in _templateInstances)
+            {
+                builder.OpenElement(6, "div");
+                builder.SetKey(instance.Key);
+                builder.AddAttribute(7, "data-ig-template-instance", instance.Key);
+                builder.AddAttribute(8, "style", "display: none");
+                if (((Delegate)instance.Value.Template).DynamicInvoke(instance.Value.Context) is RenderFragment fragment)
+                {
+                    builder.AddContent(9, fragment);
+                }
+                builder.CloseElement();
+            }
             builder.CloseElement();
+        }
+
+        /// <summary>Renders (or, with a null template, drops) one template instance the browser asked for.</summary>
+        internal Task SetTemplateInstance(string instanceId, object template, object context)
+        {
+            if (template == null)
+            {
+                _templateInstances.Remove(instanceId);
+            }
+            else
+            {
+                _templateInstances[instanceId] = (template, context);
+            }
+            return InvokeAsync(StateHasChanged);
         }
 
         /// <summary>

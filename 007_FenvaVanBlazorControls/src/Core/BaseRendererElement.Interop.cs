@@ -329,17 +329,23 @@ namespace FenvaVan.Blazor.Controls
         #endregion
 
         #region Templates
-        /// <summary>Keeps a template under its id so the control can render it for the browser.</summary>
+        /// <summary>
+        /// Keeps a template under its id (the browser gets "template:::id" as the reference), so
+        /// the control renders it when the browser asks for it with a context (WebCallback.RenderTemplate).
+        /// </summary>
         protected internal void UpdateTemplate(string templateId, object template, Type contextType)
         {
             if (templateId == null) return;
+            var callback = IgBlazor?.WebCallback;
             if (template == null)
             {
                 Templates.Remove(templateId);
+                callback?.Templates.TryRemove(templateId, out _);
             }
             else
             {
                 Templates[templateId] = (template, contextType);
+                if (callback != null) callback.Templates[templateId] = (template, contextType);
             }
         }
         #endregion

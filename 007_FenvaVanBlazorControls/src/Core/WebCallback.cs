@@ -12,6 +12,9 @@ namespace FenvaVan.Blazor.Controls
         private readonly ConcurrentDictionary<string, BaseRendererControl> _controls = new ConcurrentDictionary<string, BaseRendererControl>();
         private DotNetObjectReference<WebCallback> _reference;
 
+        /// <summary>The templates the components hold, by template id, with the type of their context.</summary>
+        internal readonly ConcurrentDictionary<string, (object Template, Type ContextType)> Templates = new ConcurrentDictionary<string, (object, Type)>();
+
         /// <summary>The reference the browser calls this object through.</summary>
         public DotNetObjectReference<WebCallback> Reference => _reference ??= DotNetObjectReference.Create(this);
 
@@ -35,6 +38,38 @@ namespace FenvaVan.Blazor.Controls
             if (!_controls.TryGetValue(controlId, out var control)) return;
             var args = string.IsNullOrEmpty(argsJson) ? default : JsonDocument.Parse(argsJson).RootElement;
             await control.OnBrowserEvent(target, eventName, args);
+        }
+
+        /// <summary>
+        /// Renders a template for the browser: the control renders it with the context given (as
+        /// JSON) inside an element marked data-ig-template-instance="instanceId", which the
+        /// browser side takes into place (a grid cell). The rendered content stays live, so its
+        /// own event handlers work.
+        /// </summary>
+        [JSInvokable]
+        public async Task RenderTemplate(string controlId, string templateId, string instanceId, string contextJson)
+        {
+            if (!_controls.TryGetValue(controlId, out var control)) return;
+            if (!Templates.TryGetValue(templateId, out var template) && !control.Templates.TryGetValue(templateId, out template)) return;
+            object context = null;
+            if (template.ContextType != null)
+            {
+                context = Activator.CreateInstance(template.ContextType);
+                if (context is BaseRendererElement element && !string.IsNullOrEmpty(contextJson))
+                {
+                    element.ParentElement = control;
+                    element.FromEventJson(control, (Dictionary<string, object>)RendererSerializer.ToDictionary(JsonDocument.Parse(contextJson).RootElement));
+                }
+            }
+            await control.SetTemplateInstance(instanceId, template.Template, context);
+        }
+
+        /// <summary>Drops a template the browser no longer shows.</summary>
+        [JSInvokable]
+        public async Task RemoveTemplate(string controlId, string instanceId)
+        {
+            if (!_controls.TryGetValue(controlId, out var control)) return;
+            await control.SetTemplateInstance(instanceId, null, null);
         }
     }
 }
