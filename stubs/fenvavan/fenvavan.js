@@ -202,7 +202,9 @@
             }
         },
 
-        radiogroup() { },
+        radiogroup(el, s) {
+            el.style.display = s.props.alignment === "horizontal" ? "flex" : "block";
+        },
 
         input(el, s) {
             const multi = /Textarea$/.test(s.type);
@@ -278,18 +280,26 @@
 
         combo(el, s) {
             const select = view(el, "select");
+            select.multiple = true;
             const data = s.refs[s.props.dataRef] || [];
             const valueKey = s.props.valueKey;
             const displayKey = s.props.displayKey || valueKey;
+            const chosen = (s.props.value || []).map(text);
             select.replaceChildren(...data.map((row) => {
                 const option = document.createElement("option");
                 option.value = text(valueKey ? row[valueKey] : row);
                 option.textContent = text(displayKey ? row[displayKey] : row);
+                option.selected = chosen.includes(option.value);
                 return option;
             }));
             if (!s.bound) {
                 s.bound = true;
-                select.addEventListener("change", () => raise(s, "Change", { detail: { newValue: [select.value], newSelection: [select.value] } }));
+                select.addEventListener("change", () => {
+                    const values = Array.from(select.selectedOptions).map((o) => o.value);
+                    s.props.value = values;
+                    raise(s, "ValueChanged", { value: values });
+                    raise(s, "Change", { detail: { newValue: values, newSelection: values } });
+                });
             }
         },
 
@@ -402,7 +412,7 @@
             raise(gs, s.props.selected ? "Select" : "Deselect", { detail: text(s.props.value) });
             return;
         }
-        if (s.props.selected && selection === "singleRequired") {
+        if (s.props.selected && (selection === "singleRequired" || selection === "single-required")) {
             return;
         }
         for (const other of childControls(group, "toggle")) {
@@ -418,10 +428,12 @@
 
     function radioChecked(el, s) {
         const group = closestControl(el, "radiogroup") || document;
-        const name = s.props.name;
+        // The name is a property, or an attribute given in markup.
+        const nameOf = (r) => stateOf(r).props.name || r.getAttribute("name");
+        const name = nameOf(el);
         for (const other of group.querySelectorAll("[data-ig-type]")) {
             const os = stateOf(other);
-            if (other === el || !os || os.kind !== "radio" || !os.props.checked || (name && os.props.name !== name)) continue;
+            if (other === el || !os || os.kind !== "radio" || !os.props.checked || (name && nameOf(other) !== name)) continue;
             os.props.checked = false;
             other.querySelector(":scope > .fv-view").checked = false;
             raise(os, "CheckedChanged", { value: false });
@@ -838,7 +850,7 @@
             s.props.open = !s.props.open;
             renderers[s.kind](el, s);
         },
-        registerIconFromText(el, s, [collection, name, svg]) {
+        registerIconFromText(el, s, [name, svg, collection]) {
             icons[collection + "/" + name] = svg;
             for (const icon of document.querySelectorAll("[data-ig-type]")) {
                 if (stateOf(icon) && stateOf(icon).kind === "icon") renderers.icon(icon, stateOf(icon));

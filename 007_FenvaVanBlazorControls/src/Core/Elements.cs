@@ -87,14 +87,6 @@ namespace FenvaVan.Blazor.Controls
     }
 
     /// <summary>
-    /// One tab of a tab set.
-    /// </summary>
-    public partial class IgbTab : BaseRendererElement
-    {
-        public override string Type => "WebTab";
-    }
-
-    /// <summary>
     /// One tile of a tile manager.
     /// </summary>
     public partial class IgbTile : BaseRendererElement
@@ -111,14 +103,6 @@ namespace FenvaVan.Blazor.Controls
     public partial class IgbTreeItem : BaseRendererElement
     {
         public override string Type => "WebTreeItem";
-    }
-
-    /// <summary>
-    /// One item of a drop-down.
-    /// </summary>
-    public partial class IgbDropdownItem : BaseRendererElement
-    {
-        public override string Type => "WebDropdownItem";
     }
 
     /// <summary>
