@@ -182,7 +182,7 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.Items
 
 			builder.OpenComponent<IgbInputAlt>(8);
 			builder.AddComponentParameter(9, "Class", "settings");
-			builder.AddComponentParameter(10, "DisplayType", InputType.Number);
+			builder.AddComponentParameter(10, "DisplayType", FenvaVan.Blazor.Controls.InputType.Number);
 			builder.AddComponentParameter(11, "Label", ResourceJapanese.ConnectionDelaySeconds);
 			builder.AddComponentParameter(12, "Required", true);
 			builder.AddComponentParameter(13, "Outlined", true);
@@ -227,7 +227,7 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.Items
 
 				builder.OpenComponent<IgbInputAlt>(39);
 				builder.AddComponentParameter(40, "Class", "settings");
-				builder.AddComponentParameter(41, "DisplayType", InputType.Number);
+				builder.AddComponentParameter(41, "DisplayType", FenvaVan.Blazor.Controls.InputType.Number);
 				builder.AddComponentParameter(42, "Label", ResourceJapanese.UdpSearchStartPort);
 				builder.AddComponentParameter(43, "Required", true);
 				builder.AddComponentParameter(44, "Outlined", true);
@@ -253,7 +253,7 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.Items
 
 				builder.OpenComponent<IgbInputAlt>(61);
 				builder.AddComponentParameter(62, "Class", "settings");
-				builder.AddComponentParameter(63, "DisplayType", InputType.Number);
+				builder.AddComponentParameter(63, "DisplayType", FenvaVan.Blazor.Controls.InputType.Number);
 				builder.AddComponentParameter(64, "Label", ResourceJapanese.UdpSearchPortCount);
 				builder.AddComponentParameter(65, "Required", true);
 				builder.AddComponentParameter(66, "Outlined", true);
@@ -279,7 +279,7 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.Items
 
 				builder.OpenComponent<IgbInputAlt>(83);
 				builder.AddComponentParameter(84, "Class", "settings");
-				builder.AddComponentParameter(85, "DisplayType", InputType.Number);
+				builder.AddComponentParameter(85, "DisplayType", FenvaVan.Blazor.Controls.InputType.Number);
 				builder.AddComponentParameter(86, "Label", ResourceJapanese.UdpSearchServerPort);
 				builder.AddComponentParameter(87, "Required", true);
 				builder.AddComponentParameter(88, "Outlined", true);

@@ -1,5 +1,4 @@
 using FenvaVan.Blazor.Controls;
-using FenvaVan.Blazor.Controls.DataGridModels;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Http;
 using Microsoft.JSInterop;

@@ -22,7 +22,6 @@ using TeachingSoftware.Services;
 using TeachingSoftware.Shared;
 using TeachingSoftware.Store.ProgramEditData;
 using TeachingSoftware.ViewModel;
-using static FenvaVan.Blazor.Controls.IgbExporterOptions;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
 
