@@ -23,13 +23,17 @@ namespace FenvaVan.Blazor.Controls
             }
         }
 
+        /// <summary>
+        /// Sent only when it changes: the methods open and close the dialog in the browser, and a
+        /// page that opens it by ShowAsync while passing Open="false" keeps it open.
+        /// </summary>
         [Parameter]
         public bool Open
         {
             get { return _open; }
             set
             {
-                if (_open != value || !IsPropDirty("Open")) { MarkPropDirty("Open"); }
+                if (_open != value) { MarkPropDirty("Open"); }
                 _open = value;
             }
         }
@@ -93,13 +97,11 @@ namespace FenvaVan.Blazor.Controls
 
         public async Task ShowAsync()
         {
-            _open = true;
             await InvokeMethod("show", new object[] { }, new string[] { });
         }
 
         public async Task HideAsync()
         {
-            _open = false;
             await InvokeMethod("hide", new object[] { }, new string[] { });
         }
 
@@ -132,20 +134,23 @@ namespace FenvaVan.Blazor.Controls
             }
         }
 
+        /// <summary>
+        /// Sent only when it changes: the methods open and close the drawer in the browser, and a
+        /// page that opens it by ToggleAsync while passing Open="false" keeps it open.
+        /// </summary>
         [Parameter]
         public bool Open
         {
             get { return _open; }
             set
             {
-                if (_open != value || !IsPropDirty("Open")) { MarkPropDirty("Open"); }
+                if (_open != value) { MarkPropDirty("Open"); }
                 _open = value;
             }
         }
 
         public async Task ToggleAsync()
         {
-            _open = !_open;
             await InvokeMethod("toggle", new object[] { }, new string[] { });
         }
 

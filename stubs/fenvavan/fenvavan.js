@@ -121,7 +121,7 @@
         plain() { },
 
         drawer(el, s) {
-            el.classList.toggle("fv-hidden", s.props.open === false);
+            el.classList.toggle("fv-hidden", !s.props.open);
         },
 
         button(el, s) {

@@ -62,4 +62,17 @@ public class FenvaVanInputControlsTests : IDisposable
         Assert.Equal("50", chosen);
         Assert.Equal("50", select.Instance.Value);
     }
+
+    [Fact]
+    public async Task DrawerOpenedByToggleStaysOpenWhenThePageRendersItsOpenParameterAgain()
+    {
+        var drawer = _ctx.Render<IgbNavDrawer>(p => p.Add(d => d.Open, false));
+        await drawer.InvokeAsync(() => drawer.Instance.ToggleAsync());
+        var renders = _ctx.JSInterop.Invocations.Count(i => i.Identifier == "igRender");
+
+        drawer.Render(p => p.Add(d => d.Open, false));
+
+        Assert.Contains(_ctx.JSInterop.Invocations, i => i.Identifier == "igInvoke" && (string)i.Arguments[1] == "toggle");
+        Assert.DoesNotContain(_ctx.JSInterop.Invocations.Where(i => i.Identifier == "igRender").Skip(renders), i => ((string)i.Arguments[3]).Contains("\"open\""));
+    }
 }
