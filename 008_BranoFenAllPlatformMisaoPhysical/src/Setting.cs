@@ -135,6 +135,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
         /// </summary>
         Default,
         Utf8,
+        Shift_JIS,
     }
 
     #endregion

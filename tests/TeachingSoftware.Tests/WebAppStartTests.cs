@@ -35,4 +35,30 @@ public class WebAppStartTests
         Assert.Equal("share-pass", encryptor.Decrypt(first));
         Assert.Equal(string.Empty, encryptor.Encrypt(string.Empty));
     }
+
+    [Fact]
+    public async Task UserSettingsPointAtTheSimulatorAndAreSaved()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        var settingsService = factory.Services.GetRequiredService<ISettingsService>();
+        await settingsService.ReloadSettingsAsync();
+
+        var settings = await settingsService.GetSettingsAsync();
+        Assert.Equal("127.0.0.2", settings.Communication.DirectIpAddresses.Single().IpAddress);
+        Assert.EndsWith("backup", await settingsService.GetFolderPathBackup());
+
+        var changed = settings.Clone();
+        changed.Communication.ConnectionDelaySeconds = 3;
+        await settingsService.SaveSettingsAsync(changed);
+        try
+        {
+            await settingsService.ReloadSettingsAsync();
+            Assert.Equal(3, (await settingsService.GetSettingsAsync()).Communication.ConnectionDelaySeconds);
+            Assert.Equal(0, settings.Communication.ConnectionDelaySeconds);
+        }
+        finally
+        {
+            await settingsService.SaveSettingsAsync(settings);
+        }
+    }
 }

@@ -170,10 +170,11 @@ namespace BranoFen.Windows.Misao.PhysicalTargetAccessLayer
             }, pathZip, nameFile);
         }
 
-        /// <summary>write by text (lines; Default: UTF-8 without byte order mark, Utf8: with it)</summary>
+        /// <summary>write by text (lines; Default: UTF-8 without byte order mark, Utf8: with it, Shift_JIS: code page 932)</summary>
         public void WriteText(String path, String[] data, Boolean append, TypeEncoding typeEncoding)
         {
-            Encoding encoding = typeEncoding == TypeEncoding.Utf8 ? new UTF8Encoding(true) : new UTF8Encoding(false);
+            Encoding encoding = typeEncoding == TypeEncoding.Shift_JIS ? Encoding.GetEncoding(932)
+                : typeEncoding == TypeEncoding.Utf8 ? new UTF8Encoding(true) : new UTF8Encoding(false);
             Run(TypeFileOperationException.TextWritting, () =>
             {
                 if (append)

@@ -57,6 +57,10 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<IPasswordEncryptor, PasswordEncryptor>();
             builder.Services.AddSingleton<LinuxProcessService>();
             builder.Services.AddSingleton<MountCifsService>();
+            builder.Services.AddSingleton<FileLockService>();
+            builder.Services.AddSingleton<IFileAccessService, FileAccessService>();
+            builder.Services.AddSingleton<ISettingsService, SettingsService>();
+            builder.Services.AddSingleton<Services.F0_FunctionSmartWebUnit.HttpJudgementService>();
 
             var app = builder.Build();
 
