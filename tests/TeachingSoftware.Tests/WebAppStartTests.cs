@@ -21,6 +21,19 @@ public class WebAppStartTests
 
         var script = await client.GetByteArrayAsync("/_framework/blazor.server.js");
         Assert.NotEmpty(script);
+        Assert.Contains("clientInfoHelper", await client.GetStringAsync("/js/app.js"));
+    }
+
+    [Fact]
+    public async Task ClientAddressIsReportedToTheBrowser()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        using var client = factory.CreateClient();
+        client.Timeout = TimeSpan.FromSeconds(30);
+
+        var info = await System.Net.Http.Json.HttpClientJsonExtensions.GetFromJsonAsync<TeachingSoftware.Controlling._76_FunctionCommon.ClientIpAddress.ClientIpResponse>(client, "/api/client-ip");
+        Assert.Equal("http", info.Scheme);
+        Assert.Equal("localhost", info.Host);
     }
 
     [Fact]

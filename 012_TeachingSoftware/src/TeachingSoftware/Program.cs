@@ -39,6 +39,7 @@ namespace TeachingSoftware
             builder.Services.AddRazorPages(options => options.RootDirectory = "/src/TeachingSoftware/Pages");
             builder.Services.AddRazorComponents().AddInteractiveServerComponents();
             builder.Services.AddSignalR();
+            builder.Services.AddControllers();
             builder.Services.AddFluxor(options => options.ScanAssemblies(typeof(App).Assembly));
 
             // Databases (SQLite files under the app's folder); the schema is created at start.
@@ -61,6 +62,7 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<IFileAccessService, FileAccessService>();
             builder.Services.AddSingleton<ISettingsService, SettingsService>();
             builder.Services.AddSingleton<Services.F0_FunctionSmartWebUnit.HttpJudgementService>();
+            builder.Services.AddScoped<Services.F0_FunctionSmartWebUnit.IClientIpAddressService, Services.F0_FunctionSmartWebUnit.ClientIpAddressService>();
 
             var app = builder.Build();
 
@@ -81,6 +83,7 @@ namespace TeachingSoftware
             app.MapStaticAssets();
             app.UseRouting();
 
+            app.MapControllers();
             app.MapBlazorHub();
             app.MapHub<MonitorServoHub>("/monitorServoHub");
             app.MapFallbackToPage("/_Host");

@@ -1,0 +1,69 @@
+// Browser-side helpers that the app's components call through JS interop.
+
+// Client information: the server's view of the request (api/client-ip) and the browser's own.
+window.clientInfoHelper = {
+    fetchClientIpInfo: async function () {
+        const response = await fetch("api/client-ip", { cache: "no-store" });
+        return response.ok ? await response.json() : null;
+    },
+    fetchClientDetails: async function () {
+        const response = await fetch("api/client-ip/details", { cache: "no-store" });
+        return response.ok ? await response.json() : null;
+    },
+    checkApiHealth: async function () {
+        try {
+            const response = await fetch("api/client-ip/health", { cache: "no-store" });
+            return response.ok;
+        } catch (e) {
+            return false;
+        }
+    },
+    getClientSideInfo: function () {
+        return {
+            hostname: location.hostname,
+            href: location.href,
+            protocol: location.protocol,
+            port: location.port,
+            pathname: location.pathname,
+            screenWidth: screen.width,
+            screenHeight: screen.height,
+            viewportWidth: window.innerWidth,
+            viewportHeight: window.innerHeight,
+            userAgent: navigator.userAgent,
+            language: navigator.language,
+            platform: navigator.platform,
+            timezone: Intl.DateTimeFormat().resolvedOptions().timeZone,
+            retrievedAt: new Date().toISOString()
+        };
+    }
+};
+
+// Keeps the browser from filling account inputs with saved credentials.
+window.passwordAutocomplete = {
+    setMultipleAutocompleteOff: function (ids, isOff) {
+        for (const id of ids) {
+            const element = document.getElementById(id);
+            if (element) {
+                element.setAttribute("autocomplete", isOff ? (element.type === "password" ? "new-password" : "off") : "on");
+            }
+        }
+    },
+    setRegisterAutocompleteNew: function (userIdId, passwordId, confirmId) {
+        window.passwordAutocomplete.setMultipleAutocompleteOff([userIdId, passwordId, confirmId], true);
+    },
+    setPasswordChangeAutocomplete: function (passwordId, confirmId) {
+        window.passwordAutocomplete.setMultipleAutocompleteOff([passwordId, confirmId], true);
+    }
+};
+
+// Saves a stream sent from .NET (DotNetStreamReference) as a file.
+window.downloadFileFromStream = async function (fileName, contentStreamReference) {
+    const arrayBuffer = await contentStreamReference.arrayBuffer();
+    const url = URL.createObjectURL(new Blob([arrayBuffer]));
+    const anchor = document.createElement("a");
+    anchor.href = url;
+    anchor.download = fileName ?? "";
+    anchor.click();
+    anchor.remove();
+    URL.revokeObjectURL(url);
+};
