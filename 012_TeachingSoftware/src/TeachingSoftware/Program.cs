@@ -63,6 +63,15 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<ISettingsService, SettingsService>();
             builder.Services.AddSingleton<Services.F0_FunctionSmartWebUnit.HttpJudgementService>();
             builder.Services.AddScoped<Services.F0_FunctionSmartWebUnit.IClientIpAddressService, Services.F0_FunctionSmartWebUnit.ClientIpAddressService>();
+            builder.Services.AddSingleton<FilterService>();
+            builder.Services.AddSingleton<Services._99_FunctionBackup.RegularBackupDataService>();
+
+            // Per browser tab (circuit)
+            builder.Services.AddScoped<Services._76_FunctionCommon.Page.CircuitIdProvider>();
+            builder.Services.AddScoped<Microsoft.AspNetCore.Components.Server.Circuits.CircuitHandler, Services._76_FunctionCommon.CircuitId.CircuitIdCircuitHandler>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.Page.DirtyStateService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.MobileDetectionService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.ScreenSizeMonitorService>();
 
             var app = builder.Build();
 
