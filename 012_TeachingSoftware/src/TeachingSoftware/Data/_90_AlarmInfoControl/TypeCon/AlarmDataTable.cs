@@ -9,7 +9,7 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
     /// <summary>
     /// アラームデータクラス
     /// </summary>
-    internal class AlarmDataTable
+    internal partial class AlarmDataTable
     {
         /// <summary>
         /// 枝ごとのアラームのデータを保存します。

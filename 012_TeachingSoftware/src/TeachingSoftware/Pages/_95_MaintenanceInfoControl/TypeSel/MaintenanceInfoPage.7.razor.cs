@@ -14,17 +14,10 @@ using TeachingSoftware.Pages._90_ProgLogCollect;
 
 namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 {
-    [Route("/maintenance/sel/{IpAddress}/{MakerPassword2}/{MakerPassword3}")]
     public partial class MaintenanceInfoPage : ComponentBase, IDisposable
     {
         #region "Local variable"
 
-        // Alert message constants
-        private const string MSG_INITIALIZE_MAINTENANCE_INFORMATION =
-            "Initialize maintenance information.<br>Unsaved changes since last save will be discarded.<br>Do you want to proceed?";
-        private const string MSG_INITIALIZE_MAINTENANCE_INFORMATION_USING_ENCODER =
-            "Initialize maintenance information.<br>Unsaved changes since last save will be discarded.<br>Encoder is used as save destination when initializing.<br>Initialize maintenance information.<br>Do you want to proceed?";
-        private const string MSG_ERROR_SERVO_ON = "It is in the status where it is controlling servo power on at present in any of the axes.";
         #endregion
 
         #region "Task InitMaintenanceViewAsync"

@@ -19,7 +19,6 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
     /// <remarks>
     /// This is code-behind class for MaintenanceInfoPage.razor  
     /// </remarks>
-    [Route("/maintenance/sel/{IpAddress}/{MakerPassword2}/{MakerPassword3}")]
     public partial class MaintenanceInfoPage : ComponentBase, IDisposable
     {
         #region Lifecycle

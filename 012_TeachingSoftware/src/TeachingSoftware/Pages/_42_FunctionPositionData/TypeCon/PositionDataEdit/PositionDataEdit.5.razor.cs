@@ -28,7 +28,6 @@ using Screen = TeachingSoftware.Services._00_FunctionBasicApplication.Screen;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit
 {
-    [Route("/position/con/edit/pc/{IpAddress}/{SlaveAddress}")]
     public partial class PositionDataEdit : MonitorPageBase, IDisposable
     {
         /// <summary>
@@ -109,7 +108,6 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         Dictionary<ushort, (bool isAxisOnTpe, ushort wrappingSlaveAddress, string pb)> _selectTargetList = new();
         Action<ushort?> _onTransferTargetComponentButtonClicked = delegate { };
         private object[] _selectRowIndexes = Array.Empty<object>();
-        private string _supportMode = ResourceJapanese.ChangeDisplay;
         private bool _hideForStandard = true;
         private bool _notSimpleMode = true;
         private bool _isCustomizeItemDisabled = true;
@@ -219,11 +217,6 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         // 安全速度入力の値
         private string _speedSafety = string.Empty;
 
-        // 動的統合:移動量入力の値
-        private string _distanceInching = "0.03";
-
-        // 動的統合:速度入力の値
-        private string _speedJog = "10";
 
         // 動的統合:MOVEボタン押しに一定間隔で下位に情報配信開始
         private bool _isAutoMoveStep = true;

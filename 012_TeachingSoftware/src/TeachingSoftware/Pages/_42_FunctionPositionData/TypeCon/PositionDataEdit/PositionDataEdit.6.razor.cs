@@ -17,7 +17,6 @@ using static TeachingSoftware.FormMainInstance;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit
 {
-    [Route("/position/con/edit/pc/{IpAddress}/{SlaveAddress}")]
     public partial class PositionDataEdit : MonitorPageBase, IDisposable
     {
         #region "필드 이름 정의"

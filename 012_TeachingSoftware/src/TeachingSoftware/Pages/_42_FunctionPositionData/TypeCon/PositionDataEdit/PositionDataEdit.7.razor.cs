@@ -26,7 +26,6 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
     /// <summary>
     /// 機能：位置データ編集画面
     /// </summary>
-    [Route("/position/con/edit/pc/{IpAddress}/{SlaveAddress}")]
     public partial class PositionDataEdit : MonitorPageBase, IDisposable
     {
         #region 継承関数

@@ -24,7 +24,6 @@ using TeachingSoftware.Stores.InfoSelCurrent;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit
 {
-    [Route("/position/sel/edit")]
     public partial class PositionDataEdit : ComponentBase, IDisposable
     {
         private const string FILE_NAME_URL_QUERY_NAME = "fn";
