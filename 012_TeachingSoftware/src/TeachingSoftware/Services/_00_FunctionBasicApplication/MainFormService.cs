@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using TeachingSoftware.Configuration.Configs;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
-using TeachingSoftwareLibrary.Logger.LogService;
+using TeachingSoftwareLibrary.Logger;
 
 namespace TeachingSoftware.Services._00_FunctionBasicApplication
 {
