@@ -50,6 +50,12 @@ namespace TeachingSoftware.Properties {
         /// <summary>
         ///   Acon に類似しているローカライズされた文字列を検索します。
         /// </summary>
+        public static string Null {
+            get {
+                return ResourceManager.GetString("Null", resourceCulture);
+            }
+        }
+        
         public static string Acon {
             get {
                 return ResourceManager.GetString("Acon", resourceCulture);
