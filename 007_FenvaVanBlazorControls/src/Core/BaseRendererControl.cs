@@ -131,7 +131,7 @@ namespace FenvaVan.Blazor.Controls
         internal async Task SendAsync()
         {
             var runtime = IgBlazor;
-            if (runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return;
+            if (runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid(true)) return;
             if (_sentToBrowser && !HasDirtyProps && !DataSourceManager.HasUnsent && PendingRefs.Count == 0) return;
             var payload = BuildPayload();
             runtime.WebCallback.Register(this);
@@ -166,7 +166,7 @@ namespace FenvaVan.Blazor.Controls
         internal async Task<object> InvokeOnBrowser(string methodName, object[] args, string[] types, string target)
         {
             var runtime = IgBlazor;
-            if (runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return null;
+            if (runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid(true)) return null;
             var result = await runtime.JsRuntime.InvokeAsync<string>("igInvoke", contEle, methodName, RendererSerializer.ToJson(args), RendererSerializer.ToJson(types), target);
             return RendererSerializer.ParseResult(result);
         }
@@ -174,7 +174,7 @@ namespace FenvaVan.Blazor.Controls
         internal object InvokeOnBrowserSync(string methodName, object[] args, string[] types, string target)
         {
             var runtime = IgBlazor;
-            if (runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return null;
+            if (runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid(true)) return null;
             if (runtime.JsRuntime is IJSInProcessRuntime inProcess)
             {
                 return RendererSerializer.ParseResult(inProcess.Invoke<string>("igInvoke", contEle, methodName, RendererSerializer.ToJson(args), RendererSerializer.ToJson(types), target));
@@ -273,7 +273,7 @@ namespace FenvaVan.Blazor.Controls
         private void SendRefNotify(string refName, string action, int index, object item)
         {
             var runtime = IgBlazor;
-            if (!_sentToBrowser || runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid()) return;
+            if (!_sentToBrowser || runtime == null || runtime.JsRuntime == null || !runtime.IsRuntimeValid(true)) return;
             _ = runtime.JsRuntime.InvokeVoidAsync("igRefNotify", contEle, refName, action, index, DataSourceManager.RowJson(item)).AsTask();
         }
         #endregion
@@ -283,7 +283,7 @@ namespace FenvaVan.Blazor.Controls
             DataSourceManager.Dispose();
             var runtime = IgBlazor;
             runtime?.WebCallback?.Unregister(this);
-            if (_sentToBrowser && runtime?.JsRuntime != null && runtime.IsRuntimeValid())
+            if (_sentToBrowser && runtime?.JsRuntime != null && runtime.IsRuntimeValid(true))
             {
                 try
                 {
