@@ -39,6 +39,7 @@ namespace TeachingSoftware
             builder.Services.AddRazorPages(options => options.RootDirectory = "/src/TeachingSoftware/Pages");
             builder.Services.AddRazorComponents().AddInteractiveServerComponents();
             builder.Services.AddSignalR();
+            builder.Services.AddFenvaVanBlazor(typeof(FenvaVan.Blazor.Controls.IgbGridModule));
             builder.Services.AddFluxor(options => options.ScanAssemblies(typeof(App).Assembly));
 
             // Databases (SQLite files under the app's folder); the schema is created at start.
