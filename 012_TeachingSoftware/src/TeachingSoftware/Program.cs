@@ -40,6 +40,7 @@ namespace TeachingSoftware
             builder.Services.AddRazorComponents().AddInteractiveServerComponents();
             builder.Services.AddSignalR();
             builder.Services.AddFenvaVanBlazor(typeof(FenvaVan.Blazor.Controls.IgbGridModule));
+            builder.Services.AddControllers();
             builder.Services.AddFluxor(options => options.ScanAssemblies(typeof(App).Assembly));
 
             // Databases (SQLite files under the app's folder); the schema is created at start.
@@ -58,6 +59,11 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<IPasswordEncryptor, PasswordEncryptor>();
             builder.Services.AddSingleton<LinuxProcessService>();
             builder.Services.AddSingleton<MountCifsService>();
+            builder.Services.AddSingleton<FileLockService>();
+            builder.Services.AddSingleton<IFileAccessService, FileAccessService>();
+            builder.Services.AddSingleton<ISettingsService, SettingsService>();
+            builder.Services.AddSingleton<Services.F0_FunctionSmartWebUnit.HttpJudgementService>();
+            builder.Services.AddScoped<Services.F0_FunctionSmartWebUnit.IClientIpAddressService, Services.F0_FunctionSmartWebUnit.ClientIpAddressService>();
 
             var app = builder.Build();
 
@@ -78,6 +84,7 @@ namespace TeachingSoftware
             app.MapStaticAssets();
             app.UseRouting();
 
+            app.MapControllers();
             app.MapBlazorHub();
             app.MapHub<MonitorServoHub>("/monitorServoHub");
             app.MapFallbackToPage("/_Host");
