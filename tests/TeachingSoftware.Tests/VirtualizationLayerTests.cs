@@ -135,6 +135,46 @@ public sealed class VirtualizationLayerTests : IDisposable
         groupRtu.Disconnect(null);
     }
 
+    [Fact]
+    public void CombinedBitAndVendorRequestsReachTheController()
+    {
+        group.Connect([1], false, false);
+        VirtualSlaveMachine machine = group.VirtualSlaveMachines[1];
+        List<object> route = [];
+        var transmissions = new BlockingCollection<TransmissionRegistersProgressEventArgs>();
+        machine.TransmissionRegistersProgress += (sender, e) => transmissions.Add(e);
+
+        // Write PRM1 and read the monitor category in one request (23).
+        simulator.Device.SetRegister(ControllerModbusDevice.AddressStatus, 0x0055);
+        var read = new TaskCompletionSource();
+        machine.ReadingRegistersProgress += (sender, e) => read.TrySetResult();
+        machine.TransferReadRegisters(route, 8, new() { { "PRM1", [5] } }, 3, false);
+        Assert.True(read.Task.Wait(TimeoutWait) && transmissions.TryTake(out _, TimeoutWait));
+        Assert.Equal((ushort)5, simulator.Device.GetRegister(0x0600));
+        Assert.Equal(0x0055u, machine.GetRegisters(3, ["STAT"])["STAT"][0].Value);
+
+        // A writable bit of PRM2 is a coil (5): the second register's coils follow the first's 16.
+        machine.TransferBit(route, "LOCK", 8, 0, true, false);
+        Assert.True(transmissions.TryTake(out _, TimeoutWait));
+        Assert.Equal((ushort)0x0002, simulator.Device.GetRegister(0x0601));
+
+        // Encoder memory (71): written, then read back into the page's words.
+        var encoder = new BlockingCollection<EncoderAregParameterControlReceivedEventArgs>();
+        machine.EncoderAregParameterControlResultNotice += (sender, e) => encoder.Add(e);
+        machine.WriteEncoderAreg(route, AreaInformationActuatorAreg.User, [1, 2, 3], false);
+        machine.ReadEncoderAreg(route, AreaInformationActuatorAreg.User, false);
+        Assert.True(encoder.TryTake(out _, TimeoutWait) && encoder.TryTake(out _, TimeoutWait));
+        Dictionary<ushort, ushort> page = machine.GetRegistersEncoder((uint)AreaInformationActuatorAreg.User);
+        Assert.Equal([(ushort)1, (ushort)2, (ushort)3], [page[0x0780], page[0x0781], page[0x0782]]);
+
+        // Special monitor (70): records of the monitor channels.
+        var monitor = new TaskCompletionSource<uint[,]>();
+        machine.ReadMonitorSpecialResultNotice += (sender, e) => monitor.TrySetResult(e.Records);
+        machine.ReadMonitorSpecial(route, 0, ControllerModbusDevice.CountChannelMonitor, 4, false);
+        Assert.True(monitor.Task.Wait(TimeoutWait));
+        Assert.Equal((4, 0x0055u), (monitor.Task.Result.GetLength(0), monitor.Task.Result[3, 0]));
+    }
+
     /// <summary>The rows the program's database gives for the simulated controller.</summary>
     private static InformationSlaveRequestEventArgs CreateInformationDatabase(InformationSlaveRequestEventArgs request)
     {
@@ -144,8 +184,12 @@ public sealed class VirtualizationLayerTests : IDisposable
             .Select((symbol, address) => new DataRegistersIndexHeader { DataResult = ["0", address.ToString(), symbol, "1", "0", "0", ""] }).ToArray();
         information.DataRegistersIndexCategory = new[] { "ID", "MODL", "MEMB", "LIST", "ADRM", "ADRI", "ADRB", "SIZE" }
             .Select((symbol, offset) => new DataRegistersIndexCategory { DataResult = ["0", offset.ToString(), symbol, "1", "0", "0", ""] }).ToArray();
-        information.AttributeRegisterFull = new[] { ("1", "PRM1", "1"), ("2", "PRM2", "1"), ("3", "PRM3", "2") }
-            .Select(item => new AttributeRegisterFull { DataResult = ["8", item.Item1, item.Item2, item.Item3, "1"] }).ToArray();
+        // Category, member, symbol, words, writable, then bit symbol, position, size, writable.
+        information.AttributeRegisterFull = new AttributeRegisterFull().CreateDataList()([
+            ["8", "1", "PRM1", "1", "1", "", "", "", ""],
+            ["8", "2", "PRM2", "1", "1", "LOCK", "1", "1", "1"],
+            ["8", "3", "PRM3", "2", "1", "", "", "", ""],
+            ["3", "1", "STAT", "1", "0", "", "", "", ""]]).Cast<AttributeRegisterFull>().ToArray();
         information.AttributeProprietaryRegisterCategory = [];
         information.InformationSupportProcessing = [];
         return information;
