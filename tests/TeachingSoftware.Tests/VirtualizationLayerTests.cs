@@ -175,6 +175,21 @@ public sealed class VirtualizationLayerTests : IDisposable
         Assert.Equal((4, 0x0055u), (monitor.Task.Result.GetLength(0), monitor.Task.Result[3, 0]));
     }
 
+    [Fact]
+    public void OfflineMachineIsBuiltFromSavedRegisters()
+    {
+        simulator.Device.SetRegister(0x0602, 0x0001);
+        simulator.Device.SetRegister(0x0603, 0x2345);
+        Dictionary<ushort, ushort> registers = Enumerable.Range(0, 0x0700)
+            .Where(address => simulator.Device.GetRegister((ushort)address) != null)
+            .ToDictionary(address => (ushort)address, address => simulator.Device.GetRegister((ushort)address).Value);
+        var request = new InformationSlaveRequestEventArgs(ControllerModbusDevice.CodeSystem, ControllerModbusDevice.CodeUnit, ControllerModbusDevice.Version);
+        var machine = new VirtualSlaveMachineExpanded(1, registers, CreateInformationDatabase(request));
+        Assert.False(machine.IsConnect);
+        Assert.Equal(0x00012345u, machine.GetRegisters(8, ["PRM3"])["PRM3"][0].Value);
+        Assert.Throws<InvalidOperationException>(() => machine.ReadRegisters([], 8, false));
+    }
+
     /// <summary>The rows the program's database gives for the simulated controller.</summary>
     private static InformationSlaveRequestEventArgs CreateInformationDatabase(InformationSlaveRequestEventArgs request)
     {
