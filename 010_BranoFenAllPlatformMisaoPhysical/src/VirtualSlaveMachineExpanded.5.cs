@@ -540,6 +540,9 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
             // A read is limited by the controller's send buffer, because the controller sends the
             // response.
             ushort countDataMax = GetCountDataMaxCanCommunicationController(sizeSendBufferSideController, informationCodeFunctionModbus.LengthMinimumResponse, informationCodeFunctionModbus.LengthStepResponse);
+            // Every packet of the read is registered before a response is handled, or a fast
+            // response to the first packet would be taken as the last one of the read.
+            lock (dictionaryManagementInformationRead)
             for (int index = 0; index < managementInformationRead.AddressSorted.GetLength(0); index++)
             {
                 ushort address = managementInformationRead.AddressSorted[index];
@@ -605,6 +608,9 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
             // A write is limited by the controller's receive buffer, because the request carries
             // the data.
             ushort countDataMax = GetCountDataMaxCanCommunicationController(sizeReceiveBufferSideController, informationCodeFunctionModbus.LengthMinimumRequest, informationCodeFunctionModbus.LengthStepRequest);
+            // The response handler takes the same lock, so it does not change the dictionary while
+            // packets are added to it.
+            lock (identifierCommunication)
             for (int index = 0; index < managementInformationTransfer.AddressSorted.GetLength(0); index++)
             {
                 ushort address = managementInformationTransfer.AddressSorted[index];

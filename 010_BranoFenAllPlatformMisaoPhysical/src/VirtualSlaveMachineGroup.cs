@@ -9,7 +9,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 public class VirtualSlaveMachineGroup
 {
     /// <summary>スレーブID応答の待ち時間(ms)</summary>
-    private const int TimeoutReportSlaveId = 3000;
+    private const int TimeoutReportSlaveId = 1000;
     /// <summary>経路の接続を待つ時間(ms)</summary>
     private const int TimeoutConnection = 5000;
 
@@ -198,7 +198,8 @@ public class VirtualSlaveMachineGroup
             }
             catch (Exception exception)
             {
-                ExceptionOccurred?.Invoke(this, new ExceptionOccurredEventArgs(exception));
+                // The Failure status below is the report; a silent address is common when scanning.
+                InformationLogMessageIssued?.Invoke(this, new LogMessageIssuedEventArgs($"{addressSlave:X2}: {(exception as ConstructVirtualSlaveMachineExpandedException)?.TypeConstructionVirtualSlaveMachineException} {exception.InnerException?.Message ?? exception.Message}"));
             }
             // Unsupported machines stay in the group until the caller disconnects them.
             if (status == StatusCommunicationEstablishedSlaveMachine.Failure)
