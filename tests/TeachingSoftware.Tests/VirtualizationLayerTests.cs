@@ -7,10 +7,17 @@ using ControllerSimulator.Modbus;
 
 namespace TeachingSoftware.Tests;
 
+/// <summary>Run alone: the construction of a slave machine waits by spinning, which would take a core from timing tests.</summary>
+[CollectionDefinition(nameof(VirtualizationLayerTests), DisableParallelization = true)]
+public class VirtualizationLayerCollection
+{
+}
+
 /// <summary>
 /// 010 through the TCP route against the controller simulator: the connect sequence, register reads
 /// and writes, a control command and a request the controller rejects.
 /// </summary>
+[Collection(nameof(VirtualizationLayerTests))]
 public sealed class VirtualizationLayerTests : IDisposable
 {
     private const int TimeoutWait = 10000;
