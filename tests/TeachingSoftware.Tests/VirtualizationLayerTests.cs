@@ -197,6 +197,45 @@ public sealed class VirtualizationLayerTests : IDisposable
         Assert.Throws<InvalidOperationException>(() => machine.ReadRegisters([], 8, false));
     }
 
+    [Fact]
+    public void DeviceDatabaseIsReadThroughVirtualDb()
+    {
+        string folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            var db = new VirtualDb(new DbOperation(), Path.Combine(folder, "device.db"), string.Empty);
+            var operation = new DbOperation();
+            File.WriteAllBytes(db.Path, []);
+            foreach (string sql in new[]
+            {
+                "CREATE TABLE SlaveMachine (CodeSystem, CodeUnit, Name, SeriesSlaveMachine, TypeSlaveMachine, CountAxis, FlagIsSupport, TimeoutCommandReportIdSubordinateDriver, FlagHasIndexTable, IsNormalOrderCoilAddress, MethodControlSlaveMachine, DriveModeSwitch)",
+                "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0)",
+                "CREATE TABLE AttributeRegister (IdCategory, IdMember, Symbol, SizeDataWord, FlagCanWrite)",
+                "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1)",
+                "CREATE TABLE AttributeRegisterBit (IdCategory, IdMember, Symbol, Position, Size, FlagCanWrite)",
+                "INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1), (8, 2, 'BUSY', 2, 1, 0)",
+                "CREATE TABLE IndexTableHeader (CodeMajorClassification, Address, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
+                "INSERT INTO IndexTableHeader VALUES (0, 0, 'CODE', 1, 0, 0, NULL)",
+                "CREATE TABLE ProprietaryMember (CodeSystem, CodeUnit, VersionMinimum, IdCategory, NumberOrder, IdMember)",
+                "INSERT INTO ProprietaryMember VALUES (32, 1, 0, 900, 2, 7), (32, 1, 0, 900, 1, 5), (32, 1, 0, 901, 1, 9)",
+            })
+            {
+                operation.ExecuteSqlQuery(db.Path, string.Empty, sql);
+            }
+            Assert.Equal("SIM", Assert.IsType<AttributeSlaveMachine>(Assert.Single(db.GetData(new AttributeSlaveMachine(32, 1)))).Name);
+            List<AttributeRegisterFull> registers = db.GetData(new AttributeRegisterFull()).Cast<AttributeRegisterFull>().ToList();
+            Assert.Equal(["PRM1", "PRM2"], registers.Select(register => register.Symbol));
+            Assert.Equal(["LOCK", "BUSY"], registers[1].AttributeBits.Values.Select(bit => bit.Symbol));
+            Assert.Null(Assert.IsType<DataRegistersIndexHeader>(Assert.Single(db.GetData(new DataRegistersIndexHeader()))).CodeEndRevision);
+            Assert.Equal([5u, 7u], Assert.IsType<ProprietaryMembers>(Assert.Single(db.GetData(new ProprietaryMembers(32, 1, 0x0100, 900)))).IdMembers);
+        }
+        finally
+        {
+            Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+            Directory.Delete(folder, true);
+        }
+    }
+
     /// <summary>The rows the program's database gives for the simulated controller.</summary>
     private static InformationSlaveRequestEventArgs CreateInformationDatabase(InformationSlaveRequestEventArgs request)
     {
