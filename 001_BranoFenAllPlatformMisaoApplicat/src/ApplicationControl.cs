@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using ApplicationControlLibrary = BranoFen.AllPlatform.Misao.ApplicationControlLayerLibrary;
 
 namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 {
@@ -278,7 +277,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				//共通ログ機能のプロパティ群を取得
 				arrayDictionaryStringString = this.GetParameterFunction(
 						IdFunctionFunctionLayer.Logger.ToString()
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetLogger
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetLogger
 				);
 				//共通ログ機能プロファイルのインスタンスを生成
 				FunctionLogger functionLogger;
@@ -291,8 +290,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	this.communications
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -313,7 +312,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				//スレーブ機器探査機能のプロパティ群を取得
 				arrayDictionaryStringString = this.GetParameterFunction(
 						IdFunctionFunctionLayer.ProductSearch.ToString()
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetProductSearch
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetProductSearch
 				);
 				//スレーブ機器探査機能プロファイルのインスタンスを生成
 				FunctionSlaveMachineSearch functionSlaveMachineSearch;
@@ -325,8 +324,8 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					,	this.communications
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -861,7 +860,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				//アプリケーションの機能
 				else if (ApplicationControlLibrary.Properties.Resource_acll.IdApplication == idFunctionDestination) {
 					//要求メッセージ取得
-					if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringGet == messageRequest[(int)IndexMessageCommon.MessageType]) {
+					if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringGet == messageRequest[(int)IndexMessageCommon.OperationCommand]) {
 						//取得の返却メッセージを生成
 						messageResponse = SendRequestMessageGet(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 					}
@@ -871,27 +870,27 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						//機能プロファイルの辞書が確保されているとき
 						if (dictionaryFunction != null) {
 							//予約
-							if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringReserve == messageRequest[(int)IndexMessageCommon.MessageType]) {
+							if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringReserve == messageRequest[(int)IndexMessageCommon.OperationCommand]) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageReserve(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//解放
-							else if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringRelease == messageRequest[(int)IndexMessageCommon.MessageType]) {
+							else if (ApplicationControlLibrary.Properties.Resource_acll.MessageStringRelease == messageRequest[(int)IndexMessageCommon.OperationCommand]) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageRelease(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//生成
-							else if (messageRequest[(int)IndexMessageCommon.MessageType] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringGenerate) {
+							else if (messageRequest[(int)IndexMessageCommon.OperationCommand] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringGenerate) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageGenerate(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//中止
-							else if (messageRequest[(int)IndexMessageCommon.MessageType] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringAbort) {
+							else if (messageRequest[(int)IndexMessageCommon.OperationCommand] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringAbort) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageAbort(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
 							//書き換え
-							else if (messageRequest[(int)IndexMessageCommon.MessageType] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringChange) {
+							else if (messageRequest[(int)IndexMessageCommon.OperationCommand] == ApplicationControlLibrary.Properties.Resource_acll.MessageStringChange) {
 								//戻り値を生成
 								messageResponse = SendRequestMessageChange(idTargetSource, idFunctionSource, idTargetDestination, idFunctionDestination, messageRequest);
 							}
@@ -929,9 +928,9 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					//応答送信時のメッセージを初期化
 					messageResponse = new string[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + Enum.GetNames(typeof(OffsetResponseMessageGetApplicationAttribute)).GetLength(0)];
 					//メッセージタイプ、対象識別、機能識別
-					messageResponse[(int)IndexMessageCommon.MessageType] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
-					messageResponse[(int)IndexMessageCommon.IdTarget] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringApplication;
-					messageResponse[(int)IndexMessageCommon.IdFunction] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringAttribute;
+					messageResponse[(int)IndexMessageCommon.OperationCommand] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
+					messageResponse[(int)IndexMessageCommon.IdTargetProcess] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringApplication;
+					messageResponse[(int)IndexMessageCommon.TypeData] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringAttribute;
 					//16進数表記で提示する値か
 					bool isHexadecimal = bool.Parse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)]);
 					//データベースのバージョン
@@ -971,9 +970,9 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					//応答送信時のメッセージを初期化
 					messageResponse = new string[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + Enum.GetNames(typeof(OffsetResponseMessageGetAreaStatus)).GetLength(0)];
 					//メッセージタイプ、対象識別、機能識別
-					messageResponse[(int)IndexMessageCommon.MessageType] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
-					messageResponse[(int)IndexMessageCommon.IdTarget] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringArea;
-					messageResponse[(int)IndexMessageCommon.IdFunction] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringStatus;
+					messageResponse[(int)IndexMessageCommon.OperationCommand] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringGot;
+					messageResponse[(int)IndexMessageCommon.IdTargetProcess] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringArea;
+					messageResponse[(int)IndexMessageCommon.TypeData] = ApplicationControlLibrary.Properties.Resource_acll.MessageStringStatus;
 					//生成されている対象識別を格納
 					List<string> sourceGenerationStatus = new List<string>();
 					sourceGenerationStatus.Clear();
@@ -1062,7 +1061,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 						dictionaryStringStringInformation = new Dictionary<string, string>();
 						dictionaryStringStringInformation.Clear();
 						//生成する機能のパラメータに格納パラメータ名と値を挿入
-						dictionaryStringStringNormal.Add(Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdProcessTargetConnection, indexRouteNumberNew.ToString());
+						dictionaryStringStringNormal.Add(ApplicationControlLibrary.Properties.Resource_acll.IdProcessTargetConnection, indexRouteNumberNew.ToString());
 						//生成する機能の対象識別を格納する変数
 						ushort idTargetNew = (ushort)(indexRouteNumberNew << 8);
 						//機能プロファイルの辞書にプロパティを追加
@@ -1233,7 +1232,7 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					if (this.dictionaryInformationRelationNumberRoute.Keys.Contains(subIdTarget) && parseMessageRequestId[subIdTarget].Contains((byte)0)) {
 						//仮想スレーブグループが存在しない または 未接続のとき
 						if ((this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup == null)
-								 || ((this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup != null) && (this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup.StatusConnection == StatusConnection.NonConnection))) {
+								 || ((this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup != null) && (this.dictionaryInformationRelationNumberRoute[subIdTarget].VirtualSlaveMachineGroup.StatusConnection == StatusConnection.Disconnection))) {
 							//指定された機能を全て解放
 							foreach (byte indexSlaveMachine in parseMessageRequestId[subIdTarget]) {
 								// Functions under a route are released only when the route itself
@@ -1601,15 +1600,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				// a failed construction.
 				Dictionary<string, string>[] arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSupportMonitor
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSupportMonitor
 				);
 				FunctionSupportMonitor functionSupportMonitor = new FunctionSupportMonitor(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1621,15 +1620,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.ParameterControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetParameterControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetParameterControl
 				);
 				FunctionParameterControl functionParameterControl = new FunctionParameterControl(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1641,15 +1640,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.PositionControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetPositionControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetPositionControl
 				);
 				FunctionPositionControl functionPositionControl = new FunctionPositionControl(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1661,15 +1660,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.ActuatorMonitor.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetActuatorMonitor
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetActuatorMonitor
 				);
 				FunctionActuatorMonitor functionActuatorMonitor = new FunctionActuatorMonitor(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1681,15 +1680,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.Backup.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetBackup
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetBackup
 				);
 				FunctionBackup functionBackup = new FunctionBackup(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1701,15 +1700,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.Tuning.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetTuning
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetTuning
 				);
 				FunctionTuning functionTuning = new FunctionTuning(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1721,15 +1720,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.PressProgramControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetPressProgramControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetPressProgramControl
 				);
 				FunctionPressProgramControl functionPressProgramControl = new FunctionPressProgramControl(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1741,15 +1740,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.AlarmInformationControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetAlarmInformationControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetAlarmInformationControl
 				);
 				FunctionAlarmInformationControl functionAlarmInformationControl = new FunctionAlarmInformationControl(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1761,15 +1760,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 				idFunction = IdFunctionFunctionLayer.VibrationControl.ToString();
 				arrayDictionaryStringString = this.GetParameterFunction(
 						idFunction
-					,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetVibrationControl
+					,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetVibrationControl
 				);
 				FunctionVibrationControl functionVibrationControl = new FunctionVibrationControl(
 						idTarget
 					,	virtualSlaveMachine
 					,	this.virtualFile
 					,	this.virtualDb
+					,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 					,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-					,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 					,	this.pathDirectoryApplicationAssembly
 					,	this.pathDirectoryApplicationArea
 				);
@@ -1787,15 +1786,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					// in SendRequestMessageError sends nothing for it.
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSingleActuatorControl
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSingleActuatorControl
 					);
 					FunctionSingleActuatorControl functionSingleActuatorControl = new FunctionSingleActuatorControl(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1807,15 +1806,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.InternalMonitor.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetInternalMonitor
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetInternalMonitor
 					);
 					FunctionInternalMonitor functionInternalMonitor = new FunctionInternalMonitor(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1827,15 +1826,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.MaintenanceInformationMonitor.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetMaintenanceInformationMonitor
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetMaintenanceInformationMonitor
 					);
 					FunctionMaintenanceInformationMonitor functionMaintenanceInformationMonitor = new FunctionMaintenanceInformationMonitor(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1847,15 +1846,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.TopControllerMonitor.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						, Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetTopControllerMonitor
+						, ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetTopControllerMonitor
 					);
 					FunctionTopControllerMonitor functionTopControllerMonitor = new FunctionTopControllerMonitor(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1867,15 +1866,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.LoadcellControl.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetLoadcellControl
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetLoadcellControl
 					);
 					FunctionLoadcellControl functionLoadcellControl = new FunctionLoadcellControl(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1887,15 +1886,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.ActuatorRecognition.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetActuatorRecognition
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetActuatorRecognition
 					);
 					FunctionActuatorRecognition functionActuatorRecognition = new FunctionActuatorRecognition(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1907,15 +1906,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.SoftwareReset.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSoftwareReset
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSoftwareReset
 					);
 					FunctionSoftwareReset functionSoftwareReset = new FunctionSoftwareReset(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1927,15 +1926,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.ModeAction.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetModeAction
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetModeAction
 					);
 					FunctionModeAction functionModeAction = new FunctionModeAction(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 					);
@@ -1947,15 +1946,15 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 					idFunction = IdFunctionFunctionLayer.SlaveMachineControl.ToString();
 					arrayDictionaryStringString = this.GetParameterFunction(
 							idFunction
-						,	Misao.ApplicationControlLayerLibrary.Properties.Resource_acll.IdsProcessTargetSlaveMachineControl
+						,	ApplicationControlLibrary.Properties.Resource_acll.IdsProcessTargetSlaveMachineControl
 					);
 					FunctionSlaveControl functionSlaveControl = new FunctionSlaveControl(
 							idTarget
 						,	virtualSlaveMachine
 						,	this.virtualFile
 						,	this.virtualDb
+						,	arrayDictionaryStringString[(int)IndexArrayParameter.StartUp]
 						,	arrayDictionaryStringString[(int)IndexArrayParameter.Normal]
-						,	arrayDictionaryStringString[(int)IndexArrayParameter.Information]
 						,	this.pathDirectoryApplicationAssembly
 						,	this.pathDirectoryApplicationArea
 						);
@@ -1994,12 +1993,12 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 			//返却用のパラメータ
 			Dictionary<string, string>[] arrayParameter = new Dictionary<string, string>[Enum.GetNames(typeof(IndexArrayParameter)).GetLength(0)];
 			// Both dictionaries exist even when no parameters are requested, so callers can always
-			// index Normal and Information. An empty idsProcessTarget returns them empty without
+			// index StartUp and Normal. An empty idsProcessTarget returns them empty without
 			// sending any request.
+			arrayParameter[(int)IndexArrayParameter.StartUp] = new Dictionary<string, string>();
+			arrayParameter[(int)IndexArrayParameter.StartUp].Clear();
 			arrayParameter[(int)IndexArrayParameter.Normal] = new Dictionary<string, string>();
 			arrayParameter[(int)IndexArrayParameter.Normal].Clear();
-			arrayParameter[(int)IndexArrayParameter.Information] = new Dictionary<string, string>();
-			arrayParameter[(int)IndexArrayParameter.Information].Clear();
 			//処理対象が指定されている場合
 			if (string.Empty != idsProcessTarget) {
 				//処理対象の分列挙
@@ -2018,12 +2017,12 @@ namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 								+ Enum.GetNames(typeof(OffsetResponseMessageGetParameterData)).GetLength(0)) <= messageResponse.GetLength(0))
 							&& (ApplicationControlLibrary.Properties.Resource_acll.MessageStringFailed != messageResponse[0])) {
 						//パラメータ値を格納
-						arrayParameter[(int)IndexArrayParameter.Normal].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)]);
+						arrayParameter[(int)IndexArrayParameter.StartUp].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)]);
 						// Each id is requested separately and all of them must succeed. The first
 						// missing or failed one throws GeneratingApplicationControlException
 						// naming the function. An id listed twice makes Add throw
 						// ArgumentException.
-						arrayParameter[(int)IndexArrayParameter.Information].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1]);
+						arrayParameter[(int)IndexArrayParameter.Normal].Add(idProcessTarget, messageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1]);
 					}
 					else {
 						//アプリケーション制御レイヤに向けた例外を発生させる(機能の生成に必要なパラメータを取得できない)

@@ -70,15 +70,23 @@ public class VirtualSlaveMachineGroup
     /// <exception cref="VirtualSlaveMachineGroupException">経路が接続できない</exception>
     public void Connect(List<byte> addressesSlave, bool isNotifyProgress, bool isAsynchronous)
     {
-        modbus.Connect();
-        DateTime timeLimit = DateTime.Now.AddMilliseconds(TimeoutConnection);
-        while (modbus.StatusConnection != StatusConnection.Connection)
+        try
         {
-            if (modbus.StatusConnection == StatusConnection.ConnectError || timeLimit < DateTime.Now)
-            {
-                throw new VirtualSlaveMachineGroupException(TypeVirtualSlaveMachineGroupException.Connection);
-            }
+            modbus.Connect();
+        }
+        catch (Exception exception)
+        {
+            throw new VirtualSlaveMachineGroupException(exception, TypeVirtualSlaveMachineGroupException.Connection);
+        }
+        // The route may connect in the background; a refused attempt ends in another state.
+        DateTime timeLimit = DateTime.Now.AddMilliseconds(TimeoutConnection);
+        while (modbus.StatusConnection == StatusConnection.Connecting && DateTime.Now < timeLimit)
+        {
             Thread.Sleep(10);
+        }
+        if (modbus.StatusConnection != StatusConnection.Connection)
+        {
+            throw new VirtualSlaveMachineGroupException(TypeVirtualSlaveMachineGroupException.Connection);
         }
         List<byte> addresses = [.. addressesSlave];
         if (isAsynchronous)
@@ -190,7 +198,8 @@ public class VirtualSlaveMachineGroup
             }
             catch (Exception exception)
             {
-                ExceptionOccurred?.Invoke(this, new ExceptionOccurredEventArgs(exception));
+                // The Failure status below is the report; a silent address is common when scanning.
+                InformationLogMessageIssued?.Invoke(this, new LogMessageIssuedEventArgs($"{addressSlave:X2}: {(exception as ConstructVirtualSlaveMachineExpandedException)?.TypeConstructionVirtualSlaveMachineException} {exception.InnerException?.Message ?? exception.Message}"));
             }
             // Unsupported machines stay in the group until the caller disconnects them.
             if (status == StatusCommunicationEstablishedSlaveMachine.Failure)
