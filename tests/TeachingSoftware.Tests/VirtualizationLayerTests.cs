@@ -7,10 +7,17 @@ using ControllerSimulator.Modbus;
 
 namespace TeachingSoftware.Tests;
 
+/// <summary>Run alone: the construction of a slave machine waits by spinning, which would take a core from timing tests.</summary>
+[CollectionDefinition(nameof(VirtualizationLayerTests), DisableParallelization = true)]
+public class VirtualizationLayerCollection
+{
+}
+
 /// <summary>
 /// 010 through the TCP route against the controller simulator: the connect sequence, register reads
 /// and writes, a control command and a request the controller rejects.
 /// </summary>
+[Collection(nameof(VirtualizationLayerTests))]
 public sealed class VirtualizationLayerTests : IDisposable
 {
     private const int TimeoutWait = 10000;
@@ -135,6 +142,100 @@ public sealed class VirtualizationLayerTests : IDisposable
         groupRtu.Disconnect(null);
     }
 
+    [Fact]
+    public void CombinedBitAndVendorRequestsReachTheController()
+    {
+        group.Connect([1], false, false);
+        VirtualSlaveMachine machine = group.VirtualSlaveMachines[1];
+        List<object> route = [];
+        var transmissions = new BlockingCollection<TransmissionRegistersProgressEventArgs>();
+        machine.TransmissionRegistersProgress += (sender, e) => transmissions.Add(e);
+
+        // Write PRM1 and read the monitor category in one request (23).
+        simulator.Device.SetRegister(ControllerModbusDevice.AddressStatus, 0x0055);
+        var read = new TaskCompletionSource();
+        machine.ReadingRegistersProgress += (sender, e) => read.TrySetResult();
+        machine.TransferReadRegisters(route, 8, new() { { "PRM1", [5] } }, 3, false);
+        Assert.True(read.Task.Wait(TimeoutWait) && transmissions.TryTake(out _, TimeoutWait));
+        Assert.Equal((ushort)5, simulator.Device.GetRegister(0x0600));
+        Assert.Equal(0x0055u, machine.GetRegisters(3, ["STAT"])["STAT"][0].Value);
+
+        // A writable bit of PRM2 is a coil (5): the second register's coils follow the first's 16.
+        machine.TransferBit(route, "LOCK", 8, 0, true, false);
+        Assert.True(transmissions.TryTake(out _, TimeoutWait));
+        Assert.Equal((ushort)0x0002, simulator.Device.GetRegister(0x0601));
+
+        // Encoder memory (71): written, then read back into the page's words.
+        var encoder = new BlockingCollection<EncoderAregParameterControlReceivedEventArgs>();
+        machine.EncoderAregParameterControlResultNotice += (sender, e) => encoder.Add(e);
+        machine.WriteEncoderAreg(route, AreaInformationActuatorAreg.User, [1, 2, 3], false);
+        machine.ReadEncoderAreg(route, AreaInformationActuatorAreg.User, false);
+        Assert.True(encoder.TryTake(out _, TimeoutWait) && encoder.TryTake(out _, TimeoutWait));
+        Dictionary<ushort, ushort> page = machine.GetRegistersEncoder((uint)AreaInformationActuatorAreg.User);
+        Assert.Equal([(ushort)1, (ushort)2, (ushort)3], [page[0x0780], page[0x0781], page[0x0782]]);
+
+        // Special monitor (70): records of the monitor channels.
+        var monitor = new TaskCompletionSource<uint[,]>();
+        machine.ReadMonitorSpecialResultNotice += (sender, e) => monitor.TrySetResult(e.Records);
+        machine.ReadMonitorSpecial(route, 0, ControllerModbusDevice.CountChannelMonitor, 4, false);
+        Assert.True(monitor.Task.Wait(TimeoutWait));
+        Assert.Equal((4, 0x0055u), (monitor.Task.Result.GetLength(0), monitor.Task.Result[3, 0]));
+    }
+
+    [Fact]
+    public void OfflineMachineIsBuiltFromSavedRegisters()
+    {
+        simulator.Device.SetRegister(0x0602, 0x0001);
+        simulator.Device.SetRegister(0x0603, 0x2345);
+        Dictionary<ushort, ushort> registers = Enumerable.Range(0, 0x0700)
+            .Where(address => simulator.Device.GetRegister((ushort)address) != null)
+            .ToDictionary(address => (ushort)address, address => simulator.Device.GetRegister((ushort)address).Value);
+        var request = new InformationSlaveRequestEventArgs(ControllerModbusDevice.CodeSystem, ControllerModbusDevice.CodeUnit, ControllerModbusDevice.Version);
+        var machine = new VirtualSlaveMachineExpanded(1, registers, CreateInformationDatabase(request));
+        Assert.False(machine.IsConnect);
+        Assert.Equal(0x00012345u, machine.GetRegisters(8, ["PRM3"])["PRM3"][0].Value);
+        Assert.Throws<InvalidOperationException>(() => machine.ReadRegisters([], 8, false));
+    }
+
+    [Fact]
+    public void DeviceDatabaseIsReadThroughVirtualDb()
+    {
+        string folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            var db = new VirtualDb(new DbOperation(), Path.Combine(folder, "device.db"), string.Empty);
+            var operation = new DbOperation();
+            File.WriteAllBytes(db.Path, []);
+            foreach (string sql in new[]
+            {
+                "CREATE TABLE SlaveMachine (CodeSystem, CodeUnit, Name, SeriesSlaveMachine, TypeSlaveMachine, CountAxis, FlagIsSupport, TimeoutCommandReportIdSubordinateDriver, FlagHasIndexTable, IsNormalOrderCoilAddress, MethodControlSlaveMachine, DriveModeSwitch)",
+                "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0)",
+                "CREATE TABLE AttributeRegister (IdCategory, IdMember, Symbol, SizeDataWord, FlagCanWrite)",
+                "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1)",
+                "CREATE TABLE AttributeRegisterBit (IdCategory, IdMember, Symbol, Position, Size, FlagCanWrite)",
+                "INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1), (8, 2, 'BUSY', 2, 1, 0)",
+                "CREATE TABLE IndexTableHeader (CodeMajorClassification, Address, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
+                "INSERT INTO IndexTableHeader VALUES (0, 0, 'CODE', 1, 0, 0, NULL)",
+                "CREATE TABLE ProprietaryMember (CodeSystem, CodeUnit, VersionMinimum, IdCategory, NumberOrder, IdMember)",
+                "INSERT INTO ProprietaryMember VALUES (32, 1, 0, 900, 2, 7), (32, 1, 0, 900, 1, 5), (32, 1, 0, 901, 1, 9)",
+            })
+            {
+                operation.ExecuteSqlQuery(db.Path, string.Empty, sql);
+            }
+            Assert.Equal("SIM", Assert.IsType<AttributeSlaveMachine>(Assert.Single(db.GetData(new AttributeSlaveMachine(32, 1)))).Name);
+            List<AttributeRegisterFull> registers = db.GetData(new AttributeRegisterFull()).Cast<AttributeRegisterFull>().ToList();
+            Assert.Equal(["PRM1", "PRM2"], registers.Select(register => register.Symbol));
+            Assert.Equal(["LOCK", "BUSY"], registers[1].AttributeBits.Values.Select(bit => bit.Symbol));
+            Assert.Null(Assert.IsType<DataRegistersIndexHeader>(Assert.Single(db.GetData(new DataRegistersIndexHeader()))).CodeEndRevision);
+            Assert.Equal([5u, 7u], Assert.IsType<ProprietaryMembers>(Assert.Single(db.GetData(new ProprietaryMembers(32, 1, 0x0100, 900)))).IdMembers);
+        }
+        finally
+        {
+            Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+            Directory.Delete(folder, true);
+        }
+    }
+
     /// <summary>The rows the program's database gives for the simulated controller.</summary>
     private static InformationSlaveRequestEventArgs CreateInformationDatabase(InformationSlaveRequestEventArgs request)
     {
@@ -144,8 +245,12 @@ public sealed class VirtualizationLayerTests : IDisposable
             .Select((symbol, address) => new DataRegistersIndexHeader { DataResult = ["0", address.ToString(), symbol, "1", "0", "0", ""] }).ToArray();
         information.DataRegistersIndexCategory = new[] { "ID", "MODL", "MEMB", "LIST", "ADRM", "ADRI", "ADRB", "SIZE" }
             .Select((symbol, offset) => new DataRegistersIndexCategory { DataResult = ["0", offset.ToString(), symbol, "1", "0", "0", ""] }).ToArray();
-        information.AttributeRegisterFull = new[] { ("1", "PRM1", "1"), ("2", "PRM2", "1"), ("3", "PRM3", "2") }
-            .Select(item => new AttributeRegisterFull { DataResult = ["8", item.Item1, item.Item2, item.Item3, "1"] }).ToArray();
+        // Category, member, symbol, words, writable, then bit symbol, position, size, writable.
+        information.AttributeRegisterFull = new AttributeRegisterFull().CreateDataList()([
+            ["8", "1", "PRM1", "1", "1", "", "", "", ""],
+            ["8", "2", "PRM2", "1", "1", "LOCK", "1", "1", "1"],
+            ["8", "3", "PRM3", "2", "1", "", "", "", ""],
+            ["3", "1", "STAT", "1", "0", "", "", "", ""]]).Cast<AttributeRegisterFull>().ToArray();
         information.AttributeProprietaryRegisterCategory = [];
         information.InformationSupportProcessing = [];
         return information;

@@ -39,6 +39,8 @@ namespace TeachingSoftware
             builder.Services.AddRazorPages(options => options.RootDirectory = "/src/TeachingSoftware/Pages");
             builder.Services.AddRazorComponents().AddInteractiveServerComponents();
             builder.Services.AddSignalR();
+            builder.Services.AddFenvaVanBlazor(typeof(FenvaVan.Blazor.Controls.IgbGridModule));
+            builder.Services.AddControllers();
             builder.Services.AddFluxor(options => options.ScanAssemblies(typeof(App).Assembly));
 
             // Databases (SQLite files under the app's folder); the schema is created at start.
@@ -57,6 +59,20 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<IPasswordEncryptor, PasswordEncryptor>();
             builder.Services.AddSingleton<LinuxProcessService>();
             builder.Services.AddSingleton<MountCifsService>();
+            builder.Services.AddSingleton<FileLockService>();
+            builder.Services.AddSingleton<IFileAccessService, FileAccessService>();
+            builder.Services.AddSingleton<ISettingsService, SettingsService>();
+            builder.Services.AddSingleton<Services.F0_FunctionSmartWebUnit.HttpJudgementService>();
+            builder.Services.AddScoped<Services.F0_FunctionSmartWebUnit.IClientIpAddressService, Services.F0_FunctionSmartWebUnit.ClientIpAddressService>();
+            builder.Services.AddSingleton<FilterService>();
+            builder.Services.AddSingleton<Services._99_FunctionBackup.RegularBackupDataService>();
+
+            // Per browser tab (circuit)
+            builder.Services.AddScoped<Services._76_FunctionCommon.Page.CircuitIdProvider>();
+            builder.Services.AddScoped<Microsoft.AspNetCore.Components.Server.Circuits.CircuitHandler, Services._76_FunctionCommon.CircuitId.CircuitIdCircuitHandler>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.Page.DirtyStateService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.MobileDetectionService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.ScreenSizeMonitorService>();
 
             var app = builder.Build();
 
@@ -77,6 +93,7 @@ namespace TeachingSoftware
             app.MapStaticAssets();
             app.UseRouting();
 
+            app.MapControllers();
             app.MapBlazorHub();
             app.MapHub<MonitorServoHub>("/monitorServoHub");
             app.MapFallbackToPage("/_Host");
