@@ -219,6 +219,30 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         internal const ushort SequenceDoesNotExist = 0xC9AF;
         internal const ushort TriggerCommandAction = 0xC9B0;
     }
+    internal static class ErrorLocal
+    {
+        internal const ushort SettingFileDataInconsistent = 0xC9B1;
+        internal const ushort InquiryFailedPressProgram = 0xC9B2;
+        internal const ushort PressProgramDataOutsideRange = 0xC9B3;
+        internal const ushort TransferPressProgramRegisterFailure = 0xC9B4;
+        internal const ushort FileWriteProgramDataFailure = 0xC9B5;
+        internal const ushort AttemptToWritePastMachineLimit = 0xC9B6;
+    }
+    internal static class IdUserDefinition
+    {
+        internal const ushort TuningIncorrectFormat = 0xC9B7;
+        internal const ushort TuningParameterImpropriety = 0xC9B8;
+        internal const ushort CheckProcessingIdSequenceOrder = 0xC9B9;
+        internal const ushort TuningParameterCalcurationImpropriety = 0xC9BA;
+        internal const ushort TuningDriverSettingImpropriety = 0xC9BB;
+        internal const ushort TuningCycletimeImpropriety = 0xC9BC;
+        internal const ushort TuningIntendedSpeedMaxLimitOrLow = 0xC9BD;
+    }
+    internal static class EnumAllPlatformResult
+    {
+        internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9BE;
+        internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9BF;
+    }
     internal static class ExceptionCategory
     {
         internal const ushort FunctionLayer = 0xC000;

@@ -23,7 +23,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // takes precedence over the offline, support and mode checks further down.
             var result = ProcessCheckBufferingStatus(idSequence);
             var status = result.Status;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var optionDetails = new List<string>();
             optionDetails.Clear();
             var messageDetails = new List<string>();
@@ -62,7 +62,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // CheckBufferingMonitorStatus appends its own details to messageDetails, so
                     // the list is passed in rather than filled here.
                     errorApplication = CheckBufferingMonitorStatus(idSequence, Properties.Resource_fll.MessageRequestGet, typeData, messageDetails);
-                    if ((int)errorApplication == (int)Result.ErrorApplication.Non)
+                    if ((int)errorApplication == (int)ErrorApplication.Non)
                     {
                         status = StatusResultCheck.True;
                     }
@@ -98,7 +98,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             var result = ProcessCheckBufferingStatus(idSequence);
             var status = result.Status;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var optionDetails = new List<string>();
             optionDetails.Clear();
             var messageDetails = new List<string>();
@@ -135,7 +135,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (result.Status == StatusResultCheck.True)
                 {
                     errorApplication = CheckBufferingMonitorStatus(idSequence, Properties.Resource_fll.MessageRequestGet, typeData, messageDetails);
-                    if ((int)errorApplication == (int)Result.ErrorApplication.Non)
+                    if ((int)errorApplication == (int)ErrorApplication.Non)
                     {
                         status = StatusResultCheck.True;
                     }
@@ -170,7 +170,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             var result = ProcessCheckBufferingStatus(idSequence);
             var status = result.Status;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var optionDetails = new List<string>();
             optionDetails.Clear();
             var messageDetails = new List<string>();
@@ -219,7 +219,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // Getting the attribute skips the shared buffering status check and only requires the
             // unit to be online and in Normal mode.
             var status = StatusResultCheck.True;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var messageDetails = new List<string>();
             messageDetails.Clear();
             if (VirtualSlaveMachine == null)
@@ -274,7 +274,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             var result = ProcessCheckBufferingStatus(idSequence);
             var status = result.Status;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var optionDetails = new List<string>();
             optionDetails.Clear();
             var messageDetails = new List<string>();
@@ -304,7 +304,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (result.Status == StatusResultCheck.True)
                 {
                     errorApplication = CheckBufferingMonitorStatus(idSequence, Properties.Resource_fll.MessageRequestSet, typeData, messageDetails);
-                    if ((int)errorApplication == (int)Result.ErrorApplication.Non)
+                    if ((int)errorApplication == (int)ErrorApplication.Non)
                     {
                         status = StatusResultCheck.True;
                     }
@@ -340,7 +340,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             var result = ProcessCheckBufferingStatus(idSequence);
             var status = result.Status;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var optionDetails = new List<string>();
             optionDetails.Clear();
             var messageDetails = new List<string>();
@@ -375,7 +375,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (result.Status == StatusResultCheck.True)
                 {
                     errorApplication = CheckBufferingMonitorStatus(idSequence, Properties.Resource_fll.MessageRequestSet, typeData, messageDetails);
-                    if ((int)errorApplication == (int)Result.ErrorApplication.Non)
+                    if ((int)errorApplication == (int)ErrorApplication.Non)
                     {
                         status = StatusResultCheck.True;
                     }
@@ -410,7 +410,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             var result = ProcessCheckBufferingStatus(idSequence);
             var status = result.Status;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var messageDetails = new List<string>();
             messageDetails.Clear();
             // The data check runs only after the shared check passed. Otherwise that check's error
@@ -482,7 +482,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // Abort starts from False and becomes True only when the unit type and the Monitoring
             // support flag both pass.
             var status = StatusResultCheck.False;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var messageHistory = Properties.Resource_fll.MessageRequestBuffering;
             var messageDetails = new List<string>();
             messageDetails.Clear();
@@ -544,7 +544,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             /// 処理結果
             var status = StatusResultCheck.True;
             /// アプリエラー種別
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             /// エラー詳細情報
             var messageDetails = new List<string>();
             messageDetails.Clear();
@@ -631,12 +631,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (value1 < value2)
                 {
                     checkResult = CodeBufferingMonitorParameterCheckResult.UnderMinimum;
-                    errorApplication = Result.ErrorApplication.UnderValueMinimum;
+                    errorApplication = ErrorApplication.UnderValueMinimum;
                 }
                 else if (value3 < value1)
                 {
                     checkResult = CodeBufferingMonitorParameterCheckResult.OverMaximum;
-                    errorApplication = Result.ErrorApplication.OverValueMaximum;
+                    errorApplication = ErrorApplication.OverValueMaximum;
                 }
                 else
                 {
@@ -659,7 +659,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 status = StatusResultCheck.False;
                 // A parse failure or an unknown type reports the raw input and the monitor setting
                 // impropriety kind, not a range.
-                errorApplication = Result.ErrorApplication.FormatDataImpropriety;
+                errorApplication = ErrorApplication.FormatDataImpropriety;
                 messageDetails.Add(string.Empty);
                 messageDetails.Add(string.Empty);
                 messageDetails.Add(data);
@@ -684,7 +684,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         private FunctionProfile.ResultCheckCommand ProcessCheckDriveRecorderStatusGetAttribute(string idSequence)
         {
             var status = StatusResultCheck.True;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var messageDetails = new List<string>();
             messageDetails.Clear();
             var optionDetails = new List<string>();
@@ -775,7 +775,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             /// 処理結果
             var status = result.Status;
             /// アプリエラー種別
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             /// メッセージ詳細情報
             var messageDetails = new List<string>();
             messageDetails.Clear();
@@ -829,7 +829,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             /// 処理結果
             var status = result.Status;
             /// アプリエラー種別
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             /// メッセージ詳細情報
             var messageDetails = new List<string>();
             messageDetails.Clear();
@@ -856,7 +856,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     Properties.Resource_fll.MessageRequestGet,
                     Properties.Resource_fll.MessageRequestDriveRecorder,
                     messageDetails);
-                if ((int)errorApplication == (int)Result.ErrorApplication.Non)
+                if ((int)errorApplication == (int)ErrorApplication.Non)
                 {
                     status = StatusResultCheck.True;
                 }
@@ -899,7 +899,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // Abort starts from True and is lowered only by the offline check, the type check or
             // the shared status check.
             var status = StatusResultCheck.True;
-            var errorApplication = Result.ErrorApplication.Non;
+            var errorApplication = ErrorApplication.Non;
             var messageDetails = new List<string>();
             messageDetails.Clear();
             var optionDetails = new List<string>();

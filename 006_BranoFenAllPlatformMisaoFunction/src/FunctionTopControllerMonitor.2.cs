@@ -660,7 +660,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         #endregion
 
                         // スレーブ機器の制御方法が「IO ＋データ」である
-                        if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControlSlaveMachine.ControlIoData) == MethodControlSlaveMachine.ControlIoData)
+                        if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Io) == MethodControl.Io)
                         {
                             // 帯域フィールドを取得対象としているなら。
                             if (CheckFieldbusGettingTarget(informationSequenceSource, idSequence))
@@ -911,7 +911,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 string[] physicalInformationBitStatus = new string[0];
                 string[] physicalInformationBitControl = new string[0];
                 // スレーブ機器の制御方法を判断
-                if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControlSlaveMachine.ControlIoData) == MethodControlSlaveMachine.ControlIoData)
+                if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Io) == MethodControl.Io)
                 {
                     // The signal allocation lookups return pairs. Only the value strings are sent.
                     physicalInformationBitStatus = GetInformationSignalAllocation(true).Value;

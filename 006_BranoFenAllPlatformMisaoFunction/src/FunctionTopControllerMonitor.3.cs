@@ -96,7 +96,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             //レジスタ命令クラスから特殊入力信号の情報を取得する
                             var valueRegisterDictionaryInputSpecialSignal = VirtualSlaveMachine.GetRegisters((uint)GetIdCategoryMirrorMonitor(), [global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDipm, global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolSipm]);
                             //特殊入力信号の入力の状態取得(共通コントローラの種別判定)
-                            if ((VirtualSlaveMachine.MethodControlSlaveMachine & MethodControlSlaveMachine.Common) != 0)
+                            if ((VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Common) != 0)
                             {
                                 // A missing register value leaves the field empty instead of
                                 // failing, but the output branch below casts without this check.
@@ -171,7 +171,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             var dictionaryValueRegisterOutputPort = VirtualSlaveMachine.GetRegisters((uint)GetIdCategoryMirrorMonitor(), [global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDopm]);
 
                             //実装方法の切り替え(共通コントローラの種別判定)
-                            if ((VirtualSlaveMachine.MethodControlSlaveMachine & MethodControlSlaveMachine.Common) != 0)
+                            if ((VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Common) != 0)
                             {
                                 //[共通コントローラ]
                                 informationOutputDopm = ((int)dictionaryValueRegisterOutputPort[global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDopm][0].Value).ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString003);

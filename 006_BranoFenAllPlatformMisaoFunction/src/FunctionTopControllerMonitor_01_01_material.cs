@@ -422,7 +422,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     { 
                         // When the machine is being controlled
                         if ((VirtualSlaveMachine.MethodControlSlaveMachine &
-                            MethodControlSlaveMachine.Write) == MethodControlSlaveMachine.Write)
+                            MethodControl.Write) == MethodControl.Write)
                         {
                             // In the case of write control
                             if (timerAcquisitionDataPeriodic == null)
@@ -535,7 +535,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // When the machine is being controlled
                     if ((VirtualSlaveMachine.MethodControlSlaveMachine &
-                        MethodControlSlaveMachine.Write) == MethodControlSlaveMachine.Write)
+                        MethodControl.Write) == MethodControl.Write)
                     {
                         // In the case of write control
                         try
@@ -902,7 +902,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             // In the case of write control
             if ((VirtualSlaveMachine.MethodControlSlaveMachine &
-                MethodControlSlaveMachine.Write) == MethodControlSlaveMachine.Write)
+                MethodControl.Write) == MethodControl.Write)
             {
                 // Under write control, the input or output register must hold a value. A null
                 // register value is not replaced with an empty field; it suppresses the whole

@@ -1796,7 +1796,10 @@ public enum MethodControl
     Io = 1,
     Sio = 2,
     Motion = 4,
-    SelProgram = 8
+    SelProgram = 8,
+    // Members the functions layer names (added).
+    Write = 16,
+    Common = 32
 }
 
 public enum DriveModeSwitch

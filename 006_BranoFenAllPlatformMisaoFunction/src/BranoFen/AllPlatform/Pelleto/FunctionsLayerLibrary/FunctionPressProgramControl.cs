@@ -30,10 +30,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Properties.Resource_fll.MessageRequestMachine))
                 {
-                    CheckInformationSequenceAsynchronousProcessing(messageRequest[(int)IndexMessageRequest.Target], messageRequest[(int)IndexMessageRequest.Source], messageRequest[(int)IndexMessageRequest.Sequence]);
+                    CheckInformationSequenceAsynchronousProcessing(messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)IndexMessageCommon.OperationCommand], messageRequest[(int)IndexMessageCommon.TypeData]);
 
                     FunctionProfile.ResultCheckCommand resultCheck = ProcessCheckPressStatusSetMachine(idSequence, Properties.Resource_fll.MessageRequestData);
-                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageRequest.Target], true);
+                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     temporaryDictionaryPressProgram = new Dictionary<byte, DataPressProgram>();
                     temporaryDictionaryPressProgram.Clear();
@@ -91,7 +91,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception e)
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException(e, (ushort)ErrorLocal.SettingFileDataInconsistent, messageRequest[(int)IndexMessageRequest.Target], [((byte)IdTarget).ToString(Properties.Resource_fll.HexadecimalFormatString001)]);
+                            throw new FunctionProfile.MessageTriggerProcessingException(e, (ushort)ErrorLocal.SettingFileDataInconsistent, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [((byte)IdTarget).ToString(Properties.Resource_fll.HexadecimalFormatString001)]);
                         }
 
                         try
@@ -104,7 +104,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorLocal.InquiryFailedPressProgram, messageRequest[(int)IndexMessageRequest.Target], [virtualSlaveMachineFunctionControlPressProgram.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001)]);
+                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorLocal.InquiryFailedPressProgram, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [virtualSlaveMachineFunctionControlPressProgram.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001)]);
                         }
                     }
                     else
@@ -122,7 +122,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // in the task below.
                     if (countDataExceedMaximumNumber == temporaryDictionaryPressProgram.Keys.Count)
                     {
-                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorLocal.PressProgramDataOutsideRange, messageRequest[(int)IndexMessageRequest.Target]);
+                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorLocal.PressProgramDataOutsideRange, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                     }
 
                     // The status is set before the task starts. This keeps the sequence from being
@@ -192,7 +192,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // The field two after the header holds the file path. The check uses it to
                     // pick the error text when the extension is not supported.
                     FunctionProfile.ResultCheckCommand resultCheck = ProcessCheckPressStatusSetFile(idSequence, messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2]);
-                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageRequest.Target], true);
+                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Properties.Resource_fll.MessageRequestNormal) && CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, false))
                     {
@@ -205,7 +205,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                         }
 
-                        ExtensionPressProgramFile extensionSupported = GetExtensionSupported(GetExtensionPathFile(filePressProgram), messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2], messageRequest[(int)IndexMessageRequest.Target], TypeRestrictionExtension.DisabledWrite);
+                        ExtensionPressProgramFile extensionSupported = GetExtensionSupported(GetExtensionPathFile(filePressProgram), messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2], messageRequest[(int)IndexMessageCommon.IdTargetProcess], TypeRestrictionExtension.DisabledWrite);
 
                         // In file mode the program rows start one field after the path.
                         List<string> listPressProgramData = messageRequest.Skip(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3).ToList<string>();
@@ -250,7 +250,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             // If writing fails, the path and all the text prepared for the file
                             // are attached to the error.
-                            throw new FunctionProfile.MessageTriggerProcessingException(e, (ushort)ErrorLocal.FileWriteProgramDataFailure, messageRequest[(int)IndexMessageRequest.Target], [messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2], string.Join(Properties.Resource_fll.StringNewLine, listTransferData)]);
+                            throw new FunctionProfile.MessageTriggerProcessingException(e, (ushort)ErrorLocal.FileWriteProgramDataFailure, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 2], string.Join(Properties.Resource_fll.StringNewLine, listTransferData)]);
                         }
 
                         listResponseMessage.Add(Properties.Resource_fll.MessageResponseSeted);
@@ -265,7 +265,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Properties.Resource_fll.MessageRequestLocal))
                 {
                     FunctionProfile.ResultCheckCommand resultCheck = ProcessCheckPressStatusSetLocal(idSequence, Properties.Resource_fll.MessageRequestData);
-                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageRequest.Target], true);
+                    CheckResultCheckCommand(resultCheck, messageRequest[(int)IndexMessageCommon.IdTargetProcess], true);
 
                     if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Properties.Resource_fll.MessageRequestRegister) && CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option5, false))
                     {
@@ -347,7 +347,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         catch (Exception e)
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException(e, (ushort)ErrorLocal.SettingFileDataInconsistent, messageRequest[(int)IndexMessageRequest.Target], [((byte)IdTarget).ToString(Properties.Resource_fll.HexadecimalFormatString001)]);
+                            throw new FunctionProfile.MessageTriggerProcessingException(e, (ushort)ErrorLocal.SettingFileDataInconsistent, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [((byte)IdTarget).ToString(Properties.Resource_fll.HexadecimalFormatString001)]);
                         }
 
                         // The file extension is looked up in the virtual database from the system
@@ -356,7 +356,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                         if (extension.GetLength(0) == 0)
                         {
-                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorCommon.VirtualDb, messageRequest[(int)IndexMessageRequest.Target], [VirtualDb.Path, new ExtensionPressProgramFile(codeSystem, codeUnit).SqlCommand, extension.GetLength(0).ToString()]);
+                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorCommon.VirtualDb, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [VirtualDb.Path, new ExtensionPressProgramFile(codeSystem, codeUnit).SqlCommand, extension.GetLength(0).ToString()]);
                         }
 
                         // The first extension found is remembered. ProcessCheckPressStatusSetFile
@@ -372,7 +372,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             // Any failure while applying the program count or updating the data is
                             // reported as an attempt to write past the machine limit.
-                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorLocal.AttemptToWritePastMachineLimit, messageRequest[(int)IndexMessageRequest.Target]);
+                            throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorLocal.AttemptToWritePastMachineLimit, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
                         }
 
                         listResponseMessage.Add(Properties.Resource_fll.MessageResponseSeted);
@@ -398,7 +398,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else
             {
-                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorApplication.IdNotFound, messageRequest[(int)IndexMessageRequest.Target], [idSequence]);
+                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorApplication.IdNotFound, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [idSequence]);
             }
 
             return listResponseMessage.ToArray();
@@ -446,7 +446,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                     // The asynchronous check runs only after parsing, so a malformed request fails
                     // before it.
-                    CheckInformationSequenceAsynchronousProcessing(messageRequest[(int)IndexMessageRequest.Target], messageRequest[(int)IndexMessageRequest.Source], messageRequest[(int)IndexMessageRequest.Sequence]);
+                    CheckInformationSequenceAsynchronousProcessing(messageRequest[(int)IndexMessageCommon.IdTargetProcess], messageRequest[(int)IndexMessageCommon.OperationCommand], messageRequest[(int)IndexMessageCommon.TypeData]);
 
                     // The clear is started here and this method returns "processing"; the outcome
                     // is not awaited here.
@@ -468,7 +468,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else
             {
-                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorApplication.IdNotFound, messageRequest[(int)IndexMessageRequest.Target], [idSequence]);
+                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorApplication.IdNotFound, messageRequest[(int)IndexMessageCommon.IdTargetProcess], [idSequence]);
             }
 
             return listResponseMessage.ToArray();
