@@ -243,6 +243,25 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9BE;
         internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9BF;
     }
+    internal static class MessageErrorCode
+    {
+        internal const ushort FailureParameterAcquisition = 0xC9C0;
+        internal const ushort NoUnitCategoryCodeMatching = 0xC9C1;
+    }
+    internal static class MessageCodeMinor
+    {
+        internal const ushort FunctionsLayerErrorMinor002 = 0xC9C2;
+        internal const ushort FunctionErrorMinor4001 = 0xC9C3;
+    }
+    internal static class IdMessage
+    {
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_FAULT = 0xC9C4;
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_EXIST = 0xC9C5;
+    }
+    internal static class ExecutionStatus
+    {
+        internal const ushort Success = 0xC9C6;
+    }
     internal static class ExceptionCategory
     {
         internal const ushort FunctionLayer = 0xC000;

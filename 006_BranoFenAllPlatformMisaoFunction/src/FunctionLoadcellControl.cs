@@ -8,6 +8,7 @@ using static BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.FunctionProfileSla
 using Properties = global::FunctionsLayerLibrary.Properties;
 using TypeSlaveMachine = global::BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeSlaveMachine;
 using ValueRegister = global::BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.ValueRegister;
+using IdCategoryModbus = global::BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.IdCategoryModbus;
 
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 {

@@ -727,7 +727,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // Error 4001 is ignored only for categories the model does not declare, either
                     // in its category attributes or in its index table. A declared category, or
                     // any other error, is rethrown.
-                    if (e.CodeDecision == (UInt16)FunctionProfile.MessageCodeMinor.FunctionErrorMinor4001)
+                    if (e.CodeDecision == (UInt16)MessageCodeMinor.FunctionErrorMinor4001)
                     {
                         foreach (AttributeCategory attributeCategory in virtualSlaveMachine.AttributesCategory)
                         {

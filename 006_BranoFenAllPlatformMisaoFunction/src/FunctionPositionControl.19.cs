@@ -484,7 +484,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         {
                                             ExchangeMessage(this, CreateErrorMessage(exception, informationSequence.InformationMessageCommunicationStart.IdTarget,
                                                                                 informationSequence.InformationMessageCommunicationStart.IdFunction,
-                                                                                IdSequence, ((ushort)FunctionProfile.MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
+                                                                                IdSequence, ((ushort)MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
                                                                                 informationSequence.TargetProcessing, new string[] { base.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) }));
                                         }
                                     }
@@ -511,7 +511,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         {
                                             ExchangeMessage(this, CreateErrorMessage(exception, informationSequence.InformationMessageCommunicationStart.IdTarget,
                                                                                 informationSequence.InformationMessageCommunicationStart.IdFunction,
-                                                                                IdSequence, ((ushort)FunctionProfile.MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
+                                                                                IdSequence, ((ushort)MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
                                                                                 informationSequence.TargetProcessing, new string[] { base.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) }));
                                         }
                                     }
@@ -519,7 +519,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 else
                                 {
                                     // エラー応答
-                                    throw new MessageTriggerProcessingException((ushort)FunctionProfile.MessageErrorCode.NoUnitCategoryCodeMatching
+                                    throw new MessageTriggerProcessingException((ushort)MessageErrorCode.NoUnitCategoryCodeMatching
                                                                                 , Properties.Resource_fll.MessageRequestPosition
                                                                                 , base.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001)
                                                                                 , ((ushort)16).ToString(Properties.Resource_fll.HexadecimalFormatString004));
@@ -723,7 +723,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // メッセージ交換
                     ExchangeMessage(this, CreateErrorMessage(exception, informationSequence.InformationMessageCommunicationStart.IdTarget,
                                                             informationSequence.InformationMessageCommunicationStart.IdFunction,
-                                                            IdSequence, ((ushort)FunctionProfile.MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
+                                                            IdSequence, ((ushort)MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
                                                             string.Empty, new string[] { base.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) }));
                 }
             }
@@ -814,7 +814,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             ExchangeMessage(this, CreateErrorMessage(exception, informationSequence.InformationMessageCommunicationStart.IdTarget,
                                                                 informationSequence.InformationMessageCommunicationStart.IdFunction,
-                                                                IdSequence, ((ushort)FunctionProfile.MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
+                                                                IdSequence, ((ushort)MessageErrorCode.FailureParameterAcquisition).ToString(Properties.Resource_fll.HexadecimalFormatString003),
                                                                 informationSequence.TargetProcessing, new string[] { base.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) }));
                         }
                     }

@@ -3960,11 +3960,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             string attributeLanguage = messageExchangeEventArgs.MessageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)];
             if (!string.IsNullOrEmpty(attributeLanguage)) {
                 var temporaryGaranmethodingLanguagesagement = attributeLanguage.Split(Properties.Resource_fll.StringComma[0]);
-                LanguageCode codeLanguage = LanguageCode.Japanese;
+                global::OffBrdTuneDll.TypeLanguage codeLanguage = global::OffBrdTuneDll.TypeLanguage.Japanese;
                 // The general language field is the twelfth comma-separated entry, so the response
                 // needs at least 12 entries.
-                if (Enum.TryParse<LanguageCode>(temporaryGaranmethodingLanguagesagement[IndexLanguageParameterGeneral], out codeLanguage)) {
-                    if (codeLanguage == LanguageCode.Chinese) {
+                if (Enum.TryParse<global::OffBrdTuneDll.TypeLanguage>(temporaryGaranmethodingLanguagesagement[IndexLanguageParameterGeneral], out codeLanguage)) {
+                    if (codeLanguage == global::OffBrdTuneDll.TypeLanguage.Chinese) {
                         temporaryTypeEncoding = TypeEncoding.Utf8;
                     }
                 }

@@ -44,13 +44,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // An empty id is refused before the duplicate check, so it is never registered.
             if (idSequence == string.Empty)
                 throw new MessageTriggerProcessingException(
-                    (ushort)MessageTriggerProcessingException.IdMessage.SETTING_RECEIVER_EVENT_HANDLER_FAULT,
+                    (ushort)IdMessage.SETTING_RECEIVER_EVENT_HANDLER_FAULT,
                     targetProcessing,
                     new string[] { idSequence });
             // An id already holding a sequence is refused, so an existing monitor is not replaced.
             if (GetInformationSequence<InformationSequence>(idSequence) != null)
                 throw new MessageTriggerProcessingException(
-                    (ushort)MessageTriggerProcessingException.IdMessage.SETTING_RECEIVER_EVENT_HANDLER_EXIST,
+                    (ushort)IdMessage.SETTING_RECEIVER_EVENT_HANDLER_EXIST,
                     targetProcessing,
                     new string[] { idSequence });
             informationSequence.TargetProcessing = targetProcessing;

@@ -223,7 +223,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -304,7 +304,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         codeErrorApplication = ErrorApplication.ExecutionNotSupportProcess;
                         details.Add(string.Empty);
                         details.Add(string.Empty);
-                        details.Add(FunctionSlaveControl.GetTypeProcessing(Properties.Resource_fll.MessageRequestAxisNumber, string.Empty, string.Empty));
+                        details.Add(GetTypeProcessing(Properties.Resource_fll.MessageRequestAxisNumber, string.Empty, string.Empty));
                     }
                 }
             }
@@ -315,7 +315,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -397,7 +397,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     details.Add(string.Empty);
                     details.Add(string.Empty);
                     details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                    details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                    details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                     details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
                 }
             }
@@ -447,7 +447,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -494,7 +494,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -548,7 +548,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         codeErrorApplication = ErrorApplication.ExecutionNotSupportProcess;
                         details.Add(string.Empty);
                         details.Add(string.Empty);
-                        details.Add(FunctionSlaveControl.GetTypeProcessing(Properties.Resource_fll.MessageRequestPairing, string.Empty, string.Empty));
+                        details.Add(GetTypeProcessing(Properties.Resource_fll.MessageRequestPairing, string.Empty, string.Empty));
                     }
                 }
             }
@@ -559,7 +559,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -634,7 +634,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         codeErrorApplication = ErrorApplication.ExecutionNotSupportProcess;
                         details.Add(string.Empty);
                         details.Add(string.Empty);
-                        details.Add(FunctionSlaveControl.GetTypeProcessing(Properties.Resource_fll.MessageRequestModeDrive, string.Empty, string.Empty));
+                        details.Add(GetTypeProcessing(Properties.Resource_fll.MessageRequestModeDrive, string.Empty, string.Empty));
                     }
                 }
             }
@@ -645,7 +645,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -723,7 +723,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // Types without a known clock source are refused with code 51330 before any
                     // synchronization is set.
-                    throw new FunctionProfile.MessageTriggerProcessingException(51330, Properties.Resource_fll.MessageRequestParameter, this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine), this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
+                    throw new FunctionProfile.MessageTriggerProcessingException(51330, Properties.Resource_fll.MessageRequestParameter, this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), GetCodeMachine(this.VirtualSlaveMachine), this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
                 }
 
                 try
