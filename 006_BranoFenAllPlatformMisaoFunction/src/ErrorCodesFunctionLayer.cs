@@ -81,186 +81,190 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         internal const ushort T7F1 = 0xC970;
         internal const ushort CodeStartedFunctionDeviceSpecify8025 = 0xC971;
         internal const ushort CodeSuppliedValueImproper91BBF = 0xC972;
-        internal const ushort CodeAccessingServedFunctionDevice91B1C = 0xC973;
-        internal const ushort CodeNotMatchFunctionTarget916C8 = 0xC974;
-        internal const ushort CodeCanNotWriteTextMessage91B11 = 0xC975;
-        internal const ushort CodeFormatInvalid91BBD = 0xC976;
-        internal const ushort CodeFailedAbsoluteUnitProcess91B89 = 0xC977;
-        internal const ushort CodeNotSupportedSlaveMachinePositionData = 0xC978;
-        internal const ushort CodeStateTransitionMiss91C40 = 0xC979;
+        internal const ushort CodeFormatInvalid91BBD = 0xC973;
+        internal const ushort CodeAccessingServedFunctionDevice91B1C = 0xC974;
+        internal const ushort CodeNotMatchFunctionTarget916C8 = 0xC975;
+        internal const ushort CodeExceedMaximumNumberPositionDataCandidate91BC1 = 0xC976;
+        internal const ushort CodeCanNotWriteTextMessage91B11 = 0xC977;
+        internal const ushort CodeNotExecutableModeMachine91BC2 = 0xC978;
+        internal const ushort CodeCanNotAccessEditTargetFile91BB2 = 0xC979;
+        internal const ushort CodeUnfulfilledConditionExecution91B4F = 0xC97A;
+        internal const ushort CodeFailedAbsoluteUnitProcess91B89 = 0xC97B;
+        internal const ushort CodeNotSupportedSlaveMachinePositionData = 0xC97C;
+        internal const ushort CodeStateTransitionMiss91C40 = 0xC97D;
     }
     internal static class IdError
     {
-        internal const ushort ErrorTargetCommunicationSend = 0xC97A;
-        internal const ushort ErrorFunctionProcessNotAvailable = 0xC97B;
-        internal const ushort ErrorNumberPositionNotAvailable = 0xC97C;
-        internal const ushort ErrorNumberPressProgramNotAvailable = 0xC97D;
+        internal const ushort ErrorTargetCommunicationSend = 0xC97E;
+        internal const ushort ErrorFunctionProcessNotAvailable = 0xC97F;
+        internal const ushort ErrorNumberPositionNotAvailable = 0xC980;
+        internal const ushort ErrorNumberPressProgramNotAvailable = 0xC981;
     }
     internal static class ErrorApplicationCodeCommon
     {
-        internal const ushort ExecutionForbiddenProcessParallelRunning = 0xC97E;
-        internal const ushort CommunicationErrorInstruction = 0xC97F;
-        internal const ushort TargetForProcessingNotSpecified = 0xC980;
-        internal const ushort CommunicationErrorAccessPerformance = 0xC981;
+        internal const ushort ExecutionForbiddenProcessParallelRunning = 0xC982;
+        internal const ushort CommunicationErrorInstruction = 0xC983;
+        internal const ushort TargetForProcessingNotSpecified = 0xC984;
+        internal const ushort CommunicationErrorAccessPerformance = 0xC985;
     }
     internal static class ErrorNumberFunctionLayer
     {
-        internal const ushort CommunicationError_001 = 0xC982;
-        internal const ushort SettingError_001 = 0xC983;
+        internal const ushort CommunicationError_001 = 0xC986;
+        internal const ushort SettingError_001 = 0xC987;
     }
     internal static class TypeExceptionCodeFll
     {
-        internal const ushort AnomalyIssue = 0xC984;
-        internal const ushort InputDataTypeError = 0xC985;
-        internal const ushort StatusConfliction = 0xC986;
-        internal const ushort SystemCheckNeeded = 0xC987;
+        internal const ushort AnomalyIssue = 0xC988;
+        internal const ushort InputDataTypeError = 0xC989;
+        internal const ushort StatusConfliction = 0xC98A;
+        internal const ushort SystemCheckNeeded = 0xC98B;
     }
     internal static class ApplicationErrorFUNCTIONSLAYERLIBRARY
     {
-        internal const ushort TriggerProcessingNotCompletedNormal = 0xC988;
-        internal const ushort FaultMessageCouldNotBeSent = 0xC989;
-        internal const ushort NoTargetProcess = 0xC98A;
+        internal const ushort TriggerProcessingNotCompletedNormal = 0xC98C;
+        internal const ushort FaultMessageCouldNotBeSent = 0xC98D;
+        internal const ushort NoTargetProcess = 0xC98E;
     }
     internal static class ErrorMessageProcessingException
     {
-        internal const ushort ErrorValueGreaterMaximumValueFromCorrectValueRange = 0xC98B;
-        internal const ushort ErrorValueLowerMinimumValueFromCorrectValueRange = 0xC98C;
-        internal const ushort MistakingTheFormatOfTheDataMaintenanceValue = 0xC98D;
-        internal const ushort ErrorWritingReadOnlyDataToMaintenance = 0xC98E;
-        internal const ushort ErrorWritingDataNotSupportedMaintenance = 0xC98F;
-        internal const ushort ErrorTransferToTransferRegister = 0xC990;
-        internal const ushort NotExistIdCurrentSeqence = 0xC991;
+        internal const ushort ErrorValueGreaterMaximumValueFromCorrectValueRange = 0xC98F;
+        internal const ushort ErrorValueLowerMinimumValueFromCorrectValueRange = 0xC990;
+        internal const ushort MistakingTheFormatOfTheDataMaintenanceValue = 0xC991;
+        internal const ushort ErrorWritingReadOnlyDataToMaintenance = 0xC992;
+        internal const ushort ErrorWritingDataNotSupportedMaintenance = 0xC993;
+        internal const ushort ErrorTransferToTransferRegister = 0xC994;
+        internal const ushort NotExistIdCurrentSeqence = 0xC995;
     }
     internal static class CodeError
     {
-        internal const ushort CommunicationProcessingNotice = 0xC992;
-        internal const ushort CommunicationProcessingProgressInquire = 0xC993;
-        internal const ushort DeviceCommandControlTransferDataWrite = 0xC994;
+        internal const ushort CommunicationProcessingNotice = 0xC996;
+        internal const ushort CommunicationProcessingProgressInquire = 0xC997;
+        internal const ushort DeviceCommandControlTransferDataWrite = 0xC998;
     }
     internal static class ApplicationExceptionDecision
     {
-        internal const ushort InvalidDataEdited = 0xC995;
-        internal const ushort InvalidDataReceived = 0xC996;
+        internal const ushort InvalidDataEdited = 0xC999;
+        internal const ushort InvalidDataReceived = 0xC99A;
     }
     internal static class TriggerProcessingErrorCode
     {
-        internal const ushort FailureAcquisitionParameterSymbol = 0xC997;
-        internal const ushort FailureAcquisitionEncoderRegister = 0xC998;
-        internal const ushort FailureTransferParameter = 0xC999;
+        internal const ushort FailureAcquisitionParameterSymbol = 0xC99B;
+        internal const ushort FailureAcquisitionEncoderRegister = 0xC99C;
+        internal const ushort FailureTransferParameter = 0xC99D;
     }
     internal static class MessageErrorMessageProfile
     {
-        internal const ushort Types = 0xC99A;
+        internal const ushort Types = 0xC99E;
     }
     internal static class ErrorFunction
     {
-        internal const ushort SetPeriodSynchronizationFailed = 0xC99B;
-        internal const ushort SequenceIdNotFound = 0xC99C;
+        internal const ushort SetPeriodSynchronizationFailed = 0xC99F;
+        internal const ushort SequenceIdNotFound = 0xC9A0;
     }
     internal static class ErrorApplicationInternalOnly
     {
-        internal const ushort FailureGetInformationSequence = 0xC99D;
-        internal const ushort BadFormatDataNumberRowsAttribute = 0xC99E;
+        internal const ushort FailureGetInformationSequence = 0xC9A1;
+        internal const ushort BadFormatDataNumberRowsAttribute = 0xC9A2;
     }
     internal static class ErrorMessageTriggerProcessing
     {
-        internal const ushort FailureValueCalculation = 0xC99F;
-        internal const ushort AssumptionParameterAbnormalRange = 0xC9A0;
+        internal const ushort FailureValueCalculation = 0xC9A3;
+        internal const ushort AssumptionParameterAbnormalRange = 0xC9A4;
     }
     internal static class ErrorCodeApplication
     {
-        internal const ushort OperateCommandExceededRestriction_3400_8040 = 0xC9A1;
-        internal const ushort OperateCommandCrossNotPossible_3400_8048 = 0xC9A2;
-        internal const ushort NotApplicableStepNumberOperation_3400_8049 = 0xC9A3;
+        internal const ushort OperateCommandExceededRestriction_3400_8040 = 0xC9A5;
+        internal const ushort OperateCommandCrossNotPossible_3400_8048 = 0xC9A6;
+        internal const ushort NotApplicableStepNumberOperation_3400_8049 = 0xC9A7;
     }
     internal static class MessageTriggerProcessingType
     {
-        internal const ushort SpecificationInconsistency = 0xC9A4;
+        internal const ushort SpecificationInconsistency = 0xC9A8;
     }
     internal static class ErrorProgram
     {
-        internal const ushort UserParameterDataThisNotCorrect = 0xC9A5;
+        internal const ushort UserParameterDataThisNotCorrect = 0xC9A9;
     }
     internal static class ErrorCommon
     {
-        internal const ushort VirtualDb = 0xC9A6;
+        internal const ushort VirtualDb = 0xC9AA;
     }
     internal static class ErrorApplicaitonGuidance
     {
-        internal const ushort ExistenceSequenceIdentImpropriety = 0xC9A7;
+        internal const ushort ExistenceSequenceIdentImpropriety = 0xC9AB;
     }
     internal static class ExceptionCodeFunction
     {
-        internal const ushort RequestCommunication = 0xC9A8;
-        internal const ushort MismatchUserParameter = 0xC9A9;
+        internal const ushort RequestCommunication = 0xC9AC;
+        internal const ushort MismatchUserParameter = 0xC9AD;
     }
     internal static class ErrorCommunication
     {
-        internal const ushort TablePositionSlaveMachineNoExistSymbolRegister = 0xC9AA;
+        internal const ushort TablePositionSlaveMachineNoExistSymbolRegister = 0xC9AE;
     }
     internal static class ErrorApplicaitonTrouble
     {
-        internal const ushort FileSaveDisabled = 0xC9AB;
+        internal const ushort FileSaveDisabled = 0xC9AF;
     }
     internal static class DecisionErrorApplication
     {
-        internal const ushort Communication = 0xC9AC;
+        internal const ushort Communication = 0xC9B0;
     }
     internal static class CodeCommunicationException
     {
-        internal const ushort StatusDataAccessRequest = 0xC9AD;
+        internal const ushort StatusDataAccessRequest = 0xC9B1;
     }
     internal static class MessageCodeFunctionPositionControl
     {
-        internal const ushort Error = 0xC9AE;
+        internal const ushort Error = 0xC9B2;
     }
     internal static class LocalIdMessage
     {
-        internal const ushort SequenceDoesNotExist = 0xC9AF;
-        internal const ushort TriggerCommandAction = 0xC9B0;
+        internal const ushort SequenceDoesNotExist = 0xC9B3;
+        internal const ushort TriggerCommandAction = 0xC9B4;
     }
     internal static class ErrorLocal
     {
-        internal const ushort SettingFileDataInconsistent = 0xC9B1;
-        internal const ushort InquiryFailedPressProgram = 0xC9B2;
-        internal const ushort PressProgramDataOutsideRange = 0xC9B3;
-        internal const ushort TransferPressProgramRegisterFailure = 0xC9B4;
-        internal const ushort FileWriteProgramDataFailure = 0xC9B5;
-        internal const ushort AttemptToWritePastMachineLimit = 0xC9B6;
+        internal const ushort SettingFileDataInconsistent = 0xC9B5;
+        internal const ushort InquiryFailedPressProgram = 0xC9B6;
+        internal const ushort PressProgramDataOutsideRange = 0xC9B7;
+        internal const ushort TransferPressProgramRegisterFailure = 0xC9B8;
+        internal const ushort FileWriteProgramDataFailure = 0xC9B9;
+        internal const ushort AttemptToWritePastMachineLimit = 0xC9BA;
     }
     internal static class IdUserDefinition
     {
-        internal const ushort TuningIncorrectFormat = 0xC9B7;
-        internal const ushort TuningParameterImpropriety = 0xC9B8;
-        internal const ushort CheckProcessingIdSequenceOrder = 0xC9B9;
-        internal const ushort TuningParameterCalcurationImpropriety = 0xC9BA;
-        internal const ushort TuningDriverSettingImpropriety = 0xC9BB;
-        internal const ushort TuningCycletimeImpropriety = 0xC9BC;
-        internal const ushort TuningIntendedSpeedMaxLimitOrLow = 0xC9BD;
+        internal const ushort TuningIncorrectFormat = 0xC9BB;
+        internal const ushort TuningParameterImpropriety = 0xC9BC;
+        internal const ushort CheckProcessingIdSequenceOrder = 0xC9BD;
+        internal const ushort TuningParameterCalcurationImpropriety = 0xC9BE;
+        internal const ushort TuningDriverSettingImpropriety = 0xC9BF;
+        internal const ushort TuningCycletimeImpropriety = 0xC9C0;
+        internal const ushort TuningIntendedSpeedMaxLimitOrLow = 0xC9C1;
     }
     internal static class EnumAllPlatformResult
     {
-        internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9BE;
-        internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9BF;
+        internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9C2;
+        internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9C3;
     }
     internal static class MessageErrorCode
     {
-        internal const ushort FailureParameterAcquisition = 0xC9C0;
-        internal const ushort NoUnitCategoryCodeMatching = 0xC9C1;
+        internal const ushort FailureParameterAcquisition = 0xC9C4;
+        internal const ushort NoUnitCategoryCodeMatching = 0xC9C5;
     }
     internal static class MessageCodeMinor
     {
-        internal const ushort FunctionsLayerErrorMinor002 = 0xC9C2;
-        internal const ushort FunctionErrorMinor4001 = 0xC9C3;
+        internal const ushort FunctionsLayerErrorMinor002 = 0xC9C6;
+        internal const ushort FunctionErrorMinor4001 = 0xC9C7;
     }
     internal static class IdMessage
     {
-        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_FAULT = 0xC9C4;
-        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_EXIST = 0xC9C5;
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_FAULT = 0xC9C8;
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_EXIST = 0xC9C9;
     }
     internal static class ExecutionStatus
     {
-        internal const ushort Success = 0xC9C6;
+        internal const ushort Success = 0xC9CA;
     }
     internal static class ExceptionCategory
     {

@@ -232,7 +232,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     {
                                         // ジ群読出しを行う
                                         informationSequence.StatusProcessingSource = StatusProcessingSource.MonitoringRealtimeMonitorGettingMonitorDriver;
-                                        VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequence), (uint)IdGroupSvArea.MonitorWrite, false);
+                                        VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequence), (uint)IdCategoryModbus.MonitorWrite, false);
                                         SetTimeGetMonitor(informationSequence);
                                     }
                                     // (シリアルゲートウェイ && サーボドライバのデータが取得できている)

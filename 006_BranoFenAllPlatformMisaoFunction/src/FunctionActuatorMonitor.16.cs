@@ -262,7 +262,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             // After the page is selected, the monitor register category is read to
                             // get the number of monitored records.
-                            VirtualSlaveMachine.ReadRegisters(routeInformation, (uint)CategoryRegister.Monitor, false);
+                            VirtualSlaveMachine.ReadRegisters(routeInformation, (uint)IdCategoryModbus.Monitor, false);
                         }
                         catch (Exception e)
                         {
@@ -283,7 +283,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         try
                         {
                             // アドレス範囲(偶数限定)からレジスタ値を取得
-                            VirtualSlaveMachine.ReadRegisters(routeInformation, (uint)CategoryRegister.Monitor, false);
+                            VirtualSlaveMachine.ReadRegisters(routeInformation, (uint)IdCategoryModbus.Monitor, false);
                         }
                         catch (Exception e)
                         {

@@ -556,10 +556,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // overwritten in it, so the other bits of the same register keep their current
                     // values in the value written back.
                     uint valueSetBitValuesBaseMode = (uint)GetValueRegister(informationsRegister,
-                        PhysicalTargetVirtualizationLayer.VirtualSlaveMachine.AddressSlave,
+                        VirtualSlaveMachine.AddressSlave,
                         (UInt32)IdCategoryModbus.ControlController,
                         Properties.Resource_fll.SymbolFmnt,
-                        PhysicalTargetVirtualizationLayer.VirtualSlaveMachine.IndexRegisterSymbol,
+                        0,
                         messageRequest[1]).Value;
 
                     valueSetBitValuesBaseMode = SetValueRegisterSettingAttributeBit(

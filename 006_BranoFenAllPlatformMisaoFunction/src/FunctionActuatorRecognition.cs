@@ -380,7 +380,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				// Read registers
 				try
 				{
-					VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequenceActuatorRecognition), (uint)ModbusCategory.ActuatorRecognition, false);
+					VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequenceActuatorRecognition), (uint)IdCategoryModbus.ActuatorRecognition, false);
 				}
 				catch (Exception e)
 				{
@@ -1009,7 +1009,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				// The timestamp is taken before the first read, so the 13000 ms timeout counts
 				// from the start of waiting.
 				informationSequenceActuatorRecognition.TimeStartWaitEncoder = DateTime.Now;
-				VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequenceActuatorRecognition), (uint)ModbusCategory.ActuatorRecognition, false);
+				VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequenceActuatorRecognition), (uint)IdCategoryModbus.ActuatorRecognition, false);
 			}
 			catch (Exception e)
 			{
@@ -1080,7 +1080,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				// The start time is reset on each call, so the Set chain gets a fresh timeout
 				// after the FRAM write.
 				informationSequence.TimeStartWaitEncoder = DateTime.Now;
-				VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequence), (uint)ModbusCategory.ActuatorRecognition, false);
+				VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequence), (uint)IdCategoryModbus.ActuatorRecognition, false);
 			}
 			catch (Exception e)
 			{
@@ -1337,7 +1337,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			messageResponse.Clear();
 			try
 			{
-				Dictionary<string, ValueRegister[]> registers = VirtualSlaveMachine.GetRegisters((uint)ModbusCategory.ActuatorRecognition, new string[] { Properties.Resource_fll.SymbolArst });
+				Dictionary<string, ValueRegister[]> registers = VirtualSlaveMachine.GetRegisters((uint)IdCategoryModbus.ActuatorRecognition, new string[] { Properties.Resource_fll.SymbolArst });
 				// Acquisition status and check setting method
 				uint spcValue = GetMaskedValue(registers[Properties.Resource_fll.SymbolArst][0].Value.Value, PositionBitSpc, LengthBitSpc);
 				string spcSymbol = spcValue.ToString();
@@ -1438,7 +1438,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						// since TimeStartWaitEncoder. Each new read raises this handler again.
 						if (timeSpanWait.TotalMilliseconds < TimeWaitWaitEncoder)
 						{
-							VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequenceActuatorRecognition), (uint)ModbusCategory.ActuatorRecognition, false);
+							VirtualSlaveMachine.ReadRegisters(GenerateInformationRouteCommunication(informationSequenceActuatorRecognition), (uint)IdCategoryModbus.ActuatorRecognition, false);
 							// Returning here keeps the sequence registered so that the next
 							// progress event can find it.
 							return;

@@ -777,7 +777,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     try
                     {
                         Dictionary<string, ValueRegister[]> dictionaryElementsScd = temporaryVirtualSlaveMachine.GetRegisters(
-                            (uint)ValueIdCategoryUnitModbus.UnitGateway,
+                            (uint)IdCategoryModbus.UnitGateway,
                             new string[] { partsUnitCategoryElement });
 
                         if (dictionaryElementsScd[partsUnitCategoryElement][0] != default)

@@ -97,10 +97,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 listDataHeader.Add(GetInformationHeaderFileRegister(virtualSlaveMachineFunctionControlPosition, IdCategoryModbus.Start, Resource_fll.SymbolFver, 0.ToString(Resource_fll.HexadecimalFormatString004)));
                 if (virtualSlaveMachineFunctionControlPosition != null)
                 {
-                    Dictionary<string, ValueRegister[]> dictionaryRegisterSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdBlockRegister.Input);
-                    Dictionary<string, ValueRegister[]> dictionaryRegisterHoldingSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdBlockRegister.Holding);
-                    Dictionary<string, ValueRegister[]> dictionaryRegisterOutputSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdBlockRegister.Output);
-                    Dictionary<string, ValueRegister[]> dictionaryAlarmSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdBlockRegister.Alarm);
+                    Dictionary<string, ValueRegister[]> dictionaryRegisterSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdCategoryModbus.Input);
+                    Dictionary<string, ValueRegister[]> dictionaryRegisterHoldingSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdCategoryModbus.Holding);
+                    Dictionary<string, ValueRegister[]> dictionaryRegisterOutputSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdCategoryModbus.Output);
+                    Dictionary<string, ValueRegister[]> dictionaryAlarmSlaveMachine = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdCategoryModbus.Alarm);
                     // The register blocks are searched in a fixed order: input, holding, output,
                     // then alarm. The first block that has the key supplies the value. Only the
                     // first register's value is used.

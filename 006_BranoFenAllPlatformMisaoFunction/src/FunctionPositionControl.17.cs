@@ -528,12 +528,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // gives no registers.
             if (VirtualSlaveMachine != null)
             {
-                informationRegister = VirtualSlaveMachine.GetRegisters(IdCategoryEc.Parameter, new string[]{ Properties.Resource_fll.SymbolMaxp});
+                informationRegister = VirtualSlaveMachine.GetRegisters(IdCategoryModbus.Parameter, new string[]{ Properties.Resource_fll.SymbolMaxp});
             }
 
             if (informationRegister == null && virtualSlaveMachineFunctionControlPosition != null)
             {
-                informationRegister  = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdCategoryEc.Parameter, new string[] {Properties.Resource_fll.SymbolMaxp});
+                informationRegister  = virtualSlaveMachineFunctionControlPosition.GetRegisters(IdCategoryModbus.Parameter, new string[] {Properties.Resource_fll.SymbolMaxp});
             }
 
             // 返却値：最大ポジション登録個数

@@ -444,11 +444,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             try
             {
                 this.VirtualSlaveMachine.SetPeriodSynchronization(this.identifierSynchronization, (uint)GetIdCategoryMirrorMonitor(), (ushort)0);
-                this.VirtualSlaveMachine.SetPeriodSynchronization(this.identifierSynchronization, IdCategory.MirrorMonitor12, (ushort)0);
-                this.VirtualSlaveMachine.SetPeriodSynchronization(this.identifierSynchronization, IdCategory.MirrorMonitor2, (ushort)0);
+                this.VirtualSlaveMachine.SetPeriodSynchronization(this.identifierSynchronization, IdCategoryModbus.MirrorMonitor12, (ushort)0);
+                this.VirtualSlaveMachine.SetPeriodSynchronization(this.identifierSynchronization, IdCategoryModbus.MirrorMonitor2, (ushort)0);
                 if (CheckExistenceIdCategory(IdCategoryModbus.MirrorMonitor9))
                 {
-                    VirtualSlaveMachine.SetPeriodSynchronization(identifierSynchronization, IdCategory.MirrorMonitor8, (ushort)0);
+                    VirtualSlaveMachine.SetPeriodSynchronization(identifierSynchronization, IdCategoryModbus.MirrorMonitor8, (ushort)0);
                 }
             }
             catch
@@ -544,7 +544,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (this.GetSupportFunctionStatus(idSequence, ObjectSupport.TacttimeMeasurement))
                 {
                     // TACT値(エリア)取得
-                    var valueRegister = this.GetValueRegister(informationRegister, this.VirtualSlaveMachine.AddressSlave, IdCategory.MonitorController, Resources_fll.SymbolTakt, 0, Resources_fll.MessageRequestActuator);
+                    var valueRegister = this.GetValueRegister(informationRegister, this.VirtualSlaveMachine.AddressSlave, IdCategoryModbus.MonitorController, Resources_fll.SymbolTakt, 0, Resources_fll.MessageRequestActuator);
                     if (valueRegister.Result)
                     {
                         ordersNumber = (int)valueRegister.Value;

@@ -381,7 +381,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     foreach (AttributeCategory attributeCategory in this.VirtualSlaveMachine.AttributesCategory)
                     {
-                        if ((uint)IdCategoryOffBoard.Driver == attributeCategory.IdCategory)
+                        if ((uint)IdCategoryModbus.Driver == attributeCategory.IdCategory)
                         {
                             analysisResultCheck = StatusResultCheck.True;
                             break;
@@ -670,7 +670,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             // オプション別の処理
             // [引数説明]ILLUSTRATION_10_004_08
-            FunctionProfile.ResultCheckCommand resultCheckCommandOption = this.ProcessCheckTimeStatusStart(idSequence, messageRequest[(int)OffsetIndexMessageRequest.Option1Detail1]);
+            FunctionProfile.ResultCheckCommand resultCheckCommandOption = this.ProcessCheckTimeStatusStart(idSequence, messageRequest[(int)IndexMessageCommon.TypeData]);
             this.CheckResultCheckCommand(resultCheckCommandOption, messageRequest[(int)OffsetIndexMessageRequest.Option1], true);
 
             // 情報シーケンス名を取得
@@ -803,7 +803,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             try
             {
                 // 確認して結果を構築
-                FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckDriverStatusStatusStart(idSequence, messageRequest[(int)OffsetIndexMessageRequest.Option1Detail1]);
+                FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckDriverStatusStatusStart(idSequence, messageRequest[(int)IndexMessageCommon.TypeData]);
                 this.CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)OffsetIndexMessageRequest.Option1], true);
 
                 try

@@ -314,7 +314,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     }
                                     for (int j = 0; j < count; j++)
                                     {
-                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringOption} {i}",
+                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringOption)} {i}",
                                            TypeDataNetwork.SignalControl, TypeDataNetwork.SignalStatus, null);
 
                                         informationSequenceMonitor.ListVariableRow.Add(row);
@@ -334,7 +334,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                     foreach (TypeDataNetwork typeDataNetwork in typeDataNetworkList)
                                     {
-                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps} 0",
+                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps)} 0",
                                            TypeDataNetwork.ReserveArea, typeDataNetwork, null);
 
                                         informationSequenceMonitor.ListVariableRow.Add(row);
@@ -361,8 +361,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             // result is (0xE4 & 0xE5) >> 5 = 7.
                                             int linkValue = (b & 0b11100101) >> 5;
                                             typeDataNetworkUse = GetEwsOpsMonitorItem(b);
-                                            NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps} 0",
-                                               TypeDataNetwork.ReserveArea, typeDataNetworkUse, $"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringUnit} {linkValue}");
+                                            NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps)} 0",
+                                               TypeDataNetwork.ReserveArea, typeDataNetworkUse, $"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringUnit)} {linkValue}");
                                             informationSequenceMonitor.ListVariableRow.Add(row);
                                         }
                                     }

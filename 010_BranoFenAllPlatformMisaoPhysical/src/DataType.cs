@@ -1777,6 +1777,18 @@ public enum IdCategoryModbus
     // Members the functions layer names (added).
     RotaryAxisDatumPosition = 581,
     MonitorPowerSupplyGateway = 582,
+    // Members the functions layer names (added).
+    MonitorWrite = 583,
+    Monitor = 584,
+    ActuatorRecognition = 585,
+    Input = 586,
+    Holding = 587,
+    Output = 588,
+    Alarm = 589,
+    Parameter = 590,
+    MirrorMonitor12 = 591,
+    MirrorMonitor2 = 592,
+    Driver = 593,
 }
 
 /// <summary>
