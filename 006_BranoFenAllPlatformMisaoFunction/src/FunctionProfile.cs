@@ -2526,10 +2526,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <param name="typeData">
         ///     データ型
         /// </param>
-        /// <param name="delegateCheckFunction">
+        /// <param name="sapceFunctionCheck">
         ///     チェック用デリゲート
         /// </param>
-        /// <param name="delegateMainProcess">
+        /// <param name="sapceMainProcess">
         ///     メイン用デリゲート
         /// </param>
         /// <exception cref="MessageTriggerProcessingException" />
@@ -2538,8 +2538,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                                                                                         string commandResponse,
                                                                                         string targetProcessing,
                                                                                         string typeData,
-                                                                                        FunctionValidityCheckDelegate delegateCheckFunction,
-                                                                                        MainProcessExecuteDelegate delegateMainProcess) {
+                                                                                        FunctionValidityCheckDelegate sapceFunctionCheck = null,
+                                                                                        MainProcessExecuteDelegate sapceMainProcess = null) {
             InformationMessageTriggerProcessing? informationMessageTriggerProcessing = null;
 
             //NOTE : 存在する場合
@@ -2556,13 +2556,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             //NOTE : 存在しない場合
             if (null == informationMessageTriggerProcessing) {
-                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, delegateCheckFunction);
+                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, sapceFunctionCheck);
                 informationMessage.InformationMessageTriggerProcessingList.Add(informationMessageTriggerProcessing);
             }
 
             //NOTE : データ型が存在しない場合
             if (!informationMessageTriggerProcessing.InformationExecuteMethod.ContainsKey(typeData)) {
-                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, delegateMainProcess);
+                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, sapceMainProcess);
 
             } else {
                 // Registering a data type twice for the same command and target is reported as
@@ -2585,19 +2585,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <param name="typeData">
         ///     データ型
         /// </param>
-        /// <param name="delegateCheckFunction">
+        /// <param name="sapceFunctionCheck">
         ///     チェック用デリゲート
         /// </param>
-        /// <param name="delegateMainProcess">
+        /// <param name="sapceMainProcess">
         ///     メイン用デリゲート
         /// </param>
-        protected void AddTriggerProcessingInformationMessageCommunicationConstructer(
+        protected InformationMessageTriggerProcessing AddTriggerProcessingInformationMessageCommunicationConstructer(
                                                                                         List<InformationMessageTriggerProcessing> listTriggerProcessing,
                                                                                         string commandResponse,
                                                                                         string targetProcessing,
                                                                                         string typeData,
-                                                                                        FunctionValidityCheckDelegate delegateCheckFunction,
-                                                                                        MainProcessExecuteDelegate delegateMainProcess) {
+                                                                                        FunctionValidityCheckDelegate sapceFunctionCheck = null,
+                                                                                        MainProcessExecuteDelegate sapceMainProcess = null) {
 
             InformationMessageTriggerProcessing? informationMessageTriggerProcessing = null;
 
@@ -2612,14 +2612,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             //NOTE : 存在しない場合
             if (null == informationMessageTriggerProcessing) {
-                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, delegateCheckFunction);
+                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, sapceFunctionCheck);
                 listTriggerProcessing.Add(informationMessageTriggerProcessing);
             }
 
             //NOTE : データ型が存在しない場合
             if (!informationMessageTriggerProcessing.InformationExecuteMethod.ContainsKey(typeData)) {
-                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, delegateMainProcess);
+                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, sapceMainProcess);
             }
+
+            return informationMessageTriggerProcessing;
         }
         #endregion
 
