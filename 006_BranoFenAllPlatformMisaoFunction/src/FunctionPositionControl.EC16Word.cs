@@ -136,7 +136,7 @@ public partial class FunctionPositionControl
     /// <param name="symbolBit">Symbol of bit to retrieve.</param>
     /// <param name="isDataPosition">Specifies whether or not it is a data position.</param>
     /// <returns>Value of bit(s) extracted</returns>
-    private uint GetValueBitFlagControl(uint valueCtlf, string symbolBit, LengthBitsExtractingDataControlFlag lengthBits, bool isDataPosition)
+    private uint GetValueBitFlagControl(uint valueCtlf, string symbolBit, LengthBitsExtractingDataControlFlag lengthBits, bool isDataPosition = false)
     {
         // Remains 0 when lengthBits is 0.
         uint result = 0;

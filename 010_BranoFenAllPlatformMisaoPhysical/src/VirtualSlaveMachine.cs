@@ -180,7 +180,9 @@ public interface VirtualSlaveMachine
     /// <summary>
     ///     送受信要求情報からコントロラー情報を読み取ります。
     /// </summary>
-    public void ReadRegisters(List<object> route, uint idCategory, bool isPriority);
+    public void ReadRegisters(List<object> route, uint idCategory, bool isPriority = false);
+    /// <summary>The functions layer names the category by its IdCategoryModbus member.</summary>
+    public void ReadRegisters(List<object> route, IdCategoryModbus idCategory, bool isPriority = false) => ReadRegisters(route, (uint)idCategory, isPriority);
 
     /// <summary>
     ///     コントロラー情報を指定したアドレスからデータの個数分、読み取ります。
@@ -229,7 +231,9 @@ public interface VirtualSlaveMachine
     /// </summary>
     /// <param name="idCategory"></param>
     /// <param name="symbol">読み取りたいシンボル</param>
-    public Dictionary<string, ValueRegister[]> GetRegisters(uint idCategory, string[] symbol);
+    public Dictionary<string, ValueRegister[]> GetRegisters(uint idCategory, string[] symbol = null);
+    /// <summary>The functions layer names the category by its IdCategoryModbus member.</summary>
+    public Dictionary<string, ValueRegister[]> GetRegisters(IdCategoryModbus idCategory, string[] symbol = null) => GetRegisters((uint)idCategory, symbol);
 
     /// <summary>
     ///     属性区分からシンボル指定に値を設定します。領域は値型で保持されており、参照返しにより変わります。
@@ -255,6 +259,8 @@ public interface VirtualSlaveMachine
     ///     属性区分の同期周期を設定します。
     /// </summary>
     public void SetPeriodSynchronization(object setter, uint idCategory, ushort period);
+    /// <summary>The functions layer names the category by its IdCategoryModbus member.</summary>
+    public void SetPeriodSynchronization(object setter, IdCategoryModbus idCategory, ushort period) => SetPeriodSynchronization(setter, (uint)idCategory, period);
 
     /// <summary>
     /// Reads back the synchronization period that SetPeriodSynchronization stores for the attribute
