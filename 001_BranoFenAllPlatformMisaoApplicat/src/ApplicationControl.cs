@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
+using FileAccess = BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer.FileAccess;
 
 namespace BranoFen.AllPlatform.Misao.ApplicationControlLayer
 {

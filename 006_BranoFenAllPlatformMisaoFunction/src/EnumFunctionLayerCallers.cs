@@ -211,12 +211,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         ItemNumbers = 0,
         PresetValue = 1,
     }
-    internal enum MessageId
-    {
-        MtMessageNoFileSlaveMachineUnrecognition = 0,
-        MtMessageNoMatchingSlaveMachine = 1,
-        MtMessageNoMatchingSymbol = 2,
-    }
     internal enum MessageResponseTriggerProcessingDecision
     {
         SequenceNo0ErrorCheck = 0,
@@ -287,10 +281,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     }
     internal enum TypeAddressAxisMachine
     {
-        MonitorStatus = 0,
-        GeneralPurposeCommunication = 1,
-        ActuatorAlarmResetAndBrakeRelease = 2,
-        TargetPositionCurrentPositionError = 3,
+        MonitorStatus = 1,
+        GeneralPurposeCommunication = 2,
+        ActuatorAlarmResetAndBrakeRelease = 3,
+        TargetPositionCurrentPositionError = 4,
     }
     internal enum TypeAxis
     {

@@ -154,7 +154,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     }
     internal static class MessageErrorMessageProfile
     {
-        internal const ushort Types = 0xC99E;
+        internal const ushort TRG_ER = 0xC99E;
     }
     internal static class ErrorFunction
     {
@@ -216,7 +216,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     }
     internal static class MessageCodeFunctionPositionControl
     {
-        internal const ushort Error = 0xC9B2;
+        internal const ushort FailedGetAttributeItem = 0xC9B2;
     }
     internal static class LocalIdMessage
     {
@@ -232,39 +232,45 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         internal const ushort FileWriteProgramDataFailure = 0xC9B9;
         internal const ushort AttemptToWritePastMachineLimit = 0xC9BA;
     }
+    internal static class MessageId
+    {
+        internal const ushort MtMessageNoFileSlaveMachineUnrecognition = 0xC9BB;
+        internal const ushort MtMessageNoMatchingSlaveMachine = 0xC9BC;
+        internal const ushort MtMessageNoMatchingSymbol = 0xC9BD;
+    }
     internal static class IdUserDefinition
     {
-        internal const ushort TuningIncorrectFormat = 0xC9BB;
-        internal const ushort TuningParameterImpropriety = 0xC9BC;
-        internal const ushort CheckProcessingIdSequenceOrder = 0xC9BD;
-        internal const ushort TuningParameterCalcurationImpropriety = 0xC9BE;
-        internal const ushort TuningDriverSettingImpropriety = 0xC9BF;
-        internal const ushort TuningCycletimeImpropriety = 0xC9C0;
-        internal const ushort TuningIntendedSpeedMaxLimitOrLow = 0xC9C1;
+        internal const ushort TuningIncorrectFormat = 0xC9BE;
+        internal const ushort TuningParameterImpropriety = 0xC9BF;
+        internal const ushort CheckProcessingIdSequenceOrder = 0xC9C0;
+        internal const ushort TuningParameterCalcurationImpropriety = 0xC9C1;
+        internal const ushort TuningDriverSettingImpropriety = 0xC9C2;
+        internal const ushort TuningCycletimeImpropriety = 0xC9C3;
+        internal const ushort TuningIntendedSpeedMaxLimitOrLow = 0xC9C4;
     }
     internal static class EnumAllPlatformResult
     {
-        internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9C2;
-        internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9C3;
+        internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9C5;
+        internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9C6;
     }
     internal static class MessageErrorCode
     {
-        internal const ushort FailureParameterAcquisition = 0xC9C4;
-        internal const ushort NoUnitCategoryCodeMatching = 0xC9C5;
+        internal const ushort FailureParameterAcquisition = 0xC9C7;
+        internal const ushort NoUnitCategoryCodeMatching = 0xC9C8;
     }
     internal static class MessageCodeMinor
     {
-        internal const ushort FunctionsLayerErrorMinor002 = 0xC9C6;
-        internal const ushort FunctionErrorMinor4001 = 0xC9C7;
+        internal const ushort FunctionsLayerErrorMinor002 = 0xC9C9;
+        internal const ushort FunctionErrorMinor4001 = 0xC9CA;
     }
     internal static class IdMessage
     {
-        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_FAULT = 0xC9C8;
-        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_EXIST = 0xC9C9;
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_FAULT = 0xC9CB;
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_EXIST = 0xC9CC;
     }
     internal static class ExecutionStatus
     {
-        internal const ushort Success = 0xC9CA;
+        internal const ushort Success = 0xC9CD;
     }
     internal static class ExceptionCategory
     {

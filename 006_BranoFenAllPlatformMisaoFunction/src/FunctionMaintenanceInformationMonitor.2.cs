@@ -173,7 +173,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception ex)
                 {
-                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.Types.TRG_ER,
+                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.TRG_ER,
                         messageRequest[1], (new string[]{string.Join(
                             Properties.Resource_fll.StringInputRangeJoin, new string[] { IdFunction, messageRequest[1] })})));
                 }
@@ -217,7 +217,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // monitor sequence behind; only this inner failure path removes it, the
                     // period-setting failure above has nothing to remove.
                     RemoveInformationSequence(idSequenceMonitorMaintenance);
-                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.Types.TRG_ER,
+                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.TRG_ER,
                         messageRequest[1], (new string[]{string.Join(
                             Properties.Resource_fll.StringInputRangeJoin, new string[] { IdFunction, messageRequest[1] })})));
                 }
@@ -305,7 +305,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception ex)
                 {
-                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.Types.TRG_ER,
+                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.TRG_ER,
                         messageRequest[1], (new string[]{string.Join(
                             Properties.Resource_fll.StringInputRangeJoin, new string[] { IdFunction, messageRequest[1] })})));
                 }
@@ -355,7 +355,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 catch (Exception ex)
                 {
                     RemoveInformationSequence(idSequenceMonitorDiagnosis);
-                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.Types.TRG_ER,
+                    throw (new MessageTriggerProcessingException(ex, (ushort)MessageErrorMessageProfile.TRG_ER,
                         messageRequest[1], (new string[]{string.Join(
                             Properties.Resource_fll.StringInputRangeJoin, new string[] { IdFunction, messageRequest[1] })})));
                 }

@@ -360,12 +360,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 } else if (0 != listDataPositionCorrection.Length) {
                     informationAttributeResponse = this.CreateInformationAttributeResponseEc16Word(idSequence, format, formatConvertSourcePositionData, dataPosition, listDataPositionCorrection[0], null, null, null);
                 } else {
-                    throw new FunctionProfile.MessageTriggerProcessingException(MessageCodeFunctionPositionControl.Error.FailedGetAttributeItem, Resource_fll.MessageRequestPosition, new string[] { dataPosition });
+                    throw new FunctionProfile.MessageTriggerProcessingException(MessageCodeFunctionPositionControl.FailedGetAttributeItem, Resource_fll.MessageRequestPosition, new string[] { dataPosition });
                 }
             } else if (0 != listDataPositionCorrection.Length) {
                 informationAttributeResponse = this.CreateInformationAttributeResponseRc(idSequence, format, formatConvertSourcePositionData, dataPosition, listDataPositionCorrection[0]);
             } else {
-                throw new FunctionProfile.MessageTriggerProcessingException(MessageCodeFunctionPositionControl.Error.FailedGetAttributeItem, Resource_fll.MessageRequestPosition, new string[] { dataPosition });
+                throw new FunctionProfile.MessageTriggerProcessingException(MessageCodeFunctionPositionControl.FailedGetAttributeItem, Resource_fll.MessageRequestPosition, new string[] { dataPosition });
             }
 
             return informationAttributeResponse;
@@ -481,7 +481,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             } else {
                 // 指定のデータポジションのフォーマットに失敗
-                throw new FunctionProfile.MessageTriggerProcessingException(MessageCodeFunctionPositionControl.Error.FailedGetAttributeItem, Resource_fll.MessageRequestPosition, new string[] { string.Empty });
+                throw new FunctionProfile.MessageTriggerProcessingException(MessageCodeFunctionPositionControl.FailedGetAttributeItem, Resource_fll.MessageRequestPosition, new string[] { string.Empty });
             }
             return ret.ToArray();
         }

@@ -1170,6 +1170,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             }
 
 
+            /// <summary>Callers name the code by its ErrorApplication member.</summary>
+            public MessageTriggerProcessingException(ErrorApplication codeDecision, string historyTargetProcess, params string[] details) : this((ushort)codeDecision, historyTargetProcess, details) {
+            }
+
+            /// <summary>Callers name the code by its ErrorApplication member.</summary>
+            public MessageTriggerProcessingException(System.Exception exception, ErrorApplication codeDecision, string historyTargetProcess, params string[] details) : this(exception, (ushort)codeDecision, historyTargetProcess, details) {
+            }
+
             /// <summary>
             /// Initializes a new instance of the <see cref="MessageTriggerProcessingException"/> class.
             /// </summary>
