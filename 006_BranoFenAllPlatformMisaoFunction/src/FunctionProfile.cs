@@ -2491,7 +2491,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     StatusResultCheckがFalseならエラー通知を行うか : [ True : Exception : 上げる, False : 上げない ]
         /// </param>
         /// <exception cref="MessageTriggerProcessingException" />
-        protected void CheckResultCheckCommand(FunctionProfile.ResultCheckCommand resultCheckCommand, string targetProcessing, bool isFailureResultFalse) {
+        protected void CheckResultCheckCommand(FunctionProfile.ResultCheckCommand resultCheckCommand, string targetProcessing, bool isFailureResultFalse = true) {
             if (StatusResultCheck.Error == resultCheckCommand.Status || (isFailureResultFalse && StatusResultCheck.False == resultCheckCommand.Status)) {
                 this.IssueMessageTriggerProcessingExceptionCheckResult(resultCheckCommand, targetProcessing);
             }

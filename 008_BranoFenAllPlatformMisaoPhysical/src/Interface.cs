@@ -61,7 +61,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
 
         /// <summary>get selectable port names</summary>
         /// <param name="filters">条件となるポート名</param>
-        String[] GetValidIdentifier(String[] filters);
+        String[] GetValidIdentifier(String[] filters = null);
 
         /// <summary>create copy instance</summary>
         /// <returns>copy instance</returns>

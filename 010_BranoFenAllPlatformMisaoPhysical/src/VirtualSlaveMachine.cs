@@ -203,7 +203,7 @@ public interface VirtualSlaveMachine
     ///     送受信要求情報からコントロラー情報を転送します。
     /// </summary>
     public void TransferRegisters(List<object> route, uint idCategory, Dictionary<string, uint?[]> data,
-        bool isPriority);
+        bool isPriority = false);
 
     /// <summary>
     ///     コントロラー情報を指定したアドレスからデータの個数分、転送します。
@@ -493,7 +493,7 @@ public interface VirtualSlaveMachine
     /// <summary>
     ///    表示するモニタ領域バッファ面(ページ)を切り替える。
     /// </summary>
-    public void CommandChangePageBufferMonitoringArea(List<object> route, byte idGroup, byte page, bool isPriority);
+    public void CommandChangePageBufferMonitoringArea(List<object> route, byte idGroup, byte page, bool isPriority = false);
 
     /// <summary>
     ///    書込みコマンド。指定した現在日時の（年,月,日 時:分:秒）設定（MON-ext.レジスタへ書き込み）
@@ -532,7 +532,7 @@ public interface VirtualSlaveMachine
     ///     回転軸を回転動作を指示する
     /// </summary>
     public void CommandExecuteRotate(List<object> route, byte idGroup, ushort rotationSpeed,
-        bool direction,  ushort accelerationTime, ushort decelerationTime, bool isPriority);
+        bool direction,  ushort accelerationTime, ushort decelerationTime, bool isPriority = false);
 
     /// <summary>
     ///     メンテフォローデータ更新
@@ -901,12 +901,12 @@ public interface VirtualSlaveMachine
     /// <summary>
     ///     機種特殊モニタを参照する
     /// </summary>
-    public void ReadMonitorSpecial(List<object> route, uint indexRecordInitialRead, ushort countChannel, ushort countRecord, bool isPriority);
+    public void ReadMonitorSpecial(List<object> route, uint indexRecordInitialRead, ushort countChannel, ushort countRecord, bool isPriority = false);
 
     /// <summary>
     ///     エンコーダAreg制御Do行う
     /// </summary>
-    public void ReadEncoderAreg(List<object> route, AreaInformationActuatorAreg area, bool isPriority);
+    public void ReadEncoderAreg(List<object> route, AreaInformationActuatorAreg area, bool isPriority = false);
 
     /// <summary>
     ///     エンコーダAreg制御取得行う
