@@ -370,6 +370,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         }
 
         /// <summary>
+        /// An independent copy: ChangeRange and the other changes replace the limit arrays, so the
+        /// copy and the original no longer share them once either is changed.
+        /// </summary>
+        public AttributeItemPosition Copy()
+        {
+            return (AttributeItemPosition)this.MemberwiseClone();
+        }
+
+        /// <summary>
         /// 範囲変更用
         /// </summary>
         /// <param name="digitsDecimalPlaces">小数桁の長さ</param>

@@ -29,6 +29,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         }
 
         /// <summary>
+        /// A copy of the item attributes that can be changed without changing the source.
+        /// </summary>
+        private Dictionary<TypeItemPositionData, AttributeItemPosition> CopyDictionaryAttributeItemPosition(Dictionary<TypeItemPositionData, AttributeItemPosition> dictionaryAttributeItemPositionSource)
+        {
+            return dictionaryAttributeItemPositionSource.ToDictionary(attribute => attribute.Key, attribute => attribute.Value.Copy());
+        }
+
+        /// <summary>
         /// The default item attributes of a position data format.
         /// </summary>
         private Dictionary<TypeItemPositionData, AttributeItemPosition> GetAttributeItemPositionDefault(FormatPositionData formatPositionData)

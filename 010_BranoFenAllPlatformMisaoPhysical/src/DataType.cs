@@ -250,6 +250,10 @@ public enum TypeMonitoringTriggerData
     TriggerDataDw = 22,
     TriggerDataDd = 23,
     AddData = 24,
+    TypeInputSignalID = 25,
+    TypeOutputSignalID = 26,
+    DataType16BitRegister = 27,
+    DataType32BitRegister = 28,
 }
 
 public enum TypeEnableSignal
