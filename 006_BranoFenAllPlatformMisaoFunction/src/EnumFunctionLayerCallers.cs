@@ -301,4 +301,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         Type3 = 2,
         Type4 = 3,
     }
+    /// <summary>
+    /// Fields of one "address,value" register record: the register address, then its bit value.
+    /// </summary>
+    internal enum InformationRegister
+    {
+        Address = 0,
+        Bit = 1,
+    }
 }

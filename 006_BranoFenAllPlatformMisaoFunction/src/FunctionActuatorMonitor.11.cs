@@ -504,7 +504,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 catch (Exception ex)
                 {
-                    ExchangeMessage!(this, CreateErrorMessage(ex, informationSequences[idSequence].InformationMessageCommunicationStart!.IdTarget, informationSequences[idSequence].InformationMessageCommunicationStart!.IdFunction, idSequence, 52004.ToString(Properties.Resource_fll.HexadecimalFormatString003), string.Empty, new string[] { VirtualSlaveMachine!.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) }));
+                    ExchangeMessage(this, CreateErrorMessage(ex, informationSequences[idSequence].InformationMessageCommunicationStart!.IdTarget, informationSequences[idSequence].InformationMessageCommunicationStart!.IdFunction, idSequence, 52004.ToString(Properties.Resource_fll.HexadecimalFormatString003), string.Empty, new string[] { VirtualSlaveMachine!.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001) }));
                 }
 
                 messageResponse.Add(Properties.Resource_fll.MessageResponseProcessing);
@@ -553,7 +553,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             if (LowercaseFirstLetter(GetModeBufferingMonitor().ToString()) == modeMonitor)
             {
                 // モードが同じ場合
-                ExchangeMessage!(this, new MessageExchangeEventArgs(informationSequence.InformationMessageCommunicationStart!.IdTarget, informationSequence.InformationMessageCommunicationStart!.IdFunction, idSequence, new string[] { Properties.Resource_fll.MessageRequestSeted, Properties.Resource_fll.MessageRequestFunction, Properties.Resource_fll.MessageRequestStatus }));
+                ExchangeMessage(this, new MessageExchangeEventArgs(informationSequence.InformationMessageCommunicationStart!.IdTarget, informationSequence.InformationMessageCommunicationStart!.IdFunction, idSequence, new string[] { Properties.Resource_fll.MessageRequestSeted, Properties.Resource_fll.MessageRequestFunction, Properties.Resource_fll.MessageRequestStatus }));
             }
             else
             {
@@ -603,7 +603,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // A send failure is sent as an error message and not thrown, so execution
                     // still reaches the cleanup below.
-                    ExchangeMessage!(this, CreateErrorMessage(ex, informationSequence.InformationMessageCommunicationStart!.IdTarget, informationSequence.InformationMessageCommunicationStart!.IdFunction, idSequence, 52003.ToString(Properties.Resource_fll.HexadecimalFormatString003), Properties.Resource_fll.MessageRequestFunction, new string[] { informationSequence.InformationSetting }));
+                    ExchangeMessage(this, CreateErrorMessage(ex, informationSequence.InformationMessageCommunicationStart!.IdTarget, informationSequence.InformationMessageCommunicationStart!.IdFunction, idSequence, 52003.ToString(Properties.Resource_fll.HexadecimalFormatString003), Properties.Resource_fll.MessageRequestFunction, new string[] { informationSequence.InformationSetting }));
                 }
             }
 

@@ -2587,7 +2587,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             try
             {
-                this.VirtualFile.WriteText(filePath, new[] { writeData }, false, TypeEncoding.Unicode);
+                this.VirtualFile.WriteText(filePath, new[] { writeData }, false, TypeEncoding.Utf8);
             }
             catch (Exception ex)
             {

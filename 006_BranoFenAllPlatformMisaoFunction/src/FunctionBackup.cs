@@ -2942,7 +2942,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 message.Add(Properties.Resource_fll.MessageRequestRegister);
                 if (statusProcessingSource == StatusProcessingSource.TransferringDataPosition)
                 {
-                    message.Add(FunctionProfile.LowercaseFirstLetter(SourcePositionData.FileBackup.ToString()));
+                    message.Add(LowercaseFirstLetter(SourcePositionData.FileBackup.ToString()));
                     message.Add(GetInformatioonSlaveMachine(informationSequenceBackup));
 
                     string extension = GetExtensionPathFile(informationSequenceBackup.PathFileBackup);

@@ -358,7 +358,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // Only the upper byte of IdTarget is kept, so the request goes to the
                 // communication-control target. For example, 0x1234 becomes 0x1200.
-                MessageExchangeEventArgs exchangeMessage = new MessageExchangeEventArgs((ushort)(this.IdTarget & 0xFF00), this.IdFunctionFunctionLayer.CommunicationControl.ToString(), idSequence,
+                MessageExchangeEventArgs exchangeMessage = new MessageExchangeEventArgs((ushort)(this.IdTarget & 0xFF00), IdFunctionFunctionLayer.CommunicationControl.ToString(), idSequence,
                                                                    Resource_fll.MessageRequestGet, Resource_fll.MessageRequestConnection, Resource_fll.MessageRequestStatus);
                 ExchangeMessageHasResponseCheck(this, exchangeMessage, Resource_fll.MessageResponseGot);
                 try

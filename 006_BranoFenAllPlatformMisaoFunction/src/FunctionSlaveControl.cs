@@ -188,7 +188,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // check's values.
                     FunctionProfile.ResultCheckCommand resultCheckCommandArround = this.GetInformationResultCheckStatusMessage(
                         this.IdTarget,
-                        this.IdFunctionFunctionLayer.ParameterControl.ToString(),
+                        IdFunctionFunctionLayer.ParameterControl.ToString(),
                         idSequence,
                         Properties.Resource_fll.MessageRequestParameter,
                         new string[]

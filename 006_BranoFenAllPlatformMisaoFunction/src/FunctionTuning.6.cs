@@ -107,8 +107,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // Option1 must be present and Option7 must be empty. Any request with more
                     // fields than the format allows is rejected.
-                    if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, enableFillAll: false)
-                        || true == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option7, enableFillAll: false))
+                    if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, isErrorCountOver: false)
+                        || true == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option7, isErrorCountOver: false))
                     { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                     FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckActuatorStatusSet(idSequence);
                     CheckResultCheckCommand(resultCheckCommand: resultCheckCommand, messageRequest[1], enableChangeModeLocal: true);
@@ -128,7 +128,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         short lengthStrokeUpdate;
                         OffBrdTuneDll.TypeDirInstall typeDirInstallUpdate;
                         Dictionary<IdCategoryModbus, Dictionary<string, uint>> gainData;
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option2, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option2, isErrorCountOver: false))
                         {
                             typeActuatorUpdate = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 1];
                             // The actuator type must be one the current motor category lists.
@@ -146,7 +146,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             informationSequence.StringTypeActuatorUpdate = typeActuatorUpdate;
                         }
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, isErrorCountOver: false))
                         {
                             try
                             {
@@ -158,14 +158,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             catch (Exception exception)
                             { IssueErrorFormatMessageImpropriety(exception, idTarget: idTargetSource, idFunction: idFunctionSource, IdTarget, IdFunction, messageRequest); }
                         }
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, isErrorCountOver: false))
                         {
                             // Stroke must fit in a short, from -32768 to 32767.
                             if (false == short.TryParse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 3], out lengthStrokeUpdate))
                             { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                             informationSequence.LengthStrokeUpdate = lengthStrokeUpdate;
                         }
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option5, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option5, isErrorCountOver: false))
                         {
                             // The first letter is capitalised before parsing, and the parse is
                             // case-sensitive. Only names matching the enum's own spelling after
@@ -185,7 +185,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         gainData[IdCategoryModbus.Axis].Clear();
                         // The load carrier field needs every option filled. Its four
                         // comma-separated values become CLD0 to CLD3 in order.
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option6, enableFillAll: true))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option6, isErrorCountOver: true))
                         {
                             UpdateAttributePatternMoving(idSequence, messageRequest[1], null, issueFillingData: false);
                             // The field is split on the first character of the comma resource
@@ -384,13 +384,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             InformationSequenceTuning informationSequence = this.GetInformationSequence<InformationSequenceTuning>(idSequence);
             if (informationSequence is null)
             { throw new FunctionProfile.MessageTriggerProcessingException(idMessage: (ushort)MessageCodeCommon.TCD0, idScript: messageRequest[1], messageParam: new string[] { idSequence }); }
-            if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, enableFillAll: false))
+            if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, isErrorCountOver: false))
             { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
             // Only the machine option is accepted. Any other first option is a format error.
             if (true == CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestMachine))
             {
                 // For the machine option, every field up to Option3 must be filled.
-                if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, enableFillAll: true))
+                if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, isErrorCountOver: true))
                 { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                 FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckCycletimeStatusSet(idSequence); // 周期時間時間データ設定に関する検査
                 CheckResultCheckCommand(resultCheckCommand, messageRequest[1], enableChangeModeLocal: true);

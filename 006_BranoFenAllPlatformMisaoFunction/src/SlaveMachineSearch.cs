@@ -17,6 +17,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
         private readonly CommunicationProfile[] communicationProfiles;
         private readonly VirtualDb virtualDb;
+        /// <summary>Set by Abort: the addresses not yet searched are skipped</summary>
+        private volatile bool isAborted;
 
         public event EventHandler<SearchedSlaveMachineEventArgs> SearchedSlaveMachine;
         public event EventHandler CompletedSearch;
@@ -49,6 +51,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             Task.Run(() => Search(MethodCommunication.VirtualComPort, settingCommunication, settingCommunication, addressesSlave, typesSlaveMachine));
         }
 
+        /// <summary>
+        /// Stops the search: the addresses not yet searched are skipped and CompletedSearch follows.
+        /// </summary>
+        public void Abort()
+        {
+            isAborted = true;
+        }
+
         private void Search(MethodCommunication methodCommunication, string settingSearch, string settingCommunication, List<byte> addressesSlave, TypeSlaveMachine[] typesSlaveMachine)
         {
             try
@@ -62,7 +72,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 bool isFound = false;
                 try
                 {
-                    group.Connect(addressesSlave, false, false);
+                    if (!isAborted)
+                    {
+                        group.Connect(addressesSlave, false, false);
+                    }
                     foreach (VirtualSlaveMachine virtualSlaveMachine in group.VirtualSlaveMachines.Values)
                     {
                         if (typesSlaveMachine.Length == 0 || typesSlaveMachine.Contains(virtualSlaveMachine.TypeSlaveMachine))
