@@ -214,7 +214,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// Null arguments widen the query: no system means no filter at all, and a unit filter only
         /// applies when a system is also given.
         /// </summary>
-        public ExtensionPressProgramFile(byte? codeSystem, byte? codeUnit)
+        public ExtensionPressProgramFile(byte? codeSystem = null, byte? codeUnit = null)
         {
             // The conditions are kept so that copies rebuild the same query.
             codeSystemCondition = codeSystem;

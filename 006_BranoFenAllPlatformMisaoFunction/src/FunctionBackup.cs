@@ -2688,7 +2688,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// 拡張ファイル取得
         /// </summary>
-        private List<ExtensionBackupFile> GetFileExtension(byte? codeSystem, byte? codeUnit)
+        private List<ExtensionBackupFile> GetFileExtension(byte? codeSystem = null, byte? codeUnit = null)
         {
             return GetListInformationDatabase<ExtensionBackupFile>(new ExtensionBackupFile(codeSystem, codeUnit));
         }

@@ -286,7 +286,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// 機能要求機能データテンプレートに含まれる要求変数の参照変数名が未定義か、
         /// シーケンスを一意に識別するidが存在するにも関わらず、シーケンス情報が存在しない。
         /// </exception>
-        private ExtensionParameterFile[] GetFileExtension(byte? codeSystem, byte? codeUnit)
+        private ExtensionParameterFile[] GetFileExtension(byte? codeSystem = null, byte? codeUnit = null)
         {
             // Unlike the network support lookup, this applies no count check. An empty array is
             // returned when nothing matches, and callers must handle zero elements.

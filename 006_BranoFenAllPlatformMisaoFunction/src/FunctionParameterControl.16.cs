@@ -546,7 +546,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		/// </param>
 		/// <returns>This is the profile extension list.
 		/// プロファイルの拡張子の一覧。</returns>
-		private ExtensionParameterFile GetInformationExtensionParameterFile(string extension, byte? codeSystem, byte? codeUnit)
+		private ExtensionParameterFile GetInformationExtensionParameterFile(string extension, byte? codeSystem = null, byte? codeUnit = null)
 		{
 			// From the code unit/code system, take out the extension corresponding to the one at the time
 			// コード　ユニット・コードシステムより、回時に対応する拡張子を取り出す

@@ -358,7 +358,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="codeSystem">(  in) 取得対象とする分類1のコードを指定します。</param>
         /// <param name="codeUnit">  (  in) 取得対象とする分類2のコードを指定します。</param>
         /// <para>Remarks   : なし。</para>
-        private List<ExtensionPositionFile> GetFileExtension(byte? codeSystem, byte? codeUnit)
+        private List<ExtensionPositionFile> GetFileExtension(byte? codeSystem = null, byte? codeUnit = null)
         {
             return GetListInformationDatabase<ExtensionPositionFile>(new ExtensionPositionFile(codeSystem, codeUnit));
         }

@@ -13,7 +13,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="attributeItemPosition">属性值数据</param>
         /// <param name="isRecommendation">是否是推荐范围值</param>
         /// <returns>模式字符串值</returns>
-        private string GetPatternValidValue(AttributeItemPosition attributeItemPosition, bool isRecommendation)
+        private string GetPatternValidValue(AttributeItemPosition attributeItemPosition, bool isRecommendation = false)
         {
             // Formats other than binary, decimal and hexadecimal return an empty pattern.
             string valueReturn = string.Empty;

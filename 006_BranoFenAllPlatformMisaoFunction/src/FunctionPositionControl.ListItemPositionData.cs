@@ -29,6 +29,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         }
 
         /// <summary>
+        /// The items of the format in use that the list type names.
+        /// </summary>
+        private TypeItemPositionData[] GetTargetListTypeItemPositionData(TypeListItemPositionData typeListItemPositionData)
+        {
+            return GetTargetListTypeItemPositionData(null, typeListItemPositionData);
+        }
+
+        /// <summary>
         /// A copy of the item attributes that can be changed without changing the source.
         /// </summary>
         private Dictionary<TypeItemPositionData, AttributeItemPosition> CopyDictionaryAttributeItemPosition(Dictionary<TypeItemPositionData, AttributeItemPosition> dictionaryAttributeItemPositionSource)

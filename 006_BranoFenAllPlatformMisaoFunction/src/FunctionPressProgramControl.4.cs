@@ -184,7 +184,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="pathFile">送り元のパス名</param>
         /// <param name="targetProcessing">送り元のパス名、PCファイルを操作する処理の対象</param>
         /// <param name="typeCheck">型番コードのチェックの種類</param>
-        private ExtensionPressProgramFile GetExtensionSupported(string extension, string pathFile, string targetProcessing, TypeRestrictionExtension? typeCheck)
+        private ExtensionPressProgramFile GetExtensionSupported(string extension, string pathFile, string targetProcessing, TypeRestrictionExtension? typeCheck = null)
         {
             ExtensionPressProgramFile[] supportedExtensions = this.GetFileExtension();
 

@@ -183,7 +183,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="attributeItemPressProgram">属性情報アイテム</param>
         /// <param name="isRecommendation">推奨値のパターンを作成するか(true:作成する,false:作成しない)</param>
         /// <returns>作成したパターン</returns>
-        private string GetPatternValidValue(AttributeItemPressProgram attributeItemPressProgram, bool isRecommendation)
+        private string GetPatternValidValue(AttributeItemPressProgram attributeItemPressProgram, bool isRecommendation = false)
         {
             string patternValidValue = string.Empty;
             if ((attributeItemPressProgram.TypeFormatData == TypeFormatData.Binary) || (attributeItemPressProgram.TypeFormatData == TypeFormatData.Decimal) || (attributeItemPressProgram.TypeFormatData == TypeFormatData.Hexadecimal))

@@ -136,7 +136,7 @@ public partial class FunctionPressProgramControl : FunctionProfileSlaveMachine
   /// <param name="codeSystem">システムコード</param>
   /// <param name="codeUnit">ユニットコード</param>
   /// <returns>プレスプログラムの拡張子情報</returns>
-  private ExtensionPressProgramFile[] GetFileExtension(byte? codeSystem, byte? codeUnit)
+  private ExtensionPressProgramFile[] GetFileExtension(byte? codeSystem = null, byte? codeUnit = null)
   {
     return this.GetListInformationDatabase(new ExtensionPressProgramFile(codeSystem, codeUnit)).ToArray();
   }

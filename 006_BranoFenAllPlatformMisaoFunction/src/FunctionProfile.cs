@@ -2387,7 +2387,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     受け取ったデータ
         /// </param>
         /// <returns> 対象シーケンス情報 : 該当なしの場合 String.Empty </returns>
-        protected string GetIdSequenceRoute(List<object> route, object identifier, System.EventArgs e) {
+        protected string GetIdSequenceRoute(List<object> route, object identifier, System.EventArgs e = null) {
             var temporaryIdSequence = string.Empty;
 
             try {
@@ -3314,7 +3314,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     追加情報
         /// </param>
         /// <returns> true :「OK」 : false : 「キャンセル」 </returns>
-        protected bool AskUserApproval(ushort? idTargetSource, string idFunctionSource, string idSequence, string targetProcessing, string codeAsking, string[] informationAddication) {
+        protected bool AskUserApproval(ushort? idTargetSource, string idFunctionSource, string idSequence, string targetProcessing, string codeAsking, string[] informationAddication = null) {
             bool result = false;
             var resultDecideCommon = this.AskUserCommon(idSequence, targetProcessing, Properties.Resource_fll.MessageRequestApproval, codeAsking, informationAddication);
 
