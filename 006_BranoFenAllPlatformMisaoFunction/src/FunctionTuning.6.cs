@@ -111,7 +111,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         || true == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option7, isErrorCountOver: false))
                     { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                     FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckActuatorStatusSet(idSequence);
-                    CheckResultCheckCommand(resultCheckCommand: resultCheckCommand, messageRequest[1], enableChangeModeLocal: true);
+                    CheckResultCheckCommand(resultCheckCommand: resultCheckCommand, messageRequest[1], isFailureResultFalse: true);
                     // The command fields start right after the common header. The header length is
                     // the number of IndexMessageCommon names, and the options follow at offsets +1
                     // to +5.
@@ -136,9 +136,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (false == offBrdTuneDll.ListTypeActuatorCurrentCategoryMotor.Contains(typeActuatorUpdate))
                             {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
-                                    idMessage: (ushort)MessageCodeCommon.T803,
-                                    idScript: messageRequest[1],
-                                    messageParam: new string[]
+                                    codeDecision: (ushort)MessageCodeCommon.T803,
+                                    historyTargetProcess: messageRequest[1],
+                                    details: new string[]
                                     {
                                         typeActuatorUpdate,
                                         TypeFormatImpropriety.TypeUnsupported.ToString(),
@@ -156,7 +156,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 informationSequence.LengthLeadUpdate = lengthLeadUpdate;
                             }
                             catch (Exception exception)
-                            { IssueErrorFormatMessageImpropriety(exception, idTarget: idTargetSource, idFunction: idFunctionSource, IdTarget, IdFunction, messageRequest); }
+                            { IssueErrorFormatMessageImpropriety(exception, idTargetSource: idTargetSource, idFunctionSource: idFunctionSource, IdTarget, IdFunction, messageRequest); }
                         }
                         if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, isErrorCountOver: false))
                         {
@@ -199,7 +199,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 try
                                 { listLoadCarrier.Add((uint)(AdjustUnitDataSmartTuning(stringLoadCarrier, attributePatternMoving[TypeItemPatternMoving.LoadCarrier].DigitsDecimalPlaces))); }
                                 catch (Exception exception)
-                                { IssueErrorFormatMessageImpropriety(exception, idTarget: idTargetSource, idFunction: idFunctionSource, IdTarget, IdFunction, messageRequest); }
+                                { IssueErrorFormatMessageImpropriety(exception, idTargetSource: idTargetSource, idFunctionSource: idFunctionSource, IdTarget, IdFunction, messageRequest); }
                             }
                             gainData[IdCategoryModbus.Axis].Add(Resource_fll.SymbolCld0, listLoadCarrier[0]);
                             gainData[IdCategoryModbus.Axis].Add(Resource_fll.SymbolCld1, listLoadCarrier[1]);
@@ -338,10 +338,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 catch (Exception exception)
                 {
                     throw new FunctionProfile.MessageTriggerProcessingException(
-                        innerException: exception,
-                        idMessage: (ushort)MessageCodeCommon.T201,
-                        idScript: Resource_fll.MessageRequestActuator,
-                        messageParam: new string[]
+                        exception: exception,
+                        codeDecision: (ushort)MessageCodeCommon.T201,
+                        historyTargetProcess: Resource_fll.MessageRequestActuator,
+                        details: new string[]
                         {
                             (IdTarget.Value & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001),
                         }
@@ -350,7 +350,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 finally
                 { if (StatusProcessingSource.Main == informationSequence.StatusProcessingSource) { RemoveInformationSequence(idSequence); } }
             }
-            else { throw new FunctionProfile.MessageTriggerProcessingException(idMessage: (ushort)MessageCodeCommon.TCD0, idScript: messageRequest[1], messageParam: new string[] { idSequence }); }
+            else { throw new FunctionProfile.MessageTriggerProcessingException(codeDecision: (ushort)MessageCodeCommon.TCD0, historyTargetProcess: messageRequest[1], details: new string[] { idSequence }); }
             return messageResponse.ToArray();
         }
         /// <summary>
@@ -383,7 +383,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             messageResponse.Clear();
             InformationSequenceTuning informationSequence = this.GetInformationSequence<InformationSequenceTuning>(idSequence);
             if (informationSequence is null)
-            { throw new FunctionProfile.MessageTriggerProcessingException(idMessage: (ushort)MessageCodeCommon.TCD0, idScript: messageRequest[1], messageParam: new string[] { idSequence }); }
+            { throw new FunctionProfile.MessageTriggerProcessingException(codeDecision: (ushort)MessageCodeCommon.TCD0, historyTargetProcess: messageRequest[1], details: new string[] { idSequence }); }
             if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, isErrorCountOver: false))
             { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
             // Only the machine option is accepted. Any other first option is a format error.
@@ -393,7 +393,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, isErrorCountOver: true))
                 { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                 FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckCycletimeStatusSet(idSequence); // 周期時間時間データ設定に関する検査
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[1], enableChangeModeLocal: true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[1], isFailureResultFalse: true);
                 if (true == CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestMachine))
                 {
                     Dictionary<IdCategoryModbus, Dictionary<string, uint>> settedData = new();
@@ -415,7 +415,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             Dictionary<TypeCheckCalculateCycletime, InformationResultCheckCalculateCycletime>
                                 informationResultCheckCalculateCycletime = CheckCycletimeData(
                                     idSequence: idSequence,
-                                    idScript: messageRequest[1],
+                                    historyTargetProcess: messageRequest[1],
                                     adjustCycleTime: 0,
                                     offBrdTuneDll: this.offBrdTuneDll,
                                     transmittedData: inputData);
@@ -431,9 +431,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (informationResultCheckCalculateCycletime[TypeCheckCalculateCycletime.NumberSetGain].CodeResultCheckCalculateCycletime == CodeResultCheckCalculateCycletime.BelowingMinimumValue)
                             {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
-                                    idMessage: (ushort)MessageCodeCommon.T7F0,
-                                    idScript: messageRequest[1],
-                                    messageParam: new string[]
+                                    codeDecision: (ushort)MessageCodeCommon.T7F0,
+                                    historyTargetProcess: messageRequest[1],
+                                    details: new string[]
                                     {
                                         stringSetGain, stringInputRange
                                     }
@@ -442,9 +442,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (informationResultCheckCalculateCycletime[TypeCheckCalculateCycletime.NumberSetGain].CodeResultCheckCalculateCycletime == CodeResultCheckCalculateCycletime.ExceedingMaximumValue)
                             {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
-                                    idMessage: (ushort)MessageCodeCommon.T7F1,
-                                    idScript: messageRequest[1],
-                                    messageParam: new string[]
+                                    codeDecision: (ushort)MessageCodeCommon.T7F1,
+                                    historyTargetProcess: messageRequest[1],
+                                    details: new string[]
                                     {
                                         stringSetGain, stringInputRange
                                     }
