@@ -1272,8 +1272,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         CcLinkIeGateway = 0x0100_FFA0,
 
         CcLinkIeTsnGateway = 0x0100_FFA1,
-        // Members the functions layer names (added).
-        EthercatCoE = 16841377,
     }
 
     public enum TypeOperatingNoiseAdjustment

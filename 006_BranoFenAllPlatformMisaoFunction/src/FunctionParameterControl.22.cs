@@ -29,7 +29,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 var listOption = new List<string>();
 
                 //選択肢を生成 EtherCAT
-                listOption.Add(((byte)TypeNetwork.EthercatCoE).ToString());
+                listOption.Add(((byte)TypeNetwork.EtherCat).ToString());
                 //選択肢を生成 EtherNET/IP
                 listOption.Add(((byte)TypeNetwork.EtherNetIp).ToString());
                 //選択肢を生成 DeviceNet
