@@ -1272,7 +1272,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 else
                 {
-                    UInt16[][] recodeInformationAdressValue = GetInformationDataFile(recode);
+                    UInt16[][] recodeInformationAdressValue = GetInformationDataFile(recode).ToArray();
                     foreach (UInt16[] data in recodeInformationAdressValue)
                     {
                         // A repeated address in the file keeps the last value read.

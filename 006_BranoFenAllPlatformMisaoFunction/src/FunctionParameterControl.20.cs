@@ -316,7 +316,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
 					try
 					{
-						Dictionary<string, uint?[]> dic = GetInformationRegisterParameterSystem(temporaryVirtualSlaveMachine, IdCategoryModbus.Axis, new string[] { Resource_fll.SymbolLimm, Resource_fll.SymbolLiml }, informationParameterSystem);
+						Dictionary<string, uint?[]> dic = GetInformationRegisterParameterSystem(temporaryVirtualSlaveMachine, IdCategoryModbus.Axis, new string[] { Resource_fll.SymbolLimm, Resource_fll.SymbolLiml }, informationParameterSystem).ToDictionary(pair => pair.Key, pair => pair.Value.ToArray());
 
 						// 引数で指定したシンボルがシステムパラメータで初期化され且つ取得できる
 						if (dic.ContainsKey(Resource_fll.SymbolLimm) && dic.ContainsKey(Resource_fll.SymbolLiml))

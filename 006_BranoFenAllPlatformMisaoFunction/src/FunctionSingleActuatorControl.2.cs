@@ -93,7 +93,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					//位置データ属性入力
 					Dictionary<string, string> dictionaryInformationPositionData = new Dictionary<string, string>();
 					dictionaryInformationPositionData.Clear();
-					string[][] positionDataAttributes = GetPositionDataAttributeRecord(idSequence);
+					string[][] positionDataAttributes = GetPositionDataAttributeRecord(idSequence).ToArray();
 					foreach (string[] positionDataAttribute in positionDataAttributes)
 					{
 						if (

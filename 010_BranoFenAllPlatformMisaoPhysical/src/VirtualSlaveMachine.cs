@@ -219,7 +219,7 @@ public interface VirtualSlaveMachine
     ///    シンボル指定コントロラー情報を指定したアドレスからデータの個数分、ビットを転送します。
     /// </summary>
     public void TransferBit(List<object> route, string symbol, uint idCategory, ushort indexRecord, bool isOn,
-        bool isPriority, PatternPause patternPause = PatternPause.None);
+        bool isPriority = false, PatternPause patternPause = PatternPause.None);
 
     /// <summary>
     ///     コントロラー情報を指定したアドレスからデータの個数分、ビットを転送します。
