@@ -18,7 +18,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="temporaryVirtualSlaveMachine">対象マシンインフォメーション</param>
         /// <param name="isTransfer">転送機能区分</param>
         private IdCategoryModbus[] GetIdCategoriesSystemParameter
-            (VirtualSlaveMachine temporaryVirtualSlaveMachine,bool isTransfer)
+            (VirtualSlaveMachine temporaryVirtualSlaveMachine,bool isTransfer = false)
         {
             IdCategoryModbus[] idCategories=null;
 

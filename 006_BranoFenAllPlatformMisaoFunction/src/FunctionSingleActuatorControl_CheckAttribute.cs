@@ -128,7 +128,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// シーケンス状態制御（起動・停止）種別要求の際に、発行の可否を出力する。
         /// </summary>
-        private ResultCheckCommand ProcessCheckActuatorStatusOperateServo(string idSequence, string command, bool? isServoSwitchOn)
+        private ResultCheckCommand ProcessCheckActuatorStatusOperateServo(string idSequence, string command, bool? isServoSwitchOn = null)
         {
             ResultCheckCommand resultCheckCommand = this.ProcessCheckActuatorStatusOperate(idSequence, command, TypeOperationActuator.Servo, true, true, true);
 

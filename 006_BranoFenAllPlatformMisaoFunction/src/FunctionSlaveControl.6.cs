@@ -414,22 +414,22 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             // Each 32-bit value is built as high word shifted 16 bits, OR low word. Example: high
             // 0x0001 and low 0x0002 give 0x00010002.
-            responseData.Add((uint)((valueRegister[Properties.Resource_fll.SymbolPnwh][addressSlave - 1].Value.Value << 16)
-                | valueRegister[Properties.Resource_fll.SymbolPnwl][addressSlave - 1].Value.Value).ToString(Properties.Resource_fll.HexadecimalFormatString004));
-            responseData.Add((uint)((valueRegister[Properties.Resource_fll.SymbolVnwh][addressSlave - 1].Value.Value << 16)
-                | valueRegister[Properties.Resource_fll.SymbolVnwl][addressSlave - 1].Value.Value).ToString(Properties.Resource_fll.HexadecimalFormatString004));
-            responseData.Add((uint)((valueRegister[Properties.Resource_fll.SymbolCnwh][addressSlave - 1].Value.Value << 16)
-                | valueRegister[Properties.Resource_fll.SymbolCnwl][addressSlave - 1].Value.Value).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+            responseData.Add(((uint)((valueRegister[Properties.Resource_fll.SymbolPnwh][addressSlave - 1].Value.Value << 16)
+                | valueRegister[Properties.Resource_fll.SymbolPnwl][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+            responseData.Add(((uint)((valueRegister[Properties.Resource_fll.SymbolVnwh][addressSlave - 1].Value.Value << 16)
+                | valueRegister[Properties.Resource_fll.SymbolVnwl][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+            responseData.Add(((uint)((valueRegister[Properties.Resource_fll.SymbolCnwh][addressSlave - 1].Value.Value << 16)
+                | valueRegister[Properties.Resource_fll.SymbolCnwl][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString004));
             responseData.Add(((ushort)(valueRegister[Properties.Resource_fll.SymbolAlmc][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString003));
             responseData.Add(((ushort)(valueRegister[Properties.Resource_fll.SymbolDss1][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString003));
             responseData.Add(((ushort)(valueRegister[Properties.Resource_fll.SymbolDsse][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString003));
             responseData.Add(((ushort)(valueRegister[Properties.Resource_fll.SymbolSipm][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString003));
             responseData.Add(((ushort)(valueRegister[Properties.Resource_fll.SymbolOllv][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString003));
-            responseData.Add((uint)((valueRegister[Properties.Resource_fll.SymbolDevh][addressSlave - 1].Value.Value << 16)
-                | valueRegister[Properties.Resource_fll.SymbolDevl][addressSlave - 1].Value.Value).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+            responseData.Add(((uint)((valueRegister[Properties.Resource_fll.SymbolDevh][addressSlave - 1].Value.Value << 16)
+                | valueRegister[Properties.Resource_fll.SymbolDevl][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString004));
             // Here the halves are joined with + rather than |. The result is the same only because
             // the low word is 16 bits wide.
-            responseData.Add((uint)((valueRegister[Properties.Resource_fll.SymbolStah][addressSlave - 1].Value.Value << 16) + valueRegister[Properties.Resource_fll.SymbolStal][addressSlave - 1].Value.Value).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+            responseData.Add(((uint)((valueRegister[Properties.Resource_fll.SymbolStah][addressSlave - 1].Value.Value << 16) + valueRegister[Properties.Resource_fll.SymbolStal][addressSlave - 1].Value.Value)).ToString(Properties.Resource_fll.HexadecimalFormatString004));
 
             return responseData.ToArray();
         }
@@ -486,7 +486,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="idSequence">idシーケンス</param>
         /// <param name="numberPowerSupply">指定した電源ユニット番号</param>
         /// <returns>電源ユニットのステータスデータ</returns>
-        private string[] GetStatusUnitPowerSupply(InformationSequenceSlaveControl informationSequence, string idSequence, byte? numberPowerSupply)
+        private string[] GetStatusUnitPowerSupply(InformationSequenceSlaveControl informationSequence, string idSequence, byte? numberPowerSupply = null)
         {
             List<string> returnResponseData = new List<string>();
             returnResponseData.Clear();
