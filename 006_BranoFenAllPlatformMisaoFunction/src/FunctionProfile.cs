@@ -702,7 +702,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <param name="options">
             ///     The options.
             /// </param>
-            internal ResultCheckCommand(StatusResultCheck status, ErrorApplication codeErrorApplication, string historyTargetProcess, string[]? details, string[]? options) {
+            internal ResultCheckCommand(StatusResultCheck status, ErrorApplication codeErrorApplication, string historyTargetProcess, string[]? details = null, string[]? options = null) {
                 this.status = status;
                 this.codeErrorApplication = codeErrorApplication;
                 this.historyTargetProcess = historyTargetProcess;
@@ -3866,7 +3866,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// </param>
         /// <returns> 状態確認の結果 </returns>
         /// <exception cref="MessageTriggerProcessingException" />
-        protected bool GetResultCheckStatusMessage(ushort? idTarget, string idFunction, string idSequence, string targetProcessing, string[]? optionsMessage, OffsetIndexGettingResultCheckStatusMessage offset) {
+        protected bool GetResultCheckStatusMessage(ushort? idTarget, string idFunction, string idSequence, string targetProcessing, string[]? optionsMessage = null, OffsetIndexGettingResultCheckStatusMessage offset = OffsetIndexGettingResultCheckStatusMessage.Detail1) {
             return this.GetInformationResultCheckStatusMessage(idTarget, idFunction, idSequence, targetProcessing, optionsMessage, offset).Status == StatusResultCheck.True;
         }
         #endregion
