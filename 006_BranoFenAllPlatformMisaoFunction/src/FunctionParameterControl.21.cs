@@ -359,7 +359,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             // コントローラパラメータの付属ブレーキ情報を読み込む
             bool? isAttachmentBrake = null;
-            var registerValues = VirtualSlaveMachine.GetRegisters((uint)IdCategoryModbus.ControlDriver, Properties.Resource_fll.SymbolFstp);
+            var registerValues = VirtualSlaveMachine.GetRegisters((uint)IdCategoryModbus.ControlDriver, new[] { Properties.Resource_fll.SymbolFstp });
 
             // The method returns null when the symbol value cannot be read, so callers can tell
             // "unknown" apart from "no brake".
@@ -406,7 +406,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             uint idCategoryModbus = (uint)IdCategoryModbus.ControlDriver;
             var nameSymbol = Properties.Resource_fll.SymbolFstp;
 
-            var registerValues = VirtualSlaveMachine.GetRegisters(idCategoryModbus, nameSymbol);
+            var registerValues = VirtualSlaveMachine.GetRegisters(idCategoryModbus, new[] { nameSymbol });
             // A missing symbol value is an error here, unlike in GetAttachmentBrakeStatusModbus,
             // because a write message cannot be built without the current value.
             if (null == registerValues[nameSymbol][0])

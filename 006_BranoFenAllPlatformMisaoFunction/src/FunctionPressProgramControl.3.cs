@@ -877,7 +877,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // used to derive the minimum end load for pressure reduction.
                 dictionaryRegisterNumbers =
                     VirtualSlaveMachine.GetRegisters(4,
-                                                     Properties.Resource_fll.SymbolLcap);
+                                                     new[] { Properties.Resource_fll.SymbolLcap });
             }
 
             //圧入プログラム項目属性のマスタが記録できていなければ、スレーブマシン機能のコンストラクタで保持したデフォルト情報を取得する

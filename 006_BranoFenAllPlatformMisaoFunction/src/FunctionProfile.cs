@@ -3674,7 +3674,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     除外する機能プロフィールのID配列
         /// </param>
         /// <exception cref="MessageTriggerProcessingException" />
-        protected void CheckExistenceMoveStatusFunction<T>(ushort? idTarget, string categoryFunctionString, string targetProcessing, string typeProcessing, string[] listIdFunctionStringExclusion) where T : FunctionProfile.InformationSequence {
+        protected void CheckExistenceMoveStatusFunction<T>(ushort? idTarget, string categoryFunctionString, string targetProcessing, string typeProcessing, params string[] listIdFunctionStringExclusion) where T : FunctionProfile.InformationSequence {
 
             // Names are parsed case-insensitively. An unknown name throws ArgumentException.
             CategoryFunction categoryFunction = (CategoryFunction)Enum.Parse(typeof(CategoryFunction), categoryFunctionString, true);
