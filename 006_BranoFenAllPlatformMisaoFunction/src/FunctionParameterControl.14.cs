@@ -39,7 +39,7 @@ public partial class FunctionParameterControl : FunctionProfileSlaveMachine
                 // Each element must split on the comma into exactly as many fields as
                 // InformationSystemParameter has names: field 0 is the category in hex, 1 the
                 // index, 2 the register key and 3 the value.
-                if (Enum.GetNames(typeof(InformationSystemParameter)).GetLength(0) != takeOutInformation.GetLength(0))
+                if (Enum.GetNames(typeof(FunctionPositionControl.IndexInformationSystemParameter)).GetLength(0) != takeOutInformation.GetLength(0))
                 {
                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                 }

@@ -208,7 +208,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                     foreach (string parameterRow in messageRequestSystemParameter) {
                         arrayFormatMessageElement = parameterRow.Split((StringComma.ToCharArray())[0]);//separate comma
                         //separated by commas (0: category identifier -- 1: offset -- 2: register name -- 3: number to send)
-                        if (arrayFormatMessageElement.GetLength(0) != Enum.GetNames(typeof(InformationSystemParameter)).GetLength(0)) {
+                        if (arrayFormatMessageElement.GetLength(0) != Enum.GetNames(typeof(FunctionPositionControl.IndexInformationSystemParameter)).GetLength(0)) {
                             IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                         }
                         if (

@@ -860,7 +860,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1].Split(Resource_fll.StringComma.ToCharArray()[0]);
 
                         // スレーブマシン情報の取得数を判定
-                        if (informationSlaveMachine.Length != Enum.GetNames(typeof(IndexInformationSlaveMachine)).GetLength(0)
+                        if (informationSlaveMachine.Length != Enum.GetNames(typeof(FunctionPositionControl.IndexInformationSlaveMachine)).GetLength(0)
                             || !Regex.IsMatch(informationSlaveMachine[0], Resource_fll.RegexPatternStringHexadecimalLength02)
                             || !Regex.IsMatch(informationSlaveMachine[1], Resource_fll.RegexPatternStringHexadecimalLength02)
                             || !Regex.IsMatch(informationSlaveMachine[2], Resource_fll.RegexPatternStringHexadecimalLength04)

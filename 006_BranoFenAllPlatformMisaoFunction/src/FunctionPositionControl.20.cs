@@ -210,23 +210,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		//--------------------------------------------------
 		// 中幅位置決めパレットデータファイルのスレーブ機器管理の配置データ（Pc）
 		//--------------------------------------------------
-		private enum IndexInformationSlaveMachine
+		internal enum IndexInformationSlaveMachine
 		{
 			CodeSystem,		// システム
 			CodeUnit,			// ユニット
 			Version,			// 型式
 			AddressSlave,	// スレーブ機器アドレス
-			// Members the functions layer names (added).
-			IdFunction = 4,
-			IdRegister = 5,
-			IdSubstituteRegister = 6,
 		}
 
 
 		//--------------------------------------------------
 		// 中幅位置決めパレットデータファイルのシステムパラメーター管理の配置データ（Pc）
 		//--------------------------------------------------
-		private enum IndexInformationSystemParameter
+		internal enum IndexInformationSystemParameter
 		{
 			IdCategory,					// ファンクションモジュールでの区分種別
 			NumberList,					// ファンクションモジュール＝書き込み対象リストオブジェクトNo.

@@ -324,13 +324,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         IndexInformationSlaveMachine.AddressSlave],
                                         Resource_fll.RegexPatternStringHexadecimalLength02)
                                         || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdFunction],
+                                        IndexInformationSlaveMachine.CodeSystem],
                                         Resource_fll.RegexPatternStringHexadecimalLength02)
                                         || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdRegister],
+                                        IndexInformationSlaveMachine.Version],
                                         Resource_fll.RegexPatternStringHexadecimalLength04)
                                         || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdSubstituteRegister],
+                                        IndexInformationSlaveMachine.CodeUnit],
                                         Resource_fll.RegexPatternStringHexadecimalLength02)) {
                                     IssueErrorFormatMessageImpropriety(pIdTargetSource,
                                             pIdFunctionSource, IdTarget, IdFunction, pMessageRequest);
@@ -381,10 +381,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                     (int)IndexInformationSlaveMachine.AddressSlave],
                                                     System.Globalization.NumberStyles.HexNumber),
                                             byte.Parse(lValueSlaveMachinePositionController[
-                                                    (int)IndexInformationSlaveMachine.IdFunction],
+                                                    (int)IndexInformationSlaveMachine.CodeSystem],
                                                     System.Globalization.NumberStyles.HexNumber),
                                             ushort.Parse(lValueSlaveMachinePositionController[
-                                                    (int)IndexInformationSlaveMachine.IdRegister],
+                                                    (int)IndexInformationSlaveMachine.Version],
                                                     System.Globalization.NumberStyles.HexNumber));
                                 } catch (FunctionProfile.MessageTriggerProcessingException pException) {
                                     throw pException;
@@ -1121,13 +1121,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             IndexInformationSlaveMachine.AddressSlave],
                                             Resource_fll.RegexPatternStringHexadecimalLength02)
                                     || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                            IndexInformationSlaveMachine.IdFunction],
+                                            IndexInformationSlaveMachine.CodeSystem],
                                             Resource_fll.RegexPatternStringHexadecimalLength02)
                                     || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                            IndexInformationSlaveMachine.IdRegister],
+                                            IndexInformationSlaveMachine.Version],
                                             Resource_fll.RegexPatternStringHexadecimalLength04)
                                     || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                            IndexInformationSlaveMachine.IdSubstituteRegister],
+                                            IndexInformationSlaveMachine.CodeUnit],
                                             Resource_fll.RegexPatternStringHexadecimalLength02)) {
                                 IssueErrorFormatMessageImpropriety(pIdTargetSource,
                                         pIdFunctionSource, IdTarget, IdFunction, pMessageRequest);
@@ -1137,7 +1137,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                 (int)IndexInformationSlaveMachine.AddressSlave],
                                                 System.Globalization.NumberStyles.HexNumber);
                                 lIdFunction = byte.Parse(lValueSlaveMachinePositionController[
-                                                (int)IndexInformationSlaveMachine.IdFunction],
+                                                (int)IndexInformationSlaveMachine.CodeSystem],
                                                 System.Globalization.NumberStyles.HexNumber);
                             } catch {
                             }
@@ -1287,13 +1287,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         IndexInformationSlaveMachine.AddressSlave],
                                         Resource_fll.RegexPatternStringHexadecimalLength02)
                                         || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdFunction],
+                                        IndexInformationSlaveMachine.CodeSystem],
                                         Resource_fll.RegexPatternStringHexadecimalLength02)
                                         || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdRegister],
+                                        IndexInformationSlaveMachine.Version],
                                         Resource_fll.RegexPatternStringHexadecimalLength04)
                                         || !Regex.IsMatch(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdSubstituteRegister],
+                                        IndexInformationSlaveMachine.CodeUnit],
                                         Resource_fll.RegexPatternStringHexadecimalLength02)) {
                                     IssueErrorFormatMessageImpropriety(pIdTargetSource,
                                             pIdFunctionSource, IdTarget, IdFunction, pMessageRequest);
@@ -1310,13 +1310,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         IndexInformationSlaveMachine.AddressSlave],
                                         System.Globalization.NumberStyles.HexNumber);
                                 byte lIdFunction = byte.Parse(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdFunction],
+                                        IndexInformationSlaveMachine.CodeSystem],
                                         System.Globalization.NumberStyles.HexNumber);
                                 ushort lIdRegister = ushort.Parse(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdRegister],
+                                        IndexInformationSlaveMachine.Version],
                                         System.Globalization.NumberStyles.HexNumber);
                                 byte lIdSubstituteRegister = byte.Parse(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.IdSubstituteRegister],
+                                        IndexInformationSlaveMachine.CodeUnit],
                                         System.Globalization.NumberStyles.HexNumber);
 
                                 //該当するフォーマットの形式・および同パターンの拡張子の枝番を確認
@@ -1332,7 +1332,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                     lValueSlaveMachinePositionController[(int)
                                                             IndexInformationSlaveMachine.AddressSlave] +
                                                     lValueSlaveMachinePositionController[(int)
-                                                            IndexInformationSlaveMachine.IdFunction]});
+                                                            IndexInformationSlaveMachine.CodeSystem]});
                                 }
                                 // The format is overwritten here, so every later check in this
                                 // request and in later requests uses the device's format.
