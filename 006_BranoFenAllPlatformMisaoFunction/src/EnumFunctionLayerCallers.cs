@@ -242,17 +242,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     {
         Utility00ControlGateway = 0,
     }
-    internal enum StatusBeforeTransferGetData
-    {
-        Completed = 0,
-    }
     internal enum StatusCodeCorrespondingCodeSupport
     {
         Code = 0,
-    }
-    internal enum StatusCommand
-    {
-        StopProcess = 0,
     }
     internal enum StatusRequest
     {

@@ -342,7 +342,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 //入出力件数からバイト数を加算する
                                 foreach (AttributeDataNetwork informationCountAction in listAttributeDataNetwork)
                                 {
-                                    sizeByteModeOperation += informationCountAction.CountWord * 0x02;
+                                    sizeByteModeOperation += (uint)(informationCountAction.CountWord * 0x02);
                                 }
                             }
                         }

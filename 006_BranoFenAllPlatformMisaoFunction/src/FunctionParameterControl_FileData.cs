@@ -478,7 +478,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             ResultCheckCommand resultCheckCommandUserParameter
                                 = ProcessCheckParameterStatusDataUser(idSequence, true, attributeTargetParameter);
                             // 処理停止かチェック
-                            if (resultCheckCommandUserParameter.Status == StatusCommand.StopProcess)
+                            if (resultCheckCommandUserParameter.Status == StatusResultCheck.False)
                             {
 #pragma warning disable CA2201 // 例外の種類はユーザーに表示してはなりません
                                 // 対象のユーザーパラメータにおいて、書込みデータなしの例外メッセージをスロー

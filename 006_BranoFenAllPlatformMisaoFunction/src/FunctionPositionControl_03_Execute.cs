@@ -562,7 +562,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             // first. If that data is not yet complete, the rows
                                             // are stored and a read is started below in place of
                                             // the transfer.
-                                            if (StatusBeforeTransferGetData.Completed ==
+                                            if (ErrorApplication.Non ==
                                                     CheckStatusGettingDataPosition(new List<string>())) {
                                                 lInformationSequence.DictionaryDataTransfer =
                                                         ConvertDataTransferInformationPositionEc16Word(

@@ -138,6 +138,6 @@ public partial class FunctionPressProgramControl : FunctionProfileSlaveMachine
   /// <returns>プレスプログラムの拡張子情報</returns>
   private ExtensionPressProgramFile[] GetFileExtension(byte? codeSystem = null, byte? codeUnit = null)
   {
-    return this.GetListInformationDatabase(new ExtensionPressProgramFile(codeSystem, codeUnit)).ToArray();
+    return this.GetListInformationDatabase<ExtensionPressProgramFile>(new ExtensionPressProgramFile(codeSystem, codeUnit)).ToArray();
   }
 }

@@ -544,7 +544,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (this.GetSupportFunctionStatus(idSequence, ObjectSupport.TacttimeMeasurement))
                 {
                     // TACT値(エリア)取得
-                    var valueRegister = this.GetValueRegister(informationRegister, this.VirtualSlaveMachine.AddressSlave, IdCategoryModbus.MonitorController, Resources_fll.SymbolTakt, 0, Resources_fll.MessageRequestActuator);
+                    var valueRegister = this.GetValueRegister(informationRegister, this.VirtualSlaveMachine.AddressSlave, (uint)IdCategoryModbus.MonitorController, Resources_fll.SymbolTakt, 0, Resources_fll.MessageRequestActuator);
                     if (valueRegister.Result)
                     {
                         ordersNumber = (int)valueRegister.Value;

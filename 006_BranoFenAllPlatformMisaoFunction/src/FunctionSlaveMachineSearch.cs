@@ -1002,7 +1002,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     );
                 }
 
-                List<AttributeSlaveMachineSearch> attributeSlaveMachineSearchInformationGet = GetListInformationDatabase(new AttributeSlaveMachineSearch(addressSlave, codeSlaveMachine));
+                List<AttributeSlaveMachineSearch> attributeSlaveMachineSearchInformationGet = GetListInformationDatabase<AttributeSlaveMachineSearch>(new AttributeSlaveMachineSearch(addressSlave, codeSlaveMachine));
 
                 // 情報があるはず
                 bool isSupport = false;

@@ -307,7 +307,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		private void TransmissionRegistersProgressEventHandler( object sender, TransmissionRegistersProgressEventArgs e )
 		{
 			// No progress arguments are passed here, unlike the reading handler.
-			var idSequence = GetIdSequenceRoute(e.Route, identifierCommunication, (ProgressManagementArgs?)null)!;
+			var idSequence = GetIdSequenceRoute(e.Route, identifierCommunication, null)!;
 			var informationSequence = GetInformationSequence<InformationSequenceTopControllerMonitor>(idSequence);
 			if( informationSequence != null ) {
 				if( StatusProcessingSource.AllocationInformationSignal == informationSequence.StatusProcessingSource ) {
