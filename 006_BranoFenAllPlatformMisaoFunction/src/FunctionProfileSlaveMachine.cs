@@ -662,7 +662,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             FunctionProfile.InformationSequence informationSequence,
             string idSequence,
             string targetProcessing,
-            List<string> listDesignationNumber)
+            List<string> listDesignationNumber = null)
         {
             return this.GetParameterUser(
                 this.IdTarget,
