@@ -121,7 +121,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     result.AddRange(CreateInformationAttributeResponse(idSequence,
                                                                        formatPositionData,
                                                                        null,
-                                                                       messageConversionData: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedValueNumber],
+                                                                       dataPosition: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedValueNumber],
                                                                        [null]));
                 }
                 else if ((CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, true)
@@ -144,7 +144,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     result.AddRange(CreateInformationAttributeResponseEc16Word(idSequence,
                                                                                formatPositionData,
                                                                                null,
-                                                                               messageConversionData: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedValueNumber],
+                                                                               dataPosition: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedValueNumber],
                                                                                designatedIdResponseMessage: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedIdResponseMessage],
                                                                                designatedMaximumCountPositionData: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedMaximumCountPositionData],
                                                                                designatedEnableForWrite,
@@ -190,7 +190,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     result.AddRange(CreateInformationAttributeResponse(idSequence,
                                                                        formatPositionData,
                                                                        conversionFormatPositionData,
-                                                                       messageConversionData: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeConversion.DesignatedValueNumber],
+                                                                       dataPosition: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeConversion.DesignatedValueNumber],
                                                                        [null]));
                 }
                 else
@@ -341,7 +341,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     result.AddRange(CreateInformationAttributeResponse(idSequence,
                                                                        extensionPositionFileSelect.FormatPositionData,
                                                                        null,
-                                                                       messageConversionData: string.Empty,
+                                                                       dataPosition: string.Empty,
                                                                        [string.Empty, string.Empty]));
                     // The same condition as above is checked again. The new file's format and
                     // tables become the instance state only when nothing was loaded before.

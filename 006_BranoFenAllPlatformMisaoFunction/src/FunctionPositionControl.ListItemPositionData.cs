@@ -31,7 +31,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <summary>
         /// The items of the format in use that the list type names.
         /// </summary>
-        private TypeItemPositionData[] GetTargetListTypeItemPositionData(TypeListItemPositionData typeListItemPositionData)
+        private TypeItemPositionData[] GetTargetListTypeItemPositionData(TypeListItemPositionData typeListItemPositionData = TypeListItemPositionData.All)
         {
             return GetTargetListTypeItemPositionData(null, typeListItemPositionData);
         }

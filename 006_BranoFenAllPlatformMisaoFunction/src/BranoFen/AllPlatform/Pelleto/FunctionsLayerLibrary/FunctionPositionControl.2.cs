@@ -18,7 +18,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// formatPositionData override the item attributes. Missing values in the registers that
         /// are read cause an exception.
         /// </summary>
-        private List<String> ConvertInformationPositionDataRegisterRc(Dictionary<String, ValueRegister[]> registerValueTblPos, Boolean is32Word, Boolean isSourceSlaveMachine, Int32? digitDecimalPlace, FormatPositionData? formatPositionData)
+        private List<String> ConvertInformationPositionDataRegisterRc(Dictionary<String, ValueRegister[]> registerValueTblPos, Boolean is32Word, Boolean isSourceSlaveMachine = true, Int32? digitDecimalPlace = null, FormatPositionData? formatPositionData = null)
         {
             Dictionary<TypeItemPositionData, AttributeItemPosition> dictionaryAttributeItemPositionNew = null; // 変更時はコピーを作成し、メンバに対して変更を行わないように変更
             Dictionary<TypeItemPositionData, AttributeItemPosition> attributeItemPositionDataNew = null;
