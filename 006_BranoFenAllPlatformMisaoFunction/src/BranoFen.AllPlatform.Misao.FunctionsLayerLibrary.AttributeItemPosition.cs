@@ -388,7 +388,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="upperRecommendationValues">上限推奨値</param>
         public void ChangeRange(int? digitsDecimalPlaces,
             int[] lowerLimitValues, int[] upperLimitValues,
-            int[] lowerRecommendationValues, int[] upperRecommendationValues)
+            int[] lowerRecommendationValues = null, int[] upperRecommendationValues = null)
         {
             // 例外処理
             if (TypeFormatData.Decimal != typeFormatData && TypeFormatData.Hexadecimal != typeFormatData && TypeFormatData.Binary != typeFormatData)

@@ -426,14 +426,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     {
                                         // Acquisition of the data for which to check the flag.
                                         valueBitFlagControl = GetValueBitFlagControl(
-                                            value: uint.Parse(dictionaryFileInformationHeader[Properties.Resource_fll.SymbolCtlf], NumberStyles.HexNumber),
-                                            bit: Properties.Resource_fll.BitSymbolExt0,
-                                            widthLengthBitsExtractingDataControlFlag: LengthBitsExtractingDataControlFlag.ModeStop,
-                                            isLittleEndian: false);
+                                            valueCtlf: uint.Parse(dictionaryFileInformationHeader[Properties.Resource_fll.SymbolCtlf], NumberStyles.HexNumber),
+                                            symbolBit: Properties.Resource_fll.BitSymbolExt0,
+                                            lengthBits: LengthBitsExtractingDataControlFlag.ModeStop,
+                                            isDataPosition: false);
                                     }
 
                                     // Create instance of information for discriminating position data.
-                                    dictionaryAttributeItemPosition = GetAttributeItemPositionModeFileRc(isRc32: formatPositionData == FormatPositionData.Rc32Word, bitExt0: valueBitFlagControl, digitsDecimalPlacesFile: digitDecimalPlaceFile!.Value, dictionaryAttributeItemPositionDefault);
+                                    dictionaryAttributeItemPosition = GetAttributeItemPositionModeFileRc(is32Word: formatPositionData == FormatPositionData.Rc32Word, typeAreaSelectParamater: valueBitFlagControl, digitDecimalPlace: digitDecimalPlaceFile!.Value, dictionaryAttributeItemPositionDefault);
 
                                     // true marks the rows as coming from a file and not from
                                     // registers.
