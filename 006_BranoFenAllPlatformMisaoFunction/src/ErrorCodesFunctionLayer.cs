@@ -238,39 +238,47 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         internal const ushort MtMessageNoMatchingSlaveMachine = 0xC9BC;
         internal const ushort MtMessageNoMatchingSymbol = 0xC9BD;
     }
+    internal static class CodeMessage
+    {
+        internal const ushort TheCommunicationWithActuatorFailed = 0xC9BE;
+    }
+    internal static class ResultProcessing
+    {
+        internal const ushort IgnoreProcessingRequestError = 0xC9BF;
+    }
     internal static class IdUserDefinition
     {
-        internal const ushort TuningIncorrectFormat = 0xC9BE;
-        internal const ushort TuningParameterImpropriety = 0xC9BF;
-        internal const ushort CheckProcessingIdSequenceOrder = 0xC9C0;
-        internal const ushort TuningParameterCalcurationImpropriety = 0xC9C1;
-        internal const ushort TuningDriverSettingImpropriety = 0xC9C2;
-        internal const ushort TuningCycletimeImpropriety = 0xC9C3;
-        internal const ushort TuningIntendedSpeedMaxLimitOrLow = 0xC9C4;
+        internal const ushort TuningIncorrectFormat = 0xC9C0;
+        internal const ushort TuningParameterImpropriety = 0xC9C1;
+        internal const ushort CheckProcessingIdSequenceOrder = 0xC9C2;
+        internal const ushort TuningParameterCalcurationImpropriety = 0xC9C3;
+        internal const ushort TuningDriverSettingImpropriety = 0xC9C4;
+        internal const ushort TuningCycletimeImpropriety = 0xC9C5;
+        internal const ushort TuningIntendedSpeedMaxLimitOrLow = 0xC9C6;
     }
     internal static class EnumAllPlatformResult
     {
-        internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9C5;
-        internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9C6;
+        internal const ushort ERROR_LACK_OF_SEQUENCE_INFORMATION = 0xC9C7;
+        internal const ushort ERROR_CONFLICT_NUMBER_INFORMATION_ADJUSTED = 0xC9C8;
     }
     internal static class MessageErrorCode
     {
-        internal const ushort FailureParameterAcquisition = 0xC9C7;
-        internal const ushort NoUnitCategoryCodeMatching = 0xC9C8;
+        internal const ushort FailureParameterAcquisition = 0xC9C9;
+        internal const ushort NoUnitCategoryCodeMatching = 0xC9CA;
     }
     internal static class MessageCodeMinor
     {
-        internal const ushort FunctionsLayerErrorMinor002 = 0xC9C9;
-        internal const ushort FunctionErrorMinor4001 = 0xC9CA;
+        internal const ushort FunctionsLayerErrorMinor002 = 0xC9CB;
+        internal const ushort FunctionErrorMinor4001 = 0xC9CC;
     }
     internal static class IdMessage
     {
-        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_FAULT = 0xC9CB;
-        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_EXIST = 0xC9CC;
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_FAULT = 0xC9CD;
+        internal const ushort SETTING_RECEIVER_EVENT_HANDLER_EXIST = 0xC9CE;
     }
     internal static class ExecutionStatus
     {
-        internal const ushort Success = 0xC9CD;
+        internal const ushort Success = 0xC9CF;
     }
     internal static class ExceptionCategory
     {

@@ -529,7 +529,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
             else
             {
-                throw new FunctionProfile.MessageTriggerProcessingException((ushort)Misao.InformationLayerLibrary.ResultProcessing.IgnoreProcessingRequestError, messageRequest[(int)OffsetIndexMessageExecute.IndexRegist], new string[] { messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)], TypeFormatImpropriety.TypeUnsupported.ToString() });
+                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ResultProcessing.IgnoreProcessingRequestError, messageRequest[(int)OffsetIndexMessageExecute.IndexRegist], new string[] { messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)], TypeFormatImpropriety.TypeUnsupported.ToString() });
             }
 
             RemoveInformationSequence(idSequence);

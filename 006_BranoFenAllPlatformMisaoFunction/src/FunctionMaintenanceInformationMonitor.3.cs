@@ -913,7 +913,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 ResultCheckCommand resultCheckCommand = ProcessCheckMaintenanceData(idSequence, messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 1], isEncoderInformationUse);
                 // The default status means the check failed. The error code, history and details
                 // then come from the result itself.
-                if (resultCheckCommand.Status != default(StatusCheckCommandProcess))
+                if (resultCheckCommand.Status != default(StatusResultCheck))
                 {
                     //==================================================
                     // 処理種別を解析する

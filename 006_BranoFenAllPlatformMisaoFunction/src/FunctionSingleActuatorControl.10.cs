@@ -586,7 +586,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                         VirtualSlaveMachine.TransferBit(GenerateInformationRouteCommunication(informationSequenceSingleActuatorControl), Resource_fll.BitSymbolPcrf, 13u, (ushort)0, true, true);
                     } catch (Exception ex) {
                         //スレーブゲートウェイへのデータ送信異常発生
-                        throw new MessageTriggerProcessingException(ex, (ushort)BranoFen.AllPlatform.InformationTechnologyLayer.RecordMessageMisao.CodeMessage.TheCommunicationWithActuatorFailed, Resource_fll.MessageRequestActuator, VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001));
+                        throw new MessageTriggerProcessingException(ex, (ushort)CodeMessage.TheCommunicationWithActuatorFailed, Resource_fll.MessageRequestActuator, VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001));
                     }
                 } else if (StatusProcessingSource.RefreshCommandPositionJog == informationSequenceSingleActuatorControl.StatusProcessingSource || StatusProcessingSource.RefreshCommandPositionInching == informationSequenceSingleActuatorControl.StatusProcessingSource || StatusProcessingSource.RefreshCommandPositionMove == informationSequenceSingleActuatorControl.StatusProcessingSource) {
                     // This is the second round for jog, inching and positioning. The commanded
@@ -619,7 +619,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                         VirtualSlaveMachine.CommandExecutePressProgram((List<object>)e.Route, (byte)0, (byte)informationSequenceSingleActuatorControl.NumberStartPressProgram, true);
                     } catch (Exception ex) {
                         //圧入プログラム運転を指示するコマンド送信の異常は、通信異常による処理中止エラーとする。
-                        throw new MessageTriggerProcessingException(ex, (ushort)BranoFen.AllPlatform.InformationTechnologyLayer.RecordMessageMisao.CodeMessage.TheCommunicationWithActuatorFailed, Resource_fll.MessageRequestActuator, VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001));
+                        throw new MessageTriggerProcessingException(ex, (ushort)CodeMessage.TheCommunicationWithActuatorFailed, Resource_fll.MessageRequestActuator, VirtualSlaveMachine.AddressSlave.ToString(Resource_fll.HexadecimalFormatString001));
                     }
                 } else if (StatusProcessingSource.OperateBrakeForceRelease == informationSequenceSingleActuatorControl.StatusProcessingSource) {
                     // Brake release, like jog switch, finishes when its write is acknowledged. The

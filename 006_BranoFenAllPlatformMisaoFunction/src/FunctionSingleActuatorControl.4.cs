@@ -268,11 +268,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // The slider gripper needs no home-end bit; other types
                                         // must have DSS1 HEND on before Position, ProgramEasy,
                                         // ProgramPress or Move can run.
-                                        if (VirtualSlaveMachine.TypeSlaveMachine == TypeSlaveMachine.GripperDriverSlider || (bool)GetBitValueDriverStatus(
+                                        if (VirtualSlaveMachine.TypeSlaveMachine == TypeSlaveMachine.GripperDriverSlider || GetBitValueDriverStatus(
                                                 informationSequence, idSequence, Resource_fll.SymbolDss1,
                                                 Resource_fll.BitSymbolHend, addressSlaveGatewayDriverStatus,
                                                 arrayValueDriverStatus,
-                                                idListSlave)!)
+                                                idListSlave)!.Value)
                                         {
                                             // ProgramPress and Move stop here once homing is
                                             // confirmed, and the status stays True.
