@@ -131,17 +131,17 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     }
                                     // プレスプログラムデータ取得要求
                                     MessageExchangeEventArgs messageExchangeEventArgsImti = new(
-                                        idTargetDestination: IdTarget,
-                                        idFunctionDestination: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                                        idTarget: IdTarget,
+                                        idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
                                         idSequence: idSequence,
                                         messageRequest: [Resource_fll.MessageRequestGet, Resource_fll.MessageRequestParameter, Resource_fll.MessageRequestData, Resource_fll.MessageRequestMachine, Resource_fll.MessageRequestSystem, bool.TrueString.ToLower()]
                                     );
 
                                     // 情報メッセージ通信
                                     InformationMessageCommunication informationMessageCommunication = new(
-                                        idTargetDestination: this.IdTarget,
-                                        idFunctionDestination: IdFunctionFunctionLayer.ParameterControl.ToString(),
-                                        initiativeProcessing: []
+                                        idTarget: this.IdTarget,
+                                        idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                                        informationMessageTriggerProcessingList: []
                                     );
 
                                     // メッセージトリガ処理実行情報関数生成・追加呼出

@@ -187,7 +187,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // comma-separated values become CLD0 to CLD3 in order.
                         if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option6, isErrorCountOver: true))
                         {
-                            UpdateAttributePatternMoving(idSequence, messageRequest[1], null, issueFillingData: false);
+                            UpdateAttributePatternMoving(idSequence, messageRequest[1], null, rangeDataUpdate: false);
                             // The field is split on the first character of the comma resource
                             // only.
                             var stringLoadCarrierByteArray = new List<string>(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 5].Split(Resource_fll.StringComma[0]));
@@ -246,7 +246,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             if (BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.SeriesSlaveMachine.PreModELO23 == VirtualSlaveMachine.SeriesSlaveMachine)
                             {
-                                uint dataSpioOrigin = GetParameterDesignation(idSequence, messageRequest[1], new string[] { Resource_fll.SymbolSpio }, issueDefinitionUndone: true)[Resource_fll.SymbolSpio];
+                                uint dataSpioOrigin = GetParameterDesignation(idSequence, messageRequest[1], new string[] { Resource_fll.SymbolSpio }, isCheckAllGet: true)[Resource_fll.SymbolSpio];
                                 int positionBitInit = GetPositionSymbolBit(VirtualSlaveMachine, IdCategoryModbus.ControlController, Resource_fll.SymbolSpio, Resource_fll.BitSymbolInit);
                                 // Only for the PreModELO23 series, the current SPIO value is read
                                 // back and written again with just the init bit cleared. All other
@@ -254,16 +254,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 gainData[IdCategoryModbus.ControlController].Add(Resource_fll.SymbolSpio, dataSpioOrigin & ~((uint)0x01 << positionBitInit));
                             }
                             FunctionProfile.InformationMessageCommunication informationMessageParameter = new(
-                                idTargetDestination: IdTarget,
-                                idFunctionDestination: IdFunctionFunctionLayer.ParameterControl.ToString(),
-                                informationMessageProcessing: new List<FunctionProfile.InformationMessageTriggerProcessing>());
+                                idTarget: IdTarget,
+                                idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                                informationMessageTriggerProcessingList: new List<FunctionProfile.InformationMessageTriggerProcessing>());
                             AddTriggerProcessingInformationMessageCommunication(
-                                informationMessageCommunication: informationMessageParameter,
-                                messageResponse: Resource_fll.MessageRequestSeted,
-                                messageRequestFirst: Resource_fll.MessageRequestParameter,
-                                messageRequestSecond: Resource_fll.MessageRequestData,
-                                messageRequestThird: null,
-                                delegateExecute: this.ExecuteSetedParameterData);
+                                informationMessage: informationMessageParameter,
+                                commandResponse: Resource_fll.MessageRequestSeted,
+                                targetProcessing: Resource_fll.MessageRequestParameter,
+                                typeData: Resource_fll.MessageRequestData,
+                                sapceFunctionCheck: null,
+                                sapceMainProcess: this.ExecuteSetedParameterData);
                             // The reply handler is registered before the request is sent, so the
                             // answer from ParameterControl is routed to ExecuteSetedParameterData.
                             informationSequence.AddInformationMessageCommunication(informationMessageParameter);
@@ -301,8 +301,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
 
                             MessageExchangeEventArgs messageExcsHasResponseArgs = new(
-                                idTargetSource: IdTarget,
-                                idFunctionSource: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                                idTarget: IdTarget,
+                                idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
                                 idSequence: idSequence,
                                 messageRequest: partMessageRequest.ToArray()
                                 );
@@ -415,7 +415,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             Dictionary<TypeCheckCalculateCycletime, InformationResultCheckCalculateCycletime>
                                 informationResultCheckCalculateCycletime = CheckCycletimeData(
                                     idSequence: idSequence,
-                                    historyTargetProcess: messageRequest[1],
+                                    targetProcessing: messageRequest[1],
                                     adjustCycleTime: 0,
                                     offBrdTuneDll: this.offBrdTuneDll,
                                     transmittedData: inputData);
@@ -464,7 +464,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // support code C0000003 is set, the upper limit drops to 0 and only gain 0
                         // is allowed.
                         long upperLimitLongValue = 0x03;
-                        if (false == this.GetSupportFunctionStatus(IdTarget, idSequence, BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.ObjectSupport.GainSelect)
+                        if (false == this.GetSupportFunctionStatus(IdTarget, idSequence, ObjectSupport.GainSelect)
                             || true == CheckSupportCode(CodeSupportC0000003))
                         { upperLimitLongValue = 0x00; }
                         AttributeParameterTuning attributeParameterTuning = new(lowerLimitLongValue, upperLimitLongValue, this.attributePatternMoving[TypeItemPatternMoving.SetGain].DigitsDecimalPlaces);
@@ -489,16 +489,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
                     else { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                     FunctionProfile.InformationMessageCommunication informationMessageParameter = new(
-                        idTargetDestination: IdTarget,
-                        idFunctionDestination: IdFunctionFunctionLayer.ParameterControl.ToString(),
-                        informationMessageProcessing: new List<FunctionProfile.InformationMessageTriggerProcessing>());
+                        idTarget: IdTarget,
+                        idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                        informationMessageTriggerProcessingList: new List<FunctionProfile.InformationMessageTriggerProcessing>());
                     AddTriggerProcessingInformationMessageCommunication(
-                        informationMessageCommunication: informationMessageParameter,
-                        messageResponse: Resource_fll.MessageRequestSeted,
-                        messageRequestFirst: Resource_fll.MessageRequestParameter,
-                        messageRequestSecond: Resource_fll.MessageRequestData,
-                        messageRequestThird: null,
-                        delegateExecute: this.ExecuteSetedParameterData);
+                        informationMessage: informationMessageParameter,
+                        commandResponse: Resource_fll.MessageRequestSeted,
+                        targetProcessing: Resource_fll.MessageRequestParameter,
+                        typeData: Resource_fll.MessageRequestData,
+                        sapceFunctionCheck: null,
+                        sapceMainProcess: this.ExecuteSetedParameterData);
                     // The handler is registered before the exchange below for the same reason. The
                     // SettingParameterSMotion status keeps the check at 468 from removing the
                     // sequence.
@@ -532,8 +532,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                     }
                     MessageExchangeEventArgs messageExcsHasResponseArgs = new(
-                        idTargetSource: IdTarget,
-                        idFunctionSource: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                        idTarget: IdTarget,
+                        idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
                         idSequence: idSequence,
                         messageRequest: partMessageRequest.ToArray()
                         );
