@@ -416,9 +416,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 informationResultCheckCalculateCycletime = CheckCycletimeData(
                                     idSequence: idSequence,
                                     targetProcessing: messageRequest[1],
-                                    adjustCycleTime: 0,
-                                    offBrdTuneDll: this.offBrdTuneDll,
-                                    transmittedData: inputData);
+                                    strokeValid: 0,
+                                    offBrdTuneDllCheck: this.offBrdTuneDll,
+                                    dataCheck: inputData);
                             // The allowed range string is built from the SetGain item and used in
                             // both range error messages.
                             string stringInputRange = string.Join(
