@@ -267,10 +267,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     {
         Non = 0,
     }
-    internal enum TransferRegister
-    {
-        PositionCommandTarget = 0,
-    }
     internal enum TypeAddressAxisMachine
     {
         MonitorStatus = 1,
@@ -300,5 +296,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     {
         Address = 0,
         Bit = 1,
+    }
+    internal enum TransferRegister
+    {
+        PositionCommandTarget = 0,
+        DiagnosisStatusGateway = 1,
+        DiagnosisStatusServoDriver = 2,
+    }
+    internal enum SymbolMaintenanceFunctionManageInformation
+    {
+        Sami = 0,
+        Hmi = 1,
     }
 }

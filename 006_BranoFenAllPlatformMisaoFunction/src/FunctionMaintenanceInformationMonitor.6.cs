@@ -111,11 +111,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // The encoder path reports the Sami symbol and the monitor path
                             // reports Hmi, matching the register group each dictionary is built
                             // from.
-                            listDetails.Add(((uint)VirtualSlaveMachine.SymbolMaintenanceFunctionManageInformation.Sami).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+                            listDetails.Add(((uint)SymbolMaintenanceFunctionManageInformation.Sami).ToString(Properties.Resource_fll.HexadecimalFormatString004));
                         }
                         else
                         {
-                            listDetails.Add(((uint)VirtualSlaveMachine.SymbolMaintenanceFunctionManageInformation.Hmi).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+                            listDetails.Add(((uint)SymbolMaintenanceFunctionManageInformation.Hmi).ToString(Properties.Resource_fll.HexadecimalFormatString004));
                         }
                         listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Symbol]);
                     }
@@ -305,7 +305,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         listDetails.Add(string.Empty);
                         listDetails.Add(VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
                         // 診断状態
-                        listDetails.Add(((uint)VirtualSlaveMachine.TransferRegister.DiagnosisStatusGateway).ToString(Properties.Resource_fll.HexadecimalFormatString004));
+                        listDetails.Add(((uint)TransferRegister.DiagnosisStatusGateway).ToString(Properties.Resource_fll.HexadecimalFormatString004));
                         listDetails.Add(string.Empty);
                     }
                 }
@@ -348,14 +348,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // メンテナンス情報辞書を作成
                 dictionaryDataMaintenance = CreateDictionaryDataDiagnosis(false);
                 // 診断状態
-                symbolTransferRegister = (uint)VirtualSlaveMachine.TransferRegister.DiagnosisStatusGateway;
+                symbolTransferRegister = (uint)TransferRegister.DiagnosisStatusGateway;
             }
             else
             {
                 // メンテナンス情報辞書を作成
                 dictionaryDataMaintenance = CreateDictionaryDataDiagnosis(true);
                 // 診断状態
-                symbolTransferRegister = (uint)VirtualSlaveMachine.TransferRegister.DiagnosisStatusServoDriver;
+                symbolTransferRegister = (uint)TransferRegister.DiagnosisStatusServoDriver;
             }
             // 取得するデータを格納する辞書型
             Dictionary<string, uint?[]> dictionaryDataIssue = new Dictionary<string, uint?[]>();
@@ -514,7 +514,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             dictionaryValuesRegister.Clear();
             if (CheckExistenceIdCategory(IdCategoryModbus.MaintenanceFunctionManageInformation))
             {
-                dictionaryValuesRegister = VirtualSlaveMachine.GetRegisters((uint)VirtualSlaveMachine.SymbolMaintenanceFunctionManageInformation.Sami);
+                dictionaryValuesRegister = VirtualSlaveMachine.GetRegisters((uint)SymbolMaintenanceFunctionManageInformation.Sami);
             }
             // サーボメンテナンス取扱説明書に記載されている情報を基に情報を作成
             Dictionary<string, DataMaintenance> dictionaryDataMaintenance = new Dictionary<string, DataMaintenance>();
