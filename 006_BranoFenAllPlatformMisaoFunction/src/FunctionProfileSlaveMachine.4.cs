@@ -629,7 +629,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             return this.GetResultCheckFunctionOperationStatus<T>(this.IdTarget, idSequence, targetProcessing, typeProcessing, hasCheckStatusFunction, hasCheckOperatingActuator, hasCheckModeAction);
         }
 
-        protected Dictionary<string, ValueRegister[]> GetInformationsRegister(VirtualSlaveMachine virtualSlaveMachineTemporary, IdCategoryModbus idCategory, string[] symbols, string targetProcessing)
+        protected Dictionary<string, ValueRegister[]> GetInformationsRegister(VirtualSlaveMachine virtualSlaveMachineTemporary, IdCategoryModbus idCategory, string[] symbols = null, string targetProcessing = null)
         {
             // レジスタ種類定義存在確認
             if (!this.CheckExistenceIdCategory(virtualSlaveMachineTemporary, idCategory))

@@ -88,19 +88,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             var copyInstance = (InformationActuatorControlFunctionParameter)CreateCopyInstance();
 
-            copyInstance.DataResult = new string[] { ((int)TypeActuatorControl.Nothing).ToString() };
+            copyInstance.DataResult = new string[] { ((int)TypeActuatorControl.Non).ToString() };
 
             if (0 < resultSql.Count)
             {
                 if (int.Parse(resultSql[Count1][(int)IndexResultInformationActuatorControlFunctionParameter.HasPositionData]) == ValueTrue)
                 {
-                    copyInstance.DataResult = new string[] { ((int)TypeActuatorControl.Slider).ToString() };
+                    copyInstance.DataResult = new string[] { ((int)TypeActuatorControl.Position).ToString() };
                 }
                 else
                 {
                     if (int.Parse(resultSql[Count1][(int)IndexResultInformationActuatorControlFunctionParameter.HasPressProgram]) == ValueTrue)
                     {
-                        copyInstance.DataResult = new string[] { ((int)TypeActuatorControl.Pressing).ToString() };
+                        copyInstance.DataResult = new string[] { ((int)TypeActuatorControl.ServoPress).ToString() };
                     }
                 }
             }

@@ -583,6 +583,8 @@ public enum TypeUpdate
 /// </summary>
 public enum TypeSlaveMachine
 {
+    /// <summary>No type the program supports (the default before a report-slave-ID reply).</summary>
+    TypeSlave_NotSupport = 0,
     /// <summary>
     /// アブソコントローラ／スペシャルコントローラ以外は、「5」を指定が良い
     /// </summary>
