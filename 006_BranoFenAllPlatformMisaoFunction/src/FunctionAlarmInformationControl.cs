@@ -1272,7 +1272,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 else
                 {
-                    UInt16[][] recodeInformationAdressValue = GetInformationDataFile(recode);
+                    UInt16[][] recodeInformationAdressValue = GetInformationDataFile(recode).ToArray();
                     foreach (UInt16[] data in recodeInformationAdressValue)
                     {
                         // A repeated address in the file keeps the last value read.
@@ -2587,7 +2587,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         {
             try
             {
-                this.VirtualFile.WriteText(filePath, new[] { writeData }, false, TypeEncoding.Unicode);
+                this.VirtualFile.WriteText(filePath, new[] { writeData }, false, TypeEncoding.Utf8);
             }
             catch (Exception ex)
             {

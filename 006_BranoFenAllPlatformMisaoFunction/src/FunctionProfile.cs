@@ -702,7 +702,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// <param name="options">
             ///     The options.
             /// </param>
-            internal ResultCheckCommand(StatusResultCheck status, ErrorApplication codeErrorApplication, string historyTargetProcess, string[]? details, string[]? options) {
+            internal ResultCheckCommand(StatusResultCheck status, ErrorApplication codeErrorApplication, string historyTargetProcess, string[]? details = null, string[]? options = null) {
                 this.status = status;
                 this.codeErrorApplication = codeErrorApplication;
                 this.historyTargetProcess = historyTargetProcess;
@@ -1169,6 +1169,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                 }
             }
 
+
+            /// <summary>Callers name the code by its ErrorApplication member.</summary>
+            public MessageTriggerProcessingException(ErrorApplication codeDecision, string historyTargetProcess, params string[] details) : this((ushort)codeDecision, historyTargetProcess, details) {
+            }
+
+            /// <summary>Callers name the code by its ErrorApplication member.</summary>
+            public MessageTriggerProcessingException(System.Exception exception, ErrorApplication codeDecision, string historyTargetProcess, params string[] details) : this(exception, (ushort)codeDecision, historyTargetProcess, details) {
+            }
 
             /// <summary>
             /// Initializes a new instance of the <see cref="MessageTriggerProcessingException"/> class.
@@ -2379,7 +2387,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     受け取ったデータ
         /// </param>
         /// <returns> 対象シーケンス情報 : 該当なしの場合 String.Empty </returns>
-        protected string GetIdSequenceRoute(List<object> route, object identifier, System.EventArgs e) {
+        protected string GetIdSequenceRoute(List<object> route, object identifier, System.EventArgs e = null) {
             var temporaryIdSequence = string.Empty;
 
             try {
@@ -2483,7 +2491,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     StatusResultCheckがFalseならエラー通知を行うか : [ True : Exception : 上げる, False : 上げない ]
         /// </param>
         /// <exception cref="MessageTriggerProcessingException" />
-        protected void CheckResultCheckCommand(FunctionProfile.ResultCheckCommand resultCheckCommand, string targetProcessing, bool isFailureResultFalse) {
+        protected void CheckResultCheckCommand(FunctionProfile.ResultCheckCommand resultCheckCommand, string targetProcessing, bool isFailureResultFalse = true) {
             if (StatusResultCheck.Error == resultCheckCommand.Status || (isFailureResultFalse && StatusResultCheck.False == resultCheckCommand.Status)) {
                 this.IssueMessageTriggerProcessingExceptionCheckResult(resultCheckCommand, targetProcessing);
             }
@@ -2526,10 +2534,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <param name="typeData">
         ///     データ型
         /// </param>
-        /// <param name="delegateCheckFunction">
+        /// <param name="sapceFunctionCheck">
         ///     チェック用デリゲート
         /// </param>
-        /// <param name="delegateMainProcess">
+        /// <param name="sapceMainProcess">
         ///     メイン用デリゲート
         /// </param>
         /// <exception cref="MessageTriggerProcessingException" />
@@ -2538,8 +2546,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                                                                                         string commandResponse,
                                                                                         string targetProcessing,
                                                                                         string typeData,
-                                                                                        FunctionValidityCheckDelegate delegateCheckFunction,
-                                                                                        MainProcessExecuteDelegate delegateMainProcess) {
+                                                                                        FunctionValidityCheckDelegate sapceFunctionCheck = null,
+                                                                                        MainProcessExecuteDelegate sapceMainProcess = null) {
             InformationMessageTriggerProcessing? informationMessageTriggerProcessing = null;
 
             //NOTE : 存在する場合
@@ -2556,13 +2564,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             //NOTE : 存在しない場合
             if (null == informationMessageTriggerProcessing) {
-                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, delegateCheckFunction);
+                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, sapceFunctionCheck);
                 informationMessage.InformationMessageTriggerProcessingList.Add(informationMessageTriggerProcessing);
             }
 
             //NOTE : データ型が存在しない場合
             if (!informationMessageTriggerProcessing.InformationExecuteMethod.ContainsKey(typeData)) {
-                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, delegateMainProcess);
+                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, sapceMainProcess);
 
             } else {
                 // Registering a data type twice for the same command and target is reported as
@@ -2585,19 +2593,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <param name="typeData">
         ///     データ型
         /// </param>
-        /// <param name="delegateCheckFunction">
+        /// <param name="sapceFunctionCheck">
         ///     チェック用デリゲート
         /// </param>
-        /// <param name="delegateMainProcess">
+        /// <param name="sapceMainProcess">
         ///     メイン用デリゲート
         /// </param>
-        protected void AddTriggerProcessingInformationMessageCommunicationConstructer(
+        protected InformationMessageTriggerProcessing AddTriggerProcessingInformationMessageCommunicationConstructer(
                                                                                         List<InformationMessageTriggerProcessing> listTriggerProcessing,
                                                                                         string commandResponse,
                                                                                         string targetProcessing,
                                                                                         string typeData,
-                                                                                        FunctionValidityCheckDelegate delegateCheckFunction,
-                                                                                        MainProcessExecuteDelegate delegateMainProcess) {
+                                                                                        FunctionValidityCheckDelegate sapceFunctionCheck = null,
+                                                                                        MainProcessExecuteDelegate sapceMainProcess = null) {
 
             InformationMessageTriggerProcessing? informationMessageTriggerProcessing = null;
 
@@ -2612,14 +2620,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             //NOTE : 存在しない場合
             if (null == informationMessageTriggerProcessing) {
-                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, delegateCheckFunction);
+                informationMessageTriggerProcessing = new InformationMessageTriggerProcessing(commandResponse, targetProcessing, sapceFunctionCheck);
                 listTriggerProcessing.Add(informationMessageTriggerProcessing);
             }
 
             //NOTE : データ型が存在しない場合
             if (!informationMessageTriggerProcessing.InformationExecuteMethod.ContainsKey(typeData)) {
-                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, delegateMainProcess);
+                informationMessageTriggerProcessing.InformationExecuteMethod.Add(typeData, sapceMainProcess);
             }
+
+            return informationMessageTriggerProcessing;
         }
         #endregion
 
@@ -3304,7 +3314,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     追加情報
         /// </param>
         /// <returns> true :「OK」 : false : 「キャンセル」 </returns>
-        protected bool AskUserApproval(ushort? idTargetSource, string idFunctionSource, string idSequence, string targetProcessing, string codeAsking, string[] informationAddication) {
+        protected bool AskUserApproval(ushort? idTargetSource, string idFunctionSource, string idSequence, string targetProcessing, string codeAsking, string[] informationAddication = null) {
             bool result = false;
             var resultDecideCommon = this.AskUserCommon(idSequence, targetProcessing, Properties.Resource_fll.MessageRequestApproval, codeAsking, informationAddication);
 
@@ -3664,7 +3674,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     除外する機能プロフィールのID配列
         /// </param>
         /// <exception cref="MessageTriggerProcessingException" />
-        protected void CheckExistenceMoveStatusFunction<T>(ushort? idTarget, string categoryFunctionString, string targetProcessing, string typeProcessing, string[] listIdFunctionStringExclusion) where T : FunctionProfile.InformationSequence {
+        protected void CheckExistenceMoveStatusFunction<T>(ushort? idTarget, string categoryFunctionString, string targetProcessing, string typeProcessing, params string[] listIdFunctionStringExclusion) where T : FunctionProfile.InformationSequence {
 
             // Names are parsed case-insensitively. An unknown name throws ArgumentException.
             CategoryFunction categoryFunction = (CategoryFunction)Enum.Parse(typeof(CategoryFunction), categoryFunctionString, true);
@@ -3856,7 +3866,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// </param>
         /// <returns> 状態確認の結果 </returns>
         /// <exception cref="MessageTriggerProcessingException" />
-        protected bool GetResultCheckStatusMessage(ushort? idTarget, string idFunction, string idSequence, string targetProcessing, string[]? optionsMessage, OffsetIndexGettingResultCheckStatusMessage offset) {
+        protected bool GetResultCheckStatusMessage(ushort? idTarget, string idFunction, string idSequence, string targetProcessing, string[]? optionsMessage = null, OffsetIndexGettingResultCheckStatusMessage offset = OffsetIndexGettingResultCheckStatusMessage.Detail1) {
             return this.GetInformationResultCheckStatusMessage(idTarget, idFunction, idSequence, targetProcessing, optionsMessage, offset).Status == StatusResultCheck.True;
         }
         #endregion
@@ -3960,11 +3970,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             string attributeLanguage = messageExchangeEventArgs.MessageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)];
             if (!string.IsNullOrEmpty(attributeLanguage)) {
                 var temporaryGaranmethodingLanguagesagement = attributeLanguage.Split(Properties.Resource_fll.StringComma[0]);
-                LanguageCode codeLanguage = LanguageCode.Japanese;
+                global::OffBrdTuneDll.TypeLanguage codeLanguage = global::OffBrdTuneDll.TypeLanguage.Japanese;
                 // The general language field is the twelfth comma-separated entry, so the response
                 // needs at least 12 entries.
-                if (Enum.TryParse<LanguageCode>(temporaryGaranmethodingLanguagesagement[IndexLanguageParameterGeneral], out codeLanguage)) {
-                    if (codeLanguage == LanguageCode.Chinese) {
+                if (Enum.TryParse<global::OffBrdTuneDll.TypeLanguage>(temporaryGaranmethodingLanguagesagement[IndexLanguageParameterGeneral], out codeLanguage)) {
+                    if (codeLanguage == global::OffBrdTuneDll.TypeLanguage.Chinese) {
                         temporaryTypeEncoding = TypeEncoding.Utf8;
                     }
                 }

@@ -107,11 +107,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // Option1 must be present and Option7 must be empty. Any request with more
                     // fields than the format allows is rejected.
-                    if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, enableFillAll: false)
-                        || true == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option7, enableFillAll: false))
+                    if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, isErrorCountOver: false)
+                        || true == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option7, isErrorCountOver: false))
                     { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                     FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckActuatorStatusSet(idSequence);
-                    CheckResultCheckCommand(resultCheckCommand: resultCheckCommand, messageRequest[1], enableChangeModeLocal: true);
+                    CheckResultCheckCommand(resultCheckCommand: resultCheckCommand, messageRequest[1], isFailureResultFalse: true);
                     // The command fields start right after the common header. The header length is
                     // the number of IndexMessageCommon names, and the options follow at offsets +1
                     // to +5.
@@ -128,7 +128,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         short lengthStrokeUpdate;
                         OffBrdTuneDll.TypeDirInstall typeDirInstallUpdate;
                         Dictionary<IdCategoryModbus, Dictionary<string, uint>> gainData;
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option2, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option2, isErrorCountOver: false))
                         {
                             typeActuatorUpdate = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 1];
                             // The actuator type must be one the current motor category lists.
@@ -136,9 +136,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (false == offBrdTuneDll.ListTypeActuatorCurrentCategoryMotor.Contains(typeActuatorUpdate))
                             {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
-                                    idMessage: (ushort)MessageCodeCommon.T803,
-                                    idScript: messageRequest[1],
-                                    messageParam: new string[]
+                                    codeDecision: (ushort)MessageCodeCommon.T803,
+                                    historyTargetProcess: messageRequest[1],
+                                    details: new string[]
                                     {
                                         typeActuatorUpdate,
                                         TypeFormatImpropriety.TypeUnsupported.ToString(),
@@ -146,7 +146,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             informationSequence.StringTypeActuatorUpdate = typeActuatorUpdate;
                         }
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, isErrorCountOver: false))
                         {
                             try
                             {
@@ -156,16 +156,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 informationSequence.LengthLeadUpdate = lengthLeadUpdate;
                             }
                             catch (Exception exception)
-                            { IssueErrorFormatMessageImpropriety(exception, idTarget: idTargetSource, idFunction: idFunctionSource, IdTarget, IdFunction, messageRequest); }
+                            { IssueErrorFormatMessageImpropriety(exception, idTargetSource: idTargetSource, idFunctionSource: idFunctionSource, IdTarget, IdFunction, messageRequest); }
                         }
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option4, isErrorCountOver: false))
                         {
                             // Stroke must fit in a short, from -32768 to 32767.
                             if (false == short.TryParse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 3], out lengthStrokeUpdate))
                             { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                             informationSequence.LengthStrokeUpdate = lengthStrokeUpdate;
                         }
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option5, enableFillAll: false))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option5, isErrorCountOver: false))
                         {
                             // The first letter is capitalised before parsing, and the parse is
                             // case-sensitive. Only names matching the enum's own spelling after
@@ -185,9 +185,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         gainData[IdCategoryModbus.Axis].Clear();
                         // The load carrier field needs every option filled. Its four
                         // comma-separated values become CLD0 to CLD3 in order.
-                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option6, enableFillAll: true))
+                        if (CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option6, isErrorCountOver: true))
                         {
-                            UpdateAttributePatternMoving(idSequence, messageRequest[1], null, issueFillingData: false);
+                            UpdateAttributePatternMoving(idSequence, messageRequest[1], null, rangeDataUpdate: false);
                             // The field is split on the first character of the comma resource
                             // only.
                             var stringLoadCarrierByteArray = new List<string>(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).Length + 5].Split(Resource_fll.StringComma[0]));
@@ -199,7 +199,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 try
                                 { listLoadCarrier.Add((uint)(AdjustUnitDataSmartTuning(stringLoadCarrier, attributePatternMoving[TypeItemPatternMoving.LoadCarrier].DigitsDecimalPlaces))); }
                                 catch (Exception exception)
-                                { IssueErrorFormatMessageImpropriety(exception, idTarget: idTargetSource, idFunction: idFunctionSource, IdTarget, IdFunction, messageRequest); }
+                                { IssueErrorFormatMessageImpropriety(exception, idTargetSource: idTargetSource, idFunctionSource: idFunctionSource, IdTarget, IdFunction, messageRequest); }
                             }
                             gainData[IdCategoryModbus.Axis].Add(Resource_fll.SymbolCld0, listLoadCarrier[0]);
                             gainData[IdCategoryModbus.Axis].Add(Resource_fll.SymbolCld1, listLoadCarrier[1]);
@@ -246,7 +246,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             if (BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.SeriesSlaveMachine.PreModELO23 == VirtualSlaveMachine.SeriesSlaveMachine)
                             {
-                                uint dataSpioOrigin = GetParameterDesignation(idSequence, messageRequest[1], new string[] { Resource_fll.SymbolSpio }, issueDefinitionUndone: true)[Resource_fll.SymbolSpio];
+                                uint dataSpioOrigin = GetParameterDesignation(idSequence, messageRequest[1], new string[] { Resource_fll.SymbolSpio }, isCheckAllGet: true)[Resource_fll.SymbolSpio];
                                 int positionBitInit = GetPositionSymbolBit(VirtualSlaveMachine, IdCategoryModbus.ControlController, Resource_fll.SymbolSpio, Resource_fll.BitSymbolInit);
                                 // Only for the PreModELO23 series, the current SPIO value is read
                                 // back and written again with just the init bit cleared. All other
@@ -254,16 +254,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 gainData[IdCategoryModbus.ControlController].Add(Resource_fll.SymbolSpio, dataSpioOrigin & ~((uint)0x01 << positionBitInit));
                             }
                             FunctionProfile.InformationMessageCommunication informationMessageParameter = new(
-                                idTargetDestination: IdTarget,
-                                idFunctionDestination: IdFunctionFunctionLayer.ParameterControl.ToString(),
-                                informationMessageProcessing: new List<FunctionProfile.InformationMessageTriggerProcessing>());
+                                idTarget: IdTarget,
+                                idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                                informationMessageTriggerProcessingList: new List<FunctionProfile.InformationMessageTriggerProcessing>());
                             AddTriggerProcessingInformationMessageCommunication(
-                                informationMessageCommunication: informationMessageParameter,
-                                messageResponse: Resource_fll.MessageRequestSeted,
-                                messageRequestFirst: Resource_fll.MessageRequestParameter,
-                                messageRequestSecond: Resource_fll.MessageRequestData,
-                                messageRequestThird: null,
-                                delegateExecute: this.ExecuteSetedParameterData);
+                                informationMessage: informationMessageParameter,
+                                commandResponse: Resource_fll.MessageRequestSeted,
+                                targetProcessing: Resource_fll.MessageRequestParameter,
+                                typeData: Resource_fll.MessageRequestData,
+                                sapceFunctionCheck: null,
+                                sapceMainProcess: this.ExecuteSetedParameterData);
                             // The reply handler is registered before the request is sent, so the
                             // answer from ParameterControl is routed to ExecuteSetedParameterData.
                             informationSequence.AddInformationMessageCommunication(informationMessageParameter);
@@ -301,8 +301,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
 
                             MessageExchangeEventArgs messageExcsHasResponseArgs = new(
-                                idTargetSource: IdTarget,
-                                idFunctionSource: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                                idTarget: IdTarget,
+                                idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
                                 idSequence: idSequence,
                                 messageRequest: partMessageRequest.ToArray()
                                 );
@@ -338,10 +338,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 catch (Exception exception)
                 {
                     throw new FunctionProfile.MessageTriggerProcessingException(
-                        innerException: exception,
-                        idMessage: (ushort)MessageCodeCommon.T201,
-                        idScript: Resource_fll.MessageRequestActuator,
-                        messageParam: new string[]
+                        exception: exception,
+                        codeDecision: (ushort)MessageCodeCommon.T201,
+                        historyTargetProcess: Resource_fll.MessageRequestActuator,
+                        details: new string[]
                         {
                             (IdTarget.Value & 0x00FF).ToString(Resource_fll.HexadecimalFormatString001),
                         }
@@ -350,7 +350,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 finally
                 { if (StatusProcessingSource.Main == informationSequence.StatusProcessingSource) { RemoveInformationSequence(idSequence); } }
             }
-            else { throw new FunctionProfile.MessageTriggerProcessingException(idMessage: (ushort)MessageCodeCommon.TCD0, idScript: messageRequest[1], messageParam: new string[] { idSequence }); }
+            else { throw new FunctionProfile.MessageTriggerProcessingException(codeDecision: (ushort)MessageCodeCommon.TCD0, historyTargetProcess: messageRequest[1], details: new string[] { idSequence }); }
             return messageResponse.ToArray();
         }
         /// <summary>
@@ -383,17 +383,17 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             messageResponse.Clear();
             InformationSequenceTuning informationSequence = this.GetInformationSequence<InformationSequenceTuning>(idSequence);
             if (informationSequence is null)
-            { throw new FunctionProfile.MessageTriggerProcessingException(idMessage: (ushort)MessageCodeCommon.TCD0, idScript: messageRequest[1], messageParam: new string[] { idSequence }); }
-            if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, enableFillAll: false))
+            { throw new FunctionProfile.MessageTriggerProcessingException(codeDecision: (ushort)MessageCodeCommon.TCD0, historyTargetProcess: messageRequest[1], details: new string[] { idSequence }); }
+            if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, isErrorCountOver: false))
             { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
             // Only the machine option is accepted. Any other first option is a format error.
             if (true == CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestMachine))
             {
                 // For the machine option, every field up to Option3 must be filled.
-                if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, enableFillAll: true))
+                if (false == CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option3, isErrorCountOver: true))
                 { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                 FunctionProfile.ResultCheckCommand resultCheckCommand = ProcessCheckCycletimeStatusSet(idSequence); // 周期時間時間データ設定に関する検査
-                CheckResultCheckCommand(resultCheckCommand, messageRequest[1], enableChangeModeLocal: true);
+                CheckResultCheckCommand(resultCheckCommand, messageRequest[1], isFailureResultFalse: true);
                 if (true == CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestMachine))
                 {
                     Dictionary<IdCategoryModbus, Dictionary<string, uint>> settedData = new();
@@ -415,10 +415,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             Dictionary<TypeCheckCalculateCycletime, InformationResultCheckCalculateCycletime>
                                 informationResultCheckCalculateCycletime = CheckCycletimeData(
                                     idSequence: idSequence,
-                                    idScript: messageRequest[1],
-                                    adjustCycleTime: 0,
-                                    offBrdTuneDll: this.offBrdTuneDll,
-                                    transmittedData: inputData);
+                                    targetProcessing: messageRequest[1],
+                                    strokeValid: 0,
+                                    offBrdTuneDllCheck: this.offBrdTuneDll,
+                                    dataCheck: inputData);
                             // The allowed range string is built from the SetGain item and used in
                             // both range error messages.
                             string stringInputRange = string.Join(
@@ -431,9 +431,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (informationResultCheckCalculateCycletime[TypeCheckCalculateCycletime.NumberSetGain].CodeResultCheckCalculateCycletime == CodeResultCheckCalculateCycletime.BelowingMinimumValue)
                             {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
-                                    idMessage: (ushort)MessageCodeCommon.T7F0,
-                                    idScript: messageRequest[1],
-                                    messageParam: new string[]
+                                    codeDecision: (ushort)MessageCodeCommon.T7F0,
+                                    historyTargetProcess: messageRequest[1],
+                                    details: new string[]
                                     {
                                         stringSetGain, stringInputRange
                                     }
@@ -442,9 +442,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (informationResultCheckCalculateCycletime[TypeCheckCalculateCycletime.NumberSetGain].CodeResultCheckCalculateCycletime == CodeResultCheckCalculateCycletime.ExceedingMaximumValue)
                             {
                                 throw new FunctionProfile.MessageTriggerProcessingException(
-                                    idMessage: (ushort)MessageCodeCommon.T7F1,
-                                    idScript: messageRequest[1],
-                                    messageParam: new string[]
+                                    codeDecision: (ushort)MessageCodeCommon.T7F1,
+                                    historyTargetProcess: messageRequest[1],
+                                    details: new string[]
                                     {
                                         stringSetGain, stringInputRange
                                     }
@@ -464,7 +464,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // support code C0000003 is set, the upper limit drops to 0 and only gain 0
                         // is allowed.
                         long upperLimitLongValue = 0x03;
-                        if (false == this.GetSupportFunctionStatus(IdTarget, idSequence, BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.ObjectSupport.GainSelect)
+                        if (false == this.GetSupportFunctionStatus(IdTarget, idSequence, ObjectSupport.GainSelect)
                             || true == CheckSupportCode(CodeSupportC0000003))
                         { upperLimitLongValue = 0x00; }
                         AttributeParameterTuning attributeParameterTuning = new(lowerLimitLongValue, upperLimitLongValue, this.attributePatternMoving[TypeItemPatternMoving.SetGain].DigitsDecimalPlaces);
@@ -489,16 +489,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
                     else { IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest); }
                     FunctionProfile.InformationMessageCommunication informationMessageParameter = new(
-                        idTargetDestination: IdTarget,
-                        idFunctionDestination: IdFunctionFunctionLayer.ParameterControl.ToString(),
-                        informationMessageProcessing: new List<FunctionProfile.InformationMessageTriggerProcessing>());
+                        idTarget: IdTarget,
+                        idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                        informationMessageTriggerProcessingList: new List<FunctionProfile.InformationMessageTriggerProcessing>());
                     AddTriggerProcessingInformationMessageCommunication(
-                        informationMessageCommunication: informationMessageParameter,
-                        messageResponse: Resource_fll.MessageRequestSeted,
-                        messageRequestFirst: Resource_fll.MessageRequestParameter,
-                        messageRequestSecond: Resource_fll.MessageRequestData,
-                        messageRequestThird: null,
-                        delegateExecute: this.ExecuteSetedParameterData);
+                        informationMessage: informationMessageParameter,
+                        commandResponse: Resource_fll.MessageRequestSeted,
+                        targetProcessing: Resource_fll.MessageRequestParameter,
+                        typeData: Resource_fll.MessageRequestData,
+                        sapceFunctionCheck: null,
+                        sapceMainProcess: this.ExecuteSetedParameterData);
                     // The handler is registered before the exchange below for the same reason. The
                     // SettingParameterSMotion status keeps the check at 468 from removing the
                     // sequence.
@@ -532,8 +532,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                     }
                     MessageExchangeEventArgs messageExcsHasResponseArgs = new(
-                        idTargetSource: IdTarget,
-                        idFunctionSource: IdFunctionFunctionLayer.ParameterControl.ToString(),
+                        idTarget: IdTarget,
+                        idFunction: IdFunctionFunctionLayer.ParameterControl.ToString(),
                         idSequence: idSequence,
                         messageRequest: partMessageRequest.ToArray()
                         );

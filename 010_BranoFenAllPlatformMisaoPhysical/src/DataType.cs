@@ -250,6 +250,10 @@ public enum TypeMonitoringTriggerData
     TriggerDataDw = 22,
     TriggerDataDd = 23,
     AddData = 24,
+    TypeInputSignalID = 25,
+    TypeOutputSignalID = 26,
+    DataType16BitRegister = 27,
+    DataType32BitRegister = 28,
 }
 
 public enum TypeEnableSignal
@@ -579,6 +583,8 @@ public enum TypeUpdate
 /// </summary>
 public enum TypeSlaveMachine
 {
+    /// <summary>No type the program supports (the default before a report-slave-ID reply).</summary>
+    TypeSlave_NotSupport = 0,
     /// <summary>
     /// アブソコントローラ／スペシャルコントローラ以外は、「5」を指定が良い
     /// </summary>
@@ -1777,6 +1783,18 @@ public enum IdCategoryModbus
     // Members the functions layer names (added).
     RotaryAxisDatumPosition = 581,
     MonitorPowerSupplyGateway = 582,
+    // Members the functions layer names (added).
+    MonitorWrite = 583,
+    Monitor = 584,
+    ActuatorRecognition = 585,
+    Input = 586,
+    Holding = 587,
+    Output = 588,
+    Alarm = 589,
+    Parameter = 590,
+    MirrorMonitor12 = 591,
+    MirrorMonitor2 = 592,
+    Driver = 593,
 }
 
 /// <summary>
@@ -1796,7 +1814,10 @@ public enum MethodControl
     Io = 1,
     Sio = 2,
     Motion = 4,
-    SelProgram = 8
+    SelProgram = 8,
+    // Members the functions layer names (added).
+    Write = 16,
+    Common = 32
 }
 
 public enum DriveModeSwitch
