@@ -91,6 +91,12 @@ namespace TeachingSoftware
                 app.UseExceptionHandler("/Error");
             }
             app.MapStaticAssets();
+            // The stand-in for the browser side of the component library, copied beside the app.
+            app.UseStaticFiles(new StaticFileOptions
+            {
+                FileProvider = new Microsoft.Extensions.FileProviders.PhysicalFileProvider(Path.Combine(AppContext.BaseDirectory, "stubs", "fenvavan")),
+                RequestPath = "/stubs/fenvavan"
+            });
             app.UseRouting();
 
             app.MapControllers();
