@@ -188,7 +188,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // check's values.
                     FunctionProfile.ResultCheckCommand resultCheckCommandArround = this.GetInformationResultCheckStatusMessage(
                         this.IdTarget,
-                        this.IdFunctionFunctionLayer.ParameterControl.ToString(),
+                        IdFunctionFunctionLayer.ParameterControl.ToString(),
                         idSequence,
                         Properties.Resource_fll.MessageRequestParameter,
                         new string[]
@@ -223,7 +223,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -304,7 +304,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         codeErrorApplication = ErrorApplication.ExecutionNotSupportProcess;
                         details.Add(string.Empty);
                         details.Add(string.Empty);
-                        details.Add(FunctionSlaveControl.GetTypeProcessing(Properties.Resource_fll.MessageRequestAxisNumber, string.Empty, string.Empty));
+                        details.Add(GetTypeProcessing(Properties.Resource_fll.MessageRequestAxisNumber, string.Empty, string.Empty));
                     }
                 }
             }
@@ -315,7 +315,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -381,7 +381,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     foreach (AttributeCategory attributeCategory in this.VirtualSlaveMachine.AttributesCategory)
                     {
-                        if ((uint)IdCategoryOffBoard.Driver == attributeCategory.IdCategory)
+                        if ((uint)IdCategoryModbus.Driver == attributeCategory.IdCategory)
                         {
                             analysisResultCheck = StatusResultCheck.True;
                             break;
@@ -397,7 +397,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     details.Add(string.Empty);
                     details.Add(string.Empty);
                     details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                    details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                    details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                     details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
                 }
             }
@@ -447,7 +447,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -494,7 +494,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -548,7 +548,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         codeErrorApplication = ErrorApplication.ExecutionNotSupportProcess;
                         details.Add(string.Empty);
                         details.Add(string.Empty);
-                        details.Add(FunctionSlaveControl.GetTypeProcessing(Properties.Resource_fll.MessageRequestPairing, string.Empty, string.Empty));
+                        details.Add(GetTypeProcessing(Properties.Resource_fll.MessageRequestPairing, string.Empty, string.Empty));
                     }
                 }
             }
@@ -559,7 +559,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -634,7 +634,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         codeErrorApplication = ErrorApplication.ExecutionNotSupportProcess;
                         details.Add(string.Empty);
                         details.Add(string.Empty);
-                        details.Add(FunctionSlaveControl.GetTypeProcessing(Properties.Resource_fll.MessageRequestModeDrive, string.Empty, string.Empty));
+                        details.Add(GetTypeProcessing(Properties.Resource_fll.MessageRequestModeDrive, string.Empty, string.Empty));
                     }
                 }
             }
@@ -645,7 +645,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 details.Add(string.Empty);
                 details.Add(string.Empty);
                 details.Add(this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001));
-                details.Add(FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine));
+                details.Add(GetCodeMachine(this.VirtualSlaveMachine));
                 details.Add(this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
             }
 
@@ -670,7 +670,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             // オプション別の処理
             // [引数説明]ILLUSTRATION_10_004_08
-            FunctionProfile.ResultCheckCommand resultCheckCommandOption = this.ProcessCheckTimeStatusStart(idSequence, messageRequest[(int)OffsetIndexMessageRequest.Option1Detail1]);
+            FunctionProfile.ResultCheckCommand resultCheckCommandOption = this.ProcessCheckTimeStatusStart(idSequence, messageRequest[(int)IndexMessageCommon.TypeData]);
             this.CheckResultCheckCommand(resultCheckCommandOption, messageRequest[(int)OffsetIndexMessageRequest.Option1], true);
 
             // 情報シーケンス名を取得
@@ -723,7 +723,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // Types without a known clock source are refused with code 51330 before any
                     // synchronization is set.
-                    throw new FunctionProfile.MessageTriggerProcessingException(51330, Properties.Resource_fll.MessageRequestParameter, this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), FunctionSlaveControl.GetCodeMachine(this.VirtualSlaveMachine), this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
+                    throw new FunctionProfile.MessageTriggerProcessingException(51330, Properties.Resource_fll.MessageRequestParameter, this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), GetCodeMachine(this.VirtualSlaveMachine), this.VirtualSlaveMachine.TypeSlaveMachine.ToString());
                 }
 
                 try
@@ -803,7 +803,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             try
             {
                 // 確認して結果を構築
-                FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckDriverStatusStatusStart(idSequence, messageRequest[(int)OffsetIndexMessageRequest.Option1Detail1]);
+                FunctionProfile.ResultCheckCommand resultCheckCommand = this.ProcessCheckDriverStatusStatusStart(idSequence, messageRequest[(int)IndexMessageCommon.TypeData]);
                 this.CheckResultCheckCommand(resultCheckCommand, messageRequest[(int)OffsetIndexMessageRequest.Option1], true);
 
                 try

@@ -314,7 +314,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     }
                                     for (int j = 0; j < count; j++)
                                     {
-                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringOption} {i}",
+                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringOption)} {i}",
                                            TypeDataNetwork.SignalControl, TypeDataNetwork.SignalStatus, null);
 
                                         informationSequenceMonitor.ListVariableRow.Add(row);
@@ -334,7 +334,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                     foreach (TypeDataNetwork typeDataNetwork in typeDataNetworkList)
                                     {
-                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps} 0",
+                                        NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps)} 0",
                                            TypeDataNetwork.ReserveArea, typeDataNetwork, null);
 
                                         informationSequenceMonitor.ListVariableRow.Add(row);
@@ -361,8 +361,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             // result is (0xE4 & 0xE5) >> 5 = 7.
                                             int linkValue = (b & 0b11100101) >> 5;
                                             typeDataNetworkUse = GetEwsOpsMonitorItem(b);
-                                            NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps} 0",
-                                               TypeDataNetwork.ReserveArea, typeDataNetworkUse, $"{global::FunctionsLayerLibrary.Properties.Resource_fll.StringUnit} {linkValue}");
+                                            NetworkDataMonitorRow row = new NetworkDataMonitorRow($"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringEwsOps)} 0",
+                                               TypeDataNetwork.ReserveArea, typeDataNetworkUse, $"{(global::FunctionsLayerLibrary.Properties.Resource_fll.StringUnit)} {linkValue}");
                                             informationSequenceMonitor.ListVariableRow.Add(row);
                                         }
                                     }
@@ -660,7 +660,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         #endregion
 
                         // スレーブ機器の制御方法が「IO ＋データ」である
-                        if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControlSlaveMachine.ControlIoData) == MethodControlSlaveMachine.ControlIoData)
+                        if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Io) == MethodControl.Io)
                         {
                             // 帯域フィールドを取得対象としているなら。
                             if (CheckFieldbusGettingTarget(informationSequenceSource, idSequence))
@@ -911,7 +911,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 string[] physicalInformationBitStatus = new string[0];
                 string[] physicalInformationBitControl = new string[0];
                 // スレーブ機器の制御方法を判断
-                if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControlSlaveMachine.ControlIoData) == MethodControlSlaveMachine.ControlIoData)
+                if ((this.VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Io) == MethodControl.Io)
                 {
                     // The signal allocation lookups return pairs. Only the value strings are sent.
                     physicalInformationBitStatus = GetInformationSignalAllocation(true).Value;

@@ -180,7 +180,9 @@ public interface VirtualSlaveMachine
     /// <summary>
     ///     送受信要求情報からコントロラー情報を読み取ります。
     /// </summary>
-    public void ReadRegisters(List<object> route, uint idCategory, bool isPriority);
+    public void ReadRegisters(List<object> route, uint idCategory, bool isPriority = false);
+    /// <summary>The functions layer names the category by its IdCategoryModbus member.</summary>
+    public void ReadRegisters(List<object> route, IdCategoryModbus idCategory, bool isPriority = false) => ReadRegisters(route, (uint)idCategory, isPriority);
 
     /// <summary>
     ///     コントロラー情報を指定したアドレスからデータの個数分、読み取ります。
@@ -201,7 +203,7 @@ public interface VirtualSlaveMachine
     ///     送受信要求情報からコントロラー情報を転送します。
     /// </summary>
     public void TransferRegisters(List<object> route, uint idCategory, Dictionary<string, uint?[]> data,
-        bool isPriority);
+        bool isPriority = false);
 
     /// <summary>
     ///     コントロラー情報を指定したアドレスからデータの個数分、転送します。
@@ -217,7 +219,7 @@ public interface VirtualSlaveMachine
     ///    シンボル指定コントロラー情報を指定したアドレスからデータの個数分、ビットを転送します。
     /// </summary>
     public void TransferBit(List<object> route, string symbol, uint idCategory, ushort indexRecord, bool isOn,
-        bool isPriority, PatternPause patternPause = PatternPause.None);
+        bool isPriority = false, PatternPause patternPause = PatternPause.None);
 
     /// <summary>
     ///     コントロラー情報を指定したアドレスからデータの個数分、ビットを転送します。
@@ -229,7 +231,9 @@ public interface VirtualSlaveMachine
     /// </summary>
     /// <param name="idCategory"></param>
     /// <param name="symbol">読み取りたいシンボル</param>
-    public Dictionary<string, ValueRegister[]> GetRegisters(uint idCategory, string[] symbol);
+    public Dictionary<string, ValueRegister[]> GetRegisters(uint idCategory, string[] symbol = null);
+    /// <summary>The functions layer names the category by its IdCategoryModbus member.</summary>
+    public Dictionary<string, ValueRegister[]> GetRegisters(IdCategoryModbus idCategory, string[] symbol = null) => GetRegisters((uint)idCategory, symbol);
 
     /// <summary>
     ///     属性区分からシンボル指定に値を設定します。領域は値型で保持されており、参照返しにより変わります。
@@ -255,6 +259,8 @@ public interface VirtualSlaveMachine
     ///     属性区分の同期周期を設定します。
     /// </summary>
     public void SetPeriodSynchronization(object setter, uint idCategory, ushort period);
+    /// <summary>The functions layer names the category by its IdCategoryModbus member.</summary>
+    public void SetPeriodSynchronization(object setter, IdCategoryModbus idCategory, ushort period) => SetPeriodSynchronization(setter, (uint)idCategory, period);
 
     /// <summary>
     /// Reads back the synchronization period that SetPeriodSynchronization stores for the attribute
@@ -487,7 +493,7 @@ public interface VirtualSlaveMachine
     /// <summary>
     ///    表示するモニタ領域バッファ面(ページ)を切り替える。
     /// </summary>
-    public void CommandChangePageBufferMonitoringArea(List<object> route, byte idGroup, byte page, bool isPriority);
+    public void CommandChangePageBufferMonitoringArea(List<object> route, byte idGroup, byte page, bool isPriority = false);
 
     /// <summary>
     ///    書込みコマンド。指定した現在日時の（年,月,日 時:分:秒）設定（MON-ext.レジスタへ書き込み）
@@ -526,7 +532,7 @@ public interface VirtualSlaveMachine
     ///     回転軸を回転動作を指示する
     /// </summary>
     public void CommandExecuteRotate(List<object> route, byte idGroup, ushort rotationSpeed,
-        bool direction,  ushort accelerationTime, ushort decelerationTime, bool isPriority);
+        bool direction,  ushort accelerationTime, ushort decelerationTime, bool isPriority = false);
 
     /// <summary>
     ///     メンテフォローデータ更新
@@ -895,12 +901,12 @@ public interface VirtualSlaveMachine
     /// <summary>
     ///     機種特殊モニタを参照する
     /// </summary>
-    public void ReadMonitorSpecial(List<object> route, uint indexRecordInitialRead, ushort countChannel, ushort countRecord, bool isPriority);
+    public void ReadMonitorSpecial(List<object> route, uint indexRecordInitialRead, ushort countChannel, ushort countRecord, bool isPriority = false);
 
     /// <summary>
     ///     エンコーダAreg制御Do行う
     /// </summary>
-    public void ReadEncoderAreg(List<object> route, AreaInformationActuatorAreg area, bool isPriority);
+    public void ReadEncoderAreg(List<object> route, AreaInformationActuatorAreg area, bool isPriority = false);
 
     /// <summary>
     ///     エンコーダAreg制御取得行う
