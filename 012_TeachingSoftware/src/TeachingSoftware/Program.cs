@@ -17,7 +17,7 @@ namespace TeachingSoftware
     /// Start of the web application: builds the host, registers the services the pages use and
     /// maps the Blazor hub, the host page and the app's SignalR hub.
     /// </summary>
-    public class Program
+    public partial class Program
     {
         public static void Main(string[] args)
         {
@@ -73,6 +73,13 @@ namespace TeachingSoftware
             builder.Services.AddScoped<Services._76_FunctionCommon.Page.DirtyStateService>();
             builder.Services.AddScoped<Services._76_FunctionCommon.MobileDetectionService>();
             builder.Services.AddScoped<Services._76_FunctionCommon.ScreenSizeMonitorService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.CircuitId.LocalStorageService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.ClipboardService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.ClipboardCapabilitiesService>();
+            builder.Services.AddScoped<Services._41_FunctionParameter.TypeCon.UserParameterDataStore>();
+
+            // The services over the functions layer (Program.FunctionServices.cs)
+            AddFunctionServices(builder.Services);
 
             var app = builder.Build();
 
@@ -100,6 +107,11 @@ namespace TeachingSoftware
 
             app.Run();
         }
+
+        /// <summary>
+        /// Registers the services that reach the controllers through the functions layer.
+        /// </summary>
+        static partial void AddFunctionServices(IServiceCollection services);
 
         /// <summary>
         /// SQLite connection string from the setting, with the file under the app's folder.

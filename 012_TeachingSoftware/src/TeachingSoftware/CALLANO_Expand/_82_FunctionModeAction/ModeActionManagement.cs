@@ -77,7 +77,7 @@ namespace TeachingSoftware.CALLANO_Expand._82_FunctionModeAction
 
             // A reply that does not parse gives all flags false, the same result as a device whose
             // flags are all off.
-            return new ReceivedDataGetActionData(isModeModbusAction, isEnableSafetySpeed, isControlAction);
+            return new ReceivedDataGetActionData(isControlAction, isModeModbusAction, isEnableSafetySpeed);
         }
 
         /// <summary>

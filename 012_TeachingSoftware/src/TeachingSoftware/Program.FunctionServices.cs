@@ -1,0 +1,41 @@
+using TeachingSoftware.Services;
+using TeachingSoftware.Services._40_FunctionCommunication;
+using TeachingSoftware.Services._41_FunctionParameter.TypeCon;
+using TeachingSoftware.Services._44_FunctionMonitor.Background;
+using TeachingSoftware.Services._76_FunctionCommon;
+using TeachingSoftware.Services._81_FunctionSoftwareReset.TypeCon;
+using TeachingSoftware.Services._82_FunctionModeAction;
+using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
+using TeachingSoftware.Services._F0_FunctionSmartWebUnit;
+using TeachingSoftware.Shared.Layout.PageMenu;
+
+namespace TeachingSoftware
+{
+    public partial class Program
+    {
+        /// <summary>
+        /// Registers the services that reach the controllers through the functions layer. The
+        /// connections and their monitors are the unit's own, one for the whole application; what
+        /// a page shows and edits is per browser tab (circuit).
+        /// </summary>
+        static partial void AddFunctionServices(IServiceCollection services)
+        {
+            // One for the application
+            services.AddSingleton<ControllerSearchDataManager>();
+            services.AddSingleton<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>();
+            services.AddSingleton<Services._40_FunctionCommunication.TypeSel.InfoConnectionService>();
+            services.AddSingleton<ConnectionWithConverterService>();
+            services.AddSingleton<ConnectedDataCollectionService>();
+            services.AddSingleton<IControllerStateChangeService, ControllerStateChangeService>();
+            services.AddSingleton<IBackgroundMonitorExecutorService, BackgroundMonitorExecutorService>();
+            services.AddSingleton<AlarmInfoDataStore>();
+
+            // Per browser tab (circuit)
+            services.AddScoped<InfoModeActionService>();
+            services.AddScoped<InfoSoftwareResetService>();
+            services.AddScoped<InfoBackupService>();
+            services.AddScoped<AlarmListMenuController>();
+            services.AddScoped<AlarmDetailMenuController>();
+        }
+    }
+}
