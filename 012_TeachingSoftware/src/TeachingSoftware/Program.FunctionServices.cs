@@ -23,8 +23,7 @@ namespace TeachingSoftware
             // One for the application
             services.AddSingleton<ControllerSearchDataManager>();
             services.AddSingleton<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>();
-            services.AddSingleton<Services._40_FunctionCommunication.TypeSel.InfoConnectionService>();
-            services.AddSingleton<ConnectionWithConverterService>();
+            services.AddSingleton<Services._40_FunctionCommunication.TypeCon.ConnectionWithConverterService>();
             services.AddSingleton<ConnectedDataCollectionService>();
             services.AddSingleton<IControllerStateChangeService, ControllerStateChangeService>();
             services.AddSingleton<IBackgroundMonitorExecutorService, BackgroundMonitorExecutorService>();
@@ -33,7 +32,9 @@ namespace TeachingSoftware
             // Per browser tab (circuit)
             services.AddScoped<InfoModeActionService>();
             services.AddScoped<InfoSoftwareResetService>();
-            services.AddScoped<InfoBackupService>();
+            services.AddScoped<Services._99_FunctionBackup.InfoBackupService>();
+            services.AddScoped<InfoUserParameterService>();
+            services.AddScoped<Services._42_FunctionPositionData.TypeCon.ControlTestOperationActuatorService>();
             services.AddScoped<AlarmListMenuController>();
             services.AddScoped<AlarmDetailMenuController>();
         }
