@@ -242,17 +242,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     {
         Utility00ControlGateway = 0,
     }
-    internal enum StatusBeforeTransferGetData
-    {
-        Completed = 0,
-    }
     internal enum StatusCodeCorrespondingCodeSupport
     {
         Code = 0,
-    }
-    internal enum StatusCommand
-    {
-        StopProcess = 0,
     }
     internal enum StatusRequest
     {
@@ -274,10 +266,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     internal enum TargetDriverSpxcelA21
     {
         Non = 0,
-    }
-    internal enum TransferRegister
-    {
-        PositionCommandTarget = 0,
     }
     internal enum TypeAddressAxisMachine
     {
@@ -308,5 +296,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     {
         Address = 0,
         Bit = 1,
+    }
+    internal enum TransferRegister
+    {
+        PositionCommandTarget = 0,
+        DiagnosisStatusGateway = 1,
+        DiagnosisStatusServoDriver = 2,
+    }
+    internal enum SymbolMaintenanceFunctionManageInformation
+    {
+        Sami = 0,
+        Hmi = 1,
     }
 }
