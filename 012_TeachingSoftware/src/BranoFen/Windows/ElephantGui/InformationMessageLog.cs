@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using FenrorexCore.AllPlatform.FenrorexLibrary.Safety;
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 
 

@@ -1,4 +1,3 @@
-using FenrorexCore.AllPlatform.FenrorexLibrary.Safety;
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FenrorexCore.AllPlatform.FenrorexLibrary.Safety;
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 
 

@@ -1,0 +1,12 @@
+namespace BranoFen.Windows.ElephantGui
+{
+    internal enum AlarmInformationControl
+    {
+        /// <summary>
+        /// Alarm information control operation selectors (the function ID is the enum's name; the words are in ApplicationControlGui).
+        /// </summary>
+        MessageCheckAlarmStatus = 0,
+        MessageStartAlarmData = 1,
+        MessageStopAlarmData = 2
+    }
+}
