@@ -24,6 +24,7 @@ namespace TeachingSoftware
             services.AddSingleton<ControllerSearchDataManager>();
             services.AddSingleton<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>();
             services.AddSingleton<Services._40_FunctionCommunication.TypeCon.ConnectionWithConverterService>();
+            services.AddSingleton<Services._40_FunctionCommunication.TypeSel.InfoConnectionService>();
             services.AddSingleton<ConnectedDataCollectionService>();
             services.AddSingleton<IControllerStateChangeService, ControllerStateChangeService>();
             services.AddSingleton<IBackgroundMonitorExecutorService, BackgroundMonitorExecutorService>();
