@@ -36,6 +36,7 @@ namespace TeachingSoftware
             services.AddScoped<Services._99_FunctionBackup.InfoBackupService>();
             services.AddScoped<InfoUserParameterService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeCon.ControlTestOperationActuatorService>();
+            services.AddScoped<Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService>();
             services.AddScoped<AlarmListMenuController>();
             services.AddScoped<AlarmDetailMenuController>();
         }
