@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
@@ -454,6 +455,151 @@ namespace BranoFen.Windows.ElephantGui
         internal static bool IsIdTargetOnLine(ushort? idTarget)
         {
             return idTarget.HasValue && ConnectionManager.Instance.GetInfoController(idTarget.Value) != null;
+        }
+
+        #endregion
+
+        #region 子機
+
+        /// <summary>
+        /// 子機の種別をアドレス（16進の文字列）から判定する: the converters by their fixed addresses,
+        /// then the gateway, power supply unit and controller address ranges; any other address,
+        /// or text that is not hexadecimal, is Undefined.
+        /// </summary>
+        internal static TypeSlaveMachine GetTypeSlaveMachine(string addressSlave)
+        {
+            if (addressSlave == Const.SlaveAddressConverterEthernetRs485)
+            {
+                return TypeSlaveMachine.ConverterEthernetRs485;
+            }
+            if (addressSlave == Const.SlaveAddressConverterWlanBluetooth)
+            {
+                return TypeSlaveMachine.ConverterWlanBluetooth;
+            }
+            if (!int.TryParse(addressSlave, System.Globalization.NumberStyles.HexNumber, null, out int address))
+            {
+                return TypeSlaveMachine.Undefined;
+            }
+            if (Const.SlaveAddressGatewayMin <= address && address <= Const.SlaveAddressGatewayMax)
+            {
+                return TypeSlaveMachine.Gateway;
+            }
+            if (Const.SlaveAddressPowerSupplyUnitMin <= address && address <= Const.SlaveAddressPowerSupplyUnitMax)
+            {
+                return TypeSlaveMachine.PowerSupply;
+            }
+            if ((int)TeachingSoftware.Shared.SlaveAddressRange.SlaveAddressControllerMin <= address
+                && address <= (int)TeachingSoftware.Shared.SlaveAddressRange.SlaveAddressControllerMax)
+            {
+                return TypeSlaveMachine.Controller;
+            }
+            return TypeSlaveMachine.Undefined;
+        }
+
+        /// <summary>
+        /// 子機の番号: the address's offset from the first address of its type (gateway and power
+        /// supply unit), or the address less one for the axes. Text that is not hexadecimal gives an
+        /// empty number.
+        /// </summary>
+        internal static string GetNumberController(string addressSlave, TypeSlaveMachine typeSlaveMachine)
+        {
+            if (!int.TryParse(addressSlave, System.Globalization.NumberStyles.HexNumber, null, out int address))
+            {
+                return string.Empty;
+            }
+            int first = typeSlaveMachine switch
+            {
+                TypeSlaveMachine.Gateway => Const.SlaveAddressGatewayMin,
+                TypeSlaveMachine.PowerSupply => Const.SlaveAddressPowerSupplyUnitMin,
+                _ => 1
+            };
+            return (address - first).ToString();
+        }
+
+        /// <summary>
+        /// 保存ファイルの1行（項目名,値 と改行）を作る
+        /// </summary>
+        internal static string CreateLineTextSave(string name, string value)
+        {
+            return name + ResourceNotLanguage.Comma + value + Environment.NewLine;
+        }
+
+        #endregion
+
+        #region データ形式
+
+        /// <summary>
+        /// データ形式の文字列（大文字小文字を問わない）を列挙子にする
+        /// </summary>
+        internal static bool ConvertTypeFormatData(string text, out TypeFormatData typeFormatData)
+        {
+            return Enum.TryParse(text, true, out typeFormatData) && Enum.IsDefined(typeFormatData);
+        }
+
+        /// <summary>
+        /// データ形式に従って値の文字列を数値にする（10進, 16進, 2進）
+        /// </summary>
+        internal static bool ConvertValueOnTypeFormatData(string text, TypeFormatData typeFormatData, out decimal value)
+        {
+            value = 0;
+            try
+            {
+                switch (typeFormatData)
+                {
+                    case TypeFormatData.Decimal:
+                        return decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
+                    case TypeFormatData.Hexadecimal:
+                        value = Convert.ToUInt64(text, 16);
+                        return true;
+                    case TypeFormatData.Binary:
+                        value = Convert.ToUInt64(text, 2);
+                        return true;
+                    default:
+                        return false;
+                }
+            }
+            catch (Exception exception) when (exception is FormatException || exception is OverflowException || exception is ArgumentException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 入力範囲の文字列を範囲の一覧にする. The ranges are separated by ';'; each is "minimum~maximum",
+        /// a single value, or "start:offset:count" (evenly stepped values, whose maximum is
+        /// start + offset × (count − 1) written in the data format).
+        /// </summary>
+        internal static List<Range> AnalyzeRangeData(string text, TypeFormatData typeFormatData = TypeFormatData.Decimal)
+        {
+            var ranges = new List<Range>();
+            foreach (string item in text.Split(';'))
+            {
+                string[] bounds = item.Split('~');
+                string[] steps = item.Split(':');
+                if (bounds.Length == 2)
+                {
+                    ranges.Add(new Range(bounds[0], bounds[1]));
+                }
+                else if (steps.Length == 3
+                    && ConvertValueOnTypeFormatData(steps[0], typeFormatData, out decimal start)
+                    && ConvertValueOnTypeFormatData(steps[1], typeFormatData, out decimal offset)
+                    && int.TryParse(steps[2], out int count))
+                {
+                    decimal maximum = start + offset * (count - 1);
+                    string textMaximum = typeFormatData switch
+                    {
+                        TypeFormatData.Hexadecimal => ((ulong)maximum).ToString("X"),
+                        TypeFormatData.Binary => Convert.ToString((long)maximum, 2),
+                        _ => maximum.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                    };
+                    ranges.Add(new Range(steps[0], textMaximum, steps[1]));
+                }
+                else
+                {
+                    ranges.Add(new Range(item, item));
+                }
+            }
+            return ranges;
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Numerics;
-using FenrorexCore.AllPlatform.Fenrorex;
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 
 

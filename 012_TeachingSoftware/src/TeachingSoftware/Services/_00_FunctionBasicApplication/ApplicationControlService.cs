@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Data._40_FunctionCommunication.EventArgs;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon.EventArgs;
