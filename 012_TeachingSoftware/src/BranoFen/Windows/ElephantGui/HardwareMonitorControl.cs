@@ -1,9 +1,7 @@
 namespace BranoFen.Windows.ElephantGui
 {
     using System;
-    using TeachingSoftware.Common;
     using TeachingSoftware.Properties;
-    using TeachingSoftware.SeCon;
     using static BranoFen.Windows.ElephantGui.ApplicationControlGui;
 
     /// <summary>

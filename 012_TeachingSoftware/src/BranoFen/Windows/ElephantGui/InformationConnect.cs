@@ -1,4 +1,5 @@
 using System;
+using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using System.Collections.Generic;
 
 namespace BranoFen.Windows.ElephantGui

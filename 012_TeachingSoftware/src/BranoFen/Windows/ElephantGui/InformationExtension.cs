@@ -1,4 +1,5 @@
 using System;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using System.Collections.Generic;
 using System.Linq;
 using Properties = TeachingSoftware.Properties;

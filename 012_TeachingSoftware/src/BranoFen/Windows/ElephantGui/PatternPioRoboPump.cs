@@ -1,5 +1,3 @@
-using BranoFen.Windows.ElephantGui.Language;
-
 namespace BranoFen.Windows.ElephantGui
 {
     /// <summary>
