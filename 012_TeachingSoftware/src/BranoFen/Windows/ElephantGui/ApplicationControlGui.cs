@@ -457,6 +457,20 @@ namespace BranoFen.Windows.ElephantGui
             return idTarget.HasValue && ConnectionManager.Instance.GetInfoController(idTarget.Value) != null;
         }
 
+        /// <summary>
+        /// 接続中の子機に搭載のアクチュエータタイプ: the given type code when there is one, else the
+        /// type the connection's slave machine information holds (Slider when the target is not connected).
+        /// </summary>
+        internal TypeActuator GetTypeActuatorSlaveMachine(ushort? idTarget, string codeTypeActuator)
+        {
+            if (!string.IsNullOrEmpty(codeTypeActuator) && Enum.TryParse(codeTypeActuator, true, out TypeActuator typeActuator))
+            {
+                return typeActuator;
+            }
+            InformationSlaveMachine informationSlaveMachine = idTarget.HasValue ? ConnectionManager.Instance.GetInfoController(idTarget.Value) : null;
+            return informationSlaveMachine?.TypeActuator ?? TypeActuator.Slider;
+        }
+
         #endregion
 
         #region 子機

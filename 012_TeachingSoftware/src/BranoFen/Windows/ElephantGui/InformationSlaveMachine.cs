@@ -285,6 +285,12 @@ namespace BranoFen.Windows.ElephantGui {
         /// </summary>
         private TypeActuator m_typeActuator;
         /// <summary>
+        /// コントローラー搭載のアクチュエータタイプの区分。
+        /// </summary>
+        internal TypeActuator TypeActuator {
+            get { return m_typeActuator; }
+        }
+        /// <summary>
         /// コントローラー搭載のアクチュエータ原点方向。
         /// </summary>
         private TypeReturnActuator m_typeReturnActuator;
