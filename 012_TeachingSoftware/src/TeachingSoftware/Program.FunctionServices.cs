@@ -28,6 +28,7 @@ namespace TeachingSoftware
             services.AddSingleton<ConnectedDataCollectionService>();
             services.AddSingleton<IControllerStateChangeService, ControllerStateChangeService>();
             services.AddSingleton<IBackgroundMonitorExecutorService, BackgroundMonitorExecutorService>();
+            services.AddSingleton<IBackgroundMonitorExecutorServiceSel, Services._44_FunctionMonitor.Background.TypeSel.BackgroundMonitorExecutorServiceSel>();
             services.AddSingleton<AlarmInfoDataStore>();
 
             // Per browser tab (circuit)
