@@ -120,6 +120,9 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
         /// </summary>
         public void SuspendConnectingProcess()
         {
+            string ipAddress;
+            ushort idTargetRoute;
+            List<byte> listAddressSlave;
             lock (_lockConnecting)
             {
                 if (!IsConnecting)
@@ -127,18 +130,22 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
                     return;
                 }
                 IsConnecting = false;
-                _communicationEtherManagement.SuspendConnecting(_idTargetRouteConnecting, _listAddressSlaveConnecting);
-
-                // Slaves that had not got their function ID yet are dropped with the suspended route.
-                foreach (byte addressSlave in _listAddressSlaveConnecting)
-                {
-                    if (ConnectionManager.GetIdTargetFunc(_ipAddressConnecting, addressSlave) == 0)
-                    {
-                        ConnectionManager.RemoveInfoConnection(_ipAddressConnecting, addressSlave);
-                    }
-                }
-                UpdateProgress(_ipAddressConnecting, MaximumProgress);
+                ipAddress = _ipAddressConnecting;
+                idTargetRoute = _idTargetRouteConnecting;
+                listAddressSlave = _listAddressSlaveConnecting;
             }
+            // Sent outside the lock: the replies are handled on the receiving side, which takes it too.
+            _communicationEtherManagement.SuspendConnecting(idTargetRoute, listAddressSlave);
+
+            // Slaves that had not got their function ID yet are dropped with the suspended route.
+            foreach (byte addressSlave in listAddressSlave)
+            {
+                if (ConnectionManager.GetIdTargetFunc(ipAddress, addressSlave) == 0)
+                {
+                    ConnectionManager.RemoveInfoConnection(ipAddress, addressSlave);
+                }
+            }
+            UpdateProgress(ipAddress, MaximumProgress);
         }
 
         /// <summary>
@@ -237,8 +244,13 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
                 IsConnecting = false;
                 ipAddress = _ipAddressConnecting;
                 idTargetRoute = _idTargetRouteConnecting;
-                UpdateProgress(ipAddress, MaximumProgress);
             }
+            // No connection was asked for through this service yet: nothing to report.
+            if (ipAddress == null)
+            {
+                return;
+            }
+            UpdateProgress(ipAddress, MaximumProgress);
             Connected?.Invoke(this, new ReceivedResultConnectedEventArgs(ipAddress, idTargetRoute));
         }
 
