@@ -74,7 +74,11 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
             if (!control.FuncCom.Connect(ipAddress, portNumber, TimeoutConnect, IntervalSend, TimeWaitResponse))
             {
                 Reject(ipAddress, control, registration);
-                SelCtrlManager.Instance.DeleteControlSel(ipAddress);
+                // A controller that is still connected (connect refused as already done) is kept.
+                if (!control.FuncCom.IsConnection)
+                {
+                    SelCtrlManager.Instance.DeleteControlSel(ipAddress);
+                }
                 ConnectionManagerSel.RegisterFailureInfoConnection(ipAddress, portNumber);
                 UpdateProgress(ipAddress, MaximumProgress);
                 return false;
