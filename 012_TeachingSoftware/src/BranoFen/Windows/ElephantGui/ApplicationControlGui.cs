@@ -403,16 +403,14 @@ namespace BranoFen.Windows.ElephantGui
         /// <param name="message">メッセージ</param>
         /// <param name="command">操作コマンド</param>
         /// <param name="target">対象</param>
-        /// <param name="typeData">データ型（null なら判定しない）</param>
+        /// <param name="typeData">データ型</param>
         /// <param name="messageFailed">一致しない時にログに残す文言</param>
         /// <returns>一致すれば4番目以降の要素、一致しなければ null</returns>
-        internal static string[] JudgeExchangeMessage(string[] message, string command, string target, string typeData = null, string messageFailed = null)
+        internal static string[] JudgeExchangeMessage(string[] message, string command, string target, string typeData, string messageFailed = null)
         {
-            int countHeader = typeData == null ? 2 : 3;
-            if (message != null && message.Length >= countHeader
-                && message[0] == command && message[1] == target && (typeData == null || message[2] == typeData))
+            if (message != null && message.Length >= 3 && message[0] == command && message[1] == target && message[2] == typeData)
             {
-                return CutMessage(message, countHeader, message.Length - countHeader);
+                return CutMessage(message, 3, message.Length - 3);
             }
             if (messageFailed != null)
             {
