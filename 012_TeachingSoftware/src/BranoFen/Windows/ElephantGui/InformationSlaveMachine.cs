@@ -1,4 +1,5 @@
 using System;
+using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using System.Collections.Generic;
 
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
@@ -283,6 +284,12 @@ namespace BranoFen.Windows.ElephantGui {
         /// コントローラー搭載のアクチュエータタイプの区分。
         /// </summary>
         private TypeActuator m_typeActuator;
+        /// <summary>
+        /// コントローラー搭載のアクチュエータタイプの区分。
+        /// </summary>
+        internal TypeActuator TypeActuator {
+            get { return m_typeActuator; }
+        }
         /// <summary>
         /// コントローラー搭載のアクチュエータ原点方向。
         /// </summary>
