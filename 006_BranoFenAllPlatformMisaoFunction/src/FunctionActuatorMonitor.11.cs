@@ -20,7 +20,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// <param name="messageRequest">要求信号。</param>
         /// <returns>処理結果の応答信号。</returns>
         /// <exception cref="MessageTriggerProcessingException">メッセージトリガの処理中に例外が発生した場合。</exception>
-        private string[] ProcessGetBufferingDataMachine(FunctionActuatorMonitor.InformationSequenceActuatorMonitor informationSequence, ushort? idTargetSource, string idFunctionSource, string idSequence, string[] messageRequest)
+        private string[] ProcessGetBufferingDataMachine(FunctionActuatorMonitor.InformationSequenceActuatorMonitor informationSequence, ushort? idTargetSource, string idFunctionSource, string idSequence, params string[] messageRequest)
         {
             // Only Normal mode starts capture; in any other mode the unit is first asked to return
             // to Normal, and no capture is started on this request.

@@ -108,7 +108,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                 // before it is written. If a later entry is
                                                 // read-only, the earlier entries have already
                                                 // received their new values.
-                                                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol][indexSetData].AttributeMaintenance.RegisterNumber.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
+                                                throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), ((int)symbolMaintenance).ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
                                             }
 
                                             try
@@ -319,7 +319,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // The write-permission check comes before the value is
                                         // parsed. A read-only item is refused even if its value is
                                         // valid.
-                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), dataMaintenanceDictionary[symbol].AttributeMaintenance.RegisterNumber.ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
+                                        throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorProcessing.ReadOnlyMemoryWritten, messageRequest[(int)IndexMessageCommon.IdTargetProcess], new string[] { VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), ((int)symbolMaintenance).ToString(Properties.Resource_fll.HexadecimalFormatString004), messageRequestData[(int)IndexMessageRequestDataSetDivided.Symbol] });
                                     }
 
                                     try

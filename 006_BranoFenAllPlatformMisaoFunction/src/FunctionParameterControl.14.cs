@@ -526,7 +526,7 @@ public partial class FunctionParameterControl : FunctionProfileSlaveMachine
                     var informationRegister = virtualSlaveMachine.GetRegisters(0x010020, new[] { SymbolRegisterParameterUserGateway.Dadr.ToString().ToUpper() });
                     // Only the low byte of IdTarget is passed as the id to read with.
                     var selectId = IdTarget & 0x00FF;
-                    var valueDadr = (uint)GetValueRegister(informationRegister, (byte)selectId, 0x010020, SymbolRegisterParameterUserGateway.Dadr.ToString().ToUpper(), 0, Properties.Resource_fll.MessageRequestParameter)!;
+                    var valueDadr = (uint)GetValueRegister(informationRegister, (byte)selectId, 0x010020, SymbolRegisterParameterUserGateway.Dadr.ToString().ToUpper(), 0, Properties.Resource_fll.MessageRequestParameter).Value;
 
                     //上書きフォーマットの特殊性
                     var savedvalueDadr = uint.Parse(valueDadr.ToString(), NumberStyles.HexNumber);

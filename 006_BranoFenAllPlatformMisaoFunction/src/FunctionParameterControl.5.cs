@@ -589,7 +589,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                                 GenerateInformationRouteCommunication(informationSequence),
                                 BitSymbolMiwe,
                                 13,
-                                0
+                                0,
+                                true
                             );
                         }
                         catch (Exception exs) {

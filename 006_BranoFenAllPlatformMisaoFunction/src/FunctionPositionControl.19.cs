@@ -173,7 +173,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 statusProcessingSource;
                 // Setting the processing state also sets the moving-control status. Transfer and
                 // clear-command states map to Move, any other non-idle state maps to Inquiry, and
-                // Quiescence maps to Active.
+                // None (idle) maps to Active.
                 set
                 {
                     statusProcessingSource = value;
@@ -183,7 +183,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         StatusFunctionMovingControl = StatusFunctionCheck.Move;
                     }
-                    else if (StatusProcessingSource.Quiescence != statusProcessingSource)
+                    else if (StatusProcessingSource.None != statusProcessingSource)
                     {
                         StatusFunctionMovingControl = StatusFunctionCheck.Inquiry;
                     }

@@ -145,8 +145,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                                                formatPositionData,
                                                                                null,
                                                                                dataPosition: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedValueNumber],
-                                                                               designatedIdResponseMessage: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedIdResponseMessage],
-                                                                               designatedMaximumCountPositionData: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedMaximumCountPositionData],
+                                                                               dataPositionCorrection1: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedIdResponseMessage],
+                                                                               dataPositionCorrection2: messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)IndexMessageRequestAttributeRecord.DesignatedMaximumCountPositionData],
                                                                                designatedEnableForWrite,
                                                                                designatedStopPositionDataZone));
                 }

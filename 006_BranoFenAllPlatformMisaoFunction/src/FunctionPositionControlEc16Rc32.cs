@@ -154,7 +154,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 {
                                     // The cast to uint truncates the converted percentage back to
                                     // an integer.
-                                    valuePushing = (uint)this.ConvertValueRealPercentage(valuePushing, 255, true);    // ※255は固定値とする。
+                                    valuePushing = (uint)this.ConvertValueRealPercentage(valuePushing, 255, true, PatternAdjustUnit.Floor);    // ※255は固定値とする。
                                 }
 
                                 informationPositionData.Add(this.ConvertDataPositionDataRegisterNumeric(valuePushing, dictionaryDataPosition[valueNumber].AttributeItemPositions[TypeItemPositionData.Pushing]));

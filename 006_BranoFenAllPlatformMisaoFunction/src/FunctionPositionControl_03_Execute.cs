@@ -137,7 +137,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 lListTypeItemPositionDataWork.Add(GetTargetListTypeItemPositionData(
                                                 FormatPositionData.Rc16Word,
                                                 TypeListItemPositionData.Writable));
-                                if (ExecutionStatus.Success == ExpandDataPosition(
+                                if (StatusResultPositionDataExpanded.CompleteExpanded == ExpandDataPosition(
                                         pIdSequence, lListDataPosition.ToArray(),
                                         lListTypeItemPositionDataWork, lListDataPositionExpansion, null)) {
                                     lListDataPosition = lListDataPositionExpansion;
@@ -451,7 +451,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                             FormatPositionData.Rc16Word,
                                                             TypeListItemPositionData.Writable));
 
-                                            if (ExecutionStatus.Success ==
+                                            if (StatusResultPositionDataExpanded.CompleteExpanded ==
                                                     ExpandDataPosition(pIdSequence, lListDataPosition.ToArray(),
                                                             lListTypeItemPositionDataWork,
                                                             lListDataPositionExpansion, null)) {

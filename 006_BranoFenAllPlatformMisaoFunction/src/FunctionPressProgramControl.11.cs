@@ -436,7 +436,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                     } catch(Exception ex) {
                         // A failed send is reported but the sequence stays registered, so no
                         // further reply arrives to advance or end it.
-                        ExchangeMessage(this, CreateErrorMessage(ex, p_Is.InformationMessageCommunicationStart.IdTarget, p_Is.InformationMessageCommunicationStart.IdFunction, idSequence, ((ushort)IndexOfErrorResult.FailedToDeletePressProgram).ToString(Properties.Resource_fll.HexadecimalFormatString003)));
+                        ExchangeMessage(this, CreateErrorMessage(ex, p_Is.InformationMessageCommunicationStart.IdTarget, p_Is.InformationMessageCommunicationStart.IdFunction, idSequence, ((ushort)IndexOfErrorResult.FailedToDeletePressProgram).ToString(Properties.Resource_fll.HexadecimalFormatString003), string.Empty));
                     }
                     //要求元へ進捗通知
                     try {

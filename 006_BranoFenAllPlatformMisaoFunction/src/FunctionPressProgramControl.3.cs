@@ -837,7 +837,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// limits when there is none. A digit count, when given, is applied to the position and
         /// distance items. A null digit count keeps their decimal places.
         /// </summary>
-        void SetAttributeItemPressProgram(string idSequence, int? digitsDecimalPlaces)
+        void SetAttributeItemPressProgram(string idSequence, int? digitsDecimalPlaces = null)
         {
             //システムパラメータのリスト
             Dictionary<string, int> dictionaryParameter = new Dictionary<string, int>();
@@ -861,7 +861,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 //システムパラメータの一覧の値を取得する
                 dictionaryParameter = GetSystemParameterInteger(idSequence,
-                                                                null);
+                                                                null,
+                                                                0);
                 // The stroke limits are moved inward by ValueAdjustmentLimitPressProgram on each
                 // side and then multiplied by 10 to reach the program's unit. For example, with
                 // Liml 0, Limm 100 and an adjustment of 1, the range is 10 to 990.
@@ -870,8 +871,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                 //圧入プログラムの管理の現在設定されているデータ属性に、圧入プログラムを書き込むために必要なレジスタを溜め込む
                 dictionaryRegister = VirtualSlaveMachine.GetRegisters(3,
-                                                                      Properties.Resource_fll.SymbolMxpg,
-                                                                      Properties.Resource_fll.SymbolMinv);
+                                                                      new[] { Properties.Resource_fll.SymbolMxpg,
+                                                                      Properties.Resource_fll.SymbolMinv });
 
                 // This is a separate read with a different first argument. It supplies the value
                 // used to derive the minimum end load for pressure reduction.

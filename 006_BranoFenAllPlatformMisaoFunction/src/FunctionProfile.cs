@@ -965,6 +965,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         /// <summary> 取得戻り値保持クラス </summary>
         protected class GetNumberOfRecordsBeforeMonitoringTriggerSaveDriveRecorderDataResult {
 
+            /// <summary> 取得した値の文字列(メッセージに載せる形) </summary>
+            public override string ToString() => this.Value.ToString();
+
             /// <summary> 実行結果( trueの場合は値取得成功 ) </summary>
             public bool Result {
                 get;

@@ -61,7 +61,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 try
                 {
                     // 情報．自機能（要求側）シーケンス情報を作成
-                    InformationSequenceTopControllerMonitor informationSequenceMonitor = new InformationSequenceTopControllerMonitor(typeIoData, idTargetSource, idFunctionSource);
+                    InformationSequenceTopControllerMonitor informationSequenceMonitor = new InformationSequenceTopControllerMonitor(typeIoData, idTargetSource, idFunctionSource, this.informationMessageTriggerProcessing);
                     // 情報．自機能（要求側）シーケンス情報を保存
                     SetInformationSequenceMonitor(typeIoData, informationSequenceMonitor, messageRequest[(int)IndexMessageCommon.IdTargetProcess]);
 

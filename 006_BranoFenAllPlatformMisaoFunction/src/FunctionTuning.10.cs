@@ -418,13 +418,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     IdFunctionFunctionLayer.ModeAction.ToString(), idSequence,
                                     new string[] { Properties.Resource_fll.MessageRequestGet, Properties.Resource_fll.MessageRequestAction,
                                     Properties.Resource_fll.MessageRequestTest, false.ToString().ToLower() });
-                                ExchangeMessageHasResponseCheck(this, messageExchange);
+                                ExchangeMessageHasResponseCheck(this, messageExchange, Properties.Resource_fll.MessageResponseGot);
 
                                 messageExchange = new MessageExchangeEventArgs(IdTarget,
                                     IdFunctionFunctionLayer.ModeAction.ToString(), idSequence,
                                     new string[] { Properties.Resource_fll.MessageRequestSet, Properties.Resource_fll.MessageRequestAction,
                                     Properties.Resource_fll.MessageRequestTest, messageExchange.MessageResponse[(int) IndexMessageCommon.TypeData + 1], false.ToString().ToLower() });
-                                ExchangeMessageHasResponseCheck(this, messageExchange);
+                                ExchangeMessageHasResponseCheck(this, messageExchange, Properties.Resource_fll.MessageResponseSeted);
                             }
                             else
                             {
@@ -432,7 +432,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     IdFunctionFunctionLayer.SingleActuatorControl.ToString(), idSequence,
                                     new string[] { Properties.Resource_fll.MessageRequestGet, Properties.Resource_fll.MessageRequestOperate,
                                         Properties.Resource_fll.MessageRequestActuator });
-                                ExchangeMessageHasResponseCheck(this, messageExchange);
+                                ExchangeMessageHasResponseCheck(this, messageExchange, Properties.Resource_fll.MessageResponseGot);
                                 // A round trip is started only when the actuator reports it is not
                                 // in service; otherwise the replying target is remembered for
                                 // routing on the next pass.
@@ -456,7 +456,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     // The feed-forward gain and S-motion rate are sent between the
                                     // outward and return moves, so the return move runs with the
                                     // parameters under test.
-                                    SendParameterOperateTest(idSequence, informationSequence, gainPositionFeedForward, rateSMotion);
+                                    SendParameterOperateTest(idSequence, informationSequence, (uint)gainPositionFeedForward, (uint)rateSMotion);
 
                                     try
                                     {
@@ -471,7 +471,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                                 else
                                 {
-                                    idTargetSourceNext = (UInt16)messageExchange.IdTargetSource;
+                                    idTargetSourceNext = (UInt16)messageExchange.IdTarget;
                                 }
                             }
                         }

@@ -39,7 +39,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             var informationMessageCommunicationSetedFunctionStatus = new InformationMessageCommunication(IdTarget, IdFunctionFunctionLayer.ActuatorMonitor.ToString(), new List<InformationMessageTriggerProcessing> { });
 
             //[状態変更実行完了通知正常] メソッドコマンドの メッセージ通信情報 は、[メッセージ通信後処理メソッド] 項目へ メソッドアドレスをセット
-            AddTriggerProcessingInformationMessageCommunication(informationMessageCommunicationSetedFunctionStatus, Resource_fll.MessageResponseSeted, Resource_fll.MessageResponseFunction, Resource_fll.MessageResponseStatus, default(string?), ExecuteSetedFunctionStatus);
+            AddTriggerProcessingInformationMessageCommunication(informationMessageCommunicationSetedFunctionStatus, Resource_fll.MessageResponseSeted, Resource_fll.MessageResponseFunction, Resource_fll.MessageResponseStatus, null, ExecuteSetedFunctionStatus);
 
             //メッセージ通信情報をセット
             informationSequence.AddInformationMessageCommunication(informationMessageCommunicationSetedFunctionStatus);

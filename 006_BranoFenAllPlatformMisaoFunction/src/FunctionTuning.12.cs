@@ -112,7 +112,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
 	/// <param name="idSequence">シーケンスID</param>
 	/// <param name="targetProcessing">処理対象</param>
 	/// <param name="typeOrdered">指令仕様種類</param>
-	private OffBrdTuneDll.OffBrdTuneDll InitializeOffBrdTuneDll(string idSequence, string targetProcessing, OffBrdTuneDll.TypeOrdered? typeOrdered) {
+	private OffBrdTuneDll.OffBrdTuneDll InitializeOffBrdTuneDll(string idSequence, string targetProcessing, OffBrdTuneDll.TypeOrdered? typeOrdered = null) {
 
 		OffBrdTuneDll.OffBrdTuneDll offBrdTuneDll = new OffBrdTuneDll.OffBrdTuneDll(OffBrdTuneDll.TypeLanguage.JapaneseUtf32);
 
@@ -530,7 +530,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
 	///		_[2]	減速度
 	///		_[3]	停止時間
 	/// </returns>
-	private string[] CalculatePatternFastest(string idSequence, string targetProcessing, long distanceMoving, long strokeValid, long loadCarrier, short rateSMotion, OffBrdTuneDll.TypeDrive typeDrive, byte numberSetGain) {
+	private string[] CalculatePatternFastest(string idSequence, string targetProcessing, long distanceMoving, long strokeValid, long loadCarrier, short rateSMotion, OffBrdTuneDll.TypeDrive typeDrive, byte numberSetGain = 0) {
 		string characteristicStart = string.Join(Properties.Resource_fll.StringInputRangeJoin, [ attributePatternMoving[TypeItemPatternMoving.Position].ConvertStringValue(1), attributePatternMoving[TypeItemPatternMoving.Position].ConvertStringValue(strokeValid) ]);		// 有効ストローク範囲表示
 
 		// A distance of zero or less is rejected with 51296 before the floor below is applied, so

@@ -17,7 +17,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// system parameters. Any value found in the bulk read is added to the cache and marked
         /// updatable.
         /// </summary>
-        private Dictionary<string, uint> GetParameterDesignation(string idSequence, string targetProcessing, string[] listTarget, bool isCheckAllGet)
+        private Dictionary<string, uint> GetParameterDesignation(string idSequence, string targetProcessing, string[] listTarget, bool isCheckAllGet = false)
         {
             var result = new Dictionary<string, uint>();
             result.Clear();

@@ -533,7 +533,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// 軸単位
         /// </param>
         /// <param name="rangeDataUpdate">範囲データの規定を更新するか否か</param>
-        private void UpdateAttributePatternMoving(String idSequence, String targetProcessing, TypeAxisUnit? typeAxisUnit, Boolean rangeDataUpdate)
+        private void UpdateAttributePatternMoving(String idSequence, String targetProcessing, TypeAxisUnit? typeAxisUnit = null, Boolean rangeDataUpdate = false)
         {
             // This overload assumes coordinate system "0", so the position range starts at 0 or
             // above.

@@ -100,7 +100,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // GeneratePressProgramData reads the virtual machine, because it
                             // depends on them.
                             SetAttributeItemPressProgram(idSequence, countPressProgram);
-                            temporaryDictionaryPressProgram = GeneratePressProgramData(virtualSlaveMachineFunctionControlPressProgram);
+                            temporaryDictionaryPressProgram = GeneratePressProgramData(virtualSlaveMachineFunctionControlPressProgram, null, idSequence);
                         }
                         catch
                         {
@@ -366,7 +366,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         try
                         {
                             SetAttributeItemPressProgram(idSequence, countPressProgram);
-                            UpdatePressProgramData();
+                            UpdatePressProgramData(null, idSequence);
                         }
                         catch
                         {
