@@ -430,7 +430,7 @@ namespace ApplicationControlLibrary.Properties {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to ErrorCode:&lt;{0}&gt; DeviceType:&lt;{1}&gt; Address:&lt;{2}&gt; Attribute:&lt;{3}&gt;.
+        ///   Looks up a localized string similar to Detail{0}:&lt;{1}&gt;.
         /// </summary>
         internal static string LogMessageError003 {
             get {
