@@ -6,6 +6,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using Microsoft.JSInterop;
+using TeachingSoftware.Data._01_FunctionAuthentication;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Data._01_FunctionAuthentication.Database;
 using TeachingSoftware.Data._01_FunctionAuthentication.Database.Entities;

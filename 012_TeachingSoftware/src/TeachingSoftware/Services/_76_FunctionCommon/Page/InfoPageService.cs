@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using System;
 using System.ComponentModel;
 using TeachingSoftware.Shared.Routing.Enumeration;
-using TeachingSoftware.SelCommon;
 
 namespace TeachingSoftware.Services._76_FunctionCommon.Page
 {
@@ -79,7 +78,9 @@ namespace TeachingSoftware.Services._76_FunctionCommon.Page
 
         private readonly NavigationManager _navigationManager;
 
+#if FUNCTIONS_LAYER
         private readonly AutomaticConnectionService _automaticConnectionService;
+#endif
 
         #endregion
 
@@ -93,11 +94,19 @@ namespace TeachingSoftware.Services._76_FunctionCommon.Page
         /// <summary>
         /// Both dependencies are kept as passed in.
         /// </summary>
+        // AutomaticConnectionService comes in with 006 (FUNCTIONS_LAYER): until then the service is made without it.
+#if FUNCTIONS_LAYER
         public InfoPageService(NavigationManager navigationManager, AutomaticConnectionService automaticConnectionService)
         {
             _navigationManager = navigationManager;
             _automaticConnectionService = automaticConnectionService;
         }
+#else
+        public InfoPageService(NavigationManager navigationManager)
+        {
+            _navigationManager = navigationManager;
+        }
+#endif
         #endregion
         public void Dispose() { }
 
