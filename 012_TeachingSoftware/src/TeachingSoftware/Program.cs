@@ -54,6 +54,9 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<AuthorizationService>();
             builder.Services.AddScoped<RecoveryService>();
             builder.Services.AddScoped<DefaultDbService>();
+            builder.Services.AddSingleton<AuthenticationStateManager>();
+            builder.Services.AddScoped<AuthenticationService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.Page.InfoPageService>();
 
             // Settings and the unit's Linux
             builder.Services.AddSingleton<IPasswordEncryptor, PasswordEncryptor>();
