@@ -65,6 +65,7 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<FileLockService>();
             builder.Services.AddSingleton<IFileAccessService, FileAccessService>();
             builder.Services.AddSingleton<ISettingsService, SettingsService>();
+            builder.Services.AddSingleton<ISettingsLockService, SettingsLockService>();
             builder.Services.AddSingleton<Services.F0_FunctionSmartWebUnit.HttpJudgementService>();
             builder.Services.AddScoped<Services.F0_FunctionSmartWebUnit.IClientIpAddressService, Services.F0_FunctionSmartWebUnit.ClientIpAddressService>();
             builder.Services.AddSingleton<FilterService>();
