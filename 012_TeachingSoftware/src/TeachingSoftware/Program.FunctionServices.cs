@@ -38,6 +38,7 @@ namespace TeachingSoftware
             services.AddScoped<InfoUserParameterService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeCon.ControlTestOperationActuatorService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService>();
+            services.AddScoped<Services._42_FunctionPositionData.TypeSel.InfoDataPositionService>();
             services.AddScoped<AlarmListMenuController>();
             services.AddScoped<AlarmDetailMenuController>();
         }
