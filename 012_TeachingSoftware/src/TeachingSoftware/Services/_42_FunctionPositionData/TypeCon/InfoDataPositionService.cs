@@ -206,6 +206,19 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
             return linesController.Count <= index || IsChangedLine(DataPosition.ListData[index], linesController[index], typeItem);
         }
 
+        /// <summary>転送で走行時トルク制限の設定が変わる行がある（転送前に確認する）か</summary>
+        public bool IsNeededConfirmationLimitTorqueDrive()
+        {
+            return Enumerable.Range(0, DataPosition.ListData.Count).Any(index => CheckIsChangeData(index, TypeItemPositionData.LimitTorqueDrive));
+        }
+
+        /// <summary>ECの行の押付けが書き込める項目か</summary>
+        public bool EditablePushingEc(int index)
+        {
+            return IsIndex(index)
+                && (DataPosition.ListData[index].ListItemData.FirstOrDefault(item => item.Attribute.TypeItem == TypeItemPositionData.Pushing)?.Attribute.CanWrite ?? false);
+        }
+
         private static bool IsChangedLine(DataPositionLine line, DataPositionLine lineController, TypeItemPositionData? typeItem)
         {
             return line.ListItemData
