@@ -1,0 +1,53 @@
+-- The device database (log.db) that 001's ApplicationControl copies from the app's folder and opens
+-- through 010's VirtualDb. The build makes log.db from this file (conf/BuildLogDatabase.cs).
+-- Tables: those that 010's Resource_ptvll.SqlString001-008 and 006's Resource_fll.SqlString001-029
+-- read. Rows: the controller simulator's device (stubs/ControllerSimulator/Modbus: system code 0x20,
+-- unit code 1, version 0x0100, an index table at address 0). A version column VersionMinimum holds
+-- the first controller version a row is for.
+
+-- Read as uint by the application-information function.
+PRAGMA user_version = 1;
+
+-- 010: slave machine attributes, registers and their bits, proprietary categories, buffers,
+-- members, support processing and the index table's layout.
+CREATE TABLE SlaveMachine (CodeSystem INTEGER, CodeUnit INTEGER, Name TEXT, SeriesSlaveMachine INTEGER, TypeSlaveMachine INTEGER, CountAxis INTEGER, FlagIsSupport INTEGER, TimeoutCommandReportIdSubordinateDriver INTEGER, FlagHasIndexTable INTEGER, IsNormalOrderCoilAddress INTEGER, MethodControlSlaveMachine INTEGER, DriveModeSwitch INTEGER);
+INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0);
+
+CREATE TABLE AttributeRegister (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER);
+INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0);
+
+CREATE TABLE AttributeRegisterBit (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, Position INTEGER, Size INTEGER, FlagCanWrite INTEGER);
+INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1);
+
+CREATE TABLE ProprietaryCategory (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, IdCategory INTEGER, CodeModelCategory INTEGER, CountList INTEGER, AddressStartMember INTEGER, AddressStartBitAccess INTEGER, SizeDataWord INTEGER);
+
+CREATE TABLE CommunicationBuffer (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, SizeReceiveBuffer INTEGER, SizeSendBuffer INTEGER);
+INSERT INTO CommunicationBuffer VALUES (32, 1, 0, 256, 256);
+
+CREATE TABLE ProprietaryMember (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, IdCategory INTEGER, NumberOrder INTEGER, IdMember INTEGER);
+
+CREATE TABLE SupportProcessing (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, Code INTEGER, Name TEXT);
+
+-- The index table: an 8-word header at address 0, then one 8-word record per category.
+CREATE TABLE IndexTableHeader (CodeMajorClassification INTEGER, Address INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER, CodeStartRevision INTEGER, CodeEndRevision INTEGER);
+INSERT INTO IndexTableHeader VALUES (0, 0, 'CODE', 1, 0, 0, NULL), (0, 1, 'STEP', 1, 0, 0, NULL), (0, 2, 'CNT', 1, 0, 0, NULL), (0, 3, 'RBUF', 1, 0, 0, NULL), (0, 4, 'SBUF', 1, 0, 0, NULL), (0, 5, 'RSV1', 1, 0, 0, NULL), (0, 6, 'RSV2', 1, 0, 0, NULL), (0, 7, 'RSV3', 1, 0, 0, NULL);
+
+CREATE TABLE IndexTableCategory (CodeMajorClassification INTEGER, OffsetAddress INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER, CodeStartRevision INTEGER, CodeEndRevision INTEGER);
+INSERT INTO IndexTableCategory VALUES (0, 0, 'ID', 1, 0, 0, NULL), (0, 1, 'MODL', 1, 0, 0, NULL), (0, 2, 'MEMB', 1, 0, 0, NULL), (0, 3, 'LIST', 1, 0, 0, NULL), (0, 4, 'ADRM', 1, 0, 0, NULL), (0, 5, 'ADRI', 1, 0, 0, NULL), (0, 6, 'ADRB', 1, 0, 0, NULL), (0, 7, 'SIZE', 1, 0, 0, NULL);
+
+-- 006: network data, user parameters, buffering monitor, file extensions, tuning, conversions.
+CREATE TABLE NetworkDataAttribute (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER, IsOutput INTEGER, TypeDataNetwork INTEGER, CountWord INTEGER, OffsetRegister INTEGER);
+CREATE TABLE NetworkTypeAttribute (TypeNetwork INTEGER, AttributeTypeNetwork INTEGER);
+CREATE TABLE NetworkSupport (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER);
+CREATE TABLE SizeIoAreaFieldbus (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, IsOutput INTEGER, PatternSizeIoAreaFieldbus INTEGER);
+CREATE TABLE ParameterUser (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeSlaveMachine INTEGER, SeriesSlaveMachine INTEGER, Number INTEGER, TypeFormatData INTEGER, MaximumLength INTEGER, DigitsDecimalPlaces INTEGER, MinimumValue INTEGER, MaximumValue INTEGER, FlagCanWrite INTEGER, TypeConversionUnit INTEGER);
+CREATE TABLE MonitorTriggerData (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, IdTypeDataInputSignal INTEGER, IdTypeDataOutputSignal INTEGER, IdTypeDataWordRegister INTEGER, IdTypeDataDoubleWordRegister INTEGER, LevelAllowableTargetMonitor INTEGER);
+CREATE TABLE MonitorTrigger (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, TypeMonitoringTrigger INTEGER, IsEnableDataMask INTEGER, IsEnableDataComparison INTEGER, LevelPermissionBuffering INTEGER);
+CREATE TABLE MonitorItem (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringData INTEGER, LevelAllowableMonitorTarget INTEGER);
+CREATE TABLE SignalSelectableIo (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, SignalInput INTEGER, SignalOutput INTEGER);
+CREATE TABLE ExtensionParameterFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, IdentifierHeaderTypeSlaveMachine TEXT, ExtensionConversion TEXT, GroupConversion INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER);
+CREATE TABLE ExtensionPositionFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, FormatPositionData INTEGER, MaximumCountPositionData INTEGER, DigitsDecimalPlacesDefault INTEGER, PatternUnitForce INTEGER, CollisionDetectionAcServo INTEGER);
+CREATE TABLE ExtensionPressProgramFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, MaximumCountPressProgram INTEGER, DigitsDecimalPlacesDefault INTEGER);
+CREATE TABLE ExtensionBackupFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, HasParameter INTEGER, HasPositionData INTEGER, HasPressProgram INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER);
+CREATE TABLE Tuning (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, CategoryMotor INTEGER, ValidCycletime INTEGER, ValidOffboardtuning INTEGER, NumberChannelSystemIdentification INTEGER);
+CREATE TABLE ConversionSystem (GroupConversion INTEGER, Symbol TEXT, PatternConversionSystem INTEGER, Option1 TEXT, Option2 TEXT);
