@@ -1,4 +1,5 @@
 using System.Net;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
 using ControllerSimulator.Modbus;
@@ -43,6 +44,23 @@ public sealed class DeviceDatabaseTests
         {
             group.Disconnect(null);
             simulator.Stop();
+        }
+    }
+
+    [Fact]
+    public void FunctionsLayerQueriesRunAgainstTheShippedSchema()
+    {
+        var db = new VirtualDb(new DbOperation(), Path.Combine(AppContext.BaseDirectory, "log.db"), string.Empty);
+        // The file-extension queries join their condition pieces; the others take the codes as values.
+        foreach (DataDatabase data in new DataDatabase[]
+        {
+            new ExtensionParameterFile(0x20, 1), new ExtensionPositionFile(0x20, null), new ExtensionPressProgramFile(),
+            new ExtensionBackupFile(0x20, 1), new AttributeDataNetwork(0x20, 1, 0x0100, TypeNetwork.CcLink, BranoFen.Windows.ElephantGui.ModeActionNetwork.RemoteIo, true),
+            new AttributeParameterUser(0x20, 1, 0x0100, SeriesSlaveMachine.Con, TypeSlaveMachine.Actuator), new SignalsSelectableIo(0x20, 1, 0x0100),
+            new InformationConversionSystem(1), new DataAttributeTypeNetwork(TypeNetwork.CcLink),
+        })
+        {
+            db.GetData(data);
         }
     }
 
