@@ -1,6 +1,5 @@
 using BranoFen.Windows.ElephantGui;
 using System;
-using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using System.Collections.Generic;
 using System.Linq;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;

@@ -1,5 +1,4 @@
 using System;
-using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using System.Collections.Generic;
 
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
