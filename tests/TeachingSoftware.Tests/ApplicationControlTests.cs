@@ -1,6 +1,7 @@
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
+using ControllerSimulator.Modbus;
 
 namespace TeachingSoftware.Tests;
 
@@ -13,6 +14,8 @@ public sealed class ApplicationControlTests : IDisposable
 {
     private readonly string folder = Directory.CreateTempSubdirectory().FullName;
     private readonly ApplicationControl applicationControl;
+    // The functions layer connects to Modbus TCP's own port.
+    private readonly ModbusTcpSimulator simulator = new(new ControllerModbusDevice(), System.Net.IPAddress.Parse("127.0.0.2"), 502);
 
     public ApplicationControlTests()
     {
@@ -22,7 +25,26 @@ public sealed class ApplicationControlTests : IDisposable
         File.WriteAllBytes(database, []);
         var operation = new DbOperation();
         operation.ExecuteSqlQuery(database, string.Empty, "CREATE TABLE SlaveMachine (CodeSystem, CodeUnit, Name, SeriesSlaveMachine, TypeSlaveMachine, CountAxis, FlagIsSupport, TimeoutCommandReportIdSubordinateDriver, FlagHasIndexTable, IsNormalOrderCoilAddress, MethodControlSlaveMachine, DriveModeSwitch)");
-        operation.ExecuteSqlQuery(database, string.Empty, "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0)");
+        foreach (string sql in new[]
+        {
+            "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0)",
+            "CREATE TABLE AttributeRegister (IdCategory, IdMember, Symbol, SizeDataWord, FlagCanWrite)",
+            "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0)",
+            "CREATE TABLE AttributeRegisterBit (IdCategory, IdMember, Symbol, Position, Size, FlagCanWrite)",
+            "INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1)",
+            "CREATE TABLE IndexTableHeader (CodeMajorClassification, Address, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
+            "INSERT INTO IndexTableHeader VALUES (0, 0, 'CODE', 1, 0, 0, NULL), (0, 1, 'STEP', 1, 0, 0, NULL), (0, 2, 'CNT', 1, 0, 0, NULL), (0, 3, 'RBUF', 1, 0, 0, NULL), (0, 4, 'SBUF', 1, 0, 0, NULL), (0, 5, 'RSV1', 1, 0, 0, NULL), (0, 6, 'RSV2', 1, 0, 0, NULL), (0, 7, 'RSV3', 1, 0, 0, NULL)",
+            "CREATE TABLE IndexTableCategory (CodeMajorClassification, OffsetAddress, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
+            "INSERT INTO IndexTableCategory VALUES (0, 0, 'ID', 1, 0, 0, NULL), (0, 1, 'MODL', 1, 0, 0, NULL), (0, 2, 'MEMB', 1, 0, 0, NULL), (0, 3, 'LIST', 1, 0, 0, NULL), (0, 4, 'ADRM', 1, 0, 0, NULL), (0, 5, 'ADRI', 1, 0, 0, NULL), (0, 6, 'ADRB', 1, 0, 0, NULL), (0, 7, 'SIZE', 1, 0, 0, NULL)",
+            "CREATE TABLE ProprietaryCategory (CodeSystem, CodeUnit, VersionMinimum, IdCategory, CodeModelCategory, CountList, AddressStartMember, AddressStartBitAccess, SizeDataWord)",
+            "CREATE TABLE CommunicationBuffer (CodeSystem, CodeUnit, VersionMinimum, SizeReceiveBuffer, SizeSendBuffer)",
+            "CREATE TABLE SupportProcessing (CodeSystem, CodeUnit, VersionMinimum, Code, Name)",
+            "CREATE TABLE ProprietaryMember (CodeSystem, CodeUnit, VersionMinimum, IdCategory, NumberOrder, IdMember)",
+        })
+        {
+            operation.ExecuteSqlQuery(database, string.Empty, sql);
+        }
+        simulator.Start();
         applicationControl = new ApplicationControl(new InitialDataApplicationControl(new Version(1, 2, 3, 4),
             new CommunicationProfile[] { new EthernetTcpClientCommunication() }, new FileOperation(), new DbOperation(),
             Path.Combine(folder, "area"), assembly));
@@ -31,6 +53,7 @@ public sealed class ApplicationControlTests : IDisposable
     public void Dispose()
     {
         applicationControl.Dispose();
+        simulator.Stop();
         Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
         Directory.Delete(folder, true);
     }
@@ -54,5 +77,18 @@ public sealed class ApplicationControlTests : IDisposable
         Assert.Equal(["Got", "Search", "Attribute", "true", "SIM"], known.Take(5));
         string[] unknown = applicationControl.SendRequestMessage(null, "Gui", null, "ProductSearch", "s4", ["Get", "Search", "Attribute", "SlaveMachine", "21", "01"]);
         Assert.Equal(["Got", "Search", "Attribute", "false", ""], unknown.Take(5));
+    }
+
+    [Fact]
+    public void RouteIsReservedAndConnectsOverEthernet()
+    {
+        string[] reserved = applicationControl.SendRequestMessage(null, "Gui", null, "Application", "r1", ["Reserve", "Area", "Data", "Route"]);
+        Assert.Equal(["Reserved", "Area", "Data", "01"], reserved);
+        // The route's communication function opens the TCP route to the controller and builds its machines in the background.
+        string[] connecting = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r2", ["Connect", "Connection", "Route", "Ethernet", "127.0.0.2", "01"]);
+        Assert.Equal(["Processing", "Connection", "Route"], connecting);
+        string[] status = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r3", ["Get", "Connection", "Status"]);
+        Assert.Equal(["Got", "Connection", "Status"], status.Take(3));
+        Assert.Equal(["Ethernet", "127.0.0.2"], status.Skip(4).Take(2));
     }
 }

@@ -160,7 +160,7 @@ namespace ApplicationControlLibrary.Properties {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to ProcessTargetConnection.
+        ///   Looks up a localized string similar to Connection.
         /// </summary>
         internal static string IdProcessTargetConnection {
             get {
