@@ -2749,7 +2749,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // progress dictionary set up at connect time, otherwise the lookup throws.
                     if (informationSequenceCommunicationControl.InformationRateProgressCommunicationEstablished[itemKeyStatusCommunicationEstablishedSlaveMachines.ToString(Properties.Resource_fll.HexadecimalFormatString001)] < (int)RateProgressMaximumStatusProcessing.CommunicationEstablishmentProcessing)
                     {
-                        if (e.StatusCommunicationEstablishedSlaveMachines[itemKeyStatusCommunicationEstablishedSlaveMachines] == StatusCommunicationEstablishedSlaveMachine.Succeeded)
+                        if (e.StatusCommunicationEstablishedSlaveMachines[itemKeyStatusCommunicationEstablishedSlaveMachines] == StatusCommunicationEstablishedSlaveMachine.SuccessSupport)
                         {
                             // 成功
                             informationSequenceCommunicationControl.InformationRateProgressCommunicationEstablished[itemKeyStatusCommunicationEstablishedSlaveMachines.ToString(Properties.Resource_fll.HexadecimalFormatString001)] = (int)RateProgressMaximumStatusProcessing.CommunicationEstablishmentProcessing;
@@ -2783,7 +2783,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 break;
                             }
                         }
-                        else if (e.StatusCommunicationEstablishedSlaveMachines[itemKeyStatusCommunicationEstablishedSlaveMachines] == StatusCommunicationEstablishedSlaveMachine.Unsupported)
+                        else if (e.StatusCommunicationEstablishedSlaveMachines[itemKeyStatusCommunicationEstablishedSlaveMachines] == StatusCommunicationEstablishedSlaveMachine.SuccessNonSupport)
                         {
                             // 非対応
                             informationSequenceCommunicationControl.InformationRateProgressCommunicationEstablished[itemKeyStatusCommunicationEstablishedSlaveMachines.ToString(Properties.Resource_fll.HexadecimalFormatString001)] = 100;
