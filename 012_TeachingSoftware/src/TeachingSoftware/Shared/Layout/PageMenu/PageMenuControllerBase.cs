@@ -1,9 +1,14 @@
+using TeachingSoftware.Data._76_FunctionCommon;
+using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
+using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Services._76_FunctionCommon.CircuitId;
 using TeachingSoftware.Services._76_FunctionCommon.Page;
+using TeachingSoftware.Shared.Popup;
+using TeachingSoftware.Shared.Routing.Enumeration;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 
@@ -14,8 +19,8 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
     /// 　表示中の画面の機器（IPアドレス・スレーブアドレス）がオンラインかを判断し、メニューの開閉を行う
     /// </summary>
     /// <remarks>
-    /// Holds the members the alarm and user parameter menus use; the popups and dialogs that the
-    /// position data menu reaches through its base are not here yet.
+    /// The popups and dialogs a menu shows are the layout's (MainLayoutService holds them): the
+    /// menus reach them through this base.
     /// </remarks>
     public abstract class PageMenuControllerBase : IPageMenuController
     {
@@ -61,6 +66,88 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
 
         /// <summary>表示中の画面の機器の機能ID（オフラインではオフラインの予約ID）</summary>
         protected ushort IdTargetFunc { get; private set; }
+
+        /// <summary>CON（アクチュエータ）の位置データ系ページ</summary>
+        private static readonly PageId[] CON_PAGES = { PageId.CON_POS_EDIT_PC, PageId.CON_POS_LIST, PageId.CON_POS_EDIT_MOBILE, PageId.CON_INCHING_JOG, PageId.CON_POSITION_OPERATE };
+
+        /// <summary>SEL（コントローラ）の位置データ系ページ</summary>
+        private static readonly PageId[] SEL_PAGES = { PageId.SEL_POS_EDIT_PC, PageId.SEL_POS_LIST, PageId.SEL_POS_EDIT_MOBILE, PageId.SEL_INCHING_JOG, PageId.SEL_POSITION_OPERATE };
+
+        /// <summary>自分自身の操作によって受け取った結果か</summary>
+        protected bool _isOperatedMyself;
+
+        /// <summary>非同期処理の完了時に出すメッセージの種類</summary>
+        protected TypeMessageCompletedAsyncProcess _typeMessageCompletedAsyncProcess;
+
+        /// <summary>SELの位置データをファイルから表示しているときのファイル名（ページが設定する）</summary>
+        public string SelFileName { get; set; } = string.Empty;
+
+        /// <summary>このアプリケーションでアクチュエータ（CON）かコントローラ（SEL）に接続しているか</summary>
+        protected bool IsConnectedController => ConnectionManager.GetInfoConnectedActuator().Count != 0
+            || SelCtrlManager.Instance.CheckIsConnectController(TeachingSoftware.Services._40_FunctionCommunication.TypeSel.ConnectionManagerSel.Instance.IpAddressFromConnectPage);
+
+        /// <summary>作業中ポップアップ（レイアウトのもの）</summary>
+        protected WorkingPopup WorkingPopup => MainLayoutService.WorkingPopup;
+
+        /// <summary>メッセージボックス（レイアウトのもの）</summary>
+        protected MessageBox MessageBox => MainLayoutService.MessageBox;
+
+        /// <summary>位置No範囲入力ダイアログ（レイアウトのもの）</summary>
+        protected DialogInputPositionDataRange DialogInputRange => MainLayoutService.DialogInputRange;
+
+        /// <summary>保存対象選択ダイアログ（レイアウトのもの）</summary>
+        protected DialogSaveTargetSelectData DialogSaveTargetSelect => MainLayoutService.DialogSaveTargetSelect;
+
+        /// <summary>FlashROM書き込み確認（レイアウトのもの）</summary>
+        protected FlashRomWriteConfirmation FlashRomWriteConfirm => MainLayoutService.FlashRomWriteConfirm;
+
+        /// <summary>ソフトウェアリセット（レイアウトのもの）</summary>
+        protected SoftwareResetComponent SoftwareResetComponent => MainLayoutService.SoftwareResetComponent;
+
+        /// <summary>ファイル情報入力ポップアップの表示</summary>
+        protected bool IsVisibleSaveInfoFilePopup
+        {
+            get => MainLayoutService.VisibleSaveInfoFile;
+            set => MainLayoutService.VisibleSaveInfoFile = value;
+        }
+
+        /// <summary>テキスト入力ポップアップの表示</summary>
+        protected bool IsVisibleTextInputPopup
+        {
+            get => MainLayoutService.VisibleTextInputPopup;
+            set => MainLayoutService.VisibleTextInputPopup = value;
+        }
+
+        /// <summary>転送先選択ポップアップの表示</summary>
+        protected bool IsVisibleTransferTargetPopup
+        {
+            get => MainLayoutService.IsTransferTargetSelectVisible;
+            set => MainLayoutService.IsTransferTargetSelectVisible = value;
+        }
+
+        /// <summary>転送先選択ポップアップに出す転送先</summary>
+        protected Dictionary<ushort, (bool NeedFlashWrite, ushort CodeAlarm3, string NameAlarm)> SelectTargetList
+        {
+            get => MainLayoutService.TransferSelectTargetList;
+            set => MainLayoutService.TransferSelectTargetList = value;
+        }
+
+        /// <summary>CONの位置データ系ページか</summary>
+        protected bool IsConPage(PageId pageId) => CON_PAGES.Contains(pageId);
+
+        /// <summary>SELの位置データ系ページか</summary>
+        protected bool IsSelPage(PageId pageId) => SEL_PAGES.Contains(pageId);
+
+        /// <summary>
+        /// 結果に応じたメッセージで作業中ポップアップを更新する
+        /// </summary>
+        /// <param name="isSuccess">成功ならtrue</param>
+        /// <param name="textSuccess">成功メッセージ</param>
+        /// <param name="textFailure">失敗メッセージ</param>
+        protected void UpdateWorkStatus(bool isSuccess, string textSuccess, string textFailure)
+        {
+            WorkingPopup?.SetStatus(false, isSuccess, isSuccess ? textSuccess : textFailure);
+        }
 
         /// <summary>
         /// 機器がオンラインかと機能IDを更新する
