@@ -40,6 +40,9 @@ namespace TeachingSoftware
             services.AddScoped<Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService>();
             services.AddScoped<AlarmListMenuController>();
             services.AddScoped<AlarmDetailMenuController>();
+            services.AddScoped<RegisteredAlarmListMenuController>();
+            services.AddScoped<PositionPageMenuController>();
+            services.AddScoped<UserParameterMenuController>();
         }
     }
 }

@@ -29,7 +29,6 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
     using Microsoft.AspNetCore.Components.Routing;
     using Microsoft.JSInterop;
     using SelControllerLibrary;
-    using SelControllerLibrary.Asyncronous;
     using SelControllerLibrary.Data;
     using SelControllerLibrary.Enum;
     using TeachingSoftware.Data._42_FunctionPositionData;

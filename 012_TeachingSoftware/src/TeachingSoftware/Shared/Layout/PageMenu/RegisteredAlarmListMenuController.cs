@@ -1,6 +1,3 @@
-using MalApp;
-using Sql;
-using TeachingSoftware.Data._68_Storage.TypeCon;
 using TeachingSoftware.Data._76_FunctionCommon.EventArgs;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;

@@ -1,16 +1,10 @@
 using System.Threading.Tasks;
 using BranoFen.Windows.ElephantGui;
-using MalApp;
-using Sql;
-using TeachingSoftware.Controlling._91_ParameterManagement.Standard;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
-using TeachingSoftware.Data._68_Storage.TypeCon;
 using TeachingSoftware.Data._76_FunctionCommon;
 using TeachingSoftware.Data._76_FunctionCommon.EventArgs;
 using TeachingSoftware.Data._81_FunctionSoftwareReset.TypeCon.EventArgs;
 using TeachingSoftware.Data._91_ParameterManagement.TypeCon;
-using TeachingSoftware.Data._93_Structure_Communication.Standard;
-using TeachingSoftware.Pages._41_FunctionParameter.Standard.Edit;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
