@@ -1,4 +1,5 @@
 using TeachingSoftware.Data._76_FunctionCommon.EventArgs;
+using TeachingSoftware.Properties;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
