@@ -1,4 +1,5 @@
 using TeachingSoftware.Data._76_FunctionCommon;
+using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel;
 using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
