@@ -54,6 +54,9 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<AuthorizationService>();
             builder.Services.AddScoped<RecoveryService>();
             builder.Services.AddScoped<DefaultDbService>();
+            builder.Services.AddSingleton<AuthenticationStateManager>();
+            builder.Services.AddScoped<AuthenticationService>();
+            builder.Services.AddScoped<Services._76_FunctionCommon.Page.InfoPageService>();
 
             // Settings and the unit's Linux
             builder.Services.AddSingleton<IPasswordEncryptor, PasswordEncryptor>();
@@ -62,6 +65,7 @@ namespace TeachingSoftware
             builder.Services.AddSingleton<FileLockService>();
             builder.Services.AddSingleton<IFileAccessService, FileAccessService>();
             builder.Services.AddSingleton<ISettingsService, SettingsService>();
+            builder.Services.AddSingleton<ISettingsLockService, SettingsLockService>();
             builder.Services.AddSingleton<Services.F0_FunctionSmartWebUnit.HttpJudgementService>();
             builder.Services.AddScoped<Services.F0_FunctionSmartWebUnit.IClientIpAddressService, Services.F0_FunctionSmartWebUnit.ClientIpAddressService>();
             builder.Services.AddSingleton<FilterService>();
