@@ -18,12 +18,10 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
 
 
 
-	using TeachingSoftware.Models;
 
 
 
 
-	using TeachingSoftware.Entities;
 	using TeachingSoftware.Properties;
 	using System.ComponentModel.DataAnnotations;
 	using System.Runtime.Versioning;
