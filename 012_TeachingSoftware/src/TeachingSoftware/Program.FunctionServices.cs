@@ -41,6 +41,9 @@ namespace TeachingSoftware
             services.AddScoped<Services._42_FunctionPositionData.TypeSel.InfoDataPositionService>();
             services.AddScoped<AlarmListMenuController>();
             services.AddScoped<AlarmDetailMenuController>();
+            services.AddScoped<RegisteredAlarmListMenuController>();
+            services.AddScoped<PositionPageMenuController>();
+            services.AddScoped<UserParameterMenuController>();
         }
     }
 }
