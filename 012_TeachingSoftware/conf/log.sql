@@ -11,10 +11,10 @@ PRAGMA user_version = 1;
 -- 010: slave machine attributes, registers and their bits, proprietary categories, buffers,
 -- members, support processing and the index table's layout.
 CREATE TABLE SlaveMachine (CodeSystem INTEGER, CodeUnit INTEGER, Name TEXT, SeriesSlaveMachine INTEGER, TypeSlaveMachine INTEGER, CountAxis INTEGER, FlagIsSupport INTEGER, TimeoutCommandReportIdSubordinateDriver INTEGER, FlagHasIndexTable INTEGER, IsNormalOrderCoilAddress INTEGER, MethodControlSlaveMachine INTEGER, DriveModeSwitch INTEGER);
-INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0);
+INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 62, 1, 1, 0, 1, 1, 0, 0);
 
 CREATE TABLE AttributeRegister (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER);
-INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0);
+INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0);
 
 CREATE TABLE AttributeRegisterBit (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, Position INTEGER, Size INTEGER, FlagCanWrite INTEGER);
 INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1);

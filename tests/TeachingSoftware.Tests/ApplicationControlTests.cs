@@ -27,9 +27,9 @@ public sealed class ApplicationControlTests : IDisposable
         operation.ExecuteSqlQuery(database, string.Empty, "CREATE TABLE SlaveMachine (CodeSystem, CodeUnit, Name, SeriesSlaveMachine, TypeSlaveMachine, CountAxis, FlagIsSupport, TimeoutCommandReportIdSubordinateDriver, FlagHasIndexTable, IsNormalOrderCoilAddress, MethodControlSlaveMachine, DriveModeSwitch)");
         foreach (string sql in new[]
         {
-            "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0)",
+            "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 62, 1, 1, 0, 1, 1, 0, 0)",
             "CREATE TABLE AttributeRegister (IdCategory, IdMember, Symbol, SizeDataWord, FlagCanWrite)",
-            "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0)",
+            "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0)",
             "CREATE TABLE AttributeRegisterBit (IdCategory, IdMember, Symbol, Position, Size, FlagCanWrite)",
             "INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1)",
             "CREATE TABLE IndexTableHeader (CodeMajorClassification, Address, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
@@ -40,6 +40,21 @@ public sealed class ApplicationControlTests : IDisposable
             "CREATE TABLE CommunicationBuffer (CodeSystem, CodeUnit, VersionMinimum, SizeReceiveBuffer, SizeSendBuffer)",
             "CREATE TABLE SupportProcessing (CodeSystem, CodeUnit, VersionMinimum, Code, Name)",
             "CREATE TABLE ProprietaryMember (CodeSystem, CodeUnit, VersionMinimum, IdCategory, NumberOrder, IdMember)",
+            "CREATE TABLE NetworkDataAttribute (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER, IsOutput INTEGER, TypeDataNetwork INTEGER, CountWord INTEGER, OffsetRegister INTEGER)",
+            "CREATE TABLE NetworkTypeAttribute (TypeNetwork INTEGER, AttributeTypeNetwork INTEGER)",
+            "CREATE TABLE NetworkSupport (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER)",
+            "CREATE TABLE SizeIoAreaFieldbus (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, IsOutput INTEGER, PatternSizeIoAreaFieldbus INTEGER)",
+            "CREATE TABLE ParameterUser (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeSlaveMachine INTEGER, SeriesSlaveMachine INTEGER, Number INTEGER, TypeFormatData INTEGER, MaximumLength INTEGER, DigitsDecimalPlaces INTEGER, MinimumValue INTEGER, MaximumValue INTEGER, FlagCanWrite INTEGER, TypeConversionUnit INTEGER)",
+            "CREATE TABLE MonitorTriggerData (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, IdTypeDataInputSignal INTEGER, IdTypeDataOutputSignal INTEGER, IdTypeDataWordRegister INTEGER, IdTypeDataDoubleWordRegister INTEGER, LevelAllowableTargetMonitor INTEGER)",
+            "CREATE TABLE MonitorTrigger (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, TypeMonitoringTrigger INTEGER, IsEnableDataMask INTEGER, IsEnableDataComparison INTEGER, LevelPermissionBuffering INTEGER)",
+            "CREATE TABLE MonitorItem (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringData INTEGER, LevelAllowableMonitorTarget INTEGER)",
+            "CREATE TABLE SignalSelectableIo (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, SignalInput INTEGER, SignalOutput INTEGER)",
+            "CREATE TABLE ExtensionParameterFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, IdentifierHeaderTypeSlaveMachine TEXT, ExtensionConversion TEXT, GroupConversion INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER)",
+            "CREATE TABLE ExtensionPositionFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, FormatPositionData INTEGER, MaximumCountPositionData INTEGER, DigitsDecimalPlacesDefault INTEGER, PatternUnitForce INTEGER, CollisionDetectionAcServo INTEGER)",
+            "CREATE TABLE ExtensionPressProgramFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, MaximumCountPressProgram INTEGER, DigitsDecimalPlacesDefault INTEGER)",
+            "CREATE TABLE ExtensionBackupFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, HasParameter INTEGER, HasPositionData INTEGER, HasPressProgram INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER)",
+            "CREATE TABLE Tuning (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, CategoryMotor INTEGER, ValidCycletime INTEGER, ValidOffboardtuning INTEGER, NumberChannelSystemIdentification INTEGER)",
+            "CREATE TABLE ConversionSystem (GroupConversion INTEGER, Symbol TEXT, PatternConversionSystem INTEGER, Option1 TEXT, Option2 TEXT)",
         })
         {
             operation.ExecuteSqlQuery(database, string.Empty, sql);
@@ -90,5 +105,12 @@ public sealed class ApplicationControlTests : IDisposable
         string[] status = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r3", ["Get", "Connection", "Status"]);
         Assert.Equal(["Got", "Connection", "Status"], status.Take(3));
         Assert.Equal(["Ethernet", "127.0.0.2"], status.Skip(4).Take(2));
+        // The actuator's categories are read in the background; the route then stays connected to address 01.
+        for (int wait = 0; wait < 50 && status[3] != "connection"; wait++)
+        {
+            Thread.Sleep(100);
+            status = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r4", ["Get", "Connection", "Status"]);
+        }
+        Assert.Equal(["connection", "Ethernet", "127.0.0.2", "01"], status.Skip(3).Take(4));
     }
 }

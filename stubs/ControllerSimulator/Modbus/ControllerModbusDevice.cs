@@ -43,6 +43,15 @@ public class ControllerModbusDevice
         new(5, 4, 16, 0x0400, 0),
         new(8, 32, 1, 0x0600, 0x0400),
         new(16, 8, 64, 0x1000, 0),
+        new(6, 8, 1, 0x0700, 0),
+        new(19, 8, 1, 0x0800, 0),
+        new(20, 8, 1, 0x0900, 0),
+        new(256, 8, 1, 0x0A00, 0),
+        new(257, 8, 1, 0x0B00, 0),
+        new(4, 8, 1, 0x0C00, 0),
+        new(9, 8, 1, 0x0D00, 0),
+        new(7, 8, 1, 0x0E00, 0),
+        new(12, 8, 1, 0x0F00, 0),
     ];
 
     private readonly object lockState = new();
