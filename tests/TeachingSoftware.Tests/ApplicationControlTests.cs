@@ -15,10 +15,12 @@ public sealed class ApplicationControlTests : IDisposable
     private readonly string folder = Directory.CreateTempSubdirectory().FullName;
     private readonly ApplicationControl applicationControl;
     // The functions layer connects to Modbus TCP's own port.
-    private readonly ModbusTcpSimulator simulator = new(new ControllerModbusDevice(), System.Net.IPAddress.Parse("127.0.0.2"), 502);
+    private readonly ControllerModbusDevice device = new();
+    private readonly ModbusTcpSimulator simulator;
 
     public ApplicationControlTests()
     {
+        simulator = new(device, System.Net.IPAddress.Parse("127.0.0.2"), 502);
         string assembly = Directory.CreateDirectory(Path.Combine(folder, "assembly")).FullName;
         // The application's database ships beside the assembly and is copied to the application area.
         string database = Path.Combine(assembly, "log.db");
@@ -29,7 +31,7 @@ public sealed class ApplicationControlTests : IDisposable
         {
             "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 62, 1, 1, 0, 1, 1, 0, 0)",
             "CREATE TABLE AttributeRegister (IdCategory, IdMember, Symbol, SizeDataWord, FlagCanWrite)",
-            "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0)",
+            "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (3, 2, 'axif', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0)",
             "CREATE TABLE AttributeRegisterBit (IdCategory, IdMember, Symbol, Position, Size, FlagCanWrite)",
             "INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1)",
             "CREATE TABLE IndexTableHeader (CodeMajorClassification, Address, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
@@ -97,6 +99,8 @@ public sealed class ApplicationControlTests : IDisposable
     [Fact]
     public void RouteIsReservedAndConnectsOverEthernet()
     {
+        // The controller monitor's axif register (0x0301) names the slave's attribute; connecting reads it from the controller.
+        device.SetRegister(0x0301, 0x0007);
         string[] reserved = applicationControl.SendRequestMessage(null, "Gui", null, "Application", "r1", ["Reserve", "Area", "Data", "Route"]);
         Assert.Equal(["Reserved", "Area", "Data", "01"], reserved);
         // The route's communication function opens the TCP route to the controller and builds its machines in the background.
@@ -112,5 +116,8 @@ public sealed class ApplicationControlTests : IDisposable
             status = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r4", ["Get", "Connection", "Status"]);
         }
         Assert.Equal(["connection", "Ethernet", "127.0.0.2", "01"], status.Skip(3).Take(4));
+        // The slave control function answers from the axif value read; without Axis0 support the attribute is its low byte plus one.
+        string[] attribute = applicationControl.SendRequestMessage(null, "Gui", 0x0101, "SlaveMachineControl", "r5", ["Get", "SlaveMachine", "Attribute"]);
+        Assert.Equal(["Got", "SlaveMachine", "Attribute", "2", "08"], attribute);
     }
 }
