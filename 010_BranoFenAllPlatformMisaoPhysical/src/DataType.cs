@@ -221,10 +221,11 @@ public enum TypeMonitoringTrigger
 }
 
 /// <summary>
-/// This starts at 1, so a default-initialised field of this type holds 0, which names no member.
+/// None (0, no trigger data) is what a default-initialised field of this type holds.
 /// </summary>
 public enum TypeMonitoringTriggerData
 {
+    None = 0,
     PioInputPort = 1,
     PioOutputPort = 2,
     DataWord = 3,

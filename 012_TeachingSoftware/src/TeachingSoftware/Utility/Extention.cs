@@ -9,6 +9,7 @@ using BranoFen.Windows.ElephantGui;
 using System.ComponentModel;
 using TeachingSoftware.Model.Monitor.Servo;
 using TeachingSoftware.Properties;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 
 namespace TeachingSoftware.Utility
 {

@@ -1,5 +1,5 @@
 using System;
-using TeachingSoftware.Data._90_AlarmInfoControl;
+using TypeCon = TeachingSoftware.Data._90_AlarmInfoControl.TypeCon;
 
 namespace BranoFen.Windows.ElephantGui {
     /// <summary>

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using TeachingSoftware.Builders.User.Data;
-using TeachingSoftware.Builders.User.TypeJdg;
 using TeachingSoftware.Configuration.Configs;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
-using TeachingSoftware.Utility.Data;
 
 namespace BranoFen.Windows.ElephantGui
 {

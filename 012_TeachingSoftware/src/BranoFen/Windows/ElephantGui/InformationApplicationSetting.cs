@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Text;
-using BranoFen.Windows.IaMotionIF;
 using TeachingSoftware.Configuration.Configs;
-using TeachingSoftware.CALLANO_Expand.Resource.Resources;
 using TeachingSoftware.Properties;
 
 namespace BranoFen.Windows.ElephantGui

@@ -1,4 +1,5 @@
 using System;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 
 namespace TeachingSoftware.CALLANO_Expand.Common;

@@ -3,15 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BranoFen.Common.ElephantStandard;
 using BranoFen.Windows.ElephantGui;
-using TeachingSoftware.Data._20_FunctionParameter;
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Data._76_FunctionCommon.TypeCon;
 using TeachingSoftware.Data._99_FunctionBackup;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
-using TeachingSoftware.Support._76_FunctionCommon;
 using TeachingSoftware.Properties;
 
 #endregion

@@ -1,7 +1,6 @@
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Data._44_FunctionMonitor;
-using TeachingSoftware.CALLANO_Expand.Data._65_FunctionSupport;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;

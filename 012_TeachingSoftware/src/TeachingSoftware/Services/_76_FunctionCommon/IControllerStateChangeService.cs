@@ -1,4 +1,3 @@
-using SelControllerLibrary.BaseType;
 using TeachingSoftware.Data._82_FunctionModeAction;
 using TeachingSoftware.Shared.Routing.Enumeration;
 

@@ -1,4 +1,4 @@
-using BranoFen.Windows.ConnectionControl;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Properties;
 

@@ -3,7 +3,6 @@
 using System;
 using System.IO;
 using System.Threading.Tasks;
-using TeachingSoftware.Util.Convert;
 using Microsoft.JSInterop;
 using Microsoft.AspNetCore.Components.Server.Circuits;
 using TeachingSoftware.Services._76_FunctionCommon.Page;
