@@ -125,6 +125,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         SliderSmall,
         RodSmall,
         Wire,
+        // Kinds 012 names (the troubleshooting group of the electric actuators).
+        ElectricRotary,
+        ElectricLinear,
     }
 
     /// <summary>
@@ -1318,6 +1321,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         DisabledSystemParameter = 4,
         // Members the functions layer names (added).
         None = 5,
+        // The start value 012 gives before parsing a restriction name.
+        Undefined = -1,
     }
 
     /// <summary>

@@ -55,6 +55,8 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
         ResponseAnalizing,
         Timeout,
         InvalidResponse,
+        // The state of a running exchange does not allow the request (012's backup).
+        State,
     }
 
     /// <summary>type file operation exception enum</summary>
@@ -119,6 +121,8 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
         EthernetTcpClient,
         EthernetUdp,
         EthernetPing,
+        // A send with its reply, of any transport (012's backup).
+        sendAndReceive,
     }
 
     /// <summary>signal enum</summary>

@@ -33,6 +33,7 @@ public enum TypeDo
 /// </summary>
 public enum TypeMonitoringData
 {
+    None = 0,
     CommandNow = 1,
     PositionNow = 2,
     AmountSpeedOperation = 3,

@@ -1333,8 +1333,8 @@ namespace BranoFen.Windows.ElephantGui
             {
                 // Both codes are parsed here mainly so that invalid text throws before any result
                 // is set. This keeps the result false for such input.
-                valueResult = Convert.ToUInt16(codeSystem, Configs.Settings.NumberConvertBaseHex);
-                ecValueResult = Convert.ToUInt16(codeUnit, Configs.Settings.NumberConvertBaseHex);
+                valueResult = Convert.ToUInt16(codeSystem, Settings.NumberConvertBaseHex);
+                ecValueResult = Convert.ToUInt16(codeUnit, Settings.NumberConvertBaseHex);
 
                 ControllerSeries controllerSeries = ControllerSeries.Nothing;
                 if (GetSeriesController(codeSystem, codeUnit, out controllerSeries))

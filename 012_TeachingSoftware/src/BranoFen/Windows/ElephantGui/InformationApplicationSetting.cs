@@ -761,10 +761,10 @@ namespace BranoFen.Windows.ElephantGui
                 }
             }
             //番号とシステム定義の名称を使用
-            this.m_unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName, (int)AreaSlaveMachineName.State] = true;
+            this.m_unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber, (int)AreaSlaveMachineName.State] = true;
             this.m_unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SystemSlaveMachineName, (int)AreaSlaveMachineName.State] = true;
-            this.m_unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName, (int)AreaSlaveMachineName.Command] = true;
-            this.m_unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName, (int)AreaSlaveMachineName.FileName] = true;
+            this.m_unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber, (int)AreaSlaveMachineName.Command] = true;
+            this.m_unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber, (int)AreaSlaveMachineName.FileName] = true;
 
             m_dictionarySendCommand = new Dictionary<string, List<string>>();
 
@@ -1787,17 +1787,17 @@ namespace BranoFen.Windows.ElephantGui
             {
                 // The number and the system name share one format choice: both together, or one of
                 // them through the same single-value format.
-                if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName] || unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SystemSlaveMachineName])
+                if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber] || unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SystemSlaveMachineName])
                 {
                     if (AreaSlaveMachineName.FileName == areaSlaveMachineName)
                     {
-                        if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName] && unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SystemSlaveMachineName])
+                        if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber] && unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SystemSlaveMachineName])
                         {
                             //番号とシステム定義の名称
                             nameSlaveMachineText.Append(string.Format(format: ResourceNotLanguage.FormatNumberAndSystemNameSlaveMachineFileName,
                                 GetTextNumberSlaveMachine(slaveMachine), slaveMachine.NameDevice));
                         }
-                        else if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName])
+                        else if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber])
                         {
                             //番号
                             nameSlaveMachineText.Append(string.Format(format: ResourceNotLanguage.FormatNumberOrSystemNameSlaveMachineFileName,
@@ -1812,13 +1812,13 @@ namespace BranoFen.Windows.ElephantGui
                     }
                     else
                     {
-                        if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName] && unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SystemSlaveMachineName])
+                        if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber] && unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SystemSlaveMachineName])
                         {
                             //番号とシステム定義の名称
                             nameSlaveMachineText.Append(string.Format(format: ResourceNotLanguage.FormatNumberAndSystemNameSlaveMachine,
                                 GetTextNumberSlaveMachine(slaveMachine), slaveMachine.NameDevice));
                         }
-                        else if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineName])
+                        else if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.SlaveMachineNumber])
                         {
                             //番号
                             nameSlaveMachineText.Append(string.Format(format: ResourceNotLanguage.FormatNumberOrSystemNameSlaveMachine,
@@ -1862,7 +1862,7 @@ namespace BranoFen.Windows.ElephantGui
                     nameSlaveMachineText.Append(nameDeviceUserText);
                 }
 
-                if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.RouteName])
+                if (unitNameSettingDisplay[(int)ItemsSettingSlaveMachineName.PathName])
                 {
                     nameSlaveMachineText.Append(string.Format(format: ResourceNotLanguage.FormatRouteNameSlaveMachine, route.NameRoute));
 

@@ -227,7 +227,7 @@ namespace TeachingSoftware.CALLANO_Expand.FunctionSlaveMachine
             ushort? idFileReplaceConfiguration = null;
             int? selectMethodReturnOrigin = null;
             string iDSlaveMachine = string.Empty;
-            BranoFen.Windows.ElephantGui.TypeAxisMotion? typeAxisMotion = null;
+            BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeAxisMotion? typeAxisMotion = null;
 
             if (!string.IsNullOrEmpty(infoSlaveMachine))
             {
@@ -279,7 +279,7 @@ namespace TeachingSoftware.CALLANO_Expand.FunctionSlaveMachine
 
                 iDSlaveMachine = getInfoSlaveMachines[(int)BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.IndexResponseSlaveMachines.IDSlaveMachine];
 
-                BranoFen.Windows.ElephantGui.TypeAxisMotion gotAxisMotion = BranoFen.Windows.ElephantGui.TypeAxisMotion.Normal;
+                BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeAxisMotion gotAxisMotion = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeAxisMotion.Normal;
                 // When parsing fails, typeAxisMotion stays null. The Normal start value is only
                 // the out-parameter default and is never returned.
                 if (Enum.TryParse(getInfoSlaveMachines[(int)BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.IndexResponseSlaveMachines.TypeAxisMotion], true, out gotAxisMotion))

@@ -55,7 +55,7 @@ namespace TeachingSoftware.Data._99_FunctionBackup
                 var extensions = new List<string>();
 
                 // Extensions are resolved live from the controller type. If the controller is
-                // unknown, or its type is not RSA, XSEL or SSEL, the result is an empty list.
+                // unknown, or its type is not RSEL or XSEL2, the result is an empty list.
                 var ctrlSel = SelCtrlManager.Instance.GetControlSel(IPAddress);
 
                 if (ctrlSel is not null)
@@ -66,18 +66,16 @@ namespace TeachingSoftware.Data._99_FunctionBackup
                     {
                         // Each type yields a pair of extensions: the plain one and a variant
                         // prefixed with "$".
-                        case TypeController.SEL_RSA:
+                        case TypeController.RSEL:
                             extensions.Add(".rsbk");
                             extensions.Add(".$rsbk");
                             break;
-                        case TypeController.SEL_XSEL:
+                        case TypeController.XSEL2_TS_TL:
+                        case TypeController.XSEL2_TSX_TLX:
                             extensions.Add(".x7bk");
                             extensions.Add(".$x7bk");
                             break;
-                        case TypeController.SEL_SSEL:
-                            extensions.Add(".s7bk");
-                            extensions.Add(".$s7bk");
-                            break;
+                        // The SSEL files (".s7bk", ".$s7bk") have no controller type in the SEL library.
                     }
                 }
 

@@ -1,5 +1,6 @@
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 using BranoFen.Windows.ElephantGui;
+using TypeFormatData = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFormatData;
 using System;
 using System.Collections.Generic;
 using TeachingSoftware.Configuration.Configs;
@@ -242,14 +243,14 @@ namespace TeachingSoftware.Services._00_FunctionBasicApplication
 
             // Returns null when the reply does not match or has no entries. Otherwise each entry
             // is a comma-separated record: number, writable, user-parameter flag, format, range.
-            if (resMessage != null && resMessage.Length > Settings.IndexZero)
+            if (resMessage != null && resMessage.Length > Configuration.Configs.Settings.IndexZero)
             {
                 Dictionary<int, UserParameterAttribute> dicAttribute = new Dictionary<int, UserParameterAttribute>();
 
                 foreach (string msg in resMessage)
                 {
                     //要素数
-                    string[] resValue = msg.Split(Settings.SplitterComma);
+                    string[] resValue = msg.Split(Configuration.Configs.Settings.SplitterComma);
                     int number = 0;
                     // A number or writable flag that will not parse becomes 0 or false.
                     int.TryParse(resValue[0], out number);
@@ -259,14 +260,14 @@ namespace TeachingSoftware.Services._00_FunctionBasicApplication
                     TypeFormatData typeFormat;
                     ApplicationControlGui.ConvertTypeFormatData(resValue[3], out typeFormat);
                     List<BranoFen.Windows.ElephantGui.Range> rangeValue = ApplicationControlGui.AnalyzeRangeData(resValue[4], typeFormat);
-                    int decimalDegit = Settings.IndexZero;
+                    int decimalDegit = Configuration.Configs.Settings.IndexZero;
                     // The decimal digit count is the number of characters after the decimal point
                     // in the first range's maximum. For example, "100.25" gives 2, and a value
                     // with no point gives 0.
-                    if (rangeValue[Settings.IndexZero].Maximum.IndexOf(Settings.DecimalPoint) >= Settings.IndexZero)
+                    if (rangeValue[Configuration.Configs.Settings.IndexZero].Maximum.IndexOf(Configuration.Configs.Settings.DecimalPoint) >= Configuration.Configs.Settings.IndexZero)
                     {
-                        int index = Settings.IndexZero;
-                        string[] resRange = rangeValue[index].Maximum.Split(Settings.DecimalPoint);
+                        int index = Configuration.Configs.Settings.IndexZero;
+                        string[] resRange = rangeValue[index].Maximum.Split(Configuration.Configs.Settings.DecimalPoint);
                         index++;
                         decimalDegit = resRange[index].Length;
                     }

@@ -165,19 +165,19 @@ namespace TeachingSoftware.Services._00_FunctionBasicApplication
             if (type != null) {
                 switch (type)
                 {
-                    case TypeController.eXSEL:
+                    case TypeController.RSEL:
                         {
                             // Only eXSEL takes its name from resources. The other two types use
                             // fixed literals.
                             ret = Properties.ResourceNotLanguage.Rsel;
                             break;
                         }
-                    case TypeController.eXSEL2_T:
+                    case TypeController.XSEL2_TS_TL:
                         {
                             ret = "XSEL2-T";
                             break;
                         }
-                    case TypeController.eXSEL2_TX:
+                    case TypeController.XSEL2_TSX_TLX:
                         {
                             ret = "XSEL2-TX";
                             break;

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Reflection.Metadata;
 using System.Threading.Tasks;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
+using TypeRestrictionExtension = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeRestrictionExtension;
 using BranoFen.Windows.ElephantGui;
 using SelControllerLibrary.EventArges;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon.EventArgs;

@@ -58,11 +58,17 @@ namespace TeachingSoftware.Services._F0_FunctionSmartWebUnit
         }
 
         /// <summary>
-        /// The status LED is the unit's hardware: where the unit has none (a PC), the state is only logged.
+        /// Stand-in for the unit's status LEDs (a device): it records and logs the state it is told
+        /// and changes no hardware.
         /// </summary>
-        public void ChangeLightningLed(LightningLed state)
+        public Task ChangeLightningLed(LightningLed state)
         {
+            LightningLedState = state;
             _logger?.LogInformation("LED: {State}", state);
+            return Task.CompletedTask;
         }
+
+        /// <summary>The last LED state the unit was told.</summary>
+        public LightningLed? LightningLedState { get; private set; }
     }
 }

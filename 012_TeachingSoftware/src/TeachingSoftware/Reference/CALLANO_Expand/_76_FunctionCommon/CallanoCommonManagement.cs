@@ -185,7 +185,7 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon
                     // Parsed as hex through GetValueHex and used with .Value, so the field must
                     // parse.
                     if (indexDataItem < resultMessage.Length)
-                        dataItem = resultMessage[indexDataItem].GetValueHex().Value;
+                        dataItem = GettingDataItemConvertMessage.GetValueHex(resultMessage[indexDataItem]).Value;
 
                     if (indexReceivedMessageSplit < resultMessage.Length)
                         receivedMessageSplit.AddRange(resultMessage[indexReceivedMessageSplit].Split(ResourceNotLanguage.Comma));
