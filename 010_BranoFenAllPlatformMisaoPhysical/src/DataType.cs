@@ -183,6 +183,8 @@ public enum TypeMonitoringData
     Position = 171,
     Vibration = 172,
     AddData = 173,
+    // A GUI-only entry of 012's servo monitor, never sent.
+    Headline = 174,
 }
 
 public enum TypeReset
@@ -1912,6 +1914,9 @@ public enum ModeBufferingMonitor
     Recording = 7,
     Continuous = 8,
     Tune = 9,
+    // 012's servo monitor names these (its function status off and on).
+    Unused = 10,
+    Use = 11,
 }
 
 public enum TypeActionMonitoring

@@ -224,7 +224,7 @@ namespace FenvaVan.Blazor.Controls
             DataSourceManager.Notify(data, "set", index, newItem);
         }
 
-        protected void NotifyClearItems(object data)
+        public void NotifyClearItems(object data)
         {
             DataSourceManager.Notify(data, "clear", -1, null);
         }

@@ -20,7 +20,19 @@ namespace TeachingSoftware
         /// </summary>
         static partial void AddFunctionServices(IServiceCollection services)
         {
-            // One for the application
+            // One for the application: the functions layer and the controllers' data
+            services.AddSingleton<CallanoSupervisionManager>();
+            services.AddSingleton<Data._44_FunctionMonitor.ControllerMonitorDataManager>();
+            services.AddSingleton<Data._42_FunctionPositionData.ControllerPositionDataManager>();
+            services.AddSingleton<Data._90_AlarmInfoControl.ControllerAlarmDataManager>();
+            services.AddSingleton<InfoAlarmControlService>();
+            services.AddSingleton<ControllerSearchService>();
+            services.AddSingleton<ControllerConnectionService>();
+            services.AddSingleton<AutomaticConnectionService>();
+            services.AddSingleton<IBackgroundMonitorService, BackgroundMonitorService>();
+            services.AddSingleton<Services._44_FunctionMonitor.TypeCon.IMonitorManagerService, Services._44_FunctionMonitor.TypeCon.MonitorManagerService>();
+            services.AddSingleton<Services._44_FunctionMonitor.Servo.ITemporaryFileService, Services._44_FunctionMonitor.Servo.TemporaryFileService>();
+            services.AddSingleton<IMonitorDataStorageService, MonitorDataStorageService>();
             services.AddSingleton<ControllerSearchDataManager>();
             services.AddSingleton<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>();
             services.AddSingleton<Services._40_FunctionCommunication.TypeCon.ConnectionWithConverterService>();
@@ -32,6 +44,15 @@ namespace TeachingSoftware
             services.AddSingleton<AlarmInfoDataStore>();
 
             // Per browser tab (circuit)
+            services.AddScoped<Services._00_FunctionBasicApplication.MainLayoutService>();
+            services.AddScoped<Services._00_FunctionBasicApplication.ApplicationControlOfflineService>();
+            services.AddScoped<InfoSelCurrentOperatingService>();
+            services.AddScoped<Services._76_FunctionCommon.Page.PageSelectDisplayDataTransfer>();
+            services.AddScoped<Services._76_FunctionCommon.Download.DownloadService>();
+            services.AddScoped<Pages._40_FunctionCommunication.SelectMachine.ViewModel.DataGridSelectionMachinesHolding>();
+            services.AddScoped<Pages._44_FunctionMonitor.AllAxis.ViewModel.AllAxisMonitorViewModel>();
+            services.AddScoped<Services._44_FunctionMonitor.Servo.IMonitorServoService, Services._44_FunctionMonitor.Servo.MonitorServoService>();
+            services.AddScoped<Services._44_FunctionMonitor.Servo.ITargetSelectService, Services._44_FunctionMonitor.Servo.TargetSelectServiceImplementation>();
             services.AddScoped<InfoModeActionService>();
             services.AddScoped<InfoSoftwareResetService>();
             services.AddScoped<Services._99_FunctionBackup.InfoBackupService>();
@@ -44,6 +65,11 @@ namespace TeachingSoftware
             services.AddScoped<RegisteredAlarmListMenuController>();
             services.AddScoped<PositionPageMenuController>();
             services.AddScoped<UserParameterMenuController>();
+
+            // Started with the host: the unit's status LEDs and the automatic connection, and the
+            // periodic monitor snapshots.
+            services.AddHostedService<HostedService>();
+            services.AddHostedService<BackgroundMonitorControlService>();
         }
     }
 }

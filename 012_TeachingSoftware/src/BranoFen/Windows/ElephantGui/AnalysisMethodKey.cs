@@ -42,7 +42,7 @@ namespace BranoFen.Windows.ElephantGui
       }
 
       // コンストラクタ
-      internal AnalysisMethodKey( string idSequence, ushort ? idTarget) {
+      internal AnalysisMethodKey( string idSequence, ushort ? idTarget = null) {
          m_idSequence = idSequence;
          m_idTarget = idTarget;
       }

@@ -10,6 +10,7 @@ using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Properties;
+using IoMonitorDataType = TeachingSoftware.Pages._44_FunctionMonitor.IoMonitorDataType;
 
 namespace BranoFen.Windows.ElephantGui
 {
@@ -361,6 +362,17 @@ namespace BranoFen.Windows.ElephantGui
         }
 
         /// <summary>
+        /// 対象IDに登録された解析メソッドを全て解放する（シーケンスIDを問わない）
+        /// </summary>
+        internal void RemoveAnalysisMethod(ushort idTarget)
+        {
+            foreach (AnalysisMethodKey key in m_dictionaryAnalysisMethod.Keys.Where(key => key.IdTarget == idTarget))
+            {
+                m_dictionaryAnalysisMethod.TryRemove(key, out _);
+            }
+        }
+
+        /// <summary>
         /// Messages from the functions to the GUI: a failure or an occurred error goes to the error
         /// method, a question to the question method (its answer list is the reply), anything else
         /// to the normal method, of the key of the message's sequence and target, or of the base
@@ -612,6 +624,71 @@ namespace BranoFen.Windows.ElephantGui
                 }
             }
             return ranges;
+        }
+
+        #endregion
+
+        #region 表示文字列
+
+        /// <summary>
+        /// 内部状態番号（10進の文字列）の表示文字列
+        /// </summary>
+        internal static string GetTextMoveStatus(string numberInternalStatus)
+        {
+            return string.Format(ResourceNotLanguage.SettingRoboPumpStatusMoveFormat, numberInternalStatus);
+        }
+
+        /// <summary>
+        /// 特注のIDキー: no setting of this program selects a special order, so it is always None.
+        /// </summary>
+        internal static SpecialOrderIdKey GetSpecialOrderIdKey(BasicInformation basicInformation, CommunicationDataManagement communicationDataManagement)
+        {
+            return SpecialOrderIdKey.None;
+        }
+
+        /// <summary>
+        /// 入出力ポートのシンボルの名称: the resource named by the prefix of the port direction and
+        /// controller series (EC, RoboPump or the others; the EC special order has its own) and the
+        /// symbol. A symbol with no name (or canUseName false) shows as the symbol itself.
+        /// </summary>
+        internal static string GetNameIoSymbol(string symbol, IoMonitorDataType type, ControllerSeries controllerSeries, SpecialOrderIdKey idKey, bool canUseName)
+        {
+            bool isInput = type == IoMonitorDataType.Input;
+            string prefix = controllerSeries switch
+            {
+                ControllerSeries.EC when idKey == SpecialOrderIdKey.Key1 => isInput ? ResourceNotLanguage.PrefixInputPortNameEcSpecialOrderIdKey1 : ResourceNotLanguage.PrefixOutputPortNameEcSpecialOrderIdKey1,
+                ControllerSeries.EC => isInput ? ResourceNotLanguage.PrefixInputPortNameEc : ResourceNotLanguage.PrefixOutputPortNameEc,
+                ControllerSeries.RoboPump => isInput ? ResourceNotLanguage.PrefixInputPortNameRoboPump : ResourceNotLanguage.PrefixOutputPortNameRoboPump,
+                _ => isInput ? ResourceNotLanguage.PrefixInputPortName : ResourceNotLanguage.PrefixOutputPortName
+            };
+            string name = canUseName && !string.IsNullOrEmpty(symbol) ? ResourceJapanese.ResourceManager.GetString(prefix + symbol) : null;
+            return string.IsNullOrEmpty(name) ? ConvertIoSymbolDisplay(symbol) : name;
+        }
+
+        /// <summary>
+        /// 入出力シンボルの表示: a negative-logic symbol is stored as "N_" and the name (an identifier
+        /// can't hold '*'), and shows as '*' and the name.
+        /// </summary>
+        internal static string ConvertIoSymbolDisplay(string symbol)
+        {
+            return symbol != null && symbol.StartsWith("N_") ? "*" + symbol.Substring(2) : symbol;
+        }
+
+        /// <summary>
+        /// アラーム履歴ごとのドライブレコーダーのデータ取得状況. The functions layer answers the drive
+        /// recorder's status check for the controller, but reports no record per alarm history, so no
+        /// history has one here; the request still fails (and throws) as the check does.
+        /// </summary>
+        internal DriveRecorderDataStatus GetDriveRecorderDataStatus(ushort? idTarget, bool isNeedUpdateAlarmList, string elapsedDate)
+        {
+            string[] response = JudgeExchangeMessage(
+                SendRequestMessage(ActuatorMonitor.MessageCheckDriveRecorderStatus, idTarget, GetIdSequence(), null),
+                ResourceApplicationControl.ResponseChecked, ResourceApplicationControl.ResponseDriveRecorder, ResourceApplicationControl.ResponseStatus);
+            if (response == null)
+            {
+                throw new InvalidOperationException(ResourceJapanese.MessageFailedCheckDriveRecorderStatus);
+            }
+            return new DriveRecorderDataStatus(isNeedUpdateAlarmList, new List<bool>(), new List<bool>());
         }
 
         #endregion

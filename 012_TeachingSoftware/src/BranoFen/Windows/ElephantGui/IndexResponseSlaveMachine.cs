@@ -38,4 +38,11 @@ namespace BranoFen.Windows.ElephantGui
             internal const int Two = 2;
         }
     }
+
+    /// <summary>特注のIDキー</summary>
+    internal enum SpecialOrderIdKey
+    {
+        None,
+        Key1
+    }
 }
