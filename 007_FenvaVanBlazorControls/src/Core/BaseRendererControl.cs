@@ -234,7 +234,7 @@ namespace FenvaVan.Blazor.Controls
             DataSourceManager.Notify(data, "update", index, item);
         }
 
-        protected void NotifyUpdateItem(object data, int index, object item, bool syncDataOnly)
+        public void NotifyUpdateItem(object data, int index, object item, bool syncDataOnly)
         {
             DataSourceManager.Notify(data, "update", index, item);
         }

@@ -12,5 +12,7 @@ namespace SelControllerLibrary.Enum
         RSEL = 220,
         XSEL2_TS_TL = 221,
         XSEL2_TSX_TLX = 222,
+        // The controller with a power supply unit, as 012's side menu names it.
+        TCTRL_SVC = 223,
     }
 }

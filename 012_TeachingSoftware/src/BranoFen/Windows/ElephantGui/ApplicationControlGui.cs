@@ -337,7 +337,7 @@ namespace BranoFen.Windows.ElephantGui
         /// <summary>
         /// 受信メッセージの解析メソッドを登録する（同じキーの登録は置き換える）
         /// </summary>
-        internal void AddAnalysisMethod(AnalysisMethodKey key, AnalyzeNormalMessage normalMethod, AnalyzeErrorMessage errorMethod, AnalyzeQuestionMessage questionMethod = null)
+        internal void AddAnalysisMethod(AnalysisMethodKey key, AnalyzeNormalMessage normalMethod, AnalyzeErrorMessage errorMethod = null, AnalyzeQuestionMessage questionMethod = null)
         {
             m_dictionaryAnalysisMethod[key] = new AnalysisMethods(normalMethod, errorMethod, questionMethod);
         }

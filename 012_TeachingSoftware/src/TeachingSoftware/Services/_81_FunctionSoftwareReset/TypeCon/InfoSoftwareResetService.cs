@@ -34,9 +34,17 @@ namespace TeachingSoftware.Services._81_FunctionSoftwareReset.TypeCon
         /// <summary>
         /// ソフトウェアリセットの属性を取得する
         /// </summary>
-        public string[] GetSoftwareResetAttribute(ushort idTarget)
+        public List<ushort>? GetSoftwareResetAttribute(ushort idTarget)
         {
-            return _softwareResetManagement.GetSoftwareResetAttribute(idTarget);
+            // The reply body is the wait time for the reset, then the slave addresses the reset
+            // reaches (hexadecimal, comma separated); null when the request fails.
+            string[] bodyData = _softwareResetManagement.GetSoftwareResetAttribute(idTarget);
+            if (bodyData == null || bodyData.Length < 2)
+            {
+                return null;
+            }
+            return bodyData[1].Split(Properties.ResourceNotLanguage.Comma, StringSplitOptions.RemoveEmptyEntries)
+                .Select(address => Convert.ToUInt16(address, 16)).ToList();
         }
 
         /// <summary>
