@@ -82,5 +82,12 @@ namespace SelControllerLibrary.Enum
         /// loop bounds only if it stays last.
         /// </summary>
         MaxQnt,       // 23
+        // The EC axis and all-axis monitor items 012 asks for (after MaxQnt, so the count above
+        // still covers only the registers).
+        ErrorStatePrimary1 = 24, ErrorStatePrimary2, ErrorMaintenanceSystem, ErrorStateMaintenance,
+        WarningStateSystem, WarningStateMaintenance, WarningStateApplication, ServoInformationCode,
+        MachineStatePrimary, MachineStateSystem, MachineMaintenanceSystem, MachineStateMaintenance,
+        TypeAlarm, TypeWarn, TypeMessage, MachineInformationCode, MaintenanceInformationCode,
+        SystemInformationCode, AxisStatus, Maintenance, Load,
     }
 }

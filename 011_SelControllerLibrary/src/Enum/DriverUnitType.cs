@@ -15,5 +15,13 @@ namespace SelControllerLibrary.Enum
         RconSc = 5,
         Scon = 6,
         Scon2 = 7,
+        // Driver units 012's monitor names by their system and unit codes.
+        AC3C = 8,
+        AE58 = 9,
+        AE59 = 10,
+        AC5C = 11,
+        AA16 = 12,
+        AA14 = 13,
+        AA1C = 14,
     }
 }

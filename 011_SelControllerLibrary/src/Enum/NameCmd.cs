@@ -182,5 +182,7 @@ namespace SelControllerLibrary.Enum
         /// The last value is 157. A new member appended below takes 158.
         /// </summary>
         InqProtectGroupAxisParameter,         // 157
+        // Commands 012's monitor names.
+        INQ_TASK_STAT, GET_FLAG_VAL, Time, GetStatusSystem, GetStatusAxis,
     }
 }

@@ -11,5 +11,8 @@ namespace SelControllerLibrary.Enum
         LINEAR = 0,
         SCARA = 1,
         RECT_6AXIS = 2,
+        // Kinds 012's monitor names.
+        CRD_UNIT = 3,
+        ROBO = 4,
     }
 }

@@ -14,5 +14,10 @@ namespace SelControllerLibrary.Enum
         XSEL2_TSX_TLX = 222,
         // The controller with a power supply unit, as 012's side menu names it.
         TCTRL_SVC = 223,
+        // Controller types 012's monitor names.
+        ROBOT_CTRL = 224,
+        ASB = 225,
+        ASBertec = 226,
+        ASBertecS = 227,
     }
 }

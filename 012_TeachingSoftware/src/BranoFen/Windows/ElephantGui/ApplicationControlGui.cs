@@ -639,11 +639,11 @@ namespace BranoFen.Windows.ElephantGui
         }
 
         /// <summary>
-        /// 特注のIDキー: no setting of this program selects a special order, so it is always None.
+        /// 特注のIDキー: no setting of this program selects a special order, so it is always Default.
         /// </summary>
         internal static SpecialOrderIdKey GetSpecialOrderIdKey(BasicInformation basicInformation, CommunicationDataManagement communicationDataManagement)
         {
-            return SpecialOrderIdKey.None;
+            return SpecialOrderIdKey.Default;
         }
 
         /// <summary>

@@ -38,11 +38,4 @@ namespace BranoFen.Windows.ElephantGui
             internal const int Two = 2;
         }
     }
-
-    /// <summary>特注のIDキー</summary>
-    internal enum SpecialOrderIdKey
-    {
-        None,
-        Key1
-    }
 }
