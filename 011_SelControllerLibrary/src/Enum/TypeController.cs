@@ -19,5 +19,10 @@ namespace SelControllerLibrary.Enum
         ASB = 225,
         ASBertec = 226,
         ASBertecS = 227,
+        // Named by 012's maintenance information page.
+        Unit = 228,
+        RSEL_PDIO = 229,
+        RSEL_PDIO_CcLink = 230,
+        RSEL_PDIO_MAX = 231,
     }
 }

@@ -7,6 +7,13 @@ namespace BranoFen.Windows.ElephantGui
         /// </summary>
         MessageCheckAlarmStatus = 0,
         MessageStartAlarmData = 1,
-        MessageStopAlarmData = 2
+        MessageStopAlarmData = 2,
+        MessageGetAlarmStatus = 3,
+        MessageGetAlarmAttribute = 4,
+        MessageGetAlarmExtension = 5,
+        MessageGetAlarmData = 6,
+        MessageSetAlarmData = 7,
+        MessageClearAlarmData = 8,
+        MessageAbortAlarmData = 9
     }
 }

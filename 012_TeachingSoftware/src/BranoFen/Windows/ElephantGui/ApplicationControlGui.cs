@@ -239,6 +239,13 @@ namespace BranoFen.Windows.ElephantGui
             { AlarmInformationControl.MessageCheckAlarmStatus, [ResourceApplicationControl.CommandCheck, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataStatus] },
             { AlarmInformationControl.MessageStartAlarmData, [ResourceApplicationControl.CommandStart, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataData] },
             { AlarmInformationControl.MessageStopAlarmData, [ResourceApplicationControl.CommandStop, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataData] },
+            { AlarmInformationControl.MessageGetAlarmStatus, [ResourceApplicationControl.CommandGet, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataStatus] },
+            { AlarmInformationControl.MessageGetAlarmAttribute, [ResourceApplicationControl.CommandGet, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataAttribute] },
+            { AlarmInformationControl.MessageGetAlarmExtension, [ResourceApplicationControl.CommandGet, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataExtension] },
+            { AlarmInformationControl.MessageGetAlarmData, [ResourceApplicationControl.CommandGet, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataData] },
+            { AlarmInformationControl.MessageSetAlarmData, [ResourceApplicationControl.CommandSet, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataData] },
+            { AlarmInformationControl.MessageClearAlarmData, [ResourceApplicationControl.CommandClear, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataData] },
+            { AlarmInformationControl.MessageAbortAlarmData, [ResourceApplicationControl.CommandAbort, ResourceApplicationControl.TargetAlarm, ResourceApplicationControl.TypeDataData] },
         };
 
         /// <summary>アプリケーション制御</summary>

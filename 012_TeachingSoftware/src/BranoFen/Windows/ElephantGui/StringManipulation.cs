@@ -12,6 +12,13 @@ namespace BranoFen.Windows.ElephantGui {
     /// </summary>
     public static class StringManipulation {
         /// <summary>
+        /// 先頭の文字を小文字にする（文字列の拡張メソッドとして呼ぶ形）
+        /// </summary>
+        internal static string ConvertTextTopLower(this string text) {
+            return ApplicationControlGui.ConvertTextTopLower(text);
+        }
+
+        /// <summary>
         /// 両端の制御文字（00から1Fおよび7F）が含まれていない文字列を取得する
         /// </summary>
         private static string TrimControlCharactors(string targetText) {
