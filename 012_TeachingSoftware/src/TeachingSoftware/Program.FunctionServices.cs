@@ -71,5 +71,16 @@ namespace TeachingSoftware
             services.AddHostedService<HostedService>();
             services.AddHostedService<BackgroundMonitorControlService>();
         }
+
+        /// <summary>
+        /// The main form service shows alarms through the alarm information service and reaches
+        /// the connections through the connection information service.
+        /// </summary>
+        static partial void StartFunctionServices(IServiceProvider services)
+        {
+            Services._00_FunctionBasicApplication.MainFormService mainFormService = services.GetRequiredService<CallanoSupervisionManager>().ApplicationControlService.ApplicationControlGui.mainformService;
+            mainFormService.SetInfoAlarmControlService(services.GetRequiredService<InfoAlarmControlService>());
+            mainFormService.SetConnectionService(services.GetRequiredService<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>());
+        }
     }
 }

@@ -96,6 +96,7 @@ namespace TeachingSoftware
             }
 
             CreateDatabases(app.Services);
+            StartFunctionServices(app.Services);
 
             if (!app.Environment.IsDevelopment())
             {
@@ -122,6 +123,11 @@ namespace TeachingSoftware
         /// Registers the services that reach the controllers through the functions layer.
         /// </summary>
         static partial void AddFunctionServices(IServiceCollection services);
+
+        /// <summary>
+        /// Hands the services over the functions layer to each other once the app is built.
+        /// </summary>
+        static partial void StartFunctionServices(IServiceProvider services);
 
         /// <summary>
         /// SQLite connection string from the setting, with the file under the app's folder.

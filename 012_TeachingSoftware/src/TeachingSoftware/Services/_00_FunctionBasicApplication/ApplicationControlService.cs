@@ -56,6 +56,8 @@ public class ApplicationControlService
         // The base key is removed before adding, so repeated construction leaves a single
         // registered handler pair.
         ApplicationControlGui.AddAnalysisMethod(ApplicationControlGui.KeyAnalyzeMethodBase, ExchangeMessageNormalBase, ExchangeMessageErrorBase, null);
+        // The main form service of this application control (it sets itself on it).
+        _ = new MainFormService(ApplicationControlGui);
     }
 
     /// <summary>

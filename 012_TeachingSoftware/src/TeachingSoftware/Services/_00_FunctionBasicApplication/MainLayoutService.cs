@@ -104,7 +104,18 @@ public class MainLayoutService
     public Action OnPageMenuStateChanged { get; set; }
     public Action OnMainHeaderStateChanged { get; set; }
     public Action<Dictionary<string, Func<Task>>> OnFooterButtonsChanged { get; set; }
-    public AlarmPopup AlarmPopup { get; set; }
+    /// <summary>
+    /// The layout's alarm pop-up; the main form service shows the controllers' alarms in it.
+    /// </summary>
+    public AlarmPopup AlarmPopup
+    {
+        get => _alarmPopup;
+        set
+        {
+            _alarmPopup = value;
+            _callanoSupervisionManager.ApplicationControlService.ApplicationControlGui.mainformService?.SetAlarmPopup(value);
+        }
+    }
     public bool PopupVisible { get; set; }
     public WorkingPopup WorkingPopup { get; set; }
     public FlashRomWriteConfirmation FlashRomWriteConfirm { get; set; }
@@ -264,6 +275,7 @@ public class MainLayoutService
     private bool _isShowButtonFilter;
     private bool _isApplyingButtonFilter;
     private string _messageToast = string.Empty;
+    private AlarmPopup _alarmPopup;
     private bool _isUnderMenuVisible = false;
     private bool _isSupportAreaVisible = false;
     private readonly ConnectionManager _connectionManager = ConnectionManager.Instance;
