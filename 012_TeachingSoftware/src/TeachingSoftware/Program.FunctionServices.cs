@@ -65,6 +65,9 @@ namespace TeachingSoftware
             services.AddScoped<RegisteredAlarmListMenuController>();
             services.AddScoped<PositionPageMenuController>();
             services.AddScoped<UserParameterMenuController>();
+            // The login session of each tab: its monitors stop and its cleanup starts when the last tab goes.
+            services.AddSingleton<Services._01_FunctionAuthentication.Authentication.CleanupSessionService>();
+            services.AddScoped<Microsoft.AspNetCore.Components.Server.Circuits.CircuitHandler, global::SessionCircuitHandler>();
 
             // Started with the host: the unit's status LEDs and the automatic connection, and the
             // periodic monitor snapshots.
