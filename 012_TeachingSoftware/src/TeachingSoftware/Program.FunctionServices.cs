@@ -56,6 +56,7 @@ namespace TeachingSoftware
             services.AddScoped<InfoModeActionService>();
             services.AddScoped<InfoSoftwareResetService>();
             services.AddScoped<Services._99_FunctionBackup.InfoBackupService>();
+            services.AddScoped<Services._99_FunctionBackup.BackupCommonService>();
             services.AddScoped<InfoUserParameterService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeCon.ControlTestOperationActuatorService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService>();
