@@ -792,6 +792,14 @@ namespace FenvaVan.Blazor.Controls
             InvokeMethodSync("selectRowsInGroup", new object[] { ObjectToParam(groupRow), BooleanToString(clearPrevSelection) }, new string[] { "Json", "bool" });
         }
         /// <summary>
+        /// Notifies the grid that the bound list was cleared, so that it shows the list again.
+        /// </summary>
+        /// <param name="source_">The data source.</param>
+        public new void NotifyClearItems(object source_)
+        {
+            base.NotifyClearItems(source_);
+        }
+        /// <summary>
         /// Deselects all the grid rows contained in a particular group. The group needs to be the same as one returned from the GetRowData. If the
         /// group is formed of distributed rows across the different group sections, only the top level group rows will be deselected. Example : If we
         /// have Category=A and Date=2022-1 group containing both rows B and E, but the greater group is by Date=2022-21, only rows B will be deselected,

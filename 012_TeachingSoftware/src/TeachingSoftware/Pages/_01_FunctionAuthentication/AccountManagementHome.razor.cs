@@ -6,8 +6,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.WebUtilities;
 using Microsoft.JSInterop;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
-using TeachingSoftware.Data._01_FunctionAuthentication.Authentication.Context;
-using TeachingSoftware.Data._01_FunctionAuthentication.Session;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;

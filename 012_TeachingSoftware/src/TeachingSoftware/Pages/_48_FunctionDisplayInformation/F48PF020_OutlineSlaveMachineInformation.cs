@@ -17,7 +17,9 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation
         Driver = 0,
         Actuator,
         Gateway,
-        PoewrSupplyUnit
+        PoewrSupplyUnit,
+        // The page names the tabs, the columns and the reply fields below in upper case.
+        ACTUATOR = Actuator,
     }
 
     /// <summary>
@@ -79,7 +81,22 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation
         VersionAbcc,
         InformationManufacture,
         TypePcb,
-        MacAddress
+        MacAddress,
+        ROUTE_NAME = NameRoute,
+        SLAVE_MACHINE_NUMBER = NumberSlaveMachine,
+        NAME_SYSTEM = NameSlaveMachineSystem,
+        NAME_USER = NameSlaveMachineUser,
+        SERIAL_CODE = CodeSerial,
+        VERSION_APPLICATION = VersionApplication,
+        VERSION_CORE = VersionCore,
+        VERSION_ABSOLUTE_UNIT = VersionAbsoluteUnit,
+        VERSION_INTERFACE = VersionInterface,
+        VERSION_FIELD_BUS = VersionFieldBus,
+        VERSION_RCON = VersionRCON,
+        VERSION_ABCC = VersionAbcc,
+        MANUFACTURE = InformationManufacture,
+        PCB_TYPE = TypePcb,
+        MAC_ADDRESS_ETHERNET = MacAddress
     }
 
     /// <summary>
@@ -97,7 +114,15 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation
         DateInspection,
         NumberSlider,
         Type,
-        UserMemo
+        UserMemo,
+        ROUTE_NAME = NameRoute,
+        SLAVE_MACHINE_NUMBER = NumberSlaveMachine,
+        SERIAL_CODE = CodeSerial,
+        VERSION_FUNCTION = VersionFunction,
+        DATE_INSPECTION = DateInspection,
+        SULIDER_NUMBER = NumberSlider,
+        MODEL_ACTUATOR = Type,
+        USER_MEMO = UserMemo
     }
 
     /// <summary>
@@ -127,5 +152,13 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation
         FieldBusFirmwareVersion = 0,
         InterfaceFirmwareVersion,
         MacAddress,
+    }
+
+    /// <summary>
+    /// Fields of the reply to the memo request (OptionMemo): the three response words, then the memo
+    /// </summary>
+    internal enum SlaveMachineNormalCommand
+    {
+        MEMO = 3
     }
 }

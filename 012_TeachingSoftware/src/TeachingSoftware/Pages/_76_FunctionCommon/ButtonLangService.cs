@@ -1,5 +1,4 @@
 using TeachingSoftware.Properties;
-using TeachingSoftware.Shared.Dialog.Enumeration;
 
 namespace TeachingSoftware.Pages._76_FunctionCommon;
 

@@ -1,3 +1,5 @@
+using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
+
 namespace TeachingSoftware.Pages._76_FunctionCommon
 {
     /// <summary>

@@ -32,6 +32,14 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
         Reset,
         Detail,
         Close,
+        /// <summary>
+        /// No button: the popup shows none and is closed by its caller.
+        /// </summary>
+        None,
+        /// <summary>
+        /// The same button as Ok, under the name some pages use.
+        /// </summary>
+        OK = Ok,
     }
 
     /// <summary>

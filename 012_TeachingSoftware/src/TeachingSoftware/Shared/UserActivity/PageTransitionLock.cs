@@ -3,8 +3,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.JSInterop;
 using TeachingSoftware.Shared.Layout;
-using TeachingSoftware.Shared.UI;
-using TeachingSoftware.Shared.UI.ConfirmContinueSave;
 
 namespace TeachingSoftware.Shared.UserActivity
 {

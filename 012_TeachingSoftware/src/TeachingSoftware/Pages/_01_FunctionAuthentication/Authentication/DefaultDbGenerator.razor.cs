@@ -6,6 +6,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.JSInterop;
 using System.Runtime.InteropServices;
+using TeachingSoftware.Data._01_FunctionAuthentication;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Data._01_FunctionAuthentication.Database.Entities;
 using TeachingSoftware.Shared;

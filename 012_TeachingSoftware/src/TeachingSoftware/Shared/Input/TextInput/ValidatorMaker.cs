@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Shared.Input.TextInput.Validator;
 

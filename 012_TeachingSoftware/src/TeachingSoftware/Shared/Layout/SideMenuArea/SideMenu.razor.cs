@@ -11,6 +11,7 @@ using TeachingSoftware.Services;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
+using InfoConnectionService = TeachingSoftware.Services._40_FunctionCommunication.TypeCon.InfoConnectionService;
 using TeachingSoftware.Services._44_FunctionMonitor.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Services._76_FunctionCommon.Page;

@@ -277,6 +277,11 @@ namespace TeachingSoftware.Shared.Routing.Enumeration
         /// <summary>
         /// CONNECTED_SLAVEMACHINE_INFORMATION
         /// </summary>
-        CONNECTED_SLAVEMACHINE_INFORMATION
+        CONNECTED_SLAVEMACHINE_INFORMATION,
+
+        /// <summary>
+        /// SCRIPTLANGUAGEMONITOR (the machine selection page explains it as a data getting/displaying page; no route)
+        /// </summary>
+        SCRIPTLANGUAGEMONITOR
     }
 }
