@@ -58,15 +58,15 @@ public class ControllerSearchDataManager
     /// TypeSELのコントローラーを登録する（同じIPアドレスは置き換える）
     /// </summary>
     /// <param name="ipAddress">IPアドレス</param>
-    /// <param name="power">電源容量（名称の数値）</param>
-    /// <param name="baseCode">ベースコード</param>
+    /// <param name="portNumber">ポート番号</param>
+    /// <param name="nameDevice">機種名称（ベースコード）</param>
     /// <param name="crossCode">クロスコード</param>
-    public void RegisterSearchResult(string ipAddress, ushort power, string baseCode, string crossCode)
+    public void RegisterSearchResult(string ipAddress, ushort portNumber, string nameDevice, string crossCode)
     {
         lock (_lock)
         {
             _selControllerSearchResultDatas.RemoveAll(c => c.IpAddress == ipAddress);
-            _selControllerSearchResultDatas.Add(new SelControllerSearchResultData(ipAddress, power, baseCode, crossCode));
+            _selControllerSearchResultDatas.Add(new SelControllerSearchResultData(ipAddress, portNumber, nameDevice, crossCode));
             AddSearchedIpAddress(ipAddress);
         }
     }

@@ -8,7 +8,6 @@ using TeachingSoftware.Data._40_FunctionCommunication;
 using TeachingSoftware.Data._40_FunctionCommunication.EventArgs;
 using TeachingSoftware.Data._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Data._44_FunctionMonitor;
-using TeachingSoftware.Data._90_DataCommon.Enum;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;

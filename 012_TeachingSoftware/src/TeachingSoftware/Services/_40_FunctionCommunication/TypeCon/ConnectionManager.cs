@@ -1,8 +1,5 @@
 using System.Text;
 using BranoFen.Windows.ElephantGui;
-using TeachingSoftware.Services._100_FunctionException;
-using TeachingSoftware.Services._75_FunctionValidation;
-using TeachingSoftware.Services._61_FunctionOutput.ControlGs_1;
 using TeachingSoftware.Data._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Properties;

@@ -272,7 +272,7 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
         /// </summary>
         private void OnDisconnectedCommunicationMachine(object sender, DisconnectedCommunicationMachineEventArgs e)
         {
-            RemoveConnectedMachines(e.IdTargetRoute, e.AddressSlaves);
+            RemoveConnectedMachines(e.IdTargetRoute, e.ListAddressSlave);
         }
 
         private void RemoveConnectedMachines(ushort idTargetRoute, List<byte> listAddressSlave)

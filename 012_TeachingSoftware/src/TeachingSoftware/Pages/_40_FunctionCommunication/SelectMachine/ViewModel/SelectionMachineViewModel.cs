@@ -1,7 +1,4 @@
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.Component.ServiceLib.Log;
-using FENROREX;
-using BranoFen.Component.IAIFW.EtherNetIP.FwServiceFirmDclPrimeAdp;
 using BranoFen.Windows.ElephantGui;
 using System;
 using System.Collections.Generic;
@@ -27,7 +24,6 @@ using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
 using TeachingSoftware.Services._44_FunctionMonitor.TypeCon;
-using TeachingSoftware.Services._44_FunctionMonitor.TypeSel;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Services._F0_FunctionSmartWebUnit;
 using InfoConnectionService = TeachingSoftware.Services._40_FunctionCommunication.TypeCon.InfoConnectionService;
@@ -1121,8 +1117,8 @@ namespace TeachingSoftware.Pages._40_FunctionCommunication.SelectMachine.ViewMod
                         case TypeController.RSEL:
                             nameDevice = ResourceNotLanguage.Rsel;
                             break;
-                        case TypeController.X_SEL:
-                        case TypeController.X_SEL2:
+                        case TypeController.XSEL2_TS_TL:
+                        case TypeController.XSEL2_TSX_TLX:
                             nameDevice = ResourceNotLanguage.Xsel2;
                             break;
                     }
@@ -1407,19 +1403,19 @@ namespace TeachingSoftware.Pages._40_FunctionCommunication.SelectMachine.ViewMod
                 informationSlaveMachine.TypeMachine == TypeSlaveMachine.Driver &&
                 CodeSlaveMachineManagement.IsRUnitIncludeEnhancement(informationSlaveMachine.CodeSystem, informationSlaveMachine.CodeUnit))
             {
-                if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.RSON01))
+                if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.Axis0))
                 {
                     address = (byte)AxisNumberRconDriver.Axis0;
                 }
-                else if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.RSON02))
+                else if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.Axis1))
                 {
                     address = (byte)AxisNumberRconDriver.Axis1;
                 }
-                else if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.RSON03))
+                else if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.Axis2))
                 {
                     address = (byte)AxisNumberRconDriver.Axis2;
                 }
-                else if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.RSON04))
+                else if (_supportInfoMonitorManagement.GetInfoSupport(informationSlaveMachine.IdTarget.Value, ObjectSupport.Axis3))
                 {
                     address = (byte)AxisNumberRconDriver.Axis3;
                 }
