@@ -11,9 +11,13 @@ public class ReceivedResultConnectedEventArgs : System.EventArgs
     /// <summary>接続系統のターゲットID</summary>
     public ushort? IdTargetRoute { get; }
 
-    public ReceivedResultConnectedEventArgs(string ipAddress, ushort? idTargetRoute)
+    /// <summary>true:1台以上のスレーブ機器と接続した</summary>
+    public bool IsConnectedSuccess { get; }
+
+    public ReceivedResultConnectedEventArgs(string ipAddress, ushort? idTargetRoute, bool isConnectedSuccess)
     {
         IpAddress = ipAddress;
         IdTargetRoute = idTargetRoute;
+        IsConnectedSuccess = isConnectedSuccess;
     }
 }

@@ -239,11 +239,13 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
         {
             string ipAddress;
             ushort idTargetRoute;
+            List<byte> listAddressSlave;
             lock (_lockConnecting)
             {
                 IsConnecting = false;
                 ipAddress = _ipAddressConnecting;
                 idTargetRoute = _idTargetRouteConnecting;
+                listAddressSlave = _listAddressSlaveConnecting;
             }
             // No connection was asked for through this service yet: nothing to report.
             if (ipAddress == null)
@@ -251,7 +253,9 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
                 return;
             }
             UpdateProgress(ipAddress, MaximumProgress);
-            Connected?.Invoke(this, new ReceivedResultConnectedEventArgs(ipAddress, idTargetRoute));
+            // Connected when at least one of the asked slaves got its function ID.
+            bool isConnectedSuccess = listAddressSlave.Any(addressSlave => ConnectionManager.GetIdTargetFunc(ipAddress, addressSlave) != 0);
+            Connected?.Invoke(this, new ReceivedResultConnectedEventArgs(ipAddress, idTargetRoute, isConnectedSuccess));
         }
 
         private void OnReceivedInfoAlarmFailed(object sender, ReceivedInfoAlarmFailedEventArgs e)
