@@ -1,8 +1,5 @@
 using Fluxor.Blazor.Web.Components;
-using FENROREX_Developed_Common.CommonConstants.Xml;
-using FENROREX_Developed_Common.Utils;
 using BranoFen.Windows.ElephantGui;
-using SelControllerLibrary.Software.PointComment;
 using TeachingSoftware.Data;
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Data._44_FunctionMonitor.TypeCon;
@@ -10,11 +7,8 @@ using TeachingSoftware.Data._93_ActuatorControl;
 using TeachingSoftware.Data._93_ActuatorControl.EventArgs;
 using TeachingSoftware.Data._97_ActuatorMonitor;
 using TeachingSoftware.Properties;
-using TeachingSoftware.Reference.CALLANO_Expand._30_CreateAddRobotCivilLibrary;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
-using TeachingSoftware.Services._00_FunctionBasicApplication.EventArgs;
-using static TeachingSoftware.Reference._60_FunctionRecycle.ReferenceRecycle;
 
 namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
 {

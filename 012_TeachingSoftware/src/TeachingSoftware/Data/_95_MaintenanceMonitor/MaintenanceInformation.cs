@@ -1,4 +1,5 @@
 using BranoFen.Windows.ElephantGui;
+using CodeMaintenanceData = TeachingSoftware.Pages._46_FunctionMaintenance.CodeMaintenanceData;
 
 namespace TeachingSoftware.Data._95_MaintenanceMonitor
 {

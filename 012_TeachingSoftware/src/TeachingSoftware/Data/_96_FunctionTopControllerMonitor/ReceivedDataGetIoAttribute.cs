@@ -1,4 +1,5 @@
 using BranoFen.Windows.ElephantGui;
+using TypeDataNetwork = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeDataNetwork;
 using System.Collections.Generic;
 
 namespace TeachingSoftware.Data._96_FunctionTopControllerMonitor

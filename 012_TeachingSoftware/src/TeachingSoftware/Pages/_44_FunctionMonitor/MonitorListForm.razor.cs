@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
-using TeachingSoftware.Services._04_FunctionMonitor.Monitor;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Services._76_FunctionCommon.Page;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;

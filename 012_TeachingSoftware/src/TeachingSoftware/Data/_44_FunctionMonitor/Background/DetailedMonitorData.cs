@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TeachingSoftware.Data._1_Common;
 using TeachingSoftware.Properties;
 
 namespace TeachingSoftware.Data._44_FunctionMonitor.Background

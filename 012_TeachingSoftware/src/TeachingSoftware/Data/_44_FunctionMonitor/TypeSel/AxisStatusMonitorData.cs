@@ -2,13 +2,11 @@ using System.ComponentModel;
 using System.Numerics;
 using System.Text.Json;
 
-using acll.Data;
 
 using SelControllerLibrary;
 using SelControllerLibrary.Enum;
 
 using static System.Runtime.InteropServices.JavaScript.JSType;
-using static TeachingSoftware.Data._50_CommonComponent.ImageInfo;
 using SelControllerLibrary.Data;
 using Microsoft.JSInterop.Implementation;
 using FenvaVan.Blazor.Controls;

@@ -6,5 +6,5 @@ namespace TeachingSoftware.Model.Monitor.Servo
     /// <param name="Channel">チャンネル</param>
     /// <param name="Data">計測データ種別</param>
     /// <param name="IsChecked">計測チェック</param>
-    public record ChannelSetting(int Channel, BranoFen.Windows.ElephantGui.TypeMonitoringData Data, bool IsChecked);
+    public record ChannelSetting(int Channel, BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeMonitoringData Data, bool IsChecked);
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 
 namespace TeachingSoftware.Model.Monitor.Servo

@@ -1,4 +1,5 @@
 using System;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 
 namespace TeachingSoftware.Model.Monitor.Servo

@@ -11,7 +11,6 @@ using TeachingSoftware.Pages._44_FunctionMonitor.AllAxis.ViewModel;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Shared.Buttons;
 using TeachingSoftware.Shared.Igb;
-using TeachingSoftware.Shared.Js;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Popup;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;

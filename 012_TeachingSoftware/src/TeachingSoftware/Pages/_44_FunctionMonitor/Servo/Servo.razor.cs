@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.JSInterop;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Data._76_FunctionCommon;
-using TeachingSoftware.Data._76_FunctionCommon.BaseTable;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
@@ -116,7 +115,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor.Servo
             _urlAfterNameFileAxis = Uri.EscapeDataString(e.File.Name);
             // File size limit
             var stream = e.File.OpenReadStream(maxAllowedSize: (long)Constants.TemporaryFileMaxSize);
-            Dispatcher.Dispatch(new SaveFileAction(stream)
+            Dispatcher.Dispatch(new SaveFileAction(stream, Path.GetExtension(e.File.Name).TrimStart('.'))
             );
         }
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Reactive;
-using SelControllerLibrary.Auxiliary;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Ctrl;
 using SelControllerLibrary.Enum;

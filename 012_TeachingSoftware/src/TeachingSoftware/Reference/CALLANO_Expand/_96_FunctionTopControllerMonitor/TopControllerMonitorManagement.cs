@@ -3,7 +3,6 @@ using TeachingSoftware.Data._76_FunctionCommon.TypeCon;
 using TeachingSoftware.Data._96_FunctionTopControllerMonitor;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
-using TeachingSoftware.Services._48_FunctionEasyExecution;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Pages._44_FunctionMonitor;
 using TeachingSoftware.Pages._76_FunctionCommon;

@@ -1,6 +1,5 @@
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
-using TeachingSoftware.Services._48_FunctionEasyExecution;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Pages._44_FunctionMonitor;
 using TeachingSoftware.Properties;

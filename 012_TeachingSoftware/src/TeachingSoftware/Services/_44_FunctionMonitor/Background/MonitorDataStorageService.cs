@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BranoFen.Windows.ElephantGui;
+using CodeMaintenanceData = TeachingSoftware.Pages._46_FunctionMaintenance.CodeMaintenanceData;
 using TeachingSoftware.Data;
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Data._44_FunctionMonitor.Background;
@@ -20,6 +21,7 @@ using TeachingSoftware.Services._00_FunctionBasicApplication.Settings;
 using TeachingSoftware.Services._F0_FunctionSmartWebUnit;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
+using InfoConnectionService = TeachingSoftware.Services._40_FunctionCommunication.TypeSel.InfoConnectionService;
 
 namespace TeachingSoftware.Services._44_FunctionMonitor.Background
 {

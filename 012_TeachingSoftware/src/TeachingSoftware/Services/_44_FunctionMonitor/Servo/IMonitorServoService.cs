@@ -1,4 +1,5 @@
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+using SpeedMonitoringDataGet = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.SpeedMonitoringDataGet;
 using BranoFen.Windows.ElephantGui;
 using System;
 using System.Collections.Immutable;

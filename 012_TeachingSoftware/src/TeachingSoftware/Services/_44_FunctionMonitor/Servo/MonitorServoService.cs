@@ -1,4 +1,5 @@
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+using SpeedMonitoringDataGet = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.SpeedMonitoringDataGet;
 using BranoFen.Windows.ElephantGui;
 using Microsoft.AspNetCore.SignalR;
 using System;
@@ -397,7 +398,9 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.Servo
             // The waiter is registered before sending, as above. The returned task completes when
             // the asynchronous reply arrives, not when the send returns.
             var responseTask = WaitAsyncResponse(sequenceId, targetId);
-            SendRequestMessage(ActuatorMonitor.MessageSetFunctionStatus, targetId, sequenceId, "mode", mode.ToString().ToLowerCamelCase());
+            // The functions layer takes "normal" as the unused mode and any other word as monitor.
+            var modeWord = mode == ModeBufferingMonitor.Unused ? ModeBufferingMonitor.Normal : ModeBufferingMonitor.Monitor;
+            SendRequestMessage(ActuatorMonitor.MessageSetFunctionStatus, targetId, sequenceId, "mode", modeWord.ToString().ToLowerCamelCase());
             return responseTask;
         }
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using TeachingSoftware.Shared;
+using TeachingSoftware.Data._44_FunctionMonitor.TypeCon;
 
 
 namespace TeachingSoftware.Services._44_FunctionMonitor.TypeCon

@@ -1,4 +1,5 @@
 using Fluxor;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
@@ -6,7 +7,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using System.Collections.Immutable;
-using TeachingSoftware.Features.Monitor;
 using TeachingSoftware.Model.Monitor.Servo;
 using TeachingSoftware.Properties;
 

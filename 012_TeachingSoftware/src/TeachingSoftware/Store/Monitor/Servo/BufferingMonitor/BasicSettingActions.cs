@@ -1,5 +1,4 @@
-using BranoFen.Windows.Api;
-using BranoFen.Windows.Api.Sel;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 using System;
 using System.Collections.Immutable;

@@ -4,6 +4,7 @@ using TeachingSoftware.Services;
 using TeachingSoftware.Model.Monitor.Servo;
 using TeachingSoftware.Utility;
 using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+using SpeedMonitoringDataGet = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.SpeedMonitoringDataGet;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Hubs;
 using Microsoft.AspNetCore.SignalR;

@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 using System.Collections.Immutable;
 using TeachingSoftware.Model.Monitor.Servo;
