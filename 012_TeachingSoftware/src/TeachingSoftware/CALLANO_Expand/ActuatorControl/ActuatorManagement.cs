@@ -984,7 +984,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataServo) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataServo) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1014,7 +1014,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataHome) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataHome) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1043,7 +1043,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJog) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJog) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1072,7 +1072,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataInching) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataInching) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1101,7 +1101,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataPosition) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataPosition) != null);
 
                 // -1 is what is reported after a success, or when the position field cannot be
                 // parsed.
@@ -1140,7 +1140,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataStop) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataStop) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1186,7 +1186,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJogSwitch) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJogSwitch) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)

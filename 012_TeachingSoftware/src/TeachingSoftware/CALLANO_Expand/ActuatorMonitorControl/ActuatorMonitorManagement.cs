@@ -52,7 +52,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorMonitorControl
             lock (IdTargetControlDatas[idTarget].ObjectLockMonitor)
             {
                 // 監視開始要求メッセージ送信（一時ファイルは使用しない）,応答適否判定で成功の場合正常
-                var monitorInfoMessageStart = MonitorControl.StartMonitor(idTarget, ExchangeMessageRealtimeMonitor, ExchangeMessageErrorRealtimeMonitor);
+                var monitorInfoMessageStart = MonitorControl.StartMonitor(idTarget, ExchangeMessageRealtimeMonitor, ExchangeMessageErrorRealtimeMonitor, null);
                 // A null response counts as failure. The && stops the judge from being called with
                 // null.
                 isSuccess = (monitorInfoMessageStart != null) && MonitorControl.JudgeMonitorStartMessage(monitorInfoMessageStart);
@@ -80,7 +80,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorMonitorControl
             lock (IdTargetControlDatas[idTarget].ObjectLockMonitor)
             {
                 // 監視停止要求メッセージ送信（一時ファイルは使用しない）,応答適否判定で成功の場合正常
-                var monitorInfoMessageStop = MonitorControl.StopMonitor(idTarget, ExchangeMessageRealtimeMonitor, ExchangeMessageErrorRealtimeMonitor);
+                var monitorInfoMessageStop = MonitorControl.StopMonitor(idTarget, ExchangeMessageRealtimeMonitor, ExchangeMessageErrorRealtimeMonitor, null, true);
                 // As with start, a null response is treated as failure before the stop message is
                 // judged.
                 isSuccess = (monitorInfoMessageStop != null) && MonitorControl.JudgeMonitorStopMessage(monitorInfoMessageStop);
@@ -259,7 +259,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorMonitorControl
                                         ResourceApplicationControl.ResponseChecked, ResourceApplicationControl.ResponseBuffering, ResourceApplicationControl.ResponseStatus);
 
             // Parsing of the judged response is left to GetReceivedDataCheck in the base class.
-            return GetReceivedDataCheck(responseCheckBufferingStatus);
+            return GetReceivedDataCheck(responseCheckBufferingStatus, false);
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._95_MaintenanceMonitor
             // which take the same lock.
             lock (IdTargetControlDatas[idTarget].ObjectLockMonitor)
             {
-                if (MonitorControl.CheckMonitorStart(idTarget) == TypeMonitorStart.NotStart)
+                if (MonitorControl.CheckMonitorStart(idTarget) == MonitorStartCheckResult.Ok)
                 {
                     // The two callbacks handle the normal and error notifications that arrive
                     // after the monitor starts.
@@ -96,7 +96,7 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._95_MaintenanceMonitor
             {
                 // Stop is only sent when the check reports NotStart, the same condition start
                 // uses.
-                if (MonitorControl.CheckMonitorStart(idTarget) == TypeMonitorStart.NotStart)
+                if (MonitorControl.CheckMonitorStart(idTarget) == MonitorStartCheckResult.Ok)
                 {
                     var receivedMessageStop
                         = MonitorControl.StopMonitor(idTarget, ExchangeMessageMaintenanceMonitor, ExchangeMessageErrorMaintenanceMonitor,

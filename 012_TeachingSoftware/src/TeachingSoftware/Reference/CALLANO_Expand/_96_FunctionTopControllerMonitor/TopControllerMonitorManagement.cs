@@ -4,6 +4,7 @@ using TeachingSoftware.Data._96_FunctionTopControllerMonitor;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using BranoFen.Windows.ElephantGui;
+using TypeDataNetwork = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeDataNetwork;
 using TeachingSoftware.Pages._44_FunctionMonitor;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;

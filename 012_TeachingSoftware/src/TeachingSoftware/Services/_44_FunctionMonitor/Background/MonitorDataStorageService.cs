@@ -523,8 +523,8 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.Background
                     case SelControllerLibrary.Enum.TypeController.RSEL:
                         systemResult.ControllerNameSystem = ResourceNotLanguage.Rsel;
                         break;
-                    case SelControllerLibrary.Enum.TypeController.XSEL_R:
-                    case SelControllerLibrary.Enum.TypeController.XSEL_RX:
+                    case SelControllerLibrary.Enum.TypeController.XSEL2_TS_TL:
+                    case SelControllerLibrary.Enum.TypeController.XSEL2_TSX_TLX:
                         systemResult.ControllerNameSystem = ResourceNotLanguage.Xsel2;
                         break;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
 using System.Reactive.Subjects;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -138,10 +139,10 @@ public class Chart : ComponentBase, IAsyncDisposable
             var c = PioSettings.FirstOrDefault(c => c.No == i);
             if (c != null)
             {
-                if (c.Direction == Direction.Input)
+                if (c.Direction == PIODirection.Input)
                 {
-                    // A Zero signal means no signal is assigned, so the slot stays hidden.
-                    pioChecks[i] = c.SignalInput != IdSignalInput.Zero && c.IsChecked;
+                    // An Nc signal means no signal is assigned, so the slot stays hidden.
+                    pioChecks[i] = c.SignalInput != IdSignalInput.Nc && c.IsChecked;
                     pioLabels[i] = c.SignalInput.DisplayName();
                     var index = InputSignals.IndexOf(c.SignalInput);
                     // Input signals occupy bit 16 upward. Example: the input at index 2 gives 1 <<
@@ -151,7 +152,7 @@ public class Chart : ComponentBase, IAsyncDisposable
                 }
                 else
                 {
-                    pioChecks[i] = c.SignalOutput != IdSignalOutput.Zero && c.IsChecked;
+                    pioChecks[i] = c.SignalOutput != IdSignalOutput.Nc && c.IsChecked;
                     pioLabels[i] = c.SignalOutput.DisplayName();
                     var index = OutputSignals.IndexOf(c.SignalOutput);
                     if (index >= 0)

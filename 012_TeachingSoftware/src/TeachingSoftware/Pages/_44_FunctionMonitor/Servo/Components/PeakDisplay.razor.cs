@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using System.Collections.Immutable;
 using TeachingSoftware.Model.Monitor.Servo;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Utility;
