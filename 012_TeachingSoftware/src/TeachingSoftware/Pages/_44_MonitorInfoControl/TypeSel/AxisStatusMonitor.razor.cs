@@ -16,6 +16,7 @@ using SelControllerLibrary.Ctrl;
 using SelControllerLibrary.Data;
 using TeachingSoftware.Data._76_FunctionCommon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
+using ControlTestOperationActuatorService = TeachingSoftware.Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService;
 
 namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
     /// <summary>
