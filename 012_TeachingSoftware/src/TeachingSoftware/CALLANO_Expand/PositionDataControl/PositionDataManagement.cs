@@ -2,25 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using BranoFen.AllPlatform.Pelleto.FunctionsLayerLibrary;
-using BranoFen.ApplicationControl;
-using BranoFen.ApplicationControl.Class;
-using BranoFen.ApplicationControl.Library;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
-using BranoFen.Windows.ElephantGui.Common;
-using BranoFen.Windows.ElephantGui.Common.ErrorMessage;
-using BranoFen.Windows.ElephantGui.ElephantGui.Common;
-using BranoFen.Windows.ElephantGui.ElephantGui.Common.ErrorMessage;
-using TeachingSoftware.Data._1a_ControllerEccCommon.TypeCon;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Data._76_FunctionCommon.TypeCon;
 using TeachingSoftware.Data._92_PositionDataControl.EventArgs;
 using TeachingSoftware.CALLANO_Expand.Common;
-using TeachingSoftware.CALLANO_Expand.ManagementControl;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
+using AttributeItemPosition = TeachingSoftware.Data._42_FunctionPositionData.TypeCon.AttributeItemPosition;
 
 namespace TeachingSoftware.CALLANO_Expand.PositionDataControl
 {

@@ -3,9 +3,7 @@ using BranoFen.Windows.ElephantGui;
 using System.Collections.Generic;
 using System.Linq;
 using SelControllerLibrary.Data;
-using SelControllerLibrary.Controller;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
-using SelControllerLibrary.Layer;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
 namespace TeachingSoftware.Data._42_FunctionPositionData

@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 
 namespace TeachingSoftware.Data._42_FunctionPositionData.TypeCon;

@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 
 namespace TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
@@ -75,8 +76,8 @@ public class ControllerPositionDataEc : ControllerPositionData
     /// <summary>
     /// EC3点治具有効有無
     /// </summary>
-    public bool IsEnablePositionThree => TypeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.EcChuck ||
-                                                TypeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.EcJig;
+    public bool IsEnablePositionThree => TypeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Position3Special ||
+                                                TypeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Position3Extension;
     /// <summary>
     /// 位置データ(変換前；#COMPARE_RESULT_1)
     /// </summary>
