@@ -100,6 +100,9 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeSel
         /// <summary>軸のサーボをON/OFFする</summary>
         public bool SwitchServo(List<int> listAxisNo, bool isServoOn) => _controlSelManager?.FuncAxisOpe.OperateAxisSwitchServo(TargetGrpAxisNo, listAxisNo, isServoOn) ?? false;
 
+        /// <summary>軸を原点復帰する</summary>
+        public bool ReturnHome(List<int> listAxisNo) => _controlSelManager?.FuncAxisOpe.OperateAxisHomeReturn(TargetGrpAxisNo, listAxisNo) ?? false;
+
         /// <summary>ジョグ・インチングする</summary>
         public bool OperateJogInching(ParameterAxisCtrl parameterAxisCtrl) => _controlSelManager?.FuncAxisOpe.OperateAxisInchingJog(TargetGrpAxisNo, parameterAxisCtrl) ?? false;
 

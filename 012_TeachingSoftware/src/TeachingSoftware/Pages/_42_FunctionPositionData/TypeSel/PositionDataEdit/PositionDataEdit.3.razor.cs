@@ -106,7 +106,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                     ShowPopupMenu("エラー",
                                   "不正なデータのため、貼り付けできません。",
                                   OnMessagePopupButtonClicked,
-                                  Button.OK);
+                                  Button.Ok);
                 }
             }
             #endregion
@@ -331,7 +331,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 ShowPopupMenu("エラー",
                               "不正なデータが含まれているため、貼り付けできません。",
                               OnMessagePopupButtonClicked,
-                              Button.OK);
+                              Button.Ok);
             }
         }
 

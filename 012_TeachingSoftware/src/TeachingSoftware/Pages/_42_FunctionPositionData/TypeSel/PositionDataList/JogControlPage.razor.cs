@@ -286,7 +286,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataLi
             // axis is a synchro slave, nothing moves.
             foreach (int axisNo in _paramAxisOperation.TgtAxisNo)
             {
-                if (_infoAxis.infoAxes[axisNo - 1].TypeSynchro == SelControllerLibrary.Enum.TypeSynchro.SlaveAxis)
+                if (_infoAxis.infoAxes[axisNo - 1].TypeSynchro == SelControllerLibrary.Enum.TypeSynchro.Slave)
                 {
                     this.ShowPopupMenu("エラー", Properties.ResourceJapanese.MessageAlarmOperateSynchroSlaveAxis, OnErrorDialogOkClicked, default(Button));
                     return;
