@@ -1,6 +1,7 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
+using static TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataList.PositionDataList;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataList
 {
