@@ -9,9 +9,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Enum;
-using SelControllerLibrary.Logic;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeSel;
-using TeachingSoftware.Shared.Tab;
 using TeachingSoftware.Shared.UserActivity;
 #endregion
 
@@ -253,8 +251,8 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
 
 					outList.Add(
 						new ItemPositionDisplay(i,
-							new PositionData(i, axis, null, null, null, CodeOutFunction.Null, null, null, null, String.Empty,
-											 TypePositionRSEL.P, TypeArmPositionData.Single, TypeWristPositionData.Unused)));
+							new PositionData(i, axis, null, null, null, CodeOutFunction.Invalid, null, null, null, String.Empty,
+											 TypePositionRSEL.Non, TypeArmPositionData.Non, TypeWristPositionData.Non)));
 				}
 			}
 
@@ -704,7 +702,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
 						// Output number and parameters are cleared in place only when there is no
 						// output function. Otherwise the dialog asks first, and OK cuts whole
 						// rows.
-						if (PositionData.First(x => x.Number == rowId).OutFn.Equals((int)CodeOutFunction.Null))
+						if (PositionData.First(x => x.Number == rowId).OutFn.Equals((int)CodeOutFunction.Invalid))
 						{
 							ExecCutAndDeleteData(cells[0].Column.Field, rowId);
 							_grid.NotifyUpdateItem(PositionData, rowId, PositionData.First(x => x.Number == rowId), false);

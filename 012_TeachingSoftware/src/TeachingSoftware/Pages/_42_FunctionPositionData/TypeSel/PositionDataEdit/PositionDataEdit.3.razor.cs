@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TeachingSoftware.Components;
 using TeachingSoftware.Pages._76_FunctionCommon;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit
@@ -62,7 +61,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 string fieldName = ItemPositionDisplay.FieldName(colStart, _infoAxisGrp.CntAxis);
                 TypeItemPositionData typeItemPositionData = ConvertTypeItemPositionDataFromColumnName(fieldName);
 
-                if ((typeItemPositionData == TypeItemPositionData.Code) && (string.IsNullOrEmpty(textClipboard) == false))
+                if ((typeItemPositionData == TypeItemPositionData.OutFn) && (string.IsNullOrEmpty(textClipboard) == false))
                 {
                     // A code column accepts the enum name, matched case-insensitively, as well as
                     // its number. A name is turned into its integer text before checking, so
@@ -157,7 +156,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                             if (listDataClipBoard[i].All(w => w == ""))
                             {
                                 //*** クリップボードから取得したデータが位置クリア情報にあたる場合、編集中データを初期化する ***
-                                DisplayPositionData[rIdx] = new ItemPositionDisplay(DisplayPositionData[rIdx].Number, new PositionData(DisplayPositionData[rIdx].Number, new decimal?[DisplayPositionData[rIdx].SrcPositionData.Axis.Length], null, null, null, CodeOutFunction.OFF, null));
+                                DisplayPositionData[rIdx] = new ItemPositionDisplay(DisplayPositionData[rIdx].Number, new PositionData(DisplayPositionData[rIdx].Number, new decimal?[DisplayPositionData[rIdx].SrcPositionData.Axis.Length], null, null, null, CodeOutFunction.Off, null));
                                 NotifyUpdateRow(rIdx);
                                 listSrcData.Add(srcData);
 
@@ -181,7 +180,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                             //変更が加えられているかを確認するため、貼り付け実施前の値を取得しておく
                             switch (typeItemPositionData)
                             {
-                                case TypeItemPositionData.Position:
+                                case TypeItemPositionData.Axis:
                                     switch (colIdx)
                                     {
                                         case 1:
@@ -219,7 +218,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                                 case TypeItemPositionData.Dcl:
                                     prevValue = newValue.Dcl;
                                     break;
-                                case TypeItemPositionData.Code:
+                                case TypeItemPositionData.OutFn:
                                     code = newValue.OutFn;
                                     break;
                                 case TypeItemPositionData.OutNo:
@@ -241,7 +240,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                             bool isChange = false;
                             switch (typeItemPositionData)
                             {
-                                case TypeItemPositionData.Position:
+                                case TypeItemPositionData.Axis:
                                     switch (colIdx)
                                     {
                                         case 1:
@@ -279,7 +278,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                                 case TypeItemPositionData.Dcl:
                                     if (prevValue != newValue.Dcl) { isChange = true; }
                                     break;
-                                case TypeItemPositionData.Code:
+                                case TypeItemPositionData.OutFn:
                                     if (code != newValue.OutFn) { isChange = true; }
                                     break;
                                 case TypeItemPositionData.OutNo:
@@ -405,13 +404,13 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                     TypeItemPositionData typeItemPositionData = ConvertTypeItemPositionDataFromColumnName(fieldName);
 
                     string textValue = aryRow[j];
-                    if (typeItemPositionData == TypeItemPositionData.Code)
+                    if (typeItemPositionData == TypeItemPositionData.OutFn)
                     {
                         // An empty code cell becomes OFF, so it passes the check and is stored as
                         // OFF.
                         if (string.IsNullOrEmpty(textValue))
                         {
-                            textValue = ((int)CodeOutFunction.OFF).ToString();
+                            textValue = ((int)CodeOutFunction.Off).ToString();
                         }
                         else
                         {
@@ -516,7 +515,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 // through a dialog.
                 if (cells[0].Column.Field == "OutNo" || cells[0].Column.Field == "OutPara1" || cells[0].Column.Field == "OutPara2")
                 {
-                    if (PositionData.First(x => x.Number == rowIdx).OutFn == (int)CodeOutFunction.OFF)
+                    if (PositionData.First(x => x.Number == rowIdx).OutFn == (int)CodeOutFunction.Off)
                     {
                         ExecCutAndDeleteData(cells[0].Column.Field, rowIdx);
 

@@ -6,10 +6,8 @@ using System.Text.RegularExpressions;
 using FenvaVan.Blazor.Controls;
 
 using SelControllerLibrary;
-using SelControllerLibrary.Command;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Enum;
-using SelControllerLibrary.Event;
 
 using TeachingSoftware.Services;
 using TeachingSoftware.Properties;
@@ -17,19 +15,13 @@ using TeachingSoftware.Shared.Routing.Enumeration;
 using static System.Net.WebRequestMethods;
 
 using Button = TeachingSoftware.Pages._76_FunctionCommon.Button;
-using TeachingSoftware.Shared.Notification;
 using Microsoft.Extensions.Logging;
-using TeachingSoftware.Services._76_FunctionCommon.InfoJogOperation;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeSel;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Services._76_FunctionCommon.Page;
-using TeachingSoftware.Pages._42_FunctionPositionData.Parts.InfoFilePosition;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Shared.Routing;
-using TeachingSoftware.Pages._42_FunctionPositionData.Popup.PositionDataEdit;
-using TeachingSoftware.Pages._42_FunctionPositionData.Popup.Shared;
-using TeachingSoftware.Services._76_FunctionCommon.File;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit
 {
@@ -268,11 +260,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
         #region 設定群/でじたル桁数変換
         private Dictionary<TypeItemPositionData, IgbColumnPipeArgs> listSettingDigitsFormat = new()
         {
-            { TypeItemPositionData.POSITION, new IgbColumnPipeArgs() },
-            { TypeItemPositionData.ACCELERATION, new IgbColumnPipeArgs() },
-            { TypeItemPositionData.DECELERATION, new IgbColumnPipeArgs() },
-            { TypeItemPositionData.OUT_PARA, new IgbColumnPipeArgs() },
-            { TypeItemPositionData.OUT_PARA_2, new IgbColumnPipeArgs() },
+            { TypeItemPositionData.Axis, new IgbColumnPipeArgs() },
+            { TypeItemPositionData.Acc, new IgbColumnPipeArgs() },
+            { TypeItemPositionData.Dcl, new IgbColumnPipeArgs() },
+            { TypeItemPositionData.OutPara1, new IgbColumnPipeArgs() },
+            { TypeItemPositionData.OutPara2, new IgbColumnPipeArgs() },
         };
 
         #endregion
@@ -558,12 +550,12 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                     return OutFn switch
                     {
                         0 => string.Empty,
-                        1 => $"{CodeOutFunction.ON}".ToUpper(),
-                        2 => $"{CodeOutFunction.OFF}".ToUpper(),
-                        3 => $"{CodeOutFunction.OND}".ToUpper(),
-                        4 => $"{CodeOutFunction.OFFD}".ToUpper(),
-                        5 => $"{CodeOutFunction.ONR}".ToUpper(),
-                        6 => $"{CodeOutFunction.OFFR}".ToUpper(),
+                        1 => $"{CodeOutFunction.On}".ToUpper(),
+                        2 => $"{CodeOutFunction.Off}".ToUpper(),
+                        3 => $"{CodeOutFunction.OnD}".ToUpper(),
+                        4 => $"{CodeOutFunction.OffD}".ToUpper(),
+                        5 => $"{CodeOutFunction.OnR}".ToUpper(),
+                        6 => $"{CodeOutFunction.OffR}".ToUpper(),
                         _ => string.Empty
                     };
                 }
@@ -834,28 +826,28 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                         case 6:
                         case 7:
                         case 8:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.POSITION, columnIndex);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.Axis, columnIndex);
                             break;
                         case 9:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.MOVING_SPEED, 0);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.Vel, 0);
                             break;
                         case 10:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.ACCELERATION, 0);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.Acc, 0);
                             break;
                         case 11:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.DECELERATION, 0);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.Dcl, 0);
                             break;
                         case 12:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OUT_FUNCTION, 0);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OutFn, 0);
                             break;
                         case 13:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OTHER, 0);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OutNo, 0);
                             break;
                         case 14:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OUT_PARA, 0);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OutPara1, 0);
                             break;
                         case 15:
-                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OUT_PARA_2, 0);
+                            valueStr = SrcPositionData.ConvertDataFormatted(TypeItemPositionData.OutPara2, 0);
                             break;
                         case 16:
                             valueStr = SrcPositionData.Comment;
@@ -908,15 +900,15 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 {
                     0 => TypeItemPositionData.NONE,
 
-                    int c when (1 <= c && c <= 8) => TypeItemPositionData.POSITION,
-                    9 => TypeItemPositionData.MOVING_SPEED,
-                    10 => TypeItemPositionData.ACCELERATION,
-                    11 => TypeItemPositionData.DECELERATION,
-                    12 => TypeItemPositionData.OUT_FUNCTION,
-                    13 => TypeItemPositionData.OTHER,
-                    14 => TypeItemPositionData.OUT_PARA,
-                    15 => TypeItemPositionData.OUT_PARA_2,
-                    16 => TypeItemPositionData.COMMENT,
+                    int c when (1 <= c && c <= 8) => TypeItemPositionData.Axis,
+                    9 => TypeItemPositionData.Vel,
+                    10 => TypeItemPositionData.Acc,
+                    11 => TypeItemPositionData.Dcl,
+                    12 => TypeItemPositionData.OutFn,
+                    13 => TypeItemPositionData.OutNo,
+                    14 => TypeItemPositionData.OutPara1,
+                    15 => TypeItemPositionData.OutPara2,
+                    16 => TypeItemPositionData.Comment,
 
                     _ => TypeItemPositionData.NONE
                 };

@@ -1,27 +1,14 @@
-using ClassLibraryOffBrdTune.Util;
 using Fluxor;
 using FenvaVan.Blazor.Controls;
-using Microsoft.ApplicationInsights.DataContracts;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Hosting;
 using Newtonsoft.Json;
-using SelController;
 using SelControllerLibrary;
-using SelControllerLibrary.Constant;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Enum;
-using SelControllerLibrary.input;
-using TeachingSoftware.DataAccess.Common;
-using TeachingSoftware.DataAccess.Model;
-using TeachingSoftware.Pages._37_Program.Add;
-using TeachingSoftware.Pages._37_Program.BlockCommands;
-using TeachingSoftware.Pages._37_Program.Parameters;
-using TeachingSoftware.Pages._37_Program.SubPrograms;
 using TeachingSoftware.Services;
 using TeachingSoftware.Shared;
-using TeachingSoftware.Store.ProgramEditData;
-using TeachingSoftware.ViewModel;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
 

@@ -17,10 +17,6 @@ using TeachingSoftware.Shared.Popup;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;
 using TeachingSoftware.Shared.UserActivity;
-using TeachingSoftware.Stores.InfoConnect;
-using TeachingSoftware.Stores.InfoPage;
-using TeachingSoftware.Stores.InfoPositionData;
-using TeachingSoftware.Stores.InfoSelCurrent;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit
 {
@@ -520,18 +516,18 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
 
             /// No.・カラム・ポジションデータ項目の関係性を保存する
             /// 0カラム目はポジションナンバーを示す
-            _infoNoColumnItemPosition.Add(0, TypeItemPositionData.POSITION_NO);
+            _infoNoColumnItemPosition.Add(0, TypeItemPositionData.Number);
             int countAxis;
             for (countAxis = 1; countAxis <= _infoAxisGrp.CntAxis; countAxis++)
             {
-                _infoNoColumnItemPosition.Add(countAxis, TypeItemPositionData.POSITION_DATA);
+                _infoNoColumnItemPosition.Add(countAxis, TypeItemPositionData.Axis);
             }
             // After the loop, countAxis is CntAxis + 1, so the trailing items start right after
             // the last axis column with no gap.
             _infoNoColumnItemPosition.Add(countAxis, TypeItemPositionData.TYPE_EXEC);
-            _infoNoColumnItemPosition.Add(countAxis + 1, TypeItemPositionData.VELOCITY);
-            _infoNoColumnItemPosition.Add(countAxis + 2, TypeItemPositionData.ACCELERATION);
-            _infoNoColumnItemPosition.Add(countAxis + 3, TypeItemPositionData.DECELERATION);
+            _infoNoColumnItemPosition.Add(countAxis + 1, TypeItemPositionData.Vel);
+            _infoNoColumnItemPosition.Add(countAxis + 2, TypeItemPositionData.Acc);
+            _infoNoColumnItemPosition.Add(countAxis + 3, TypeItemPositionData.Dcl);
             _infoNoColumnItemPosition.Add(countAxis + 4, TypeItemPositionData.JUMP);
             _infoNoColumnItemPosition.Add(countAxis + 5, TypeItemPositionData.JUMP_TIMING);
             _infoNoColumnItemPosition.Add(countAxis + 6, TypeItemPositionData.JUMP_POSITION);
