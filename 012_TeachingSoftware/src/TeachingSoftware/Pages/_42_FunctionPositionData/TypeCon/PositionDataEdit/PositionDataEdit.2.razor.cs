@@ -12,7 +12,6 @@ using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services;
-using TeachingSoftware.Services._42_FunctionPositionData.General;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Shared.Layout;
 using SelControllerLibrary;

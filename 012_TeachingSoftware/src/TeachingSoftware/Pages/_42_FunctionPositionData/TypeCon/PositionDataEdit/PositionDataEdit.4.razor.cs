@@ -1,19 +1,15 @@
 using BranoFen.Windows.ElephantGui;
-using BranoFen.Windows.ElephantGui.EcCoordinators;
-using BranoFen.Windows.ElephantGui.TypeEcAttached;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
-using TeachingSoftware.Helpers;
+using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Shared.Buttons;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Popup;
-using static BranoFen.Windows.ElephantGui.TypeIta.TypeItaSetting;
-using static TeachingSoftware.Helpers.Parameter;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit;
 

@@ -1,29 +1,23 @@
-using BranoFen.Components.DropDown;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using System.Text.RegularExpressions;
 using TeachingSoftware.Data._00_FunctionBasicApplication;
-using TeachingSoftware.Data._01_FunctionSmartWebUnit;
-using TeachingSoftware.Data._01_FunctionSmartWebUnit.CoreActuator;
 using TeachingSoftware.Data._42_FunctionPositionData;
-using TeachingSoftware.Data._42_FunctionPositionData.ElephantGuiber;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
-using TeachingSoftware.Resources;
 using TeachingSoftware.Services;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services.F0_FunctionSmartWebUnit;
-using TeachingSoftware.Services._01_FunctionSmartWebUnit.CoreActuator;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
-using TeachingSoftware.Services._41_FunctionTransferTarget.TypeCon;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Routing;
-using static TeachingSoftware.Shared.Routing.Enumeration;
+using TeachingSoftware.Shared.Routing.Enumeration;
 using Screen = TeachingSoftware.Services._00_FunctionBasicApplication.Screen;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit

@@ -5,14 +5,9 @@ using Microsoft.JSInterop;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Security.Cryptography;
-using TeachingSoftware.Pages._22_StoreInformation.ProjectMonitor;
-using TeachingSoftware.Pages._42_FunctionPositionData.Data;
-using TeachingSoftware.Pages._42_FunctionPositionData.SpeedController.Functions;
 using TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit;
 using TeachingSoftware.Pages._76_FunctionCommon;
-using TeachingSoftware.Shared.Data.FunctionSelectType.IO.Functions;
 using TeachingSoftware.Shared.Layout;
-using static TeachingSoftware.FormMainInstance;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit
 {
@@ -414,8 +409,8 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             //  key : 그리드 버퍼, value : 산출 시스템에서 사용되는 타입 명
             private static Dictionary<string, string> GridItemKeyNameToTypeItemName = new Dictionary<string, string>()
             {
-                { nameof(ModeAccelerationStr), BranoFen.Windows.ElephantGui.TypeItemPositionData.ModeAccelerationDeceleration.ToString() },
-                { nameof(StopPosStr), BranoFen.Windows.ElephantGui.TypeItemPositionData.TypeCoordinate.ToString() },
+                { nameof(ModeAccelerationStr), BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData.ModeAccelerationDeceleration.ToString() },
+                { nameof(StopPosStr), BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData.TypeCoordinate.ToString() },
             };
         }
         #endregion

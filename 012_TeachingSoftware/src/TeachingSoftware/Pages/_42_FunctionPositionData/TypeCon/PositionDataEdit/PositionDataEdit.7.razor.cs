@@ -4,21 +4,14 @@ using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
-using TeachingSoftware.Assets._42_FunctionPositionData.TypeCon.Js;
-using TeachingSoftware.CommonUse;
-using TeachingSoftware.Data._05_GetAlarmHistory.TypeCon;
-using TeachingSoftware.Data._22_SettingsIOBoard.TypeCon.IOTable;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
-using TeachingSoftware.Data._58_OriginSearchParameter.TypeCon;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon.EventArgs;
 using TeachingSoftware.Data._92_PositionDataControl.EventArgs;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
-using TeachingSoftware.Services._00_Constant.Processes;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
-using TeachingSoftware.Services._92_PositionDataControl;
 using TeachingSoftware.Shared.Layout;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit

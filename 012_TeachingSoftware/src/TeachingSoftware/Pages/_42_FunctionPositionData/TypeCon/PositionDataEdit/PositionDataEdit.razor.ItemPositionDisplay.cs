@@ -1,17 +1,12 @@
-using BranoFen.Components.DropDown;
-using BranoFen.Models;
 using BranoFen.Windows.ElephantGui;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components.Web;
-using TeachingSoftware.Data._01_FunctionSmartWebUnit.CoreActuator;
 using TeachingSoftware.Data._42_FunctionPositionData;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
-using static TeachingSoftware.Pages.Components._76_FunctionCommon.GridPopup;
-using static TeachingSoftware.Pages.Components._76_FunctionCommon.SelectCategoryPopup;
 using Screen = TeachingSoftware.Services._00_FunctionBasicApplication.Screen;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit;

@@ -6,18 +6,10 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using TeachingSoftware.Data;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
-using TeachingSoftware.Data.Extension;
-using TeachingSoftware.Data.UnitUtil;
 using TeachingSoftware.CALLANO_Expand.Common;
-using TeachingSoftware.Infrastructure.Services;
-using TeachingSoftware.IOServices;
-using TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.UIState;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Shared.Layout;
-using TxRx;
-using static TeachingSoftware.Data._76_FunctionCommon.Enum;
-using static TeachingSoftware.Pages._76_FunctionCommon.Function;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit
 {

@@ -767,7 +767,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             {
                 if (0 < InfoDataPosition.DataPosition.ListData.Count)
                 {
-                    var range = InfoDataPosition.DataPosition.ListData.First().ListItemData.FirstOrDefault(a => a.Attribute.TypeItem == BranoFen.Windows.ElephantGui.TypeItemPositionData.Pushing)?.Attribute.LimitValues.First();
+                    var range = InfoDataPosition.DataPosition.ListData.First().ListItemData.FirstOrDefault(a => a.Attribute.TypeItem == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData.Pushing)?.Attribute.LimitValues.First();
 
                     if (range is not null)
                     {
