@@ -234,10 +234,13 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 {
                     // Starting the transfer only queues the work; success or failure arrives later
                     // in InfoDataPosition_ReceivedResultTransferDataPosition, which reads
-                    // _typeMessageCompletedAsyncProcess to pick the message.
+                    // _typeMessageCompletedAsyncProcess to pick the message. The edited data came from the
+                    // controller when online and from a file when offline (the functions layer checks
+                    // the force unit and clears the controller first for file data).
                     var isTransfer = InfoDataPosition.TransferDataPosition(
                                                             idTarget!.Value,
-                                                            BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.SourcePositionData.TransferDefinedPosition);
+                                                            _isOffline ? BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.SourcePositionData.FilePosition
+                                                                       : BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.SourcePositionData.SlaveMachine);
 
                     if (isTransfer)
                     {
