@@ -6,7 +6,6 @@ using System.Globalization;
 
 using TeachingSoftware.Properties;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
-using TeachingSoftware.Data._00_SystemManagement.TypeCon;
 using TeachingSoftware.Data._41_FunctionParameter.TypeCon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Data._91_ParameterManagement.TypeCon;

@@ -27,4 +27,13 @@ public class DataUserParameterCategory
         NumberCategory = number;
         DisplayName = name;
     }
+
+    /// <summary>
+    /// カテゴリ一覧（表示名はリソースの"CodeCategoryUserParameter"+カテゴリ名、無い時はカテゴリ名）
+    /// </summary>
+    internal static Dictionary<CodeCategoryUserParameter, DataUserParameterCategory> GetList()
+    {
+        return Enum.GetValues<CodeCategoryUserParameter>().ToDictionary(code => code, code => new DataUserParameterCategory(code,
+            Properties.ResourceJapanese.ResourceManager.GetString(nameof(CodeCategoryUserParameter) + code) ?? code.ToString()));
+    }
 }

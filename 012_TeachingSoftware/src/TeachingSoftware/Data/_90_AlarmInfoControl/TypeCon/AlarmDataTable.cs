@@ -1,7 +1,4 @@
 using BranoFen.Windows.ElephantGui;
-using BranoFen.Windows.ElephantGui.TypeCon;
-using BranoFen.Windows.ElephantGui.UserControl;
-using BranoFen.Windows.ElephantGui.View;
 using System.Collections.Generic;
 
 namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using BranoFen.Update.Common;
-using BranoFen.Update.Control;
 using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.Data._76_FunctionCommon;
 

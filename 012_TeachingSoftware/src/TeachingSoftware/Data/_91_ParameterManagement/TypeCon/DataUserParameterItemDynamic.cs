@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using System.Net;
 using TeachingSoftware.Data._41_FunctionParameter.TypeCon;

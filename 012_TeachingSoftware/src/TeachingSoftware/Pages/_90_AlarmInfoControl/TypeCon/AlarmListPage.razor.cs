@@ -10,7 +10,6 @@ using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon.AlarmList;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
-using TeachingSoftware.Services._00_FunctionBasicApplication.TypeCon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Services._82_FunctionModeAction;

@@ -1,4 +1,3 @@
-using BranoFen.AllPlatform.Log;
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
@@ -25,7 +24,6 @@ using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Shared;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Layout.PageMenu;
-using TeachingSoftware.Shared.NotOriginal;
 using TeachingSoftware.Shared.Popup;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;

@@ -6,8 +6,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Enum;
-using SelControllerLibrary.Message;
-using static TeachingSoftware.Logics.UiConvert.CmmCtlData;
 using TeachingSoftware.Properties;
 
 namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel;

@@ -4,35 +4,18 @@ using Microsoft.AspNetCore.Components.Rendering;
 #if RELEASE
 using Microsoft.ApplicationInsights;
 #endif
-using SelControllerLibrary.Controller;
-using SelControllerLibrary.Grpc;
-using SelControllerLibrary.Logger;
-using SelControllerLibrary.Logger.Entity;
-using SelControllerLibrary.Logger.Enum;
-using SelControllerLibrary.SystemLevelCommand;
 using System;
 using System.Buffers.Binary;
 using SelControllerLibrary.Enum;
 using System.Data.SqlTypes;
 using System.Linq;
-using TeachingSoftware.Pages._32_AxisHistoryAndTem.TypeSel;
 using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel;
-using TeachingSoftware.Pages._58_EigenValueDetail.TypeSel;
-using TeachingSoftware.Pages._58_EigenValueDetail.TypeSel.Data;
-using TeachingSoftware.Pages._85_IOMonitor.TypeSel;
-using TeachingSoftware.Pages._96_SystemLevelCommand.TypeSel;
 using TeachingSoftware.Shared;
-using TeachingSoftware.Shared.Chart;
-using TeachingSoftware.Shared.Hardware;
 using TeachingSoftware.Shared.Popup;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;
-using TeachingSoftware.Shared.Util.Storage;
-using static Fluxor.Selectors;
-using TeachingSoftware.Shared.Hardware.Controller;
 using Microsoft.JSInterop;
 using System.Reflection.PortableExecutable;
-using TeachingSoftware.Shared.Chart.Enumeration;
 using System.Security.Principal;
 
 namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel;

@@ -13,14 +13,9 @@ using SelControllerLibrary.Enum;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Ctrl;
 using SelControllerLibrary;
-using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
-using MaintenanceInfo.Enum;
-using TeachingSoftware.Services.FunctionUtils.TypeRbt;
 using TeachingSoftware.Services._76_FunctionCommon;
-using TeachingSoftware.Services._00_MainLogicService.TypeSel;
 using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel;
-using TeachingSoftware.Services.FunctionControllerInfoAcquisition;
-using SelControllerLibrary.Enum.CommonLibrary.Enum;
+using TeachingSoftware.Services._42_FunctionPositionData.TypeSel;
 
 
 namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel

@@ -2,19 +2,10 @@ using System.Text;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using SelControllerLibrary;
-using SelControllerLibrary.Controller;
-using SelControllerLibrary.RequestResponse.Request;
 using SelControllerLibrary.Data;
 using System.Reflection;
 using SelControllerLibrary.Enum;
-using SelControllerLibrary.Tool;
 using System.Timers;
-using SelControllerLibrary.RequestResponse.Response;
-using TeachingSoftware.Common.Dialog;
-using TeachingSoftware.Controller;
-using TeachingSoftware.Service;
-using TeachingSoftware.Common.JsInterop;
-using LangResource;
 
 namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 {

@@ -7,10 +7,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.Enum;
-using SelControllerLibrary.Services;
-using TeachingSoftware.UtilApp;
 using TeachingSoftware.Pages._76_FunctionCommon;
-using TeachingSoftware.Pages._90_ProgLogCollect;
 
 namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 {

@@ -9,7 +9,7 @@ using TeachingSoftware.Data._76_FunctionCommon.EventArgs;
 using TeachingSoftware.Services;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Shared.Routing;
-using static TeachingSoftware.Shared.Routing.Enumeration;
+using TeachingSoftware.Shared.Routing.Enumeration;
 
 namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 {

@@ -1,9 +1,7 @@
 using BranoFen.Windows.ElephantGui;
 
-using TeachingSoftware.Data._00_FunctionBasicApplication.ApplicationControlGuiData;
 using TeachingSoftware.Data._76_FunctionCommon.TypeCon;
 using TeachingSoftware.Data._C0_FunctionTuning;
-using TeachingSoftware.Data._C0_FunctionTuning.TuningData;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 
@@ -11,7 +9,6 @@ using OffBrdTuneDll;
 
 using System.Globalization;
 
-using BranoFen.Windows.ElephantGui.BasicFunctions.Geometric2dFigure_dll.Contexts;
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 

@@ -1,5 +1,6 @@
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
+using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
 using BranoFen.Windows.ElephantGui;
 using System.Collections.Immutable;
 using System.Diagnostics;
