@@ -4188,7 +4188,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             listIdFunction.Clear();
             // The categories add up. ProgramsWithinMessageSwitching collects the application,
             // route and slave sets together. The application and slave sets do not overlap,
-            // because ProductSearch and Logger are skipped in the slave set.
+            // because the application functions are skipped in the slave set.
             if ((CategoryFunction.ProgramsWithinMessageSwitching == categoryFunction || CategoryFunction.Application == categoryFunction)) {
                 listIdFunction.Add(IdFunctionFunctionLayer.ApplicationInformationControl);
                 listIdFunction.Add(IdFunctionFunctionLayer.ProductSearch);
@@ -4199,9 +4199,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             }
             if ((CategoryFunction.ProgramsWithinMessageSwitching == categoryFunction || CategoryFunction.SlaveMachine == categoryFunction)) {
                 foreach (IdFunctionFunctionLayer idFunctionFunction in Enum.GetValues(typeof(IdFunctionFunctionLayer))) {
-                    // In slave category, every ID is returned except ClearVirtualMachine,
-                    // ProductSearch, Logger and CommunicationControl.
-                    if (IdFunctionFunctionLayer.ClearVirtualMachine != idFunctionFunction && IdFunctionFunctionLayer.ProductSearch != idFunctionFunction && IdFunctionFunctionLayer.Logger != idFunctionFunction && IdFunctionFunctionLayer.CommunicationControl != idFunctionFunction) {
+                    // In slave category, every ID is returned except ClearVirtualMachine, the
+                    // application set (ApplicationInformationControl, ProductSearch, Logger) and
+                    // CommunicationControl: a slave target holds none of them.
+                    if (IdFunctionFunctionLayer.ClearVirtualMachine != idFunctionFunction && IdFunctionFunctionLayer.ApplicationInformationControl != idFunctionFunction && IdFunctionFunctionLayer.ProductSearch != idFunctionFunction && IdFunctionFunctionLayer.Logger != idFunctionFunction && IdFunctionFunctionLayer.CommunicationControl != idFunctionFunction) {
                         listIdFunction.Add(idFunctionFunction);
                     }
                 }

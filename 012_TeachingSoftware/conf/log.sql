@@ -14,7 +14,7 @@ CREATE TABLE SlaveMachine (CodeSystem INTEGER, CodeUnit INTEGER, Name TEXT, Seri
 INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 62, 1, 1, 0, 1, 1, 0, 0);
 
 CREATE TABLE AttributeRegister (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER);
-INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0);
+INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (3, 2, 'axif', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0), (5, 1, 'alc', 1, 0), (5, 2, 'ala', 2, 0), (5, 3, 'alt', 2, 0);
 
 CREATE TABLE AttributeRegisterBit (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, Position INTEGER, Size INTEGER, FlagCanWrite INTEGER);
 INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1);
@@ -27,6 +27,8 @@ INSERT INTO CommunicationBuffer VALUES (32, 1, 0, 256, 256);
 CREATE TABLE ProprietaryMember (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, IdCategory INTEGER, NumberOrder INTEGER, IdMember INTEGER);
 
 CREATE TABLE SupportProcessing (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, Code INTEGER, Name TEXT);
+-- 0x81000001: software reset.
+INSERT INTO SupportProcessing VALUES (32, 1, 0, 2164260865, 'SoftwareReset');
 
 -- The index table: an 8-word header at address 0, then one 8-word record per category.
 CREATE TABLE IndexTableHeader (CodeMajorClassification INTEGER, Address INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER, CodeStartRevision INTEGER, CodeEndRevision INTEGER);

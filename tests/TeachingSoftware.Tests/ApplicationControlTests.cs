@@ -17,54 +17,20 @@ public sealed class ApplicationControlTests : IDisposable
     // The functions layer connects to Modbus TCP's own port.
     private readonly ControllerModbusDevice device = new();
     private readonly ModbusTcpSimulator simulator;
+    // The requests and notices the functions send to the GUI.
+    private readonly System.Collections.Concurrent.ConcurrentQueue<RequestMessageReceivedEventArgs> notices = new();
 
     public ApplicationControlTests()
     {
         simulator = new(device, System.Net.IPAddress.Parse("127.0.0.2"), 502);
         string assembly = Directory.CreateDirectory(Path.Combine(folder, "assembly")).FullName;
-        // The application's database ships beside the assembly and is copied to the application area.
-        string database = Path.Combine(assembly, "log.db");
-        File.WriteAllBytes(database, []);
-        var operation = new DbOperation();
-        operation.ExecuteSqlQuery(database, string.Empty, "CREATE TABLE SlaveMachine (CodeSystem, CodeUnit, Name, SeriesSlaveMachine, TypeSlaveMachine, CountAxis, FlagIsSupport, TimeoutCommandReportIdSubordinateDriver, FlagHasIndexTable, IsNormalOrderCoilAddress, MethodControlSlaveMachine, DriveModeSwitch)");
-        foreach (string sql in new[]
-        {
-            "INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 62, 1, 1, 0, 1, 1, 0, 0)",
-            "CREATE TABLE AttributeRegister (IdCategory, IdMember, Symbol, SizeDataWord, FlagCanWrite)",
-            "INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (3, 2, 'axif', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0)",
-            "CREATE TABLE AttributeRegisterBit (IdCategory, IdMember, Symbol, Position, Size, FlagCanWrite)",
-            "INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1)",
-            "CREATE TABLE IndexTableHeader (CodeMajorClassification, Address, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
-            "INSERT INTO IndexTableHeader VALUES (0, 0, 'CODE', 1, 0, 0, NULL), (0, 1, 'STEP', 1, 0, 0, NULL), (0, 2, 'CNT', 1, 0, 0, NULL), (0, 3, 'RBUF', 1, 0, 0, NULL), (0, 4, 'SBUF', 1, 0, 0, NULL), (0, 5, 'RSV1', 1, 0, 0, NULL), (0, 6, 'RSV2', 1, 0, 0, NULL), (0, 7, 'RSV3', 1, 0, 0, NULL)",
-            "CREATE TABLE IndexTableCategory (CodeMajorClassification, OffsetAddress, Symbol, SizeDataWord, FlagCanWrite, CodeStartRevision, CodeEndRevision)",
-            "INSERT INTO IndexTableCategory VALUES (0, 0, 'ID', 1, 0, 0, NULL), (0, 1, 'MODL', 1, 0, 0, NULL), (0, 2, 'MEMB', 1, 0, 0, NULL), (0, 3, 'LIST', 1, 0, 0, NULL), (0, 4, 'ADRM', 1, 0, 0, NULL), (0, 5, 'ADRI', 1, 0, 0, NULL), (0, 6, 'ADRB', 1, 0, 0, NULL), (0, 7, 'SIZE', 1, 0, 0, NULL)",
-            "CREATE TABLE ProprietaryCategory (CodeSystem, CodeUnit, VersionMinimum, IdCategory, CodeModelCategory, CountList, AddressStartMember, AddressStartBitAccess, SizeDataWord)",
-            "CREATE TABLE CommunicationBuffer (CodeSystem, CodeUnit, VersionMinimum, SizeReceiveBuffer, SizeSendBuffer)",
-            "CREATE TABLE SupportProcessing (CodeSystem, CodeUnit, VersionMinimum, Code, Name)",
-            "CREATE TABLE ProprietaryMember (CodeSystem, CodeUnit, VersionMinimum, IdCategory, NumberOrder, IdMember)",
-            "CREATE TABLE NetworkDataAttribute (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER, IsOutput INTEGER, TypeDataNetwork INTEGER, CountWord INTEGER, OffsetRegister INTEGER)",
-            "CREATE TABLE NetworkTypeAttribute (TypeNetwork INTEGER, AttributeTypeNetwork INTEGER)",
-            "CREATE TABLE NetworkSupport (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER)",
-            "CREATE TABLE SizeIoAreaFieldbus (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, IsOutput INTEGER, PatternSizeIoAreaFieldbus INTEGER)",
-            "CREATE TABLE ParameterUser (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeSlaveMachine INTEGER, SeriesSlaveMachine INTEGER, Number INTEGER, TypeFormatData INTEGER, MaximumLength INTEGER, DigitsDecimalPlaces INTEGER, MinimumValue INTEGER, MaximumValue INTEGER, FlagCanWrite INTEGER, TypeConversionUnit INTEGER)",
-            "CREATE TABLE MonitorTriggerData (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, IdTypeDataInputSignal INTEGER, IdTypeDataOutputSignal INTEGER, IdTypeDataWordRegister INTEGER, IdTypeDataDoubleWordRegister INTEGER, LevelAllowableTargetMonitor INTEGER)",
-            "CREATE TABLE MonitorTrigger (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, TypeMonitoringTrigger INTEGER, IsEnableDataMask INTEGER, IsEnableDataComparison INTEGER, LevelPermissionBuffering INTEGER)",
-            "CREATE TABLE MonitorItem (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringData INTEGER, LevelAllowableMonitorTarget INTEGER)",
-            "CREATE TABLE SignalSelectableIo (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, SignalInput INTEGER, SignalOutput INTEGER)",
-            "CREATE TABLE ExtensionParameterFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, IdentifierHeaderTypeSlaveMachine TEXT, ExtensionConversion TEXT, GroupConversion INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER)",
-            "CREATE TABLE ExtensionPositionFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, FormatPositionData INTEGER, MaximumCountPositionData INTEGER, DigitsDecimalPlacesDefault INTEGER, PatternUnitForce INTEGER, CollisionDetectionAcServo INTEGER)",
-            "CREATE TABLE ExtensionPressProgramFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, MaximumCountPressProgram INTEGER, DigitsDecimalPlacesDefault INTEGER)",
-            "CREATE TABLE ExtensionBackupFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, HasParameter INTEGER, HasPositionData INTEGER, HasPressProgram INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER)",
-            "CREATE TABLE Tuning (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, CategoryMotor INTEGER, ValidCycletime INTEGER, ValidOffboardtuning INTEGER, NumberChannelSystemIdentification INTEGER)",
-            "CREATE TABLE ConversionSystem (GroupConversion INTEGER, Symbol TEXT, PatternConversionSystem INTEGER, Option1 TEXT, Option2 TEXT)",
-        })
-        {
-            operation.ExecuteSqlQuery(database, string.Empty, sql);
-        }
+        // The device database ships beside the assembly (built from 012's conf/log.sql) and is copied to the application area.
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "log.db"), Path.Combine(assembly, "log.db"));
         simulator.Start();
         applicationControl = new ApplicationControl(new InitialDataApplicationControl(new Version(1, 2, 3, 4),
             new CommunicationProfile[] { new EthernetTcpClientCommunication() }, new FileOperation(), new DbOperation(),
             Path.Combine(folder, "area"), assembly));
+        applicationControl.RequestMessageReceived += (sender, e) => notices.Enqueue(e);
     }
 
     public void Dispose()
@@ -79,7 +45,8 @@ public sealed class ApplicationControlTests : IDisposable
     public void ApplicationAttributeGivesVersionsAndRefusesAWrongFlag()
     {
         string[] response = applicationControl.SendRequestMessage(null, "Gui", null, "Application", "s1", ["Get", "Application", "Attribute", "true"]);
-        Assert.Equal(["Got", "Application", "Attribute", "01", "02", "03", "04", "00000000"], response);
+        // The application version, then the device database's version (its user_version).
+        Assert.Equal(["Got", "Application", "Attribute", "01", "02", "03", "04", "00000001"], response);
         Assert.True(File.Exists(Path.Combine(folder, "area", "Log", "log.db")));
 
         // A flag that is not a bool is answered with the format error reply, not an attribute.
@@ -101,23 +68,74 @@ public sealed class ApplicationControlTests : IDisposable
     {
         // The controller monitor's axif register (0x0301) names the slave's attribute; connecting reads it from the controller.
         device.SetRegister(0x0301, 0x0007);
-        string[] reserved = applicationControl.SendRequestMessage(null, "Gui", null, "Application", "r1", ["Reserve", "Area", "Data", "Route"]);
-        Assert.Equal(["Reserved", "Area", "Data", "01"], reserved);
+        Connect("01");
+        // The slave control function answers from the axif value read; without Axis0 support the attribute is its low byte plus one.
+        string[] attribute = Send(0x0101, "SlaveMachineControl", "r5", "Get", "SlaveMachine", "Attribute");
+        Assert.Equal(["Got", "SlaveMachine", "Attribute", "2", "08"], attribute);
+    }
+
+    [Fact]
+    public void AlarmHistoryIsReadFromTheControllersAlarmList()
+    {
+        // The alarm list (category 5 at 0x0400): code, detail and time of the newest alarm.
+        device.SetRegister(0x0400, 0x00E8);
+        device.SetRegister(0x0402, 0x1234);
+        Connect("01");
+        Assert.Equal(["Processing", "Alarm", "Data"], Send(0x0101, "AlarmInformationControl", "a1", "Get", "Alarm", "Data", "Machine", "List"));
+        string[] alarms = WaitNotice("a1", "Got");
+        Assert.Equal(["Got", "Alarm", "Data"], alarms.Take(3));
+        Assert.Equal(["00E8", "0000", "1234"], alarms[3].Split(',').Skip(1).Take(3));
+        // A source other than the machine or a file is refused with the format error reply.
+        Assert.Equal(["Failed", "Alarm", "Data", "CD21"], Send(0x0101, "AlarmInformationControl", "a2", "Get", "Alarm", "Data", "Controller", "List").Take(4));
+    }
+
+    [Fact]
+    public void RegisterMonitorNoticesTheControllersRegisters()
+    {
+        Connect("01");
+        // Starting checks that no other function of the slave is moving, then reads the registers periodically (index table header by default).
+        Assert.Equal(["Started", "Registers", "Data"], Send(0x0101, "InternalMonitor", "m0", "Start", "Registers", "Data", "m1"));
+        string[] data = WaitNotice("m1", "Notice");
+        Assert.Equal(["Notice", "Registers", "Data"], data.Take(3));
+        // Each record: address, value; the header's category count is the simulator's.
+        Assert.Equal(",0002," + ControllerModbusDevice.Categories.Length.ToString("X4"), data[6][..10]);
+        Assert.Equal(["Stopped", "Registers", "Data"], Send(0x0101, "InternalMonitor", "m2", "Stop", "Registers", "Data", "m1"));
+    }
+
+    private string[] Send(ushort? idTarget, string idFunction, string idSequence, params string[] message) =>
+        applicationControl.SendRequestMessage(null, "Gui", idTarget, idFunction, idSequence, message);
+
+    /// <summary>Waits (bounded) for the notice a function sends to the GUI for a sequence.</summary>
+    private string[] WaitNotice(string idSequence, string type)
+    {
+        for (int wait = 0; wait < 50; wait++)
+        {
+            RequestMessageReceivedEventArgs notice = notices.FirstOrDefault(e => e.IdSequence == idSequence && e.MessageRequest[0] == type);
+            if (notice != null)
+            {
+                return notice.MessageRequest;
+            }
+            Thread.Sleep(100);
+        }
+        Assert.Fail($"no {type} notice for {idSequence}: {string.Join(" / ", notices.Select(e => string.Join("|", e.MessageRequest)))}");
+        return [];
+    }
+
+    /// <summary>Reserves route 01 and connects it over Ethernet to the simulator's slaves at the given addresses.</summary>
+    private void Connect(string addresses)
+    {
+        Assert.Equal(["Reserved", "Area", "Data", "01"], Send(null, "Application", "r1", "Reserve", "Area", "Data", "Route"));
         // The route's communication function opens the TCP route to the controller and builds its machines in the background.
-        string[] connecting = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r2", ["Connect", "Connection", "Route", "Ethernet", "127.0.0.2", "01"]);
-        Assert.Equal(["Processing", "Connection", "Route"], connecting);
-        string[] status = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r3", ["Get", "Connection", "Status"]);
+        Assert.Equal(["Processing", "Connection", "Route"], Send(0x0100, "CommunicationControl", "r2", "Connect", "Connection", "Route", "Ethernet", "127.0.0.2", addresses));
+        string[] status = Send(0x0100, "CommunicationControl", "r3", "Get", "Connection", "Status");
         Assert.Equal(["Got", "Connection", "Status"], status.Take(3));
         Assert.Equal(["Ethernet", "127.0.0.2"], status.Skip(4).Take(2));
-        // The actuator's categories are read in the background; the route then stays connected to address 01.
+        // The machines' categories are read in the background; the route then stays connected to the addresses.
         for (int wait = 0; wait < 50 && status[3] != "connection"; wait++)
         {
             Thread.Sleep(100);
-            status = applicationControl.SendRequestMessage(null, "Gui", 0x0100, "CommunicationControl", "r4", ["Get", "Connection", "Status"]);
+            status = Send(0x0100, "CommunicationControl", "r4", "Get", "Connection", "Status");
         }
-        Assert.Equal(["connection", "Ethernet", "127.0.0.2", "01"], status.Skip(3).Take(4));
-        // The slave control function answers from the axif value read; without Axis0 support the attribute is its low byte plus one.
-        string[] attribute = applicationControl.SendRequestMessage(null, "Gui", 0x0101, "SlaveMachineControl", "r5", ["Get", "SlaveMachine", "Attribute"]);
-        Assert.Equal(["Got", "SlaveMachine", "Attribute", "2", "08"], attribute);
+        Assert.Equal(["connection", "Ethernet", "127.0.0.2", addresses], status.Skip(3).Take(4));
     }
 }

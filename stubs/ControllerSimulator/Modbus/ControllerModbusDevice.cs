@@ -40,7 +40,7 @@ public class ControllerModbusDevice
         new(1, 8, 1, 0x0100, 0),
         new(2, 8, 1, 0x0200, 0),
         new(3, 16, 1, AddressStatus, 0),
-        new(5, 4, 16, 0x0400, 0),
+        new(5, 3, 16, 0x0400, 0),
         new(8, 32, 1, 0x0600, 0x0400),
         new(16, 8, 64, 0x1000, 0),
         new(6, 8, 1, 0x0700, 0),
