@@ -21,7 +21,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     }
     internal enum CodeCancelHandling
     {
-        NotSupportSpecificationMachine = 0,
+        // An error code (the reply's code word): the code the software reset function gives an
+        // unsupported machine with the same details (address, machine code, type).
+        NotSupportSpecificationMachine = 0xC882,
         ParameterProcessingParameterNoNotFoyndRecord = 1,
         NotSupportSpecificationMachineSeriesClass = 2,
     }

@@ -27,8 +27,6 @@ INSERT INTO CommunicationBuffer VALUES (32, 1, 0, 256, 256);
 CREATE TABLE ProprietaryMember (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, IdCategory INTEGER, NumberOrder INTEGER, IdMember INTEGER);
 
 CREATE TABLE SupportProcessing (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, Code INTEGER, Name TEXT);
--- 0x81000001: software reset.
-INSERT INTO SupportProcessing VALUES (32, 1, 0, 2164260865, 'SoftwareReset');
 
 -- The index table: an 8-word header at address 0, then one 8-word record per category.
 CREATE TABLE IndexTableHeader (CodeMajorClassification INTEGER, Address INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER, CodeStartRevision INTEGER, CodeEndRevision INTEGER);
