@@ -37,6 +37,7 @@ using TeachingSoftware.Shared.Popup;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;
 using DisplayControllerInformation = TeachingSoftware.Data._40_FunctionCommunication.TypeCon.DisplayControllerInformation;
+using TypeFile = SelControllerLibrary.Enum.TypeFile;
 
 namespace TeachingSoftware.Pages._76_FunctionCommon
 {

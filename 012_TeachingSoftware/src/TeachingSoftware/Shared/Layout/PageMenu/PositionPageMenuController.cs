@@ -1843,7 +1843,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
                     // popup stays open.
                     if (idTargetFunc.HasValue)
                     {
-                        var result = this.DataPositionServiceCon.TransferDataPosition(idTargetFunc.Value, SourcePositionData.ElephantTeachingInformation);
+                        var result = this.DataPositionServiceCon.TransferDataPosition(idTargetFunc.Value, this.IsOnline ? SourcePositionData.SlaveMachine : SourcePositionData.FilePosition);
                         if (result)
                         {
                             this._isOperatedMyself = true;
