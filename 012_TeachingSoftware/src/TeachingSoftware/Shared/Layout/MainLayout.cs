@@ -7,11 +7,17 @@ namespace TeachingSoftware.Shared.Layout
 {
     /// <summary>
     /// Default layout of every page (App names it): the page area that holds the routed page.
-    /// The top bar (TopMenuArea), side menu (SideMenu) and page menu (UnderMenu) join it once the
+    /// The top bar (TopMenuArea), side menu (SideMenu), page menu (UnderMenu) and the popups that
+    /// MainLayoutService holds come in through BuildContent (MainLayout.Content.cs) once the
     /// components they are built from compile.
     /// </summary>
-    public class MainLayout : LayoutComponentBase
+    public partial class MainLayout : LayoutComponentBase
     {
+        /// <summary>
+        /// Builds the page with its menus and popups (MainLayoutContent) and sets isBuilt.
+        /// </summary>
+        partial void BuildContent(RenderTreeBuilder builder, ref bool isBuilt);
+
         /// <summary>
         /// Answer of a menu item whose function is not there yet.
         /// </summary>
@@ -22,6 +28,12 @@ namespace TeachingSoftware.Shared.Layout
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
+            bool isBuilt = false;
+            BuildContent(builder, ref isBuilt);
+            if (isBuilt)
+            {
+                return;
+            }
             builder.OpenElement(0, "div");
             builder.AddAttribute(1, "class", "page");
             builder.OpenElement(2, "main");
