@@ -14,7 +14,7 @@ namespace TeachingSoftware.Shared.Input
 		/// <param name="targetItemType"></param>
 		/// <param name="listItemData"></param>
 		/// <returns></returns>
-		public string GetDecimalPlacesFormat(BranoFen.Windows.ElephantGui.TypeItemPositionData targetItemType, List<DataPositionItem> listItemData)
+		public string GetDecimalPlacesFormat(BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData targetItemType, List<DataPositionItem> listItemData)
 		{
 			// Empty is returned when no item matches, which leaves the value unformatted.
 			string result = string.Empty;

@@ -2041,14 +2041,14 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             {
                 var listDataItem = this.DataPositionServiceCon.DataPosition.ListData[0].ListItemData;
 
-                var checkLimitTorqueDrive = listDataItem.Any(x => x.Attribute.TypeItem == BranoFen.Windows.ElephantGui.TypeItemPositionData.LimitTorqueDrive);
+                var checkLimitTorqueDrive = listDataItem.Any(x => x.Attribute.TypeItem == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData.LimitTorqueDrive);
                 if (checkLimitTorqueDrive)
                 {
                     selectAreaParameter = SelectAreaParameter.LimitTorqueDrive;
                 }
                 else
                 {
-                    var checkSpeedPushing = listDataItem.Any(x => x.Attribute.TypeItem == BranoFen.Windows.ElephantGui.TypeItemPositionData.SpeedPushing);
+                    var checkSpeedPushing = listDataItem.Any(x => x.Attribute.TypeItem == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData.SpeedPushing);
                     if (checkSpeedPushing)
                     {
                         selectAreaParameter = SelectAreaParameter.SpeedPushing;
