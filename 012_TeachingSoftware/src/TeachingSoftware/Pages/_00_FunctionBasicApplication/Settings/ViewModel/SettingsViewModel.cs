@@ -8,7 +8,8 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.ViewModel
 {
     /// <summary>
     /// 各種設定ページの画面用データ
-    /// 編集中の設定（保存済み設定の複製）と、設定のロック（一度に1セッションだけが保存できる）を持つ
+    /// 編集中の設定（保存済み設定の複製）を持つ。編集を始めたユーザーが設定をロックし（セッションの
+    /// IsEditingApplicationSetting）、保存するかページを離れるまで他のユーザーは保存できない
     /// </summary>
     public class SettingsViewModel : IDisposable
     {
@@ -43,9 +44,26 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.ViewModel
         public RangeSettings RangeSettings { get; } = new();
 
         /// <summary>
-        /// 未保存の編集がある
+        /// 未保存の編集がある：立てるとロックを取り、下ろすとロックを放す
         /// </summary>
-        public bool IsEditingApplicationSetting { get; set; }
+        public bool IsEditingApplicationSetting
+        {
+            get => _isEditingApplicationSetting;
+            set
+            {
+                _isEditingApplicationSetting = value;
+                if (value)
+                {
+                    _settingsLockService.TryAcquireLock(_userId);
+                }
+                else
+                {
+                    _settingsLockService.ReleaseLock(_userId);
+                }
+            }
+        }
+
+        private bool _isEditingApplicationSetting;
 
         /// <summary>
         /// 保存前処理で中断が指示された
@@ -62,11 +80,10 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.ViewModel
         public string? ErrorMessage { get; set; }
 
         /// <summary>
-        /// ロックを取得し、保存済みの設定を読み込む
+        /// 保存済みの設定を読み込む
         /// </summary>
         public async Task InitializeAsync()
         {
-            _settingsLockService.TryAcquireLock(_userId);
             _dirtyStateService.RequestEditingState += RequestEditingState;
             Settings = (await _settingsService.GetSettingsAsync()).Clone();
             if (IsLocked)
@@ -144,7 +161,10 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.ViewModel
         public void Dispose()
         {
             _dirtyStateService.RequestEditingState -= RequestEditingState;
-            _settingsLockService.ReleaseLock(_userId);
+            if (_isEditingApplicationSetting)
+            {
+                IsEditingApplicationSetting = false;
+            }
         }
     }
 }
