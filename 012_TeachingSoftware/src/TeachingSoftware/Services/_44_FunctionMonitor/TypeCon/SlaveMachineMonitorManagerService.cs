@@ -327,7 +327,7 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.TypeCon
                     // or one above FF throws here.
                     byte addressSlave = Convert.ToByte(infoSlaveMachine.AddressSlave, 16);
                     _connectionManager.SetNameDeviceUser(ipAddress, addressSlave, nameDeviceUser);
-                    if (_supportInfoMonitorManagement.GetInfoSupport(e.IdTarget, ObjectSupport.MOUNT_SERVOPRESS))
+                    if (_supportInfoMonitorManagement.GetInfoSupport(e.IdTarget, ObjectSupport.ServoPress))
                     {
                         _receivedLoadcellMonitorIdTargets.TryAdd(e.IdTarget, false);
                     }
