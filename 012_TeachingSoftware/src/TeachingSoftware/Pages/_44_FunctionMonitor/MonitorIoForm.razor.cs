@@ -21,8 +21,6 @@ using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;
 using static BranoFen.Windows.ElephantGui.ApplicationControlGui;
-using static BranoFen.Windows.ElephantGui.CodeSystemManagement;
-using static BranoFen.Windows.ElephantGui.MutualRegister;
 using static TeachingSoftware.Properties.ResourceApplicationControl;
 using static TeachingSoftware.Services._00_FunctionBasicApplication.MainFormService;
 using static TeachingSoftware.Services._40_FunctionCommunication.TypeCon.ConnectionManager;
@@ -447,7 +445,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 					// its own alarm and stops there.
 					if (array[3] == OptionTrue)
 					{
-						if (_applicationControlGui.mainformService.m_communicationDataManagement.InformationControlActuator == ControlActuator.Controller)
+						if (_applicationControlGui.mainformService.m_communicationDataManagement.InformationControlActuator == ModeControlActuator.MonitorMode)
 						{
 							bool flag = false;
 							

@@ -343,11 +343,11 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     SelectedAxesGroupNo = DISPLAY_FIRST_AXES_GROUP_NO;
                     AxesGroupList.Add(DISPLAY_FIRST_AXES_GROUP_NO);
                     AxesGroupList.Add(DISPLAY_SECOND_AXES_GROUP_NO);
-                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.XYZ;
+                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.RECT_6AXIS;
                 } else if(_infoAxisGrp[FIRST_AXES_GROUP_INDEX] != null) {
                     SelectedAxesGroupNo = DISPLAY_FIRST_AXES_GROUP_NO;
                     AxesGroupList.Add(DISPLAY_FIRST_AXES_GROUP_NO);
-                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.XYZ;
+                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.RECT_6AXIS;
                 } else {
                     SelectedAxesGroupNo = DISPLAY_SECOND_AXES_GROUP_NO;
                     AxesGroupList.Add(DISPLAY_SECOND_AXES_GROUP_NO);
@@ -402,7 +402,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
             // SelectedAxesGroupNo is 1-based, while _infoAxisGrp is 0-based.
             switch(_infoAxisGrp[SelectedAxesGroupNo - 1].TypeAxis) {
                 case TypeAxisSel.SCARA:
-                case TypeAxisSel.XYZ:
+                case TypeAxisSel.RECT_6AXIS:
                     // Both branches start coordinate-specified monitoring, so the multi-channel
                     // flag does not change the outcome here.
                     if(_infoControllerCom.InfoMultiChFENROREXPrtComm.IsEnableMultiCh) {
@@ -447,7 +447,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
             int stopAxesGrp = SelectedAxesGroupNo;
             switch(_infoAxisGrp[selectedAxesGroup - 1].TypeAxis) {
                 case TypeAxisSel.SCARA:
-                case TypeAxisSel.XYZ:
+                case TypeAxisSel.RECT_6AXIS:
                     if(_infoControllerCom.InfoMultiChFENROREXPrtComm.IsEnableMultiCh) {
                         _isCoordinateSpecified = true;
                         MonitorAxesGroup(stopAxesGrp, selectedAxesGroup, _isCoordinateSpecified.Value);
@@ -763,7 +763,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     // Bits 4–5 of the status word hold the wrist configuration. Example: 0x0030 >>
                     // 4 & 0x03 = 3.
                     switch((CurrentWristConfig)((Convert.ToUInt32(value) >> 4) & 0x03)) {
-                        case CurrentWristConfig.Invalid:
+                        case CurrentWristConfig.Empty:
                             displayValueStr = "空文字";
                             break;
                         case CurrentWristConfig.Flip:
@@ -772,7 +772,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                         case CurrentWristConfig.NonFlip:
                             displayValueStr = "Non Flip";
                             break;
-                        case CurrentWristConfig.Unspecified:
+                        case CurrentWristConfig.Indeterminate:
                             displayValueStr = "不定";
                             break;
                     }
@@ -782,16 +782,16 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     var displayValueStr = string.Empty;
                     // Bits 0–1 hold the arm system.
                     switch((CurrentArmSystem)(Convert.ToUInt32(value) & 0x03)) {
-                        case CurrentArmSystem.VarReserved:
+                        case CurrentArmSystem.SystemReserved:
                             displayValueStr = "予約";
                             break;
-                        case CurrentArmSystem.LeftArm:
+                        case CurrentArmSystem.LeftArmSystem:
                             displayValueStr = "左腕系";
                             break;
-                        case CurrentArmSystem.RightArm:
+                        case CurrentArmSystem.RightArmSystem:
                             displayValueStr = "右腕系";
                             break;
-                        case CurrentArmSystem.Unspecified:
+                        case CurrentArmSystem.Indeterminate:
                             displayValueStr = "不定";
                             break;
                     }
@@ -808,16 +808,16 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     // Bits 8–11 hold the position coordinate type. Example: 0x0300 >> 8 & 0x0F =
                     // 3.
                     switch((InquiredCoordinateSystem)((Convert.ToUInt32(value) >> 8) & 0x0F)) {
-                        case InquiredCoordinateSystem.BASE:
+                        case InquiredCoordinateSystem.BaseCoordinate:
                             displayValueStr = "ベース座標系";
                             break;
-                        case InquiredCoordinateSystem.XYZ_WORK:
+                        case InquiredCoordinateSystem.SelectedWorkCoordinate:
                             displayValueStr = "選択中ワーク座標系";
                             break;
-                        case InquiredCoordinateSystem.SCARA_WORK:
+                        case InquiredCoordinateSystem.SelectedWorkCoordinate2:
                             displayValueStr = "選択中ワーク座標系";
                             break;
-                        case InquiredCoordinateSystem.NO_EXISTS:
+                        case InquiredCoordinateSystem.EachAxisCoordinate:
                             displayValueStr = "各軸座標系";
                             textColor = ColorEnum.Red;
                             break;
@@ -889,11 +889,11 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                 case StatusBitPropertyName.StatusHomeReturn:
                     if(value is StatusHomeReturn) {
                         switch((StatusHomeReturn)value) {
-                            case StatusHomeReturn.Warning:      // 原点復帰中
+                            case StatusHomeReturn.Returing:      // 原点復帰中
                                 return ColorEnum.Gray;
-                            case StatusHomeReturn.Done:         // 原点復帰済
+                            case StatusHomeReturn.Completed:         // 原点復帰済
                                 return ColorEnum.Yellow;
-                            case StatusHomeReturn.Initial:      // 未動作
+                            case StatusHomeReturn.NotComplete:      // 未動作
                                 return ColorEnum.LightBlue;
                         }
                     }
