@@ -670,9 +670,9 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
         /// </remarks>
         private async void ReceivedResultAsyncProcess(object? sender, NameCmd nameCmd) {
             switch(nameCmd) {
-                case NameCmd.Time:      // TIME(時刻取得)
-                case NameCmd.GetStatusSystem:
-                case NameCmd.GetStatusAxis:
+                case NameCmd.InqStatAxisUnitAxis:
+                case NameCmd.InqStatAxisUnitGrpAxis:
+                case NameCmd.InqStatAxisSpecCrdUnitGrpAxis:
                     // The display is rebuilt on the renderer's context, because these results
                     // arrive from library events on other threads.
                     await InvokeAsync(cpx);

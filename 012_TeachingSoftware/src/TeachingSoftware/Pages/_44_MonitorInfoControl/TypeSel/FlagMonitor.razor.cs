@@ -350,7 +350,7 @@ public partial class FlagMonitor : ComponentBase, IAsyncDisposable
             if (prgNo != 0)
             {
                 await _taskStatusService.GetTaskStatus(1, 16);
-                // ReceivedResultAsyncProcess sets this flag when INQ_TASK_STAT arrives. Without
+                // ReceivedResultAsyncProcess sets this flag when the task status (InqStatTsk) arrives. Without
                 // that reply this loop does not end.
                 while (!_isInqTskStatEnded)
                 {
@@ -398,10 +398,10 @@ public partial class FlagMonitor : ComponentBase, IAsyncDisposable
         {
             switch (nameCmd)
             {
-                case NameCmd.INQ_TASK_STAT:
+                case NameCmd.InqStatTsk:
                     _isInqTskStatEnded = true;
                     break;
-                case NameCmd.GET_FLAG_VAL:
+                case NameCmd.InqFlg:
                     var infoFlags = _infoControllerCom.InfoFlagDict;
 
                     // 受信フラグ数分のデータに切り詰める
