@@ -1,3 +1,4 @@
+using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.CALLANO_Expand.ActuatorControl;
 using TeachingSoftware.CALLANO_Expand.AlarmInfoControl;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
@@ -42,6 +43,9 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
         public event EventHandler<ReceivedInfoAlarmFailedEventArgs> ReceivedAlarmFailedEventAsyncProcess;
         /// <summary>モニターデータ（状態）更新イベント</summary>
         public event EventHandler<EventArgs> UpdatedStatusData;
+
+        /// <summary>機器（機能ID）毎の次に位置決めする位置番号（位置決め操作結果の受信で更新。-1は次の位置決めなし）</summary>
+        public Dictionary<ushort, int> NumberNextPosition { get; } = [];
 
         public ControlTestOperationActuatorService(CallanoSupervisionManager callanoSupervisionManager, ControllerMonitorDataManager controllerMonitorDataManager)
         {
@@ -130,7 +134,7 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
         public bool IsCompletedHomeReturn(ushort idTarget) => GetMonitorData(idTarget)?.StatusMonitorData?.IsReturnOriginComplete == true;
 
         /// <summary>現在位置[mm]（モニターデータ、不明はnull）</summary>
-        public decimal? GetCurrentPosition(ushort idTarget) => GetMonitorData(idTarget)?.StatusMonitorData?.CurrentPositionInformation?.CurrentPositionMm;
+        public decimal? GetCurrentPosition(ushort idTarget) => (decimal?)GetMonitorData(idTarget)?.StatusMonitorData?.CurrentPositionInformation?.CurrentPositionMm;
 
         /// <summary>
         /// 機器のモニターデータ（状態）：機能IDの機器のIPアドレスとスレーブアドレスで探す
@@ -154,7 +158,11 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
         private void OnReceivedResultOperateActuatorHome(object sender, ReceivedResultOperateActuatorEventArgs e) => ReceivedResultOperateActuatorHome?.Invoke(this, ToEventArgs(e));
         private void OnReceivedResultOperateActuatorJog(object sender, ReceivedResultOperateActuatorEventArgs e) => ReceivedResultOperateActuatorJog?.Invoke(this, ToEventArgs(e));
         private void OnReceivedResultOperateActuatorInching(object sender, ReceivedResultOperateActuatorEventArgs e) => ReceivedResultOperateActuatorInching?.Invoke(this, ToEventArgs(e));
-        private void OnReceivedResultOperateActuatorPosition(object sender, ReceivedResultOperateActuatorPositionEventArgs e) => ReceivedResultOperateActuatorPosition?.Invoke(this, ToEventArgs(e));
+        private void OnReceivedResultOperateActuatorPosition(object sender, ReceivedResultOperateActuatorPositionEventArgs e)
+        {
+            NumberNextPosition[e.IdTarget] = e.NumberNext;
+            ReceivedResultOperateActuatorPosition?.Invoke(this, ToEventArgs(e));
+        }
         private void OnReceivedResultOperateActuatorStop(object sender, ReceivedResultOperateActuatorEventArgs e) => ReceivedResultOperateActuatorStop?.Invoke(this, ToEventArgs(e));
         private void OnReceivedResultOperateActuatorJogSwitch(object sender, ReceivedResultOperateActuatorEventArgs e) => ReceivedResultOperateActuatorJogSwitch?.Invoke(this, ToEventArgs(e));
         private void OnReceivedInfoAlarmFailed(object sender, ReceivedInfoAlarmFailedEventArgs e) => ReceivedAlarmFailedEventAsyncProcess?.Invoke(this, e);
