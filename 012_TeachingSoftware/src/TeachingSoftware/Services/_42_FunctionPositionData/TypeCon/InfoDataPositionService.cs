@@ -1,9 +1,11 @@
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
+using BranoFen.Windows.ElephantGui;
 using TeachingSoftware.CALLANO_Expand.PositionDataControl;
 using TeachingSoftware.Data._42_FunctionPositionData;
 using TeachingSoftware.Data._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Data._92_PositionDataControl.EventArgs;
 using TeachingSoftware.Pages._76_FunctionCommon;
+using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
 
 namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
@@ -92,7 +94,54 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
         /// <summary>機器から位置データを読み込む（結果はReceivedResultUpdateDataPositionで通知）</summary>
         public bool UpdateDataPosition()
         {
+            RegisterControllerPositionData();
             return IsEcController() ? _positionDataManagement.UpdateDataPositionEc(_idTarget) : _positionDataManagement.UpdateDataPositionRc(_idTarget);
+        }
+
+        /// <summary>
+        /// 機器毎の位置データが未登録なら、機器から位置データの属性（形式、保持できる数）と状態（ロータリ、ECの機能拡張）を取得して登録する。
+        /// 属性を取得できなければ登録しない
+        /// </summary>
+        private void RegisterControllerPositionData()
+        {
+            if (ControllerPositionData != null)
+            {
+                return;
+            }
+            ReceivedDataGetPositionAttribute attribute = _positionDataManagement.GetInfoAttributePosition(_idTarget);
+            if (attribute.ListFormatPositionDataBaseConvert.Count == 0)
+            {
+                return;
+            }
+            ReceivedDataGetPositionStatus status = _positionDataManagement.GetPositionStatus(_idTarget);
+            if (attribute.FormatPositionData == FormatPositionData.Ec16Word)
+            {
+                _controllerPositionDataManager.RegisterControllerPositionData(_idTarget, attribute.FormatPositionData, status.IsAxisRotate,
+                    status.TypeFunctionalExtensionEc ?? TypeFunctionalExtensionEc.Default);
+            }
+            else
+            {
+                _controllerPositionDataManager.RegisterControllerPositionData(_idTarget, attribute.FormatPositionData, status.IsAxisRotate);
+            }
+            ControllerPositionData.CountDataPositionMaximum = attribute.CountMaximumDataPosition;
+        }
+
+        /// <summary>
+        /// 転送先の一覧：接続中の機器の機能ID → (選べるか, スレーブアドレス, 表示名)。位置データが機器に合うかは転送時に機能層が確かめる
+        /// </summary>
+        public Dictionary<ushort, (bool enabled, ushort addressSlave, string name)> GetTransferTargetList()
+        {
+            Dictionary<ushort, (bool enabled, ushort addressSlave, string name)> list = [];
+            foreach (ushort idTarget in ConnectionManager.Instance.GetListIdTargetFunc())
+            {
+                InformationSlaveMachine info = ConnectionManager.Instance.GetInfoController(idTarget);
+                if (info != null)
+                {
+                    ushort.TryParse(info.AddressSlave, out ushort addressSlave);
+                    list[idTarget] = (true, addressSlave, $"{ConnectionManager.Instance.GetIpAddressController(idTarget)} {info.AddressSlave} {info.NameDevice}");
+                }
+            }
+            return list;
         }
 
         /// <summary>編集中の位置データを機器へ転送する（結果はReceivedResultTransferDataPositionで通知）</summary>
