@@ -33,6 +33,7 @@ public enum TypeDo
 /// </summary>
 public enum TypeMonitoringData
 {
+    None = 0,
     CommandNow = 1,
     PositionNow = 2,
     AmountSpeedOperation = 3,
@@ -182,6 +183,8 @@ public enum TypeMonitoringData
     Position = 171,
     Vibration = 172,
     AddData = 173,
+    // A GUI-only entry of 012's servo monitor, never sent.
+    Headline = 174,
 }
 
 public enum TypeReset
@@ -221,10 +224,11 @@ public enum TypeMonitoringTrigger
 }
 
 /// <summary>
-/// This starts at 1, so a default-initialised field of this type holds 0, which names no member.
+/// None (0, no trigger data) is what a default-initialised field of this type holds.
 /// </summary>
 public enum TypeMonitoringTriggerData
 {
+    None = 0,
     PioInputPort = 1,
     PioOutputPort = 2,
     DataWord = 3,
@@ -1910,6 +1914,9 @@ public enum ModeBufferingMonitor
     Recording = 7,
     Continuous = 8,
     Tune = 9,
+    // 012's servo monitor names these (its function status off and on).
+    Unused = 10,
+    Use = 11,
 }
 
 public enum TypeActionMonitoring
