@@ -149,11 +149,6 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 	#region プロパティ
 
 	/// <summary>
-	///  通信ポジションデータ
-	/// </summary>
-	TypePositionData? PositionData { get; set; }
-
-	/// <summary>
 	/// 再取込みフラグ
 	/// </summary>
 	bool _isRetake;
@@ -171,7 +166,7 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 	/// <summary>
 	/// アクチュエーターステータス表示クラス
 	/// </summary>
-	public PosDataEditDispActuatorStatus DispActStatus
+	private StatusActuatorMonitorDisplay DispActStatus
 	{
 		get => _dispActuatorStatus;
 		private set
@@ -234,73 +229,6 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 	#region 画面レイアウトの変更 (フィールド)
 
 	/// <summary>
-	/// 第2～8列 (「速度」～「コメント」) 編集不可のCSSセレクタ文字列
-	/// </summary>
-	private string SimpleUneditableSelectors
-	{
-		#region CSSセレクタを怠惰に用意
-		get
-		{
-			if (_simpleUneditableSelectors == null)
-			{
-				string[] columns = new string[]
-				{
-					Column.Speed,
-					Column.Acceleration,
-					Column.Deceleration,
-					Column.Pushing,
-					Column.Threshold,
-					Column.WidthPositioning,
-					Column.Zone,
-					Column.ZonePlus,
-					Column.ZoneMinus,
-					Column.ModeAcceleration,
-					Column.StopPos,
-					Column.LoadTransported,
-					Column.NumberGainSet,
-					Column.ModeStop,
-					Column.Vibration,
-					Column.CollisionDetection,
-					Column.LimitTorqueDrive,
-					Column.SpeedPushing,
-					Column.Destination,
-					Column.Comment,
-				};
-
-				// The string is built on first use and cached for the component's lifetime; the
-				// column list is constant, so the cache never needs clearing. For columns A and B
-				// the result is ".uneditableA,.uneditableB". That is a bare selector list, and its
-				// body comes from the style constant rendered after it.
-				_simpleUneditableSelectors = string.Join(",", columns.Select(item => $".uneditable{item}"));
-			}
-			#endregion
-			return _simpleUneditableSelectors;
-		}
-	}
-
-	/// <summary>
-	/// 列「待機時間」編集不可のCSSセレクタ文字列
-	/// </summary>
-	private string TimeWaitUneditableSelectors
-	{
-		get
-		{
-			if (_timeWaitUneditableSelectors == null)
-			{
-				string[] columns = new string[]
-				{
-					Column.TimeWait,
-				};
-				// Same caching as the simple-mode selectors, with a single column. The result is
-				// ".uneditable" followed by Column.TimeWait, with no comma.
-				_timeWaitUneditableSelectors = string.Join(",", columns.Select(item => $".uneditable{item}"));
-			}
-
-			return _timeWaitUneditableSelectors;
-		}
-	}
-
-	/// <summary>
 	/// 列「表示切替」のスタイル定義
 	/// </summary>
 	private string ColumnSwitchStyleString 
@@ -312,45 +240,6 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 			// display-switch support mode is selected.
 			return _supportMode == ResourceJapanese.ChangeDisplay ? "" : "display: none;";
 		}	
-	}
-
-	/// <summary>
-	///  空行のセルを空欄とするCSSセレクタの文字列
-	/// </summary>
-	private string EmptyLinesSelectors { 
-		get
-		{
-			#region CSSセレクタを怠惰に用意
-			if (_emptyLinesSelectors == null)
-			{
-				/// <summary>
-				/// 符号 (「not、除く」にする対象の列)
-				/// </summary>
-				const string SIGN_NOT_COLUMNS = "!";
-
-				// 第1列 (「No.」)、第9～11列 (「トルク制限動作 有効ポジションNo.」「速度指定動作 引き込み指定」「引き込み指定ポジションNo.」)、第15列 (「連結No.」)
-				string[] signColumns = [ Column.Number, Column.Zone, Column.ZonePlus, Column.ZoneMinus,Column.SpeedPushing, Column.Destination, Column.Connect ];
-				// Columns listed here get the SIGN_NOT_COLUMNS prefix, and the prefixed name is
-				// what goes inside the aria-describedby value below.
-				string[] notColumns = signColumns.Select(item => $"{SIGN_NOT_COLUMNS}{item}").ToArray();
-
-				// 除く列以外は、グリッドのセルをすべて塗りつぶすようにする。(rowselector を除いた最初の列「No.」)
-				string gridCommonPart = "[rowselector=\"false\"]" + "[aria-colindex=\"1\"]";
-
-				// 除く列か、第1列以外の特殊指定なし = 通常の除く列以外の 空行のセルを表示する (transparent指定で消す)
-				string[] columns = notColumns.Append(gridCommonPart).ToArray();
-
-				// Every entry, including the common part, is wrapped as
-				// igx-grid-cell[aria-describedby="grid_<entry>"], prefixed with "#grid.emptyLines
-				// " and joined with commas. An entry "!N" becomes #grid.emptyLines
-				// igx-grid-cell[aria-describedby="grid_!N"]. StyleEmptyLines follows the list in
-				// RenderStyle and supplies its body.
-				_emptyLinesSelectors = "#grid.emptyLines " + string.Join(",#grid.emptyLines ", columns.Select(item => $"igx-grid-cell[aria-describedby=\"grid_{item}\"]"));
-			}
-			#endregion
-
-			return _emptyLinesSelectors;
-		}
 	}
 
 	#endregion

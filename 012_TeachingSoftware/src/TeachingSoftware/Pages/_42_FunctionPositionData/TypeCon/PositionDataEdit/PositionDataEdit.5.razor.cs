@@ -18,7 +18,6 @@ using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;
-using Screen = TeachingSoftware.Services._00_FunctionBasicApplication.Screen;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit
 {
@@ -49,6 +48,8 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         [Inject] private ClipboardService ClipboardService { get; set; } = null!;
 
         private readonly PageRoute _pageRoute = PageRouteProvider.GetPageRoute(PageId.CON_POS_EDIT_PC);
+
+        protected override PageId PageId => PageId.CON_POS_EDIT_PC;
 
         private string Json { get; set; } = string.Empty;
 

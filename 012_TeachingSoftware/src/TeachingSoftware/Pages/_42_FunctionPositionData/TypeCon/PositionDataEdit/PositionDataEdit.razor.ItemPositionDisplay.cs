@@ -7,7 +7,6 @@ using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
-using Screen = TeachingSoftware.Services._00_FunctionBasicApplication.Screen;
 
 namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit;
 

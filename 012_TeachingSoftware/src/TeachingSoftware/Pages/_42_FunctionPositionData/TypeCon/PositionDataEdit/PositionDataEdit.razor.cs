@@ -678,20 +678,6 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
         #endregion
 
-        public string ColumnSwitchStyleString
-        {
-            get
-            {
-                var result = _supportMode switch
-                {
-                    "表示切替" => string.Empty,
-                    _ => "display: none;"
-                };
-
-                return result;
-            }
-        }
-
         private async void Rendered()
         {
             // This method is async void, so an exception from the JS call is not returned to any
