@@ -169,7 +169,7 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 	private StatusActuatorMonitorDisplay DispActStatus
 	{
 		get => _dispActuatorStatus;
-		private set
+		set
 		{
 			_dispActuatorStatus = value;
 			// The re-render is requested through InvokeAsync, so the status may be assigned from a
