@@ -85,6 +85,11 @@ public sealed class ApplicationControlTests : IDisposable
         string[] alarms = WaitNotice("a1", "Got");
         Assert.Equal(["Got", "Alarm", "Data"], alarms.Take(3));
         Assert.Equal(["00E8", "0000", "1234"], alarms[3].Split(',').Skip(1).Take(3));
+        // Clearing sends the clear-alarm-list command; the controller empties its list.
+        string[] clearing = Send(0x0101, "AlarmInformationControl", "a3", "Clear", "Alarm", "Data", "Machine", "List");
+        Assert.Equal(["Processing", "Alarm", "Data"], clearing);
+        Assert.Equal(["Cleared", "Alarm", "Data"], WaitNotice("a3", "Cleared").Take(3));
+        Assert.Equal((ushort)0, device.GetRegister(0x0400));
         // A source other than the machine or a file is refused with the format error reply.
         Assert.Equal(["Failed", "Alarm", "Data", "CD21"], Send(0x0101, "AlarmInformationControl", "a2", "Get", "Alarm", "Data", "Controller", "List").Take(4));
     }
