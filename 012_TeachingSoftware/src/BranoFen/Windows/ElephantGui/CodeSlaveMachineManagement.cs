@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using TeachingSoftware.Builders.User.Data;
-using TeachingSoftware.Builders.User.TypeJdg;
 using TeachingSoftware.Configuration.Configs;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
-using TeachingSoftware.Utility.Data;
 
 namespace BranoFen.Windows.ElephantGui
 {
@@ -1336,8 +1333,8 @@ namespace BranoFen.Windows.ElephantGui
             {
                 // Both codes are parsed here mainly so that invalid text throws before any result
                 // is set. This keeps the result false for such input.
-                valueResult = Convert.ToUInt16(codeSystem, Configs.Settings.NumberConvertBaseHex);
-                ecValueResult = Convert.ToUInt16(codeUnit, Configs.Settings.NumberConvertBaseHex);
+                valueResult = Convert.ToUInt16(codeSystem, Settings.NumberConvertBaseHex);
+                ecValueResult = Convert.ToUInt16(codeUnit, Settings.NumberConvertBaseHex);
 
                 ControllerSeries controllerSeries = ControllerSeries.Nothing;
                 if (GetSeriesController(codeSystem, codeUnit, out controllerSeries))
