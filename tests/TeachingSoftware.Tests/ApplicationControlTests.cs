@@ -141,17 +141,17 @@ public sealed class ApplicationControlTests : IDisposable
     private void Connect(string addresses)
     {
         Assert.Equal(["Reserved", "Area", "Data", "01"], Send(null, "Application", "r1", "Reserve", "Area", "Data", "Route"));
-        // The route's communication function opens the TCP route to the controller and builds its machines in the background.
-        Assert.Equal(["Processing", "Connection", "Route"], Send(0x0100, "CommunicationControl", "r2", "Connect", "Connection", "Route", "Ethernet", "127.0.0.2", addresses));
+        // The route's communication function opens the TCP route (the GUI sends the communication type lowercased) to the controller and builds its machines in the background.
+        Assert.Equal(["Processing", "Connection", "Route"], Send(0x0100, "CommunicationControl", "r2", "Connect", "Connection", "Route", "ethernet", "127.0.0.2", addresses));
         string[] status = Send(0x0100, "CommunicationControl", "r3", "Get", "Connection", "Status");
         Assert.Equal(["Got", "Connection", "Status"], status.Take(3));
-        Assert.Equal(["Ethernet", "127.0.0.2"], status.Skip(4).Take(2));
+        Assert.Equal(["ethernet", "127.0.0.2"], status.Skip(4).Take(2));
         // The machines' categories are read in the background; the route then stays connected to the addresses.
         for (int wait = 0; wait < 50 && status[3] != "connection"; wait++)
         {
             Thread.Sleep(100);
             status = Send(0x0100, "CommunicationControl", "r4", "Get", "Connection", "Status");
         }
-        Assert.Equal(["connection", "Ethernet", "127.0.0.2", addresses], status.Skip(3).Take(4));
+        Assert.Equal(["connection", "ethernet", "127.0.0.2", addresses], status.Skip(3).Take(4));
     }
 }
