@@ -16,6 +16,7 @@ using SelControllerLibrary.Ctrl;
 using SelControllerLibrary.Data;
 using TeachingSoftware.Data._76_FunctionCommon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
+using ControlTestOperationActuatorService = TeachingSoftware.Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService;
 
 namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
     /// <summary>
@@ -342,11 +343,11 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     SelectedAxesGroupNo = DISPLAY_FIRST_AXES_GROUP_NO;
                     AxesGroupList.Add(DISPLAY_FIRST_AXES_GROUP_NO);
                     AxesGroupList.Add(DISPLAY_SECOND_AXES_GROUP_NO);
-                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.XYZ;
+                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.RECT_6AXIS;
                 } else if(_infoAxisGrp[FIRST_AXES_GROUP_INDEX] != null) {
                     SelectedAxesGroupNo = DISPLAY_FIRST_AXES_GROUP_NO;
                     AxesGroupList.Add(DISPLAY_FIRST_AXES_GROUP_NO);
-                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.XYZ;
+                    IsSixAxisCartesianRobotValid = _infoAxisGrp[FIRST_AXES_GROUP_INDEX].TypeAxis == TypeAxisSel.RECT_6AXIS;
                 } else {
                     SelectedAxesGroupNo = DISPLAY_SECOND_AXES_GROUP_NO;
                     AxesGroupList.Add(DISPLAY_SECOND_AXES_GROUP_NO);
@@ -401,7 +402,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
             // SelectedAxesGroupNo is 1-based, while _infoAxisGrp is 0-based.
             switch(_infoAxisGrp[SelectedAxesGroupNo - 1].TypeAxis) {
                 case TypeAxisSel.SCARA:
-                case TypeAxisSel.XYZ:
+                case TypeAxisSel.RECT_6AXIS:
                     // Both branches start coordinate-specified monitoring, so the multi-channel
                     // flag does not change the outcome here.
                     if(_infoControllerCom.InfoMultiChFENROREXPrtComm.IsEnableMultiCh) {
@@ -446,7 +447,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
             int stopAxesGrp = SelectedAxesGroupNo;
             switch(_infoAxisGrp[selectedAxesGroup - 1].TypeAxis) {
                 case TypeAxisSel.SCARA:
-                case TypeAxisSel.XYZ:
+                case TypeAxisSel.RECT_6AXIS:
                     if(_infoControllerCom.InfoMultiChFENROREXPrtComm.IsEnableMultiCh) {
                         _isCoordinateSpecified = true;
                         MonitorAxesGroup(stopAxesGrp, selectedAxesGroup, _isCoordinateSpecified.Value);
@@ -669,9 +670,9 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
         /// </remarks>
         private async void ReceivedResultAsyncProcess(object? sender, NameCmd nameCmd) {
             switch(nameCmd) {
-                case NameCmd.Time:      // TIME(時刻取得)
-                case NameCmd.GetStatusSystem:
-                case NameCmd.GetStatusAxis:
+                case NameCmd.InqStatAxisUnitAxis:
+                case NameCmd.InqStatAxisUnitGrpAxis:
+                case NameCmd.InqStatAxisSpecCrdUnitGrpAxis:
                     // The display is rebuilt on the renderer's context, because these results
                     // arrive from library events on other threads.
                     await InvokeAsync(cpx);
@@ -762,7 +763,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     // Bits 4–5 of the status word hold the wrist configuration. Example: 0x0030 >>
                     // 4 & 0x03 = 3.
                     switch((CurrentWristConfig)((Convert.ToUInt32(value) >> 4) & 0x03)) {
-                        case CurrentWristConfig.Invalid:
+                        case CurrentWristConfig.Empty:
                             displayValueStr = "空文字";
                             break;
                         case CurrentWristConfig.Flip:
@@ -771,7 +772,7 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                         case CurrentWristConfig.NonFlip:
                             displayValueStr = "Non Flip";
                             break;
-                        case CurrentWristConfig.Unspecified:
+                        case CurrentWristConfig.Indeterminate:
                             displayValueStr = "不定";
                             break;
                     }
@@ -781,16 +782,16 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     var displayValueStr = string.Empty;
                     // Bits 0–1 hold the arm system.
                     switch((CurrentArmSystem)(Convert.ToUInt32(value) & 0x03)) {
-                        case CurrentArmSystem.VarReserved:
+                        case CurrentArmSystem.SystemReserved:
                             displayValueStr = "予約";
                             break;
-                        case CurrentArmSystem.LeftArm:
+                        case CurrentArmSystem.LeftArmSystem:
                             displayValueStr = "左腕系";
                             break;
-                        case CurrentArmSystem.RightArm:
+                        case CurrentArmSystem.RightArmSystem:
                             displayValueStr = "右腕系";
                             break;
-                        case CurrentArmSystem.Unspecified:
+                        case CurrentArmSystem.Indeterminate:
                             displayValueStr = "不定";
                             break;
                     }
@@ -807,16 +808,16 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                     // Bits 8–11 hold the position coordinate type. Example: 0x0300 >> 8 & 0x0F =
                     // 3.
                     switch((InquiredCoordinateSystem)((Convert.ToUInt32(value) >> 8) & 0x0F)) {
-                        case InquiredCoordinateSystem.BASE:
+                        case InquiredCoordinateSystem.BaseCoordinate:
                             displayValueStr = "ベース座標系";
                             break;
-                        case InquiredCoordinateSystem.XYZ_WORK:
+                        case InquiredCoordinateSystem.SelectedWorkCoordinate:
                             displayValueStr = "選択中ワーク座標系";
                             break;
-                        case InquiredCoordinateSystem.SCARA_WORK:
+                        case InquiredCoordinateSystem.SelectedWorkCoordinate2:
                             displayValueStr = "選択中ワーク座標系";
                             break;
-                        case InquiredCoordinateSystem.NO_EXISTS:
+                        case InquiredCoordinateSystem.EachAxisCoordinate:
                             displayValueStr = "各軸座標系";
                             textColor = ColorEnum.Red;
                             break;
@@ -888,11 +889,11 @@ namespace TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel {
                 case StatusBitPropertyName.StatusHomeReturn:
                     if(value is StatusHomeReturn) {
                         switch((StatusHomeReturn)value) {
-                            case StatusHomeReturn.Warning:      // 原点復帰中
+                            case StatusHomeReturn.Returing:      // 原点復帰中
                                 return ColorEnum.Gray;
-                            case StatusHomeReturn.Done:         // 原点復帰済
+                            case StatusHomeReturn.Completed:         // 原点復帰済
                                 return ColorEnum.Yellow;
-                            case StatusHomeReturn.Initial:      // 未動作
+                            case StatusHomeReturn.NotComplete:      // 未動作
                                 return ColorEnum.LightBlue;
                         }
                     }

@@ -1,9 +1,7 @@
 using System.Collections.Concurrent;
 using Fluxor;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.NodeConfiguration;
 using BranoFen.Windows.ElephantGui;
-using BranoFen.Windows.ElephantUtil;
 using TeachingSoftware.Data._40_FunctionCommunication.EventArgs;
 using TeachingSoftware.Data._44_FunctionMonitor.TypeCon;
 using TeachingSoftware.Data._76_FunctionCommon.EventArgs;
@@ -11,19 +9,12 @@ using TeachingSoftware.Data._80_FunctionSlaveMachine.TypeCon.EventArgs;
 using TeachingSoftware.Data._82_FunctionModeAction.TypeCon;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon.EventArgs;
-using TeachingSoftware.Data._96_FunctionTeaching.ActuatorMonitorControl;
-using TeachingSoftware.Data._96_FunctionTeaching.ActuatorMonitorControl.EventArgs;
-using TeachingSoftware.Data._96_FunctionTeaching.SelActuatorControl.TypeCon;
 using TeachingSoftware.Data._97_ActuatorMonitor;
-using TeachingSoftware.Data._98_LoadcellControl.TypeCon;
-using TeachingSoftware.CALLANO_Expand._90_AlarmInfoControl;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Reference.CALLANO_Expand._95_MaintenanceMonitor;
 using TeachingSoftware.Reference.CALLANO_Expand._98_FunctionLoadcellControl;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
-using TeachingSoftware.Services._44_FunctionCommon;
-using TeachingSoftware.Services._44_FunctionMonitor.Features.Shared;
 using TeachingSoftware.Services._76_FunctionCommon;
 using TeachingSoftware.Shared;
 
@@ -336,7 +327,7 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.TypeCon
                     // or one above FF throws here.
                     byte addressSlave = Convert.ToByte(infoSlaveMachine.AddressSlave, 16);
                     _connectionManager.SetNameDeviceUser(ipAddress, addressSlave, nameDeviceUser);
-                    if (_supportInfoMonitorManagement.GetInfoSupport(e.IdTarget, ObjectSupport.MOUNT_SERVOPRESS))
+                    if (_supportInfoMonitorManagement.GetInfoSupport(e.IdTarget, ObjectSupport.ServoPress))
                     {
                         _receivedLoadcellMonitorIdTargets.TryAdd(e.IdTarget, false);
                     }
