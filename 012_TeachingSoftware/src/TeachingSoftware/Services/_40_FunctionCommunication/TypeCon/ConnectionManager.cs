@@ -1030,11 +1030,16 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
                         {
                             // infoController is split on ResourceNotLanguage.Comma and needs at
                             // least seven fields, indexes 0 to 6, or IndexOutOfRangeException is
-                            // thrown. Field 4, after ConvertTextTopUpper, must name a
-                            // TypeSlaveMachine member, or Enum.Parse throws. In both cases the
-                            // finally blocks release the locks and the exception reaches the
-                            // caller.
+                            // thrown; the finally blocks release the locks and the exception
+                            // reaches the caller. Field 4 is the functions layer's device type
+                            // (e.g. actuatorStandardCompliant): a type TypeSlaveMachine does not
+                            // list is taken from the slave address's range, as for searched slaves.
                             string[] data = infoController.Split(ResourceNotLanguage.Comma);
+                            if (!Enum.TryParse(ApplicationControlGui.ConvertTextTopUpper(data[4]), out TypeSlaveMachine typeSlaveMachine)
+                                || !Enum.IsDefined(typeSlaveMachine))
+                            {
+                                typeSlaveMachine = ApplicationControlGui.GetTypeSlaveMachine(data[0]);
+                            }
                             // The first argument is the high byte of IdTargetRoute, so route
                             // 0x0305 gives 3, and a route never set gives 0. This builds a new
                             // object, so values set earlier on the old InfoController are lost.
@@ -1043,8 +1048,7 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeCon
                             firstOrDefault.InfoController = new BranoFen.Windows.ElephantGui.InformationSlaveMachine(
                                 (byte)(firstOrDefault.IdTargetRoute >> 8),BranoFen.Windows.ElephantGui.StatusConnection.OnLine,
                                 data[0],true,data[1],data[2],data[3],data[5],data[6],
-                                (TypeSlaveMachine)Enum.Parse(typeof(TypeSlaveMachine),
-                                ApplicationControlGui.ConvertTextTopUpper(data[4])),[]);
+                                typeSlaveMachine,[]);
                         }
                         finally
                         {
