@@ -51,7 +51,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
 
         private bool _isTargetAxis8 = false;
 
-        private TypeMoveSel _typeMoveSel = TypeMoveSel.MOVE_OPERATION_POSITION;
+        private TypeMoveSel _typeMoveSel = TypeMoveSel.PTP;
 
         private ItemPositionDisplay? _selectedItem;
 
