@@ -6,6 +6,10 @@ namespace SelControllerLibrary.Enum
     public enum TypeItemPositionData
     {
         /// <summary>
+        /// No item (012's position edit page: a column or error with no position data item).
+        /// </summary>
+        NONE = -1,
+        /// <summary>
         /// Values 0 to 9 are contiguous.
         /// </summary>
         Number = 0,

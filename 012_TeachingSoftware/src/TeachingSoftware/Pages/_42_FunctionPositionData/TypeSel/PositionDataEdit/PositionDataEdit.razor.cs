@@ -524,14 +524,16 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
             }
             // After the loop, countAxis is CntAxis + 1, so the trailing items start right after
             // the last axis column with no gap.
-            _infoNoColumnItemPosition.Add(countAxis, TypeItemPositionData.TYPE_EXEC);
-            _infoNoColumnItemPosition.Add(countAxis + 1, TypeItemPositionData.Vel);
-            _infoNoColumnItemPosition.Add(countAxis + 2, TypeItemPositionData.Acc);
-            _infoNoColumnItemPosition.Add(countAxis + 3, TypeItemPositionData.Dcl);
-            _infoNoColumnItemPosition.Add(countAxis + 4, TypeItemPositionData.JUMP);
-            _infoNoColumnItemPosition.Add(countAxis + 5, TypeItemPositionData.JUMP_TIMING);
-            _infoNoColumnItemPosition.Add(countAxis + 6, TypeItemPositionData.JUMP_POSITION);
-            _infoNoColumnItemPosition.Add(countAxis + 7, TypeItemPositionData.MOVEMENT_AMOUNT);
+            // The items follow the grid's columns after the axes (Vel, Acc, Dcl, OutFn, OutNo,
+            // OutPara1, OutPara2, Comment), named as 011 defines them.
+            _infoNoColumnItemPosition.Add(countAxis, TypeItemPositionData.Vel);
+            _infoNoColumnItemPosition.Add(countAxis + 1, TypeItemPositionData.Acc);
+            _infoNoColumnItemPosition.Add(countAxis + 2, TypeItemPositionData.Dcl);
+            _infoNoColumnItemPosition.Add(countAxis + 3, TypeItemPositionData.OutFn);
+            _infoNoColumnItemPosition.Add(countAxis + 4, TypeItemPositionData.OutNo);
+            _infoNoColumnItemPosition.Add(countAxis + 5, TypeItemPositionData.OutPara1);
+            _infoNoColumnItemPosition.Add(countAxis + 6, TypeItemPositionData.OutPara2);
+            _infoNoColumnItemPosition.Add(countAxis + 7, TypeItemPositionData.Comment);
 
             /// ポジションデータ表示用リストを作成
             PositionData = CreateInitialDisplayPositionData(InfoDataPosition.DataPosition);
