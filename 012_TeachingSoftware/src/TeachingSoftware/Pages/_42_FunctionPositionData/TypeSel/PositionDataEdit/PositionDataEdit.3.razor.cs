@@ -140,7 +140,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 for (int i = 0; i < listDataClipBoard.Count; i++)
                 {
                     int rIdx = rowStart + i;
-                    ItemPositionDisplay newValue = DisplayPositionData.First(x => x.Number == rIdx);
+                    ItemPositionDisplay newValue = PositionData.First(x => x.Number == rIdx);
 
                     // When the stored line for this row is null, the row is skipped entirely. It
                     // is neither updated in the display nor added to listSrcData.
@@ -156,9 +156,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                             if (listDataClipBoard[i].All(w => w == ""))
                             {
                                 //*** クリップボードから取得したデータが位置クリア情報にあたる場合、編集中データを初期化する ***
-                                DisplayPositionData[rIdx] = new ItemPositionDisplay(DisplayPositionData[rIdx].Number, new PositionData(DisplayPositionData[rIdx].Number, new decimal?[DisplayPositionData[rIdx].SrcPositionData.Axis.Length], null, null, null, CodeOutFunction.Off, null));
+                                newValue.ClearData();
                                 NotifyUpdateRow(rIdx);
-                                listSrcData.Add(srcData);
+                                listSrcData.Add(newValue.SrcPositionData.Copy());
 
                                 continue;
                             }
@@ -168,10 +168,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                         for (int j = 0; j < listDataClipBoard[i].Length; j++)
                         {
                             int colIdx = colStart + j;
-                            // Column indexes that land on columns which do not exist for this axis
-                            // count are snapped to the nearest valid column. Two clipboard cells
-                            // can therefore write the same column.
-                            colIdx = ItemPositionDisplay.CorrectColumnIndex(colIdx, _infoAxisGrp.CntAxis); //指定された列番号が有効値でない場合、最も近い有効値を返却
+                            // colIdx is the grid's column, as the column table and FieldName take
+                            // it; cells past the last column are not pasted.
+                            if (!_infoNoColumnItemPosition.ContainsKey(colIdx)) continue;
 
                             TypeItemPositionData typeItemPositionData = _infoNoColumnItemPosition[colIdx];
                             int? code = null;
@@ -303,7 +302,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                         }
                         #endregion
 
-                        listSrcData.Add(srcData);
+                        listSrcData.Add(newValue.SrcPositionData.Copy());
                     }
                 }
 
@@ -394,7 +393,6 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 for (int j = 0; j < aryRow.Length; j++)
                 {
                     int colIdx = colStart + j;
-                    colIdx = ItemPositionDisplay.CorrectColumnIndex(colIdx, _infoAxisGrp.CntAxis); //指定された列番号が有効値でない場合、最も近い有効値を返却
 
                     #region 項目先頭列から最終列までループ（指定した列番号から貼り付けが可能な列数分ループ処理）
                     //判定対象の列番号がグリッドの表示列数を超えた場合、チェック対象外
