@@ -1,6 +1,6 @@
 namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 /// <summary>
-/// Positive values run 1 through 158 without gaps, and no member is 0. The three negative members
+/// Positive values run 1 through 157 without gaps, and no member is 0. The three negative members
 /// sit at the bottom of the 16-bit signed range, so the positive numbers can keep growing without
 /// reaching them.
 /// </summary>
@@ -156,15 +156,14 @@ public enum ObjectSupport
     AcrOperationReadySignal=148,
     // Support items 012 asks for.
     MoveToPushApproachMovementPositionClearSetting = 149,
-    MOUNT_SERVOPRESS = 150,
-    MachineHomePositionSensor = 151,
-    MachinePulsePress = 152,
-    MachineServoPress = 153,
-    RSON01 = 154,
-    RSON02 = 155,
-    RSON03 = 156,
-    RSON04 = 157,
-    elctrAbsEncodeQfPiezoGyro = 158,
+    MachineHomePositionSensor = 150,
+    MachinePulsePress = 151,
+    MachineServoPress = 152,
+    RSON01 = 153,
+    RSON02 = 154,
+    RSON03 = 155,
+    RSON04 = 156,
+    elctrAbsEncodeQfPiezoGyro = 157,
 
     /// <summary>
     /// -32768 is short.MinValue, so these three values still fit in 16 bits. Enum.GetValues orders

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using FenrorexCore.AllPlatform.FenrorexLibrary.Safety;
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 using static System.Net.Mime.MediaTypeNames;
-using BranoFen.AllPlatform.FenrorexView;
-using BranoFen.AllPlatform.FenrorexDevice;
 
 
 namespace BranoFen.Windows.ElephantGui

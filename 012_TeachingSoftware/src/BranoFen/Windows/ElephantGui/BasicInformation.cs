@@ -6,7 +6,7 @@ namespace BranoFen.Windows.ElephantGui
     /// 基本情報: what the forms share, the application control, the application settings and the
     /// alarm information form.
     /// </summary>
-    internal class BasicInformation
+    public class BasicInformation
     {
         /// <summary>アプリケーション制御</summary>
         internal ApplicationControlGui ControlData { get; }
