@@ -153,67 +153,67 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
             m_dictionaryNetworkTypeName = new Dictionary<TypeNetwork, string>()
             {
-                { TypeNetwork.Profibus, "NetworkTypeProfibus" },
-                { TypeNetwork.DeviceNet, "NetworkTypeDeviceNet" },
+                { TypeNetwork.ProfibusGateway, "NetworkTypeProfibus" },
+                { TypeNetwork.DeviceNetGateway, "NetworkTypeDeviceNet" },
                 { TypeNetwork.PioGateway, "NetworkTypePioGateway" },
-                { TypeNetwork.ProfiNetIo, "NetworkTypeProfinetIo" },
-                { TypeNetwork.EtherNetIp, "NetworkTypeEtherNetIp" },
-                { TypeNetwork.EtherCat, "NetworkTypeEtherCAT" },
-                { TypeNetwork.Nothing, "NetworkTypeNothing" },
-                { TypeNetwork.Rs485, "NetworkTypeRS485" },
-                { TypeNetwork.CompoNet, "NetworkTypeCompoNet" },
-                { TypeNetwork.MechatroLink, "NetworkTypeMECHATROLINK" },
+                { TypeNetwork.ProfinetIoGateway, "NetworkTypeProfinetIo" },
+                { TypeNetwork.EtherNetIpGateway, "NetworkTypeEtherNetIp" },
+                { TypeNetwork.EtherCatGateway, "NetworkTypeEtherCAT" },
+                { TypeNetwork.NonGateway, "NetworkTypeNothing" },
+                { TypeNetwork.SioGateway, "NetworkTypeRS485" },
+                { TypeNetwork.CompoNetGateway, "NetworkTypeCompoNet" },
+                { TypeNetwork.MechatroLink2Gateway, "NetworkTypeMECHATROLINK" },
                 { TypeNetwork.MechatroLink3Gateway, "NetworkTypeMechatroLink3Gateway" },
-                { TypeNetwork.CcLinkVersion1, "NetworkTypeCcLink" },
-                { TypeNetwork.CcLinkVersion2, "NetworkTypeCcLink" },
+                { TypeNetwork.CcLinkGateway, "NetworkTypeCcLink" },
+                { TypeNetwork.CcLink2Gateway, "NetworkTypeCcLink" },
                 { TypeNetwork.CcLinkIeGateway, "NetworkTypeCcLinkIeGateway" },
-                { TypeNetwork.EtherCatDriveProfile, "NetworkTypeEtherCATDriveProfile" },
-                { TypeNetwork.Sscnet, "NetworkTypeSscnet" },
-                { TypeNetwork.EtherNetIpFrontPort, "NetworkTypeEtherNetIpFrontPort" },
-                { TypeNetwork.CcLinkIeTsn, "NetworkTypeCcLinkIeTsn" }
+                { TypeNetwork.EtherCatDriveProfileGateway, "NetworkTypeEtherCATDriveProfile" },
+                { TypeNetwork.SscnetGateway, "NetworkTypeSscnet" },
+                { TypeNetwork.EtherNetIpFrontPortGateway, "NetworkTypeEtherNetIpFrontPort" },
+                { TypeNetwork.CcLinkIeTsnGateway, "NetworkTypeCcLinkIeTsn" }
             };
 
             m_dictionaryNetworkTypeDisplayData = new Dictionary<TypeNetwork, NetworkTypeDisplayData>()
             {
-                { TypeNetwork.Profibus, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.ProfibusGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.DeviceNet, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.DeviceNetGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.CcLinkVersion1, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed",
+                { TypeNetwork.CcLinkGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed",
                     new string[] { "CCLinkCommunicationSpeed0", "CCLinkCommunicationSpeed1", "CCLinkCommunicationSpeed2", "CCLinkCommunicationSpeed3", "CCLinkCommunicationSpeed4" }, string.Empty, null, string.Empty,
                     "ExtendedCyclicSetting", "ExtendedCyclicSettingUnit", "NumberOfOccupiedStations", "NumberOfOccupiedStationsUnit", string.Empty, "TypeStation", "TypeStationRemoteDevice", "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.CcLinkVersion2, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed",
+                { TypeNetwork.CcLink2Gateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed",
                     new string[] { "CCLinkCommunicationSpeed0", "CCLinkCommunicationSpeed1", "CCLinkCommunicationSpeed2", "CCLinkCommunicationSpeed3", "CCLinkCommunicationSpeed4" }, string.Empty, null, string.Empty,
                     "ExtendedCyclicSetting", "ExtendedCyclicSettingUnit", "NumberOfOccupiedStations", "NumberOfOccupiedStationsUnit", string.Empty, "TypeStation", "TypeStationRemoteDevice", "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.CompoNet, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.CompoNetGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.MechatroLink, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { string.Empty, string.Empty, "MechatroLink2GatewayCommunicationSpeed" }, string.Empty, null, string.Empty,
+                { TypeNetwork.MechatroLink2Gateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { string.Empty, string.Empty, "MechatroLink2GatewayCommunicationSpeed" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.EtherCat, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.EtherCatGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.EtherNetIp, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.EtherNetIpGateway, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", "MacAddress", string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.EtherNetIpFrontPort, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.EtherNetIpFrontPortGateway, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", "MacAddress", string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
                 { TypeNetwork.PioGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "ThreeHyphen" }, string.Empty, null, string.Empty,
                     "Out", "PioGatewayDataSizeUnit", "In", "PioGatewayDataSizeUnit", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
                 { TypeNetwork.MechatroLink3Gateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "MechatroLink3GatewayCommunicationSpeed" }, "DataSize", new string[] { "PioGatewayDataSize" }, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.ProfiNetIo, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.ProfinetIoGateway, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "ProfinetIoGatewayOutputDataSizeDisplayData", "Byte", "ProfinetIoGatewayInputDataSizeDisplayData", "Byte", "MacAddress", string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.Nothing, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "ThreeHyphen" }, string.Empty, null, string.Empty,
+                { TypeNetwork.NonGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "ThreeHyphen" }, string.Empty, null, string.Empty,
                     string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
                 { TypeNetwork.CcLinkIeGateway, new NetworkTypeDisplayData(new string[] { "NumberNetwork", "NumberStation" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     string.Empty, string.Empty, string.Empty, string.Empty, "MacAddress", "TypeStation", "TypeStationIntelligentDevice", "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.CcLinkIeTsn, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed",
+                { TypeNetwork.CcLinkIeTsnGateway, new NetworkTypeDisplayData(new string[] { "IpAddress", "SubnetMask", "DefaultGateway" }, "CommunicationSpeed",
                     new string[] { "CCLinkIeTsnCommunicationSpeed0", "CCLinkIeTsnCommunicationSpeed1" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", "MacAddress", "TypeStation", "TypeStationRemote", "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.Rs485, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed",
+                { TypeNetwork.SioGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed",
                     new string[] { "RS485CommunicationSpeed9600", "RS485CommunicationSpeed19200", "RS485CommunicationSpeed38400", "RS485CommunicationSpeed57600", "RS485CommunicationSpeed115200", "RS485CommunicationSpeed230400" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.Sscnet, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.SscnetGateway, new NetworkTypeDisplayData(new string[] { "Address" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) },
-                { TypeNetwork.EtherCatDriveProfile, new NetworkTypeDisplayData(new string[] { "DeviceId" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
+                { TypeNetwork.EtherCatDriveProfileGateway, new NetworkTypeDisplayData(new string[] { "DeviceId" }, "CommunicationSpeed", new string[] { "Auto" }, string.Empty, null, string.Empty,
                     "Out", "Byte", "In", "Byte", string.Empty, string.Empty, string.Empty, "SpeedUnit", CreateListSpeedUnitDisplayValue()) }
             };
 
@@ -443,9 +443,9 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
             int indexDisplay = Settings.IndexZero;
             int setAxisAddress = Settings.NullIndex;
             int numberConnectedDrivers = Settings.BitZero;
-            if (m_dictionaryUserParameter.ContainsKey(NumberUserParameterConGateway.NumberConnectedDrivers))
+            if (m_dictionaryUserParameter.ContainsKey(NumberUserParameterConGateway.CountAxis))
             {
-                numberConnectedDrivers = int.Parse(m_dictionaryUserParameter[NumberUserParameterConGateway.NumberConnectedDrivers]);
+                numberConnectedDrivers = int.Parse(m_dictionaryUserParameter[NumberUserParameterConGateway.CountAxis]);
             }
             // 軸ごとのドライバ番号
             List<int> listDriverNumber = new List<int>();
@@ -668,23 +668,23 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                 labelsSettingNetworkDataNetwork.Add(labelText);
 
                 //IPアドレスを持つネットワークは装置ユーザーパラメータから値を取得する
-                if (networkType == TypeNetwork.EtherNetIp || networkType == TypeNetwork.EtherNetIpFrontPort || networkType == TypeNetwork.CcLinkIeTsn || networkType == TypeNetwork.ProfiNetIo)
+                if (networkType == TypeNetwork.EtherNetIpGateway || networkType == TypeNetwork.EtherNetIpFrontPortGateway || networkType == TypeNetwork.CcLinkIeTsnGateway || networkType == TypeNetwork.ProfinetIoGateway)
                 {
                     //初期値はEtherNetIPの値
-                    NumberUserParameterConGateway xIpAddressNumber = NumberUserParameterConGateway.IpAddress;
-                    NumberUserParameterConGateway subnetMaskNumber = NumberUserParameterConGateway.SubnetMask;
-                    NumberUserParameterConGateway defaultGatewayNumber = NumberUserParameterConGateway.DefaultGateway;
+                    NumberUserParameterConGateway xIpAddressNumber = NumberUserParameterConGateway.IpAddressFieldbus;
+                    NumberUserParameterConGateway subnetMaskNumber = NumberUserParameterConGateway.SubnetMaskFieldbus;
+                    NumberUserParameterConGateway defaultGatewayNumber = NumberUserParameterConGateway.DefaultGatewayFieldbus;
 
                     //前面ポートは別のユーザーパラメータ
-                    if (networkType == TypeNetwork.EtherNetIpFrontPort)
+                    if (networkType == TypeNetwork.EtherNetIpFrontPortGateway)
                     {
-                        xIpAddressNumber = NumberUserParameterConGateway.IpAddressFrontPort;
-                        subnetMaskNumber = NumberUserParameterConGateway.SubnetMaskFrontPort;
-                        defaultGatewayNumber = NumberUserParameterConGateway.DefaultGatewayFrontPort;
+                        xIpAddressNumber = NumberUserParameterConGateway.IpAddressGateway;
+                        subnetMaskNumber = NumberUserParameterConGateway.SubnetMaskGateway;
+                        defaultGatewayNumber = NumberUserParameterConGateway.DefaultGatewayGateway;
                     }
 
                     //PROFINET IOはユーザーレベルが低い場合は表示しない
-                    if (!(networkType == TypeNetwork.ProfiNetIo && (CurrentSession == null || 2 > CurrentSession.UserLevel)))
+                    if (!(networkType == TypeNetwork.ProfinetIoGateway && (CurrentSession == null || 2 > CurrentSession.UserLevel)))
                     {
                         int indexChange = Settings.IndexZero;
 
@@ -737,12 +737,12 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                 else if (networkType == TypeNetwork.CcLinkIeGateway)
                 {
                     //ネットワーク番号と局番
-                    UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.NumberNetwork];
+                    UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.NumberNetworkCcLinkIe];
                     decimal valueDecimalNumberNetwork = Settings.BitZero;
-                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.NumberNetwork], userParameterAttribute.TypeDataFormat, out valueDecimalNumberNetwork);
+                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.NumberNetworkCcLinkIe], userParameterAttribute.TypeDataFormat, out valueDecimalNumberNetwork);
                     ushort numberNetwork = Convert.ToUInt16(valueDecimalNumberNetwork);
-                    userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.NumberStation];
-                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.NumberStation], userParameterAttribute.TypeDataFormat, out decimal valueDecimalNumberStation);
+                    userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.NumberChannelCcLinkIe];
+                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.NumberChannelCcLinkIe], userParameterAttribute.TypeDataFormat, out decimal valueDecimalNumberStation);
                     ushort numberStation = Convert.ToUInt16(valueDecimalNumberStation);
 
                     int indexChange = Settings.IndexZero;
@@ -761,7 +761,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                 {
                     //アドレス
                     labelText = ResourceJapanese.ResourceManager.GetString(networkTypeDisplayData.ArrayAddressTitle[Settings.IndexZero]);
-                    labelText = labelText + Settings.SplitterColon + m_dictionaryUserParameter[NumberUserParameterConGateway.StationAddressOfDevice];
+                    labelText = labelText + Settings.SplitterColon + m_dictionaryUserParameter[NumberUserParameterConGateway.AddressFieldbus];
 
                     labelsSettingNetworkDataNetwork.Add(labelText);
                 }
@@ -777,9 +777,9 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                 }
                 else
                 {
-                    UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.CommunicationSpeedSetting];
+                    UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.CommunicationSpeedFieldbus];
                     decimal valueDecimalCommunicationSpeedSetting = Settings.BitZero;
-                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.CommunicationSpeedSetting],
+                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.CommunicationSpeedFieldbus],
                         userParameterAttribute.TypeDataFormat, out valueDecimalCommunicationSpeedSetting);
 
                     uint communicationSpeedSetting = Convert.ToUInt32(valueDecimalCommunicationSpeedSetting);
@@ -798,15 +798,15 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                 labelsSettingNetworkDataNetwork.Add(labelText);
 
                 //局種別
-                if (networkType == TypeNetwork.CcLinkVersion1 || networkType == TypeNetwork.CcLinkVersion2 || networkType == TypeNetwork.CcLinkIeGateway || networkType == TypeNetwork.CcLinkIeTsn)
+                if (networkType == TypeNetwork.CcLinkGateway || networkType == TypeNetwork.CcLink2Gateway || networkType == TypeNetwork.CcLinkIeGateway || networkType == TypeNetwork.CcLinkIeTsnGateway)
                 {
                     labelText = ResourceJapanese.ResourceManager.GetString(networkTypeDisplayData.StationTypeTitle);
                     labelText += Settings.SplitterColon;
-                    if (networkType == TypeNetwork.CcLinkVersion1)
+                    if (networkType == TypeNetwork.CcLinkGateway)
                     {
                         labelText = labelText + ResourceJapanese.ResourceManager.GetString("CcLinkVersion1") + ResourceNotLanguage.HalfSpace + ResourceNotLanguage.HalfSpace + ResourceJapanese.ResourceManager.GetString(networkTypeDisplayData.StationType);
                     }
-                    else if (networkType == TypeNetwork.CcLinkVersion2)
+                    else if (networkType == TypeNetwork.CcLink2Gateway)
                     {
                         labelText = labelText + ResourceJapanese.ResourceManager.GetString("CcLinkVersion2") + ResourceNotLanguage.HalfSpace + ResourceNotLanguage.HalfSpace + ResourceJapanese.ResourceManager.GetString(networkTypeDisplayData.StationType);
                     }
@@ -817,7 +817,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                     labelsSettingNetworkDataNetwork.Add(labelText);
                 }
                 //CC-LINK＿拡張サイクリック設定
-                if (networkType == TypeNetwork.CcLinkVersion1 || networkType == TypeNetwork.CcLinkVersion2)
+                if (networkType == TypeNetwork.CcLinkGateway || networkType == TypeNetwork.CcLink2Gateway)
                 {
                     string labelExtendedOccupied = ResourceJapanese.ResourceManager.GetString(networkTypeDisplayData.OutputDataSizeTitle) + Settings.SplitterColon;
                     if (m_dictionarySystemParameter.TryGetValue(ResourceNotLanguage.SystemParameterSymbolDSZ1, out string valueDsz1Hexadecimal))
@@ -859,10 +859,10 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
                 //装置ユーザーパラメータに存在しているかどうか
                 decimal valueFieldBusInputOutputFotmatDecimal = Settings.BitZero;
-                if (m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldBusInputFormat))
+                if (m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldbusDataByteSwapEnableFlag))
                 {
-                    userParameterAttributeValue = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.FieldBusInputFormat];
-                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.FieldBusInputFormat],
+                    userParameterAttributeValue = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.FieldbusDataByteSwapEnableFlag];
+                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.FieldbusDataByteSwapEnableFlag],
                     userParameterAttributeValue.TypeDataFormat, out valueFieldBusInputOutputFotmatDecimal);
                 }
 
@@ -870,16 +870,16 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
                 valueFieldBusInputOutputFotmatDecimal = Settings.BitZero;
                 //装置ユーザーパラメータに存在しているかどうか
-                if (m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldBusOutputFormat))
+                if (m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldbusDataDoubleWordSwapValidFlag))
                 {
-                    userParameterAttributeValue = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.FieldBusOutputFormat];
-                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.FieldBusOutputFormat],
+                    userParameterAttributeValue = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.FieldbusDataDoubleWordSwapValidFlag];
+                    ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.FieldbusDataDoubleWordSwapValidFlag],
                     userParameterAttributeValue.TypeDataFormat, out valueFieldBusInputOutputFotmatDecimal);
                 }
                 
                 //入力フォーマットと出力フォーマットの設定を結合して表示値を決定する
-                if (m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldBusInputFormat) ||
-                    m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldBusOutputFormat))
+                if (m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldbusDataByteSwapEnableFlag) ||
+                    m_UserParameterAttribute.ContainsKey((byte)NumberUserParameterConGateway.FieldbusDataDoubleWordSwapValidFlag))
                 {
                     // The input format takes bit 0 and the output format bit 1, giving an index of
                     // 0 to 3 into the four format names. For example, input 1 and output 1 give 3,
@@ -893,28 +893,28 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                         
                 //速度単位
                 //直値指定の動作モードのドライバがある場合のみ表示する
-                if (m_dictionaryUserParameter.ContainsKey(NumberUserParameterConGateway.Speedtype))
+                if (m_dictionaryUserParameter.ContainsKey(NumberUserParameterConGateway.SpeedUnitSystem))
                 {
                     bool isDisplayValue = false;
                     // The speed unit is shown only when at least one of the 16 driver slots uses a
                     // direct-value operation mode.
                     NumberUserParameterConGateway[] targetNumber = {
-                        NumberUserParameterConGateway.NFirstDriver1MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver2MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver3MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver4MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver5MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver6MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver7MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver8MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver9MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver10MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver11MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver12MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver13MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver14MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver15MoveTypeOperationModel,
-                        NumberUserParameterConGateway.NFirstDriver16MoveTypeOperationModel
+                        NumberUserParameterConGateway.AxisNumber0OperationMode,
+                        NumberUserParameterConGateway.AxisNumber1OperationMode,
+                        NumberUserParameterConGateway.AxisNumber2OperationMode,
+                        NumberUserParameterConGateway.AxisNumber3OperationMode,
+                        NumberUserParameterConGateway.AxisNumber4OperationMode,
+                        NumberUserParameterConGateway.AxisNumber5OperationMode,
+                        NumberUserParameterConGateway.AxisNumber6OperationMode,
+                        NumberUserParameterConGateway.AxisNumber7OperationMode,
+                        NumberUserParameterConGateway.AxisNumber8OperationMode,
+                        NumberUserParameterConGateway.AxisNumber9OperationMode,
+                        NumberUserParameterConGateway.AxisNumber10OperationMode,
+                        NumberUserParameterConGateway.AxisNumber11OperationMode,
+                        NumberUserParameterConGateway.AxisNumber12OperationMode,
+                        NumberUserParameterConGateway.AxisNumber13OperationMode,
+                        NumberUserParameterConGateway.AxisNumber14OperationMode,
+                        NumberUserParameterConGateway.AxisNumber15OperationMode
                         };
                     foreach (var number in targetNumber)
                     {
@@ -931,7 +931,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
                     if (isDisplayValue)
                     {
-                        string speedUnitValue = m_dictionaryUserParameter[NumberUserParameterConGateway.Speedtype];
+                        string speedUnitValue = m_dictionaryUserParameter[NumberUserParameterConGateway.SpeedUnitSystem];
                         // A code of "0" or "1" maps to its unit label; any other code is shown as
                         // it is.
                         foreach (var displayStrings in networkTypeDisplayData.ListSpeedUnitDisplayValue)
@@ -950,13 +950,13 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                 }
 
                 //MACアドレス
-                if (networkType == TypeNetwork.ProfiNetIo || networkType == TypeNetwork.EtherNetIp || networkType == TypeNetwork.EtherNetIpFrontPort || networkType == TypeNetwork.CcLinkIeGateway || networkType == TypeNetwork.CcLinkIeTsn)
+                if (networkType == TypeNetwork.ProfinetIoGateway || networkType == TypeNetwork.EtherNetIpGateway || networkType == TypeNetwork.EtherNetIpFrontPortGateway || networkType == TypeNetwork.CcLinkIeGateway || networkType == TypeNetwork.CcLinkIeTsnGateway)
                 {
                     List<string> arrayMac = new List<string>();
 
                     //前面ポートは別のシステムパラメータ
                     List<string> targetParameters = new List<string>();
-                    if (networkType == TypeNetwork.EtherNetIpFrontPort)
+                    if (networkType == TypeNetwork.EtherNetIpFrontPortGateway)
                     {
                         targetParameters.Add(ResourceNotLanguage.SystemParameterSymbolMA2H);
                         targetParameters.Add(ResourceNotLanguage.SystemParameterSymbolMA2L);
@@ -1243,8 +1243,8 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
         private TypeNetwork GetNetworkType()
         {
             TypeNetwork typeNetwork = default(TypeNetwork);
-            UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.NetworkType];
-            ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.NetworkType],
+            UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.TypeFieldbus];
+            ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.TypeFieldbus],
                 userParameterAttribute.TypeDataFormat, out decimal valueDecimalNetworkType);
             // The stored code is compared with each TypeNetwork value as a short. An unknown code
             // falls back to default(TypeNetwork), whose display data lookup may fail.
@@ -1273,8 +1273,8 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
             string networkType = string.Empty;
 
             //装置ユーザーパラメータから情報取得ネットワーク種別
-            UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.NetworkType];
-            ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.NetworkType],
+            UserParameterAttribute userParameterAttribute = m_UserParameterAttribute[(byte)NumberUserParameterConGateway.TypeFieldbus];
+            ApplicationControlGui.ConvertValueOnTypeFormatData(m_dictionaryUserParameter[NumberUserParameterConGateway.TypeFieldbus],
                 userParameterAttribute.TypeDataFormat, out decimal valueDecimalNetworkType);
             short valueNetworkType = (short)Convert.ToInt32(valueDecimalNetworkType);
 
