@@ -56,6 +56,7 @@ namespace TeachingSoftware
             services.AddScoped<InfoModeActionService>();
             services.AddScoped<InfoSoftwareResetService>();
             services.AddScoped<Services._99_FunctionBackup.InfoBackupService>();
+            services.AddScoped<Services._99_FunctionBackup.BackupCommonService>();
             services.AddScoped<InfoUserParameterService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeCon.ControlTestOperationActuatorService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService>();
@@ -65,11 +66,25 @@ namespace TeachingSoftware
             services.AddScoped<RegisteredAlarmListMenuController>();
             services.AddScoped<PositionPageMenuController>();
             services.AddScoped<UserParameterMenuController>();
+            // The login session of each tab: its monitors stop and its cleanup starts when the last tab goes.
+            services.AddSingleton<Services._01_FunctionAuthentication.Authentication.CleanupSessionService>();
+            services.AddScoped<Microsoft.AspNetCore.Components.Server.Circuits.CircuitHandler, global::SessionCircuitHandler>();
 
             // Started with the host: the unit's status LEDs and the automatic connection, and the
             // periodic monitor snapshots.
             services.AddHostedService<HostedService>();
             services.AddHostedService<BackgroundMonitorControlService>();
+        }
+
+        /// <summary>
+        /// The main form service shows alarms through the alarm information service and reaches
+        /// the connections through the connection information service.
+        /// </summary>
+        static partial void StartFunctionServices(IServiceProvider services)
+        {
+            Services._00_FunctionBasicApplication.MainFormService mainFormService = services.GetRequiredService<CallanoSupervisionManager>().ApplicationControlService.ApplicationControlGui.mainformService;
+            mainFormService.SetInfoAlarmControlService(services.GetRequiredService<InfoAlarmControlService>());
+            mainFormService.SetConnectionService(services.GetRequiredService<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>());
         }
     }
 }
