@@ -8,7 +8,7 @@ namespace TeachingSoftware.Data._95_MaintenanceMonitor
     /// </summary>
     public class MaintenanceInformation
     {
-        public CodeMaintenanceData CodeMaintenanceData { get; set; }
+        internal CodeMaintenanceData CodeMaintenanceData { get; set; }
         public string Data { get; set; }
     }
 }
