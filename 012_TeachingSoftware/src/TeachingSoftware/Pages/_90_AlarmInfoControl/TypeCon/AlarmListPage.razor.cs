@@ -588,12 +588,12 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
                     {
                         userSelecting.SetResult(button);
                         await Task.CompletedTask;
-                    },Button.OK
+                    },Button.Ok
                     );
                     var action = await userSelecting.Task;
                     switch (action)
                     {
-                        case Button.OK:
+                        case Button.Ok:
                             return;
                     }
                 }

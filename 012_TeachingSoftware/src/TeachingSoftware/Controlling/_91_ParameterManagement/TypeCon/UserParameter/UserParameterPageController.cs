@@ -181,7 +181,8 @@ namespace TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParam
             message = string.Empty;
             string[] separate = _infoUserParameter.InfoSlaveMachineFile.Split(ResourceNotLanguage.Comma);
             InformationSlaveMachine? info = ConnectionManager.Instance.GetInfoController(_idTargetFunc);
-            (string codeSystem, string codeUnit) = 2 <= separate.Length ? (separate[0], separate[1]) : (info?.CodeSystem ?? string.Empty, info?.CodeUnit ?? string.Empty);
+            string codeSystem = 2 <= separate.Length ? separate[0] : info?.CodeSystem ?? string.Empty;
+            string codeUnit = 2 <= separate.Length ? separate[1] : info?.CodeUnit ?? string.Empty;
             List<string> extensions = _infoUserParameter.GetFileExtension(_idTargetFunc, codeSystem, codeUnit);
             if (extensions.Count == 0)
             {

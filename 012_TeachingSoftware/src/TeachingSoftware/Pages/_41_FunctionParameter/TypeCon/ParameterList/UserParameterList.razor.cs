@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Http.HttpResults;
 using Microsoft.AspNetCore.WebUtilities;
 using Microsoft.JSInterop;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
+using TeachingSoftware.Data._41_FunctionParameter.TypeCon;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
