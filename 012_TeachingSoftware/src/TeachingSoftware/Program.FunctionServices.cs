@@ -20,7 +20,19 @@ namespace TeachingSoftware
         /// </summary>
         static partial void AddFunctionServices(IServiceCollection services)
         {
-            // One for the application
+            // One for the application: the functions layer and the controllers' data
+            services.AddSingleton<CallanoSupervisionManager>();
+            services.AddSingleton<Data._44_FunctionMonitor.ControllerMonitorDataManager>();
+            services.AddSingleton<Data._42_FunctionPositionData.ControllerPositionDataManager>();
+            services.AddSingleton<Data._90_AlarmInfoControl.ControllerAlarmDataManager>();
+            services.AddSingleton<InfoAlarmControlService>();
+            services.AddSingleton<ControllerSearchService>();
+            services.AddSingleton<ControllerConnectionService>();
+            services.AddSingleton<AutomaticConnectionService>();
+            services.AddSingleton<IBackgroundMonitorService, BackgroundMonitorService>();
+            services.AddSingleton<Services._44_FunctionMonitor.TypeCon.IMonitorManagerService, Services._44_FunctionMonitor.TypeCon.MonitorManagerService>();
+            services.AddSingleton<Services._44_FunctionMonitor.Servo.ITemporaryFileService, Services._44_FunctionMonitor.Servo.TemporaryFileService>();
+            services.AddSingleton<IMonitorDataStorageService, MonitorDataStorageService>();
             services.AddSingleton<ControllerSearchDataManager>();
             services.AddSingleton<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>();
             services.AddSingleton<Services._40_FunctionCommunication.TypeCon.ConnectionWithConverterService>();
@@ -32,9 +44,19 @@ namespace TeachingSoftware
             services.AddSingleton<AlarmInfoDataStore>();
 
             // Per browser tab (circuit)
+            services.AddScoped<Services._00_FunctionBasicApplication.MainLayoutService>();
+            services.AddScoped<Services._00_FunctionBasicApplication.ApplicationControlOfflineService>();
+            services.AddScoped<InfoSelCurrentOperatingService>();
+            services.AddScoped<Services._76_FunctionCommon.Page.PageSelectDisplayDataTransfer>();
+            services.AddScoped<Services._76_FunctionCommon.Download.DownloadService>();
+            services.AddScoped<Pages._40_FunctionCommunication.SelectMachine.ViewModel.DataGridSelectionMachinesHolding>();
+            services.AddScoped<Pages._44_FunctionMonitor.AllAxis.ViewModel.AllAxisMonitorViewModel>();
+            services.AddScoped<Services._44_FunctionMonitor.Servo.IMonitorServoService, Services._44_FunctionMonitor.Servo.MonitorServoService>();
+            services.AddScoped<Services._44_FunctionMonitor.Servo.ITargetSelectService, Services._44_FunctionMonitor.Servo.TargetSelectServiceImplementation>();
             services.AddScoped<InfoModeActionService>();
             services.AddScoped<InfoSoftwareResetService>();
             services.AddScoped<Services._99_FunctionBackup.InfoBackupService>();
+            services.AddScoped<Services._99_FunctionBackup.BackupCommonService>();
             services.AddScoped<InfoUserParameterService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeCon.ControlTestOperationActuatorService>();
             services.AddScoped<Services._42_FunctionPositionData.TypeSel.ControlTestOperationActuatorService>();
@@ -44,6 +66,25 @@ namespace TeachingSoftware
             services.AddScoped<RegisteredAlarmListMenuController>();
             services.AddScoped<PositionPageMenuController>();
             services.AddScoped<UserParameterMenuController>();
+            // The login session of each tab: its monitors stop and its cleanup starts when the last tab goes.
+            services.AddSingleton<Services._01_FunctionAuthentication.Authentication.CleanupSessionService>();
+            services.AddScoped<Microsoft.AspNetCore.Components.Server.Circuits.CircuitHandler, global::SessionCircuitHandler>();
+
+            // Started with the host: the unit's status LEDs and the automatic connection, and the
+            // periodic monitor snapshots.
+            services.AddHostedService<HostedService>();
+            services.AddHostedService<BackgroundMonitorControlService>();
+        }
+
+        /// <summary>
+        /// The main form service shows alarms through the alarm information service and reaches
+        /// the connections through the connection information service.
+        /// </summary>
+        static partial void StartFunctionServices(IServiceProvider services)
+        {
+            Services._00_FunctionBasicApplication.MainFormService mainFormService = services.GetRequiredService<CallanoSupervisionManager>().ApplicationControlService.ApplicationControlGui.mainformService;
+            mainFormService.SetInfoAlarmControlService(services.GetRequiredService<InfoAlarmControlService>());
+            mainFormService.SetConnectionService(services.GetRequiredService<Services._40_FunctionCommunication.TypeCon.InfoConnectionService>());
         }
     }
 }

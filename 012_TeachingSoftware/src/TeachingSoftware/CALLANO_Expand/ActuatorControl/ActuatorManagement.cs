@@ -1,8 +1,5 @@
 using Fluxor.Blazor.Web.Components;
-using FENROREX_Developed_Common.CommonConstants.Xml;
-using FENROREX_Developed_Common.Utils;
 using BranoFen.Windows.ElephantGui;
-using SelControllerLibrary.Software.PointComment;
 using TeachingSoftware.Data;
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Data._44_FunctionMonitor.TypeCon;
@@ -10,11 +7,8 @@ using TeachingSoftware.Data._93_ActuatorControl;
 using TeachingSoftware.Data._93_ActuatorControl.EventArgs;
 using TeachingSoftware.Data._97_ActuatorMonitor;
 using TeachingSoftware.Properties;
-using TeachingSoftware.Reference.CALLANO_Expand._30_CreateAddRobotCivilLibrary;
 using TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
-using TeachingSoftware.Services._00_FunctionBasicApplication.EventArgs;
-using static TeachingSoftware.Reference._60_FunctionRecycle.ReferenceRecycle;
 
 namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
 {
@@ -990,7 +984,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataServo) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataServo) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1020,7 +1014,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataHome) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataHome) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1049,7 +1043,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJog) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJog) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1078,7 +1072,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataInching) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataInching) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1107,7 +1101,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataPosition) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataPosition) != null);
 
                 // -1 is what is reported after a success, or when the position field cannot be
                 // parsed.
@@ -1146,7 +1140,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataStop) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataStop) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)
@@ -1192,7 +1186,7 @@ namespace TeachingSoftware.CALLANO_Expand.ActuatorControl
             lock (IdTargetControlDatas[informationMessageOperate.IdTarget!.Value].ObjectLockOperate)
             {
                 // メッセージ取得
-                bool isSuccessful = (ApplicationControlGui!.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJogSwitch) != null);
+                bool isSuccessful = (ApplicationControlGui.JudgeExchangeMessage(informationMessageOperate.Message, ResourceApplicationControl.ResponseOperated, ResourceApplicationControl.ResponseActuator, ResourceApplicationControl.TypeDataJogSwitch) != null);
 
                 // インスタンス情報の解析メッソド削除
                 if (isSuccessful)

@@ -21,9 +21,9 @@ using TeachingSoftware.Data._92_PositionDataControl.EventArgs;
 using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
-using TeachingSoftware.Services._00_FunctionBasicApplication.SubService;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
+using InfoConnectionService = TeachingSoftware.Services._40_FunctionCommunication.TypeCon.InfoConnectionService;
 using TeachingSoftware.Services._41_FunctionParameter.TypeCon;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeCon;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeSel;
@@ -37,6 +37,7 @@ using TeachingSoftware.Shared.Popup;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;
 using DisplayControllerInformation = TeachingSoftware.Data._40_FunctionCommunication.TypeCon.DisplayControllerInformation;
+using TypeFile = SelControllerLibrary.Enum.TypeFile;
 
 namespace TeachingSoftware.Pages._76_FunctionCommon
 {
