@@ -88,7 +88,7 @@ namespace TeachingSoftware.CALLANO_Expand.AlarmInfoControl
             {
                 // Sends the start request only when monitoring is not yet running, so repeated
                 // calls for a running target return true without contacting the controller.
-                if (MonitorControl.CheckMonitorStart(idTarget) == BranoFen.Windows.ElephantGui.AlarmMonitorControl.StartMonitorState.False)
+                if (MonitorControl.CheckMonitorStart(idTarget) == BranoFen.Windows.ElephantGui.MonitorStartCheckResult.Ng)
                 {
                     string[] receiveMessageArrayNormal = MonitorControl.StartMonitor(idTarget, ExchangeMessageAlarmMonitor, ExchangeMessageErrorAlarmMonitor, null);
                     // A null reply counts as failure before the start message is judged, so

@@ -34,7 +34,7 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
     //
     // Definition of code of maintenance data
     //
-    internal enum CodeMaintenanceData
+    public enum CodeMaintenanceData
     {
         /// <summary>
         /// Codes are numbered by position from zero, so adding a code anywhere but just before

@@ -30,7 +30,7 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
         /// <summary>
         /// 表示する値を初期化する
         /// </summary>
-        public void InitParmas(BasicInformation basicInformation, ushort? idTarget, string totalCountMovement, string totalMovingDistance,
+        internal void InitParmas(BasicInformation basicInformation, ushort? idTarget, string totalCountMovement, string totalMovingDistance,
             string overloadWarningLoadLevelRatio, bool isSystemParameter, bool isRotaryActuator, InformationSlaveMachine informationSlaveMachine,
             MessageDialog messageDialog, ConfirmDialog confirmDialog, MainFormService mainFormService)
         {

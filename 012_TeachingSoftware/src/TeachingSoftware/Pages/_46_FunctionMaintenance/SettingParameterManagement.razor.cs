@@ -100,7 +100,7 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
         /// <param name="confirmDialog">確認ダイアログ</param>
         /// <param name="_MainFormService">m_MainFormService.</param>
         /// <param name="IdTartget">ターゲットのID</param>
-        public void InitMember(BasicInformation basicInformation, MessageDialog messageDialog, WaitingForm waitForm, ConfirmDialog confirmDialog, MainFormService _MainFormService, ushort IdTartget)
+        internal void InitMember(BasicInformation basicInformation, MessageDialog messageDialog, WaitingForm waitForm, ConfirmDialog confirmDialog, MainFormService _MainFormService, ushort IdTartget)
         {
             this.m_basicInformation = basicInformation;
             this.m_messageDialog = messageDialog;

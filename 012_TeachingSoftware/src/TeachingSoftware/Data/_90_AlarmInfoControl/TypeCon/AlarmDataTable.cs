@@ -1,5 +1,7 @@
+using TypeActuator = BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeActuator;
 using BranoFen.Windows.ElephantGui;
 using System.Collections.Generic;
+using TeachingSoftware.Properties;
 
 namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
 {
@@ -59,5 +61,50 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
         /// indexer overwrites the earlier entry.
         /// </summary>
         Dictionary<string, Dictionary<TypeAlarmOccurrenceDevice, TroubleShootingFormData>> m_troubleShootingDataFromAlarmCode;
+
+        /// <summary>
+        /// アラームデータテーブルを作る：アラームコード（AlarmCodeValue・AlarmCodeValueUi）毎に、リソースの
+        /// "AlarmNameCode"+4桁16進のアラーム名を「その他」のグループで登録する。コードに無いアラームは
+        /// 65535の枝の表示データ（アラーム名なし）になる。トラブルシューティングのデータは持たない
+        /// </summary>
+        /// <param name="codeSystem">システムコード</param>
+        /// <param name="codeUnit">ユニットコード</param>
+        /// <param name="typeCommunication">通信方式</param>
+        /// <param name="devicePress">プレス対応のアラーム発生デバイス</param>
+        /// <param name="deviceAlarm0EE">アラーム0EEの発生デバイス</param>
+        /// <param name="typeActuator">アクチュエーターの種類</param>
+        internal AlarmDataTable(string codeSystem, string codeUnit, TypeCommunication typeCommunication, TypeAlarmOccurrenceDevice devicePress,
+            TypeAlarmOccurrenceDevice deviceAlarm0EE, TypeActuator typeActuator)
+        {
+            m_dictionaryBranchAlarm = new Dictionary<string, AlarmDetailCodeData>();
+            listGroupDisplayData = new Dictionary<TypeGroupCode, Dictionary<List<ControllerSeries>, Dictionary<TypeTroubleShootingGroupCode, AlarmGroupDisplayData>>>();
+            m_listAlarmCodeInformation = new List<AlarmCodeInformation>();
+            dictionaryAlarmOccurrenceDeviceData = new Dictionary<string, List<AlarmDisplayData>>();
+            dictionaryDetailTroubleShootingData = new Dictionary<int, Dictionary<TypeAlarmOccurrenceDevice, Dictionary<string, TroubleShootingFormData>>>();
+            dictionaryDetailAlarmDisplayText = new Dictionary<int, Dictionary<string, string[]>>();
+            m_dictionaryTypeDevice = new Dictionary<int, ControllerTypeTb02>();
+            TroubleShootingDataFromCommunication = new Dictionary<string, Dictionary<TypeAlarmOccurrenceDevice, Dictionary<TypeCommunication, TroubleShootingFormData>>>();
+            m_troubleShootingDataFromAlarmCode = new Dictionary<string, Dictionary<TypeAlarmOccurrenceDevice, TroubleShootingFormData>>();
+
+            AlarmGroupDisplayData groupOther = new AlarmGroupDisplayData(ResourceJapanese.Other, string.Empty, string.Empty, null, false);
+            List<int> codes = new List<int>();
+            codes.AddRange(System.Enum.GetValues<AlarmCodeValue>().Select(code => (int)code).Where(code => code != (int)AlarmCodeValue.NoAlarm));
+            codes.AddRange(System.Enum.GetValues<AlarmCodeValueUi>().Select(code => (int)code));
+            foreach (int code in codes.Distinct())
+            {
+                string codeHexa = code.ToString(ResourceNotLanguage.Hexa4);
+                string name = ResourceJapanese.ResourceManager.GetString("AlarmNameCode" + codeHexa);
+                if (name == null)
+                {
+                    continue;
+                }
+                m_listAlarmCodeInformation.Add(new AlarmCodeInformation(code, name,
+                    new Dictionary<TypeAlarmOccurrenceDevice, string>() { { TypeAlarmOccurrenceDevice.Other, string.Empty } }, TypeGroupCode.CodeOther));
+                m_dictionaryBranchAlarm[codeHexa] = new AlarmDetailCodeData(
+                    new List<AlarmDisplayData>() { new AlarmDisplayData(name, string.Empty, groupOther, null) }, new Dictionary<string, List<AlarmDisplayData>>());
+            }
+            m_dictionaryBranchAlarm[65535.ToString(ResourceNotLanguage.Hexa4)] = new AlarmDetailCodeData(
+                new List<AlarmDisplayData>() { new AlarmDisplayData(string.Empty, string.Empty, groupOther, null) }, new Dictionary<string, List<AlarmDisplayData>>());
+        }
     }
 }

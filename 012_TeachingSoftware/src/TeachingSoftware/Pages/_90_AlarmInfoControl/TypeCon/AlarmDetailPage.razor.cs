@@ -176,7 +176,7 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
             // A missing store entry or a null IdTarget gives 0. A non-null IdTarget must be a
             // decimal number that fits in a ushort, otherwise ushort.Parse throws during
             // initialisation.
-            _idTargetFunc = alarmInfoData?.IdTarget == null ? 0 : ushort.Parse(alarmInfoData.IdTarget);
+            _idTargetFunc = alarmInfoData?.IdTarget == null ? (ushort)0 : ushort.Parse(alarmInfoData.IdTarget);
             if (alarmInfoData == null) 
             {
                 _isOffline = true; 
@@ -435,7 +435,7 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
         {
             string logMessage = GetMessageSetLog();
             // The detail-page view is always registered under the Error log category.
-            CallanoSupervisionManager.ApplicationControlService.RegistLogInformation(CategoryLog.Error, logMessage);
+            CallanoSupervisionManager.ApplicationControlService.RegistLogInformation(BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.CategoryLog.Error, logMessage);
         }
 
         private string GetMessageSetLog()
@@ -796,75 +796,75 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
                     displayAlarmLevel = AlarmLevelControllerColdStart;
                 }
             }
-            else if (level == AlarmLevel.None)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.None)
             {
                 displayAlarmLevel = AlarmLevelNoError;
             }
-            else if (level == AlarmLevel.ControllerWarning)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ControllerWarning)
             {
                 displayAlarmLevel = AlarmLevelControllerWarning;
             }
-            else if (level == AlarmLevel.ControllerAlarm) 
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ControllerAlarm) 
             {
                 displayAlarmLevel = AlarmLevelControllerAlarm;
             }
-            else if (level == AlarmLevel.ControllerColdStart)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ControllerColdStart)
             {
                 displayAlarmLevel = AlarmLevelControllerColdStart;
             }
-            else if (level == AlarmLevel.OldApplicationMessage)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.OldApplicationMessage)
             {
                 displayAlarmLevel = AlarmLevelApplicationMessageOld;
             }
-            else if (level == AlarmLevel.OldApplicationDeactivate)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.OldApplicationDeactivate)
             {
                 displayAlarmLevel = AlarmLevelApplicationDeactivateOld;
             }
-            else if (level == AlarmLevel.OldApplicationColdStart)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.OldApplicationColdStart)
             {
                 displayAlarmLevel = AlarmLevelApplicationColdStartOld;
             }
-            else if (level == AlarmLevel.OldApplicationWarning)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.OldApplicationWarning)
             {
                 displayAlarmLevel = AlarmLevelApplicationWarningOld;
             }
-            else if (level == AlarmLevel.GatewayWarning)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.GatewayWarning)
             {
                 displayAlarmLevel = AlarmLevelGatewayWarning;
             }
-            else if (level == AlarmLevel.GatewayAlarm)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.GatewayAlarm)
             {
                 displayAlarmLevel = AlarmLevelGatewayAlarm;
             }
-            else if (level == AlarmLevel.RoboPumpAlarm)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.RoboPumpAlarm)
             {
                 displayAlarmLevel = AlarmLevelRoboPumpAlarm;
             }
-            else if (level == AlarmLevel.ApplicationShutdown)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ApplicationShutdown)
             {
                 displayAlarmLevel = AlarmLevelApplicationShutdown;
             }
-            else if (level == AlarmLevel.ApplicationDisconnect)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ApplicationDisconnect)
             {
                 displayAlarmLevel = AlarmLevelApplicationDisconnect;
             }
-            else if (level == AlarmLevel.ApplicationDisconnectRoute)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ApplicationDisconnectRoute)
             {
                 displayAlarmLevel = AlarmLevelApplicationDisconnectRoute;
             }
-            else if (level == AlarmLevel.ApplicationDisconnectSlaveMachine)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ApplicationDisconnectSlaveMachine)
             {
                 displayAlarmLevel = AlarmLevelApplicationDisconnectSlaveMachine;
             }
-            else if (level == AlarmLevel.ApplicationStopActuator)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ApplicationStopActuator)
             {
                 displayAlarmLevel = AlarmLevelApplicationStopActuator;
             }
-            else if (level == AlarmLevel.ApplicationStopProcess)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ApplicationStopProcess)
             {
                 displayAlarmLevel = AlarmLevelApplicationStopProcess;
             }
-            else if (level == AlarmLevel.ApplicationWarning)
+            else if (level == BranoFen.Windows.ElephantGui.AlarmLevel.ApplicationWarning)
             {
                 displayAlarmLevel = AlarmLevelApplicationWarning;
             }

@@ -1,6 +1,6 @@
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
-using BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer;
+using TypeMonitoringData = BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer.TypeMonitoringData;
 using BranoFen.Windows.ElephantGui;
 using System.Collections.Immutable;
 using System.Diagnostics;
