@@ -76,41 +76,41 @@ namespace TeachingSoftware.Data._C0_FunctionTuning
         /// <summary>
         /// サイクルタイムデータを初期化します。
         /// </summary>
-        public ReceivedCalculateCycletimeDataCycletime(List<double?> listCycletime, List<double?> listPositioningTime,
-                                                       List<double?> listLoadFactor, List<double?> listCumulativeCycletime,
-                                                       List<double?> listCumulativeLoadFactor, List<double?> listDiscretizationTime,
-                                                       List<MovingTimeDistanceGroupData> listMovementTimeGroup,
-                                                       List<MovingTimeDistanceGroupData> listMovementDistanceGroup,
-                                                       List<List<double>> listPositionPlanningWaveformData,
-                                                       List<List<double>> listSpeedPlanningWaveformData,
-                                                       List<List<double>> listPositionResponseWaveformData,
-                                                       List<List<double>> listSpeedResponseWaveformData,
-                                                       List<List<double>> listRatedCurrentRatioWaveformData)
+        public ReceivedCalculateCycletimeDataCycletime(List<double?> makimgAccelerationTimeData, List<double?> makingConstantVelocityTimeData,
+                                                       List<double?> makingDecelerationTimeData, List<double?> makimgAccelerationDistanceData,
+                                                       List<double?> makingConstantVelocityDistanceData, List<double?> makingDecelerationDistanceData,
+                                                       List<MovingTimeDistanceGroupData> movingTimesTestAcc,
+                                                       List<MovingTimeDistanceGroupData> movingTimesMeasuredTestAcc,
+                                                       List<List<double>> positionPlanningData,
+                                                       List<List<double>> speedPlanningData,
+                                                       List<List<double>> positionResponseData,
+                                                       List<List<double>> speedResponseData,
+                                                       List<List<double>> ratedCurrentRatioData)
         {
             // The lists are stored by reference and are not copied. Later changes the caller makes
             // to them show up through this object. Lists at the same index across ListCycletime,
             // ListPositioningTime and the other per-pattern lists are expected to describe the
             // same pattern, but nothing here enforces equal lengths.
-            ListCycletime = listCycletime;
-            ListPositioningTime = listPositioningTime;
-            ListLoadFactor = listLoadFactor;
-            ListCumulativeCycletime = listCumulativeCycletime;
-            ListCumulativeLoadFactor = listCumulativeLoadFactor;
+            ListCycletime = makimgAccelerationTimeData;
+            ListPositioningTime = makingConstantVelocityTimeData;
+            ListLoadFactor = makingDecelerationTimeData;
+            ListCumulativeCycletime = makimgAccelerationDistanceData;
+            ListCumulativeLoadFactor = makingConstantVelocityDistanceData;
             // Null entries in the double? lists mean that the value for that position was not
             // present. They are not zeros, so sums and averages must skip them.
-            ListDiscretizationTime = listDiscretizationTime;
+            ListDiscretizationTime = makingDecelerationDistanceData;
             // The time group and the distance group share the MovingTimeDistanceGroupData type.
             // The list a value comes from decides whether it holds milliseconds or millimetres.
-            ListMovementTimeGroup = listMovementTimeGroup;
-            ListMovementDistanceGroup = listMovementDistanceGroup;
+            ListMovementTimeGroup = movingTimesTestAcc;
+            ListMovementDistanceGroup = movingTimesMeasuredTestAcc;
             // Each waveform is a list of rows, each row being a List<double> written left to
             // right, for example [0.00, 0.20, 0.20, 0.00]. Entries here are not nullable, unlike
             // the summary lists. These references are not copied either.
-            ListPositionPlanningWaveformData = listPositionPlanningWaveformData;
-            ListSpeedPlanningWaveformData = listSpeedPlanningWaveformData;
-            ListPositionResponseWaveformData = listPositionResponseWaveformData;
-            ListSpeedResponseWaveformData = listSpeedResponseWaveformData;
-            ListRatedCurrentRatioWaveformData = listRatedCurrentRatioWaveformData;
+            ListPositionPlanningWaveformData = positionPlanningData;
+            ListSpeedPlanningWaveformData = speedPlanningData;
+            ListPositionResponseWaveformData = positionResponseData;
+            ListSpeedResponseWaveformData = speedResponseData;
+            ListRatedCurrentRatioWaveformData = ratedCurrentRatioData;
         }
     }
 }

@@ -64,35 +64,35 @@ namespace TeachingSoftware.Data._C0_FunctionTuning
         /// <summary>
         /// サイクルタイム チェック結果データを初期化します。
         /// </summary>
-        public ReceivedCheckCycletimeDataCalculateCycletime(ResultCheckCalculateCycletimeData resultCheckStartPosition,
-            ResultCheckCalculateCycletimeData resultCheckTransportLoad,
-            ResultCheckCalculateCycletimeData resultCheckTargetPosition,
-            ResultCheckCalculateCycletimeData resultCheckSpeed,
-            ResultCheckCalculateCycletimeData resultCheckAcceleration,
-            ResultCheckCalculateCycletimeData resultCheckDeceleration,
-            ResultCheckCalculateCycletimeData resultCheckPositioningWidth,
-            ResultCheckCalculateCycletimeData resultCheckAccDecMode,
-            ResultCheckCalculateCycletimeData resultCheckCoordinate,
-            ResultCheckCalculateCycletimeData resultCheckGainSetNumber,
-            ResultCheckCalculateCycletimeData resultCheckBreakTime)
+        public ReceivedCheckCycletimeDataCalculateCycletime(ResultCheckCalculateCycletimeData checkedPatternOperationCycleTime,
+            ResultCheckCalculateCycletimeData checkedLoadTransported,
+            ResultCheckCalculateCycletimeData checkedPosition,
+            ResultCheckCalculateCycletimeData checkedVelocity,
+            ResultCheckCalculateCycletimeData checkedAcceleration,
+            ResultCheckCalculateCycletimeData checkedDeceleration,
+            ResultCheckCalculateCycletimeData checkedPositioningWitdh,
+            ResultCheckCalculateCycletimeData checkedModeAccelerationDeceleration,
+            ResultCheckCalculateCycletimeData checkedTypeCoordinate,
+            ResultCheckCalculateCycletimeData checkedNumberGainSet,
+            ResultCheckCalculateCycletimeData checkedTimeWait)
         {
             // There is one result per input field of OperationPatternData, plus the start
             // position. Keep this set in step with the input fields when adding a parameter. The
             // constructor takes eleven arguments of the same type, so passing them in the wrong
             // order compiles without error and silently mislabels the results.
-            ResultCheckStartPosition = resultCheckStartPosition;
-            ResultCheckTransportLoad = resultCheckTransportLoad;
-            ResultCheckTargetPosition = resultCheckTargetPosition;
-            ResultCheckSpeed = resultCheckSpeed;
-            ResultCheckAcceleration = resultCheckAcceleration;
-            ResultCheckDeceleration = resultCheckDeceleration;
-            ResultCheckPositioningWidth = resultCheckPositioningWidth;
-            ResultCheckAccDecMode = resultCheckAccDecMode;
-            ResultCheckCoordinate = resultCheckCoordinate;
-            ResultCheckGainSetNumber = resultCheckGainSetNumber;
+            ResultCheckStartPosition = checkedPatternOperationCycleTime;
+            ResultCheckTransportLoad = checkedLoadTransported;
+            ResultCheckTargetPosition = checkedPosition;
+            ResultCheckSpeed = checkedVelocity;
+            ResultCheckAcceleration = checkedAcceleration;
+            ResultCheckDeceleration = checkedDeceleration;
+            ResultCheckPositioningWidth = checkedPositioningWitdh;
+            ResultCheckAccDecMode = checkedModeAccelerationDeceleration;
+            ResultCheckCoordinate = checkedTypeCoordinate;
+            ResultCheckGainSetNumber = checkedNumberGainSet;
             // No argument is checked for null. Consumers should not assume every check result is
             // present.
-            ResultCheckBreakTime = resultCheckBreakTime;
+            ResultCheckBreakTime = checkedTimeWait;
         }
     }
 }

@@ -55,6 +55,28 @@ namespace TeachingSoftware.Data._C0_FunctionTuning
 
 
         /// <summary>
+        /// 最大速度（アクチュエータ属性の応答の0番目）
+        /// </summary>
+        public double Velocity { get; }
+
+        /// <summary>
+        /// 推奨制御周波数（アクチュエータ属性の応答の1番目）
+        /// </summary>
+        public double CommandFrequency { get; }
+
+        /// <summary>
+        /// チューニング機能の[アクチュエータ属性取得]の応答から作る：問合せた型式・リード・ストローク・設置方向と、応答の最大速度・推奨制御周波数
+        /// </summary>
+        public ReceivedDataGetActuatorAttribute(string aczId, string commandType, string insFree, string model, double lead, double stroke,
+                                                double commandFrequency, TypeDirInstall typeDirInstall, double velocity)
+            : this([], model == null ? [] : [model], null, [lead], stroke, null, null, [typeDirInstall], null)
+        {
+            CommandFrequency = commandFrequency;
+            Velocity = velocity;
+        }
+
+
+        /// <summary>
         /// アクチュエータ属性データを初期化します。
         /// </summary>
         public ReceivedDataGetActuatorAttribute(List<TypeOrdered> typeActuatorDatas, List<string> modelActuators,

@@ -47,23 +47,23 @@ namespace TeachingSoftware.Data._C0_FunctionTuning
         /// <summary>
         /// アクチュエータデータを初期化します。
         /// </summary>
-        public ReceivedDataGetActuatorData(TypeOrdered typeActuatorData, string modelActuator,
-                                           TypeMotion typeMotion,  double lead,
-                                           double stroke,  TypeDirInstall actuatorPosture,
-                                           List<double> transportLoads)
+        public ReceivedDataGetActuatorData(TypeOrdered typeOrdered, string model,
+                                           TypeMotion type,  double lead,
+                                           double stroke,  TypeDirInstall typeDirInstall,
+                                           List<double> loadTransports)
         {
             // Unlike ReceivedDataGetActuatorAttribute, every scalar here is non-nullable. This
             // class therefore describes one actuator that has been fully selected, rather than a
             // set of candidate options.
-            TypeActuatorData = typeActuatorData;
-            ModelActuator = modelActuator;
-            TypeMotion = typeMotion;
+            TypeActuatorData = typeOrdered;
+            ModelActuator = model;
+            TypeMotion = type;
             Lead = lead;
             Stroke = stroke;
-            ActuatorPosture = actuatorPosture;
+            ActuatorPosture = typeDirInstall;
             // TransportLoads is stored by reference and may be empty. Nothing here requires it to
             // contain at least one load.
-            TransportLoads = transportLoads;
+            TransportLoads = loadTransports;
         }
     }
 }

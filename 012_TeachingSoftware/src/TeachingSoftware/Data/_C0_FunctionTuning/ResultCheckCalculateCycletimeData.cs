@@ -19,12 +19,12 @@ namespace TeachingSoftware.Data._C0_FunctionTuning
         /// <summary>
         /// サーバ結果データを初期化します。
         /// </summary>
-        public ResultCheckCalculateCycletimeData(ushort codeResultCheck, string detail)
+        public ResultCheckCalculateCycletimeData(ushort result, string value)
         {
             // CodeResultCheck is the raw code and is never interpreted here. Detail holds extra
             // output such as an alarm code and may be empty. Null is not checked.
-            CodeResultCheck = codeResultCheck;
-            Detail = detail;
+            CodeResultCheck = result;
+            Detail = value;
         }
     }
 }
