@@ -45,6 +45,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                         _workingPopup?.SetStatus(true, false, string.Format(MSG_POSITION_TRANSRATING, e.RateProgress));
                         break;
                     }
+                    if (_isOffline)
+                    {
+                        // The file's data went to the connected controller: the file is read through the page's own one again.
+                        InfoDataPosition.SetControlSel(_controlSelManager);
+                    }
                     if (e.Result)
                     {
                         // The transferred lines are now the controller's data: no cell is a change any more.
@@ -194,6 +199,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
             InfoDataPosition.SetControlSel(SelCtrlManager.Instance.GetControlSel(ipAddress));
             _ipAddressController = ipAddress;
             StartTransfer(axisGrpNo, infoAxisGrpController!.CntAxis, start, end, infoAxisGrpController.MaxPositionNo);
+            if (_typeMessageCompletedAsyncProcess != TypeMessageCompletedAsyncProcess.TransferPosition)
+            {
+                // Not started: the file stays with the page's own controller.
+                InfoDataPosition.SetControlSel(_controlSelManager);
+            }
         }
 
         /// <summary>
@@ -380,6 +390,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 var fileComment = await taskSaveInfoCompletionSource.Task;
                 if (fileComment is null)
                 {
+                    _isExitPosition = false;
                     return;
                 }
 
@@ -398,6 +409,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 var filename = await taskTextInputCompletionSource.Task;
                 if (filename is null)
                 {
+                    _isExitPosition = false;
                     return;
                 }
 
