@@ -23,6 +23,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
     public partial class PositionDataEdit : ComponentBase, IDisposable
     {
         #region 結果の受信
+        /// <summary>ポジション移動を始めてから軸の移動をモニターで受け取ったか</summary>
+        private bool _isSeenMovingAxisMulti = false;
+
         /// <summary>
         /// ポジションデータの読込み・転送、フラッシュROM書込みの結果を受け取る
         /// </summary>
@@ -74,10 +77,16 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
         /// </summary>
         private void ReceivedResultAsyncProcess(object? sender, NameCmd nameCmd)
         {
-            // A position move ends when no axis of the group is moving any more.
-            if (_isMovingAxisMulti && !_isContinuous && !ControlActuator.StatusInfoAxis.Values.Any(status => status.IsUsingServoAxis))
+            // A position move ends when, after the axes were seen moving, none of them moves any more.
+            bool isMoving = ControlActuator.StatusInfoAxis.Values.Any(status => status.IsUsingServoAxis);
+            if (_isMovingAxisMulti && isMoving)
+            {
+                _isSeenMovingAxisMulti = true;
+            }
+            else if (_isMovingAxisMulti && _isSeenMovingAxisMulti)
             {
                 _isMovingAxisMulti = false;
+                _isSeenMovingAxisMulti = false;
             }
             UpdateStatusDisplay();
         }
@@ -278,6 +287,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
             List<int> listAxisNo = Enumerable.Range(1, _infoAxisGrp.CntAxis).ToList();
             _isContinuous = false;
             _isMovingAxisMulti = false;
+            _isSeenMovingAxisMulti = false;
             if (!ControlActuator.StopActuator(listAxisNo))
             {
                 ShowPopupMenu("エラー", "軸停止に失敗しました。", OnMessagePopupButtonClicked, Button.Ok);
