@@ -100,10 +100,10 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon
             // up.
             if (e.IdTarget.HasValue)
             {
-                // The indexer below assumes SetIdTargetControlData has already run for this ID;
-                // otherwise it throws KeyNotFoundException.
-                if (e.MessageResponse[0] == ResourceApplicationControl.ResponseFailed
-                    || e.MessageResponse[0] == ResourceApplicationControl.OccurErrorCommand)
+                // Every manager sees every reply: only one that holds control data for this ID (set by its
+                // SetIdTargetControlData when it sent the request) reports the failure.
+                if (IdTargetControlDatas.ContainsKey(e.IdTarget.Value) && (e.MessageResponse[0] == ResourceApplicationControl.ResponseFailed
+                    || e.MessageResponse[0] == ResourceApplicationControl.OccurErrorCommand))
                 {
                     // Raises the alarm with the text set by the request that just failed, stamped
                     // with the local time.

@@ -173,6 +173,9 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
         /// <summary>位置データファイルの拡張子</summary>
         public List<string> GetFileExtension(string codeSystem, string codeUnit) => _positionDataManagement.GetFileExtension(_idTarget, codeSystem, codeUnit);
 
+        /// <summary>位置データファイルを読み込む（機器が返すファイルの情報。読めなかったときは null）。オフラインの機器では 006 がファイルの位置データをその機器のデータとする</summary>
+        public string[] ReadFileDataPosition(string pathFile, bool isOffline, SelControllerLibrary.Enum.TypeFile typeFile) => _positionDataManagement.GetPositionDataFile(_idTarget, pathFile);
+
         /// <summary>位置データファイルを保存する</summary>
         public bool SaveFileDataPosition(string pathFile, string areaSelectionParamater, string listStepEasyProgram,
             string listTimeStopEasyProgram, int countLoopEasyProgram, string infoSlaveMachine, List<DataPositionLine> listDataPosition)

@@ -5,7 +5,6 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
     using TeachingSoftware.Data._76_FunctionCommon;
     using TeachingSoftware.Data._76_FunctionCommon.EventArgs;
     using TeachingSoftware.Data._92_PositionDataControl.EventArgs;
-    using TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEdit;
     using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEdit;
     using TeachingSoftware.Pages._76_FunctionCommon;
     using TeachingSoftware.Services._00_FunctionBasicApplication;

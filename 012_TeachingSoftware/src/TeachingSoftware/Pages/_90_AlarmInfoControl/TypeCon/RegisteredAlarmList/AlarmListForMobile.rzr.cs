@@ -96,6 +96,7 @@ using TeachingSoftware.Services._76_FunctionCommon.Page;
 #nullable restore
 #line 3 "D:\Work\01.Source(ロボット教示装置用ソース)\530621_zenroRix_VJ\SW\TeachingSoftware\TeachingSoftware\Pages\_90_AlarmInfoControl.TypeCon.RegisteredAlarmList\AlarmListForMobile.razor"
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
+using TeachingSoftware.Pages._76_FunctionCommon;
 
 #line default
 #line hidden
