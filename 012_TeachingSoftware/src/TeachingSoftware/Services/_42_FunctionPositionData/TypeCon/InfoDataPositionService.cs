@@ -402,6 +402,48 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
             Apply(TypeEditing.EqualDivision, indexFrom + 1, listAfter);
         }
 
+        #region 新しい行の既定値
+        /// <summary>
+        /// 空の行に値が入ったときの他の項目の値：項目の入力範囲が 0 を含めば 0、含まなければ範囲の最小値
+        /// </summary>
+        private decimal GetDefault(TypeItemPositionData typeItem)
+        {
+            var limits = DataPosition.ListData.FirstOrDefault()?.ListItemData.FirstOrDefault(x => x.Attribute.TypeItem == typeItem)?.Attribute.LimitValues;
+            if (limits is null || limits.Count == 0 || limits.Any(r => r.Minimum <= 0 && 0 <= r.Maximum))
+            {
+                return 0;
+            }
+            return limits.Min(r => r.Minimum);
+        }
+        public decimal GetSpeedDefault() => GetDefault(TypeItemPositionData.Speed);
+        public decimal GetAccelerationDefault() => GetDefault(TypeItemPositionData.Acceleration);
+        public decimal GetDecelerationDefault() => GetDefault(TypeItemPositionData.Deceleration);
+        public decimal GetWidthPositioningDefault() => GetDefault(TypeItemPositionData.WidthPositioning);
+        public decimal GetPushingDefault() => GetDefault(TypeItemPositionData.Pushing);
+        public int GetThresholdDefault() => (int)GetDefault(TypeItemPositionData.Threshold);
+        public decimal GetZonePlusDefault() => GetDefault(TypeItemPositionData.ZonePlus);
+        public decimal GetZoneMinusDefault() => GetDefault(TypeItemPositionData.ZoneMinus);
+        public int GetModeAccelerationDefault() => (int)GetDefault(TypeItemPositionData.ModeAccelerationDeceleration);
+        public int GetStopPosDefault() => (int)GetDefault(TypeItemPositionData.TypeCoordinate);
+        public int GetLoadTransportedDefault() => (int)GetDefault(TypeItemPositionData.LoadTransported);
+        public int GetNumberGainSetDefault() => (int)GetDefault(TypeItemPositionData.NumberGainSet);
+        public int GetModeStopDefault() => (int)GetDefault(TypeItemPositionData.ModeStop);
+        public int GetNumberVibrationDefault() => (int)GetDefault(TypeItemPositionData.NumberVibrationControlSet);
+        public int GetNumberCollisionDetectionDefault() => (int)GetDefault(TypeItemPositionData.NumberCollisionDetectionParameterSet);
+        public int GetLimitTorqueDriveDefault() => (int)GetDefault(TypeItemPositionData.LimitTorqueDrive);
+        public decimal GetSpeedPushingDefault() => GetDefault(TypeItemPositionData.SpeedPushing);
+        public decimal GetTimeWaitDefault() => GetDefault(TypeItemPositionData.TimeWait);
+        /// <summary>連結No.は未設定（-1）</summary>
+        public int GetNumberDestinationDefault() => -1;
+        public string GetCommentDefault() => string.Empty;
+        #endregion
+
+        /// <summary>元に戻せる履歴があるか</summary>
+        public bool IsCanUndo => 0 < _indexHistory;
+
+        /// <summary>やり直せる履歴があるか</summary>
+        public bool IsCanRedo => _indexHistory < _historyEditing.Count;
+
         /// <summary>元に戻す</summary>
         public void Undo()
         {

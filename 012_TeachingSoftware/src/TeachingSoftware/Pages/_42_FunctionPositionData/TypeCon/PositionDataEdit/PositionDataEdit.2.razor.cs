@@ -1,3 +1,4 @@
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;

@@ -70,7 +70,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         /// </summary>
         public int MaxCountOfPositionData { get; set; } = 1000;
 
-        private Dictionary<int, TypeItemPositionData> _infoNoColumnItemPosition = new();
+        private Dictionary<int, TypeItemPositionData> _infoNoColumnItemPosition = CreateInfoNoColumnItemPosition();
         private string _ipAddressController = string.Empty;
         private string _answerQuestionTransfer = string.Empty;
         private string _popupTitle = string.Empty;

@@ -205,7 +205,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
                 // In the Position area, the torque and pushing-speed columns copy as empty,
                 // because only destination, wait time and comment are handled here.
-                if (area == SelectAreaParameter.Position)
+                if (area == SelectAreaParameter.PositionData)
                 {
                     switch (columnIndex)
                     {
@@ -434,6 +434,10 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             public string HomeReturn { get; set; } = string.Empty;
             public string PathHomeReturnIcon { get; set; } = string.Empty;
             public string CurrentPosition { get; set; } = string.Empty;
+            public bool IsAlarmError { get; set; }
+            public bool IsAlarmWarning { get; set; }
+            public bool IsServoOn { get; set; }
+            public bool IsStopping { get; set; }
         }
         #endregion
     }

@@ -51,7 +51,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             if (this.ApplicationControlOffline.IdTargetOffline != null)
             {
                 // オンラインで取得したターゲット機能ID
-                this._idTargetFunc = (int)this.ApplicationControlOffline.IdTargetOffline;
+                this._idTargetFunc = (ushort)this.ApplicationControlOffline.IdTargetOffline;
 
                 this._isOffline = true;
                 // Offline mode still records whether any actuator is connected at all; zero

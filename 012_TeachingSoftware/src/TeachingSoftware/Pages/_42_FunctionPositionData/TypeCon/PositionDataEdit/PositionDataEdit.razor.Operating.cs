@@ -1,4 +1,5 @@
 using Fluxor;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
@@ -157,7 +158,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                         // 押し当て操作モード
                         foreach (var itemData in srcData.ListItemData)
                         {
-                            if ((itemData.Attribute.TypeItem != TypeItemPositionData.None
+                            if ((itemData.Attribute.TypeItem != TypeItemPositionData.Number
                                 && itemData.Attribute.TypeItem != TypeItemPositionData.ModePositionData))
                             {
                                 itemData.Value = string.Empty;

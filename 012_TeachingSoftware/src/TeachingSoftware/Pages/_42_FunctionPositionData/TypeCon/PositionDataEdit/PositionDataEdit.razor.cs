@@ -32,13 +32,13 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
             if (IsRestrictedDataEdit)
             {
-                _ = await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
+                await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
                 return;
             }
 
             if (CurrentSession is not null && CurrentSession.UserOperateInformation.SettingManuMode.IsTeachMode == false)
             {
-                _ = await ShowAlert(ResourceJapanese.MessageAlarmMonitorMode);
+                await ShowAlert(ResourceJapanese.MessageAlarmMonitorMode);
                 return;
             }
 
@@ -103,7 +103,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 message.Add(ResourceJapanese.PositionDataNameNumber + ResourceNotLanguage.HalfSpace + string.Join(ResourceNotLanguage.Comma, numbersData));
 
                 isShow = true;
-                _ = await ShowAlert(string.Join(Environment.NewLine, message));
+                await ShowAlert(string.Join(Environment.NewLine, message));
             }
 
             return isShow;
@@ -115,7 +115,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             if (!InfoDataPosition.IsChangedPositionData())
             {
                 isShow = true;
-                _ = await ShowAlert(ResourceJapanese.SendPositionDataNothing);
+                await ShowAlert(ResourceJapanese.SendPositionDataNothing);
             }
 
             return isShow;
@@ -217,7 +217,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                     if (!idTarget.HasValue)
                     {
                         _workingPopup?.HidePopup();
-                        _workingPopup?.SetStatus(false);
+                        _workingPopup?.SetStatus(false, false);
                         return;
                     }
 
@@ -279,13 +279,13 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
             if (IsRestrictedDataEdit)
             {
-                _ = await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
+                await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
                 return;
             }
 
             if (CurrentSession is not null && CurrentSession.UserOperateInformation.SettingManuMode.IsTeachMode == false)
             {
-                _ = await ShowAlert(ResourceJapanese.MessageAlarmMonitorModeClear);
+                await ShowAlert(ResourceJapanese.MessageAlarmMonitorModeClear);
                 return;
             }
 
@@ -332,7 +332,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         /// </summary>
         private void OnClickPrev()
         {
-            PageRouteData routeData = PageRouteProvider.GetPageRoute(PageId.SELECT_DISPLAY_DATA);
+            PageRoute routeData = PageRouteProvider.GetPageRoute(PageId.SELECT_DISPLAY_DATA);
             Navigation.NavigateTo($"/{routeData.Route}?displayno=28");
         }
 
