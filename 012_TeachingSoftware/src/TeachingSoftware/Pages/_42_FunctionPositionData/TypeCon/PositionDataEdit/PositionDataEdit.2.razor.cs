@@ -534,6 +534,29 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
 		private async Task OnKeyDownAsync(KeyboardEventArgs e)
 		{
+			// キー操作を各処理に振り分ける（Ctrl+文字は大文字小文字を問わない）
+			if (e.CtrlKey)
+			{
+				switch (e.Key.ToLowerInvariant())
+				{
+					case "delete": await OnKeyDown_Ctrl_Delete(); break;
+					case "insert": await OnKeyDown_Ctrl_Insert(); break;
+					case "c": await OnKeyDown_Ctrl_c(); break;
+					case "x": await OnKeyDown_Ctrl_x(); break;
+					case "v": await OnKeyDown_Ctrl_v(); break;
+					case "z": OnKeyDown_Ctrl_z(); break;
+					case "y": OnKeyDown_Ctrl_y(); break;
+				}
+				return;
+			}
+
+			switch (e.Key)
+			{
+				case "Tab": await OnKeyDown_Tab(e); break;
+				case "Delete": await OnKeyDown_Delete(); break;
+				case "PageUp": await OnKeyDown_PageUp(e); break;
+				case "PageDown": await OnKeyDown_PageDown(e); break;
+			}
 		}
 
 		private async Task OnKeyDown_Ctrl_Delete()
@@ -691,6 +714,10 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
 		private async Task OnKeyUpAsync(KeyboardEventArgs e)
 		{
+			if (e.Key == "Enter")
+			{
+				await OnKeyUp_Enter(e);
+			}
 		}
 
 		private async Task CopyDataAsync()

@@ -92,6 +92,12 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         protected override async Task OnParametersSetAsync()
         {
             await base.OnParametersSetAsync();
+
+            // 表示データの初期化
+            if (!_isAbort)
+            {
+                InitializeDisplayData();
+            }
         }
         #endregion
 

@@ -775,6 +775,79 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
         #endregion
 
+        #region 表示の開始と終了
+
+        /// <summary>
+        /// 位置データから表示行を作る
+        /// </summary>
+        private void InitializeDisplayData()
+        {
+            PositionData = CreateInitialDisplayPositionData(InfoDataPosition.DataPosition);
+            InitializeComment1LineStatus();
+            UpdatePushingEditableState();
+        }
+
+        protected override async Task OnAfterRenderAsync(bool firstRender)
+        {
+            await base.OnAfterRenderAsync(firstRender);
+
+            if (firstRender && !_isAbort)
+            {
+                if (_workingPopup is not null)
+                {
+                    _workingPopup.OnOkButtonPushed += OnWorkingPopupOkButtonClicked;
+                    _workingPopup.OnYesButtonPushed += OnWorkingPopupYesButtonClicked;
+                    _workingPopup.OnNoButtonPushed += OnWorkingPopupNoButtonClicked;
+                }
+
+                if (!_isOffline)
+                {
+                    UpdateStatusDisplay();
+                    UpdateAlarmDislay();
+                }
+
+                SetStatusLoading(false);
+                RequestRender();
+            }
+        }
+
+        /// <summary>
+        /// Blazor は IAsyncDisposable のページでは DisposeAsync だけを呼ぶので、監視を止めたあと Dispose も行う
+        /// </summary>
+        public override async ValueTask DisposeAsync()
+        {
+            await base.DisposeAsync();
+            Dispose();
+        }
+
+        public override void Dispose()
+        {
+            // 中止したページはイベントを登録していない
+            if (!_isAbort && InfoDataPosition is not null)
+            {
+                InfoDataPosition.ReceivedResultUpdateDataPosition -= InfoDataPosition_ReceivedResultUpdateDataPosition;
+                InfoDataPosition.ReceivedResultTransferDataPosition -= InfoDataPosition_ReceivedResultTransferDataPosition;
+                InfoDataPosition.ReceivedResultClearDataPosition -= InfoDataPosition_ReceivedResultClearDataPosition;
+                InfoDataPosition.ReceivedQuestionDataPosition -= ReceivedQuestion;
+                ControlActuator.ReceivedResultClearAlarm -= ControlActuator_ReceivedResultClearAlarm;
+                ControlActuator.ReceivedResultOperateActuatorServo -= ControlActuator_ReceivedResultOperateActuatorServo;
+                ControlActuator.ReceivedResultOperateActuatorHome -= ControlActuator_ReceivedResultOperateActuatorHome;
+                ControlActuator.ReceivedResultOperateActuatorInching -= ControlActuator_ReceivedResultOperateActuatorInching;
+                ControlActuator.ReceivedResultOperateActuatorJog -= ControlActuator_ReceivedResultOperateActuatorJog;
+                ControlActuator.ReceivedResultOperateActuatorStop -= ControlActuator_ReceivedResultOperateActuatorStop;
+                ControlActuator.ReceivedResultOperateActuatorPosition -= ControlActuator_ReceivedResultOperateActuatorPosition;
+                ControlActuator.UpdatedStatusData -= ControlActuator_UpdatedStatusData;
+                ControlActuator.ReceivedAlarmFailedEventAsyncProcess -= ReceivedAlarmFailed;
+                AlarmControlService.UpdatedAlarmData -= AlarmControlService_UpdatedAlarmData;
+                InfoConnectionService.Disonnected -= InfoConnectionService_Disonnected;
+                InfoDataPosition.Dispose();
+            }
+
+            base.Dispose();
+        }
+
+        #endregion
+
         #region 監視イベント
 
         private void ControlActuator_UpdatedStatusData(object? sender, EventArgs e)

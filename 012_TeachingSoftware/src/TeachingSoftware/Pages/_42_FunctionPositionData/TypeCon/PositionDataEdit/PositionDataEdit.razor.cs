@@ -193,6 +193,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 var idTarget = default(ushort?);
                 if (_isOffline)
                 {
+                    _selectTargetList = InfoDataPosition.GetTransferTargetList().OrderBy(p => p.Key).ToDictionary();
                     _isVisibleTransferTargetPopup = true;
 
                     var taskCompletionSource = new TaskCompletionSource<ushort?>();
@@ -220,8 +221,6 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                         _workingPopup?.SetStatus(false, false);
                         return;
                     }
-
-                    _selectTargetList = InfoDataPosition.GetTransferTargetList().OrderBy(p => p.Key).ToDictionary();
                 }
                 else
                 {
