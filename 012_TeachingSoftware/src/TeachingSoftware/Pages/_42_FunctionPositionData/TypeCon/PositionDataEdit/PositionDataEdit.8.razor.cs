@@ -384,10 +384,17 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         {
             item.SetDefaultValuesForBlank();
 
-            for (int column = COLUMN_ID_Position; column <= COLUMN_ID_COMMENT; column++)
+            // 1行まとめて書く（元に戻すは1回で戻る）
+            var line = InfoDataPosition.GetDataPositionLine(item.Number);
+            foreach (var dataItem in line.ListItemData)
             {
-                InfoDataPosition.EditPositionItem(item.Number, _infoNoColumnItemPosition[column], item.ToCopyStr(column));
+                var column = _infoNoColumnItemPosition.FirstOrDefault(x => x.Value == dataItem.Attribute.TypeItem).Key;
+                if (COLUMN_ID_No < column)
+                {
+                    dataItem.Value = item.ToCopyStr(column);
+                }
             }
+            InfoDataPosition.PastePositionData(item.Number, [line]);
         }
 
         /// <summary>
@@ -409,7 +416,8 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             var column = _infoNoColumnItemPosition.FirstOrDefault(x => x.Value == typeItem).Key;
             SetValueToDisplayData(value, rowIndex, typeItem);
             PositionData[rowIndex].AddModifiedField(ItemPositionDisplay.FieldName(column));
-            InfoDataPosition.EditPositionItem(rowIndex, typeItem, value);
+            // 表示文字列の列（加減速モード、停止位置、連結No.）も位置データには値で書く
+            InfoDataPosition.EditPositionItem(rowIndex, typeItem, PositionData[rowIndex].ToCopyStr(column));
             SetIsCellValueChangedState(rowIndex, ItemPositionDisplay.FieldName(column), InfoDataPosition.CheckIsChangeData(rowIndex, typeItem));
         }
 
@@ -538,10 +546,12 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             var item = PositionData[rowIndex];
             if (string.IsNullOrEmpty(value))
             {
-                item.ClearData();
-                InfoDataPosition.ClearDataPosition([rowIndex]);
+                // 1項目だけを空にはしない（行を空にするのは削除）：表示を元に戻す
+                NotifyUpdateRow(rowIndex);
+                return;
             }
-            else if (item.IsEmpty)
+
+            if (item.IsEmpty)
             {
                 item.SetValueByColumn(value, columnIndex);
                 InputDefaultValuesOnEmptyRow(item);
@@ -694,8 +704,13 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             OnCloseMenu(e);
             if (Comment1LineDisabled) return Task.CompletedTask;
 
+            // 行を空にしてからモードを切り替える（位置データも同じ）
             var item = PositionData[_selectedRow];
-            item.ClearDataForOneLineComment(!item.IsComment1Line);
+            var isCommentMode = !item.IsComment1Line;
+            item.ClearDataForOneLineComment(isCommentMode);
+            item.IsComment1Line = isCommentMode;
+            InfoDataPosition.ClearDataPosition([_selectedRow]);
+            InfoDataPosition.EditPositionItem(_selectedRow, TypeItemPositionData.ModePositionData, isCommentMode ? "1" : "0");
             UpdateComment1LineStatus(item);
             UpdateCellSettingsJson();
             NotifyUpdateRow(_selectedRow);
