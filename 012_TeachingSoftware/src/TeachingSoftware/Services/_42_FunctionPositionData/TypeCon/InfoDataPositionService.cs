@@ -65,10 +65,10 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
         /// <summary>ロータリアクチュエータか</summary>
         public bool IsRotate() => ControllerPositionData?.IsAxisRotate ?? false;
 
-        /// <summary>ECの機能拡張の種別</summary>
-        public TypeFunctionalExtensionEc GetTypeFunctionalExtensionEcFromControllerPositionData()
+        /// <summary>ECの機能拡張の種別（EC でない機器は null）</summary>
+        public TypeFunctionalExtensionEc? GetTypeFunctionalExtensionEcFromControllerPositionData()
         {
-            return (ControllerPositionData as ControllerPositionDataEc)?.TypeFunctionalExtensionEc ?? TypeFunctionalExtensionEc.Default;
+            return (ControllerPositionData as ControllerPositionDataEc)?.TypeFunctionalExtensionEc;
         }
 
         /// <summary>保持できる位置データ数</summary>

@@ -203,9 +203,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                     return $"{NumberGainSet:d}";
                 }
 
-                // In the Position area, the torque and pushing-speed columns copy as empty,
+                // In the position data area (Invalid: no parameter columns), the torque and pushing-speed columns copy as empty,
                 // because only destination, wait time and comment are handled here.
-                if (area == SelectAreaParameter.PositionData)
+                if (area == SelectAreaParameter.Invalid)
                 {
                     switch (columnIndex)
                     {

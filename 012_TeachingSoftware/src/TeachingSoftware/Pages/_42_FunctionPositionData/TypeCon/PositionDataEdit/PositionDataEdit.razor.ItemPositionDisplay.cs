@@ -474,10 +474,10 @@ public partial class PositionDataEdit
         public string ToTsv(bool isUseLoadTransported, SelectAreaParameter area)
         {
             List<string> list = new List<string>();
-            // The position data area copies columns 1 to 18; any other area also takes column 19,
+            // The position data area (Invalid: no parameter columns) copies columns 1 to 18; any other area also takes column 19,
             // the destination.
             var maxColumn = 19;//ペースト範囲デフォルト
-            if (area != SelectAreaParameter.PositionData)
+            if (area != SelectAreaParameter.Invalid)
             {
                 maxColumn = 20;
             }

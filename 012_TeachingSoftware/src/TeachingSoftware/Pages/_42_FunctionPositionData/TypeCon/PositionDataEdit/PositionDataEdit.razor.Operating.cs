@@ -102,7 +102,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                             InfoDataPosition.EditPositionItem(rowStart, typeItemPositionData, textClipboardStr);
                         }
 
-                        _grid?.NotifyUpdateItem(PositionData, rowStart, PositionData[rowStart]);
+                        _grid?.NotifyUpdateItem(PositionData, rowStart, PositionData[rowStart], false);
                     }
                     else
                     {
@@ -403,7 +403,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             if (_grid is null) return;
 
             var item = PositionData[rowIndex];
-            _grid.NotifyUpdateItem(PositionData, rowIndex, item);
+            _grid.NotifyUpdateItem(PositionData, rowIndex, item, false);
         }
 
         ////---------------------
@@ -426,7 +426,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             {
                 int index = cells[0].Id.RowIndex;
                 PositionData[index].Comment = "";
-                _grid?.NotifyUpdateItem(PositionData, index, PositionData[index]);
+                _grid?.NotifyUpdateItem(PositionData, index, PositionData[index], false);
                 return;
             }
 

@@ -792,10 +792,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         /// <returns>非表示であればtrue</returns>
         private bool IsHiddenWidthPositioning()
         {
+            // EC は拡張なし（EC No.0）と 3点治具（EC No.1）では幅決めしない。幅決めは 2点・3点の機能拡張（EC No.2）だけ
             if (_typeFunctionalExtensionEc.HasValue)
             {
-                return _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.None
-                    || _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Used;
+                return _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Default
+                    || _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Position3Special;
             }
             else
             {
