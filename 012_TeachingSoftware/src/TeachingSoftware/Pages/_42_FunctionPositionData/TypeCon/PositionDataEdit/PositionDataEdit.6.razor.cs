@@ -203,9 +203,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                     return $"{NumberGainSet:d}";
                 }
 
-                // In the Position area, the torque and pushing-speed columns copy as empty,
+                // In the position data area (Invalid: no parameter columns), the torque and pushing-speed columns copy as empty,
                 // because only destination, wait time and comment are handled here.
-                if (area == SelectAreaParameter.Position)
+                if (area == SelectAreaParameter.Invalid)
                 {
                     switch (columnIndex)
                     {
@@ -434,6 +434,10 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             public string HomeReturn { get; set; } = string.Empty;
             public string PathHomeReturnIcon { get; set; } = string.Empty;
             public string CurrentPosition { get; set; } = string.Empty;
+            public bool IsAlarmError { get; set; }
+            public bool IsAlarmWarning { get; set; }
+            public bool IsServoOn { get; set; }
+            public bool IsStopping { get; set; }
         }
         #endregion
     }

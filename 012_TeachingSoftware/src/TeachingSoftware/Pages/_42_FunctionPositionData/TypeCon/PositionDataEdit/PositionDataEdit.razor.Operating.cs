@@ -1,4 +1,5 @@
 using Fluxor;
+using BranoFen.AllPlatform.Misao.FunctionsLayerLibrary;
 using BranoFen.Windows.ElephantGui;
 using FenvaVan.Blazor.Controls;
 using Microsoft.AspNetCore.Components;
@@ -101,7 +102,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                             InfoDataPosition.EditPositionItem(rowStart, typeItemPositionData, textClipboardStr);
                         }
 
-                        _grid?.NotifyUpdateItem(PositionData, rowStart, PositionData[rowStart]);
+                        _grid?.NotifyUpdateItem(PositionData, rowStart, PositionData[rowStart], false);
                     }
                     else
                     {
@@ -157,7 +158,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                         // 押し当て操作モード
                         foreach (var itemData in srcData.ListItemData)
                         {
-                            if ((itemData.Attribute.TypeItem != TypeItemPositionData.None
+                            if ((itemData.Attribute.TypeItem != TypeItemPositionData.Number
                                 && itemData.Attribute.TypeItem != TypeItemPositionData.ModePositionData))
                             {
                                 itemData.Value = string.Empty;
@@ -402,7 +403,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             if (_grid is null) return;
 
             var item = PositionData[rowIndex];
-            _grid.NotifyUpdateItem(PositionData, rowIndex, item);
+            _grid.NotifyUpdateItem(PositionData, rowIndex, item, false);
         }
 
         ////---------------------
@@ -425,7 +426,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             {
                 int index = cells[0].Id.RowIndex;
                 PositionData[index].Comment = "";
-                _grid?.NotifyUpdateItem(PositionData, index, PositionData[index]);
+                _grid?.NotifyUpdateItem(PositionData, index, PositionData[index], false);
                 return;
             }
 

@@ -32,13 +32,13 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
             if (IsRestrictedDataEdit)
             {
-                _ = await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
+                await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
                 return;
             }
 
             if (CurrentSession is not null && CurrentSession.UserOperateInformation.SettingManuMode.IsTeachMode == false)
             {
-                _ = await ShowAlert(ResourceJapanese.MessageAlarmMonitorMode);
+                await ShowAlert(ResourceJapanese.MessageAlarmMonitorMode);
                 return;
             }
 
@@ -103,7 +103,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 message.Add(ResourceJapanese.PositionDataNameNumber + ResourceNotLanguage.HalfSpace + string.Join(ResourceNotLanguage.Comma, numbersData));
 
                 isShow = true;
-                _ = await ShowAlert(string.Join(Environment.NewLine, message));
+                await ShowAlert(string.Join(Environment.NewLine, message));
             }
 
             return isShow;
@@ -115,7 +115,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             if (!InfoDataPosition.IsChangedPositionData())
             {
                 isShow = true;
-                _ = await ShowAlert(ResourceJapanese.SendPositionDataNothing);
+                await ShowAlert(ResourceJapanese.SendPositionDataNothing);
             }
 
             return isShow;
@@ -193,6 +193,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 var idTarget = default(ushort?);
                 if (_isOffline)
                 {
+                    _selectTargetList = InfoDataPosition.GetTransferTargetList().OrderBy(p => p.Key).ToDictionary();
                     _isVisibleTransferTargetPopup = true;
 
                     var taskCompletionSource = new TaskCompletionSource<ushort?>();
@@ -217,11 +218,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                     if (!idTarget.HasValue)
                     {
                         _workingPopup?.HidePopup();
-                        _workingPopup?.SetStatus(false);
+                        _workingPopup?.SetStatus(false, false);
                         return;
                     }
-
-                    _selectTargetList = InfoDataPosition.GetTransferTargetList().OrderBy(p => p.Key).ToDictionary();
                 }
                 else
                 {
@@ -279,13 +278,13 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
 
             if (IsRestrictedDataEdit)
             {
-                _ = await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
+                await ShowAlert(ResourceJapanese.AlertRestrictedDataEdit);
                 return;
             }
 
             if (CurrentSession is not null && CurrentSession.UserOperateInformation.SettingManuMode.IsTeachMode == false)
             {
-                _ = await ShowAlert(ResourceJapanese.MessageAlarmMonitorModeClear);
+                await ShowAlert(ResourceJapanese.MessageAlarmMonitorModeClear);
                 return;
             }
 
@@ -332,7 +331,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         /// </summary>
         private void OnClickPrev()
         {
-            PageRouteData routeData = PageRouteProvider.GetPageRoute(PageId.SELECT_DISPLAY_DATA);
+            PageRoute routeData = PageRouteProvider.GetPageRoute(PageId.SELECT_DISPLAY_DATA);
             Navigation.NavigateTo($"/{routeData.Route}?displayno=28");
         }
 
@@ -793,10 +792,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         /// <returns>非表示であればtrue</returns>
         private bool IsHiddenWidthPositioning()
         {
+            // EC は拡張なし（EC No.0）と 3点治具（EC No.1）では幅決めしない。幅決めは 2点・3点の機能拡張（EC No.2）だけ
             if (_typeFunctionalExtensionEc.HasValue)
             {
-                return _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.None
-                    || _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Used;
+                return _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Default
+                    || _typeFunctionalExtensionEc == BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeFunctionalExtensionEc.Position3Special;
             }
             else
             {
