@@ -84,6 +84,10 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
         Invalid = 0,
         LimitTorqueDrive,
         SpeedPushing,
+        /// <summary>
+        /// The position data alone (the columns before the destination).
+        /// </summary>
+        PositionData,
     }
 
     /// <summary>
