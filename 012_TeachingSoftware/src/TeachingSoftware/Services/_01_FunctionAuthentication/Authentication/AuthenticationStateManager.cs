@@ -2,12 +2,8 @@ using System.Collections.Concurrent;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication.EventArgs;
 using TeachingSoftware.Data._01_FunctionAuthentication.Database.Entities;
-#if FUNCTIONS_LAYER
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
-#endif
 
-// ConnectionWithConverterService (TypeCon connection services) comes in with 006: until 012 references it
-// (FUNCTIONS_LAYER defined) sessions are kept without it and a removed session disconnects no converter.
 namespace TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
 
 /// <summary>
@@ -16,9 +12,7 @@ namespace TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
 /// </summary>
 public class AuthenticationStateManager
 {
-#if FUNCTIONS_LAYER
     private readonly ConnectionWithConverterService _connectionWithConverterService;
-#endif
 
     public event EventHandler<ChangedSessionEventArgs>? OnCreatedSession;
     public event EventHandler<ChangedSessionEventArgs>? OnRemovedSession;
@@ -28,12 +22,10 @@ public class AuthenticationStateManager
     private readonly ConcurrentDictionary<string, AuthenticatedSession> _sessions = new();
     private readonly ConcurrentDictionary<string, string> _userToSession = new();
 
-#if FUNCTIONS_LAYER
     public AuthenticationStateManager(ConnectionWithConverterService connectionWithConverterService)
     {
         _connectionWithConverterService = connectionWithConverterService;
     }
-#endif
 
     /// <summary>
     /// Returns null when the user already has a session, so a second login for the same user is
@@ -108,12 +100,10 @@ public class AuthenticationStateManager
         // finishes.
         if (_sessions.TryRemove(sessionId, out var session))
         {
-#if FUNCTIONS_LAYER
             if (session.UserOperateInformation.SelectingMachineInformation != null && session.UserOperateInformation.SelectingMachineInformation.IsConnectionViaConverterWlanBluetooth)
             {
                 _connectionWithConverterService.DisconnectMachineTargetWithConverterAsync(session.UserOperateInformation.SelectingMachineInformation.IdTarget);
             }
-#endif
             // The user map entry is removed last, and only when this call removed the session
             // itself, so a second removal of the same ID returns false and changes nothing.
             _userToSession.TryRemove(session.UserId, out _);
