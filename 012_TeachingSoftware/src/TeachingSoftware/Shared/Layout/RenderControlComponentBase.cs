@@ -43,20 +43,10 @@ namespace TeachingSoftware.Shared.Layout
 		}
 
 		/// <summary>
-		/// While loading, the content marked with this style is hidden; GetHiddenStyleLoaded does
-		/// the opposite, for example for a spinner.
+		/// The loading indicator's style: hidden once loading has ended. GetHiddenStyleLoaded does
+		/// the opposite, for the content that is hidden while loading.
 		/// </summary>
 		public string GetHiddenStyleLoading()
-		{
-			if (_isLoading)
-			{
-				return StyleDisplayNone;
-			}
-
-			return string.Empty;
-		}
-
-		public string GetHiddenStyleLoaded()
 		{
 			if (_isLoading)
 			{
@@ -64,6 +54,16 @@ namespace TeachingSoftware.Shared.Layout
 			}
 
 			return StyleDisplayNone;
+		}
+
+		public string GetHiddenStyleLoaded()
+		{
+			if (_isLoading)
+			{
+				return StyleDisplayNone;
+			}
+
+			return string.Empty;
 		}
 	}
 }
