@@ -34,9 +34,17 @@ public class BasicSetting : ComponentBase
 
     private bool IsValidPeriod => SamplingPeriodMin <= SamplingPeriod && SamplingPeriod <= SamplingPeriodMax;
 
+    private bool? _isValidReported;
+
     protected override async Task OnParametersSetAsync()
     {
-        await IsValidChanged.InvokeAsync(IsValidPeriod);
+        // Reported only when it changes: the parent re-renders on each report and sets these
+        // parameters again.
+        if (_isValidReported != IsValidPeriod)
+        {
+            _isValidReported = IsValidPeriod;
+            await IsValidChanged.InvokeAsync(IsValidPeriod);
+        }
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
