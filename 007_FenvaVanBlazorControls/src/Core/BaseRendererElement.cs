@@ -516,8 +516,8 @@ namespace FenvaVan.Blazor.Controls
 
         /// <summary>
         /// A returned value as a .NET value: a JSON object whose "type" names an element type (or
-        /// the typeName given) becomes that element, filled through its FromEventJson; other JSON
-        /// becomes plain values. With attach, the element is attached to this one.
+        /// the typeName given) becomes that element, filled through its FromEventJson; a data row
+        /// becomes the row; other JSON becomes plain values. With attach, the element is attached to this one.
         /// </summary>
         protected internal object ConvertReturnValue(object value, string typeName, bool childElement)
         {
@@ -542,7 +542,8 @@ namespace FenvaVan.Blazor.Controls
             var elementType = RendererSerializer.FindElementType(name);
             if (elementType == null)
             {
-                return RendererSerializer.ToPlain(e);
+                // A data row (by its "___id") is the row itself, as in ReturnToPrimitive.
+                return ReturnToPrimitive(e);
             }
             var element = (BaseRendererElement)Activator.CreateInstance(elementType);
             var args = (Dictionary<string, object>)RendererSerializer.ToDictionary(e);

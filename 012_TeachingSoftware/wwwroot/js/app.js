@@ -67,3 +67,20 @@ window.downloadFileFromStream = async function (fileName, contentStreamReference
     anchor.remove();
     URL.revokeObjectURL(url);
 };
+
+// DirtyStateService: the browser asks before leaving (closing, reloading, another address) while the
+// page holds unsaved edits.
+window.dirtyStateGuard = { registered: false, beforeUnload: false, dirty: false };
+window.registerNavigationGuard = function () {
+    const guard = window.dirtyStateGuard;
+    if (guard.registered) return;
+    guard.registered = true;
+    window.addEventListener("beforeunload", (e) => {
+        if (!guard.beforeUnload || !guard.dirty) return;
+        e.preventDefault();
+        e.returnValue = "";
+    });
+};
+window.enableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = true; };
+window.disableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = false; };
+window.setDirtyState = function (isDirty) { window.dirtyStateGuard.dirty = !!isDirty; };
