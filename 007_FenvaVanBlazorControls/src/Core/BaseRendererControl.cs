@@ -229,7 +229,7 @@ namespace FenvaVan.Blazor.Controls
             DataSourceManager.Notify(data, "clear", -1, null);
         }
 
-        protected void NotifyUpdateItem(object data, int index, object item)
+        public void NotifyUpdateItem(object data, int index, object item)
         {
             DataSourceManager.Notify(data, "update", index, item);
         }
