@@ -146,7 +146,16 @@ namespace TeachingSoftware.Services
             }
 
             // 実行中のモニター処理の完了を待機（最大1分）
-            Boolean waitResult = await _executionSemaphore.WaitAsync(TimeSpan.FromMinutes(1), cancellationToken);
+            // The host's stop timeout cancels the wait: that ends it as the one-minute timeout does.
+            Boolean waitResult;
+            try
+            {
+                waitResult = await _executionSemaphore.WaitAsync(TimeSpan.FromMinutes(1), cancellationToken);
+            }
+            catch (OperationCanceledException)
+            {
+                waitResult = false;
+            }
 
             if (waitResult)
             {
