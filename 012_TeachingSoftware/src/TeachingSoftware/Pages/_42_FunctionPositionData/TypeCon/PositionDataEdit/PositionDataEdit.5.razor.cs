@@ -70,7 +70,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         /// </summary>
         public int MaxCountOfPositionData { get; set; } = 1000;
 
-        private Dictionary<int, TypeItemPositionData> _infoNoColumnItemPosition = new();
+        private Dictionary<int, TypeItemPositionData> _infoNoColumnItemPosition = CreateInfoNoColumnItemPosition();
         private string _ipAddressController = string.Empty;
         private string _answerQuestionTransfer = string.Empty;
         private string _popupTitle = string.Empty;
@@ -92,6 +92,12 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         protected override async Task OnParametersSetAsync()
         {
             await base.OnParametersSetAsync();
+
+            // 表示データの初期化
+            if (!_isAbort)
+            {
+                InitializeDisplayData();
+            }
         }
         #endregion
 
