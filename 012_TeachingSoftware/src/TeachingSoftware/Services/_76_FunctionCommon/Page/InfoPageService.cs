@@ -78,9 +78,7 @@ namespace TeachingSoftware.Services._76_FunctionCommon.Page
 
         private readonly NavigationManager _navigationManager;
 
-#if FUNCTIONS_LAYER
         private readonly AutomaticConnectionService _automaticConnectionService;
-#endif
 
         #endregion
 
@@ -94,19 +92,11 @@ namespace TeachingSoftware.Services._76_FunctionCommon.Page
         /// <summary>
         /// Both dependencies are kept as passed in.
         /// </summary>
-        // AutomaticConnectionService comes in with 006 (FUNCTIONS_LAYER): until then the service is made without it.
-#if FUNCTIONS_LAYER
         public InfoPageService(NavigationManager navigationManager, AutomaticConnectionService automaticConnectionService)
         {
             _navigationManager = navigationManager;
             _automaticConnectionService = automaticConnectionService;
         }
-#else
-        public InfoPageService(NavigationManager navigationManager)
-        {
-            _navigationManager = navigationManager;
-        }
-#endif
         #endregion
         public void Dispose() { }
 
