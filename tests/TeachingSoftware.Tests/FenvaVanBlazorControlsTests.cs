@@ -86,6 +86,25 @@ public class FenvaVanBlazorControlsTests : IDisposable
     }
 
     [Fact]
+    public async Task ARowSelectedInTheBrowserReachesTheHandlerAsTheRowObject()
+    {
+        var rows = new List<Row> { new Row { Name = "axis1", Value = 10 }, new Row { Name = "axis2", Value = 20 } };
+        object selected = null;
+        var grid = _ctx.Render<IgbGrid>(p => p
+            .Add(g => g.Data, rows)
+            .Add(g => g.RowSelection, GridSelectionMode.Single)
+            .Add(g => g.RowSelectionChanging, (IgbRowSelectionEventArgs e) => selected = e.Detail.NewSelection[0]));
+        var render = _ctx.JSInterop.Invocations.Last(i => i.Identifier == "igRender");
+        var rowId = LastPayload().GetProperty("refs").EnumerateObject().First().Value[1].GetProperty("___id").GetString();
+        var callback = ((DotNetObjectReference<WebCallback>)render.Arguments[1]).Value;
+
+        var args = JsonSerializer.Serialize(new { detail = new { newSelection = new[] { new { Name = "axis2", Value = 20, ___id = rowId } } } });
+        await grid.InvokeAsync(() => callback.OnEvent((string)render.Arguments[2], "", "RowSelectionChanging", args));
+
+        Assert.Same(rows[1], selected);
+    }
+
+    [Fact]
     public void RowsAddedToAnObservableListAreSentOneByOneAfterTheFirstRender()
     {
         var rows = new ObservableCollection<Row> { new Row { Name = "axis1", Value = 10 } };
