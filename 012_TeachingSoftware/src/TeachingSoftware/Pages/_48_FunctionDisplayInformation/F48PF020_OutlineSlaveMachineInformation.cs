@@ -15,11 +15,9 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation
         /// Tab order of the connected slave machine screen.
         /// </summary>
         Driver = 0,
-        Actuator,
+        ACTUATOR,
         Gateway,
-        PoewrSupplyUnit,
-        // The page names the tabs, the columns and the reply fields below in upper case.
-        ACTUATOR = Actuator,
+        PoewrSupplyUnit
     }
 
     /// <summary>
@@ -67,36 +65,21 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation
         /// <summary>
         /// Column order of the controller information table.
         /// </summary>
-        NameRoute = 0,
-        NumberSlaveMachine,
-        NameSlaveMachineSystem,
-        NameSlaveMachineUser,
-        CodeSerial,
-        VersionApplication,
-        VersionCore,
-        VersionAbsoluteUnit,
-        VersionInterface,
-        VersionFieldBus,
-        VersionRCON,
-        VersionAbcc,
-        InformationManufacture,
-        TypePcb,
-        MacAddress,
-        ROUTE_NAME = NameRoute,
-        SLAVE_MACHINE_NUMBER = NumberSlaveMachine,
-        NAME_SYSTEM = NameSlaveMachineSystem,
-        NAME_USER = NameSlaveMachineUser,
-        SERIAL_CODE = CodeSerial,
-        VERSION_APPLICATION = VersionApplication,
-        VERSION_CORE = VersionCore,
-        VERSION_ABSOLUTE_UNIT = VersionAbsoluteUnit,
-        VERSION_INTERFACE = VersionInterface,
-        VERSION_FIELD_BUS = VersionFieldBus,
-        VERSION_RCON = VersionRCON,
-        VERSION_ABCC = VersionAbcc,
-        MANUFACTURE = InformationManufacture,
-        PCB_TYPE = TypePcb,
-        MAC_ADDRESS_ETHERNET = MacAddress
+        ROUTE_NAME = 0,
+        SLAVE_MACHINE_NUMBER,
+        NAME_SYSTEM,
+        NAME_USER,
+        SERIAL_CODE,
+        VERSION_APPLICATION,
+        VERSION_CORE,
+        VERSION_ABSOLUTE_UNIT,
+        VERSION_INTERFACE,
+        VERSION_FIELD_BUS,
+        VERSION_RCON,
+        VERSION_ABCC,
+        MANUFACTURE,
+        PCB_TYPE,
+        MAC_ADDRESS_ETHERNET
     }
 
     /// <summary>
@@ -107,22 +90,14 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation
         /// <summary>
         /// Column order of the actuator information table.
         /// </summary>
-        NameRoute = 0,
-        NumberSlaveMachine,
-        CodeSerial,
-        VersionFunction,
-        DateInspection,
-        NumberSlider,
-        Type,
-        UserMemo,
-        ROUTE_NAME = NameRoute,
-        SLAVE_MACHINE_NUMBER = NumberSlaveMachine,
-        SERIAL_CODE = CodeSerial,
-        VERSION_FUNCTION = VersionFunction,
-        DATE_INSPECTION = DateInspection,
-        SULIDER_NUMBER = NumberSlider,
-        MODEL_ACTUATOR = Type,
-        USER_MEMO = UserMemo
+        ROUTE_NAME = 0,
+        SLAVE_MACHINE_NUMBER,
+        SERIAL_CODE,
+        VERSION_FUNCTION,
+        DATE_INSPECTION,
+        SULIDER_NUMBER,
+        MODEL_ACTUATOR,
+        USER_MEMO
     }
 
     /// <summary>
