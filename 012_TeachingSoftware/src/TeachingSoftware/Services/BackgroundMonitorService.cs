@@ -48,6 +48,9 @@ namespace TeachingSoftware.Services
         /// モニター処理再起動用のキャンセレーショントークンソース
         /// </summary>
         private CancellationTokenSource _restartTokenSource;
+
+        /// <summary>停止要求を受けたか（1: 受けた）</summary>
+        private int _isStopRequested;
         /// <summary>
         /// モニター処理の実行状態を示すフラグ（volatile で同期）
         /// </summary>
@@ -135,6 +138,10 @@ namespace TeachingSoftware.Services
         /// <returns>停止処理の完了を表すタスク</returns>
         public async Task Stop(CancellationToken cancellationToken)
         {
+            // A host run by app.Run() is stopped twice when someone else also stops it (a test's host factory); the
+            // second stop would wait on what the first one's end disposes, so only the first stops.
+            if (Interlocked.Exchange(ref _isStopRequested, 1) == 1) return;
+
             Console.WriteLine("バックグラウンドモニターサービスを停止しています...");
 
             // 再起動中のトークン操作との競合を防ぐため、ロックを取得してキャンセル
