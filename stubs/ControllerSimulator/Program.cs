@@ -1,8 +1,9 @@
 // Stand-in for the controller (the device), started by hand for a try: it listens on a loopback
 // address other than 127.0.0.1 (setting "Address", default 127.0.0.2) and answers the requests of
-// the access layer. Settings come from appsettings.json, then environment variables
-// (SIMULATOR_Address, SIMULATOR_PortModbus, SIMULATOR_PortSel), then arguments (--Address=..., --PortModbus=...,
-// --PortSel=...).
+// the access layer: the Modbus controller on "Address", the SEL controller on "AddressSel" (default
+// 127.0.0.3, so the app lists them as two controllers). Settings come from appsettings.json, then environment
+// variables (SIMULATOR_Address, SIMULATOR_AddressSel, SIMULATOR_PortModbus, SIMULATOR_PortSel), then arguments
+// (--Address=..., --AddressSel=..., --PortModbus=..., --PortSel=...).
 using System.Net;
 using ControllerSimulator.Modbus;
 using Microsoft.Extensions.Configuration;
@@ -19,8 +20,8 @@ var modbus = new ModbusTcpSimulator(new ControllerModbusDevice(), address, int.P
 modbus.Start();
 Console.WriteLine($"Modbus TCP on {address}:{modbus.Port}");
 var sel = new ControllerSimulator.Sel.SelControllerSimulator();
-sel.Start(address, int.Parse(configuration["PortSel"] ?? "64511"));
-Console.WriteLine($"SEL ASCII on {address}:{sel.EndPoint.Port}");
+sel.Start(IPAddress.Parse(configuration["AddressSel"] ?? "127.0.0.3"), int.Parse(configuration["PortSel"] ?? "64511"));
+Console.WriteLine($"SEL ASCII on {sel.EndPoint}");
 
 // Runs until Ctrl+C (or the process is ended).
 var stop = new TaskCompletionSource();
