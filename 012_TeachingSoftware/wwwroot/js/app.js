@@ -84,3 +84,70 @@ window.registerNavigationGuard = function () {
 window.enableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = true; };
 window.disableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = false; };
 window.setDirtyState = function (isDirty) { window.dirtyStateGuard.dirty = !!isDirty; };
+
+// Swipe paging of the list pages: a horizontal swipe on the element reports isRightSwipe to the
+// component's method; resetSwipeDetection forgets a touch begun on the page left behind.
+window.swipeDetection = { startX: null, startY: null };
+window.initializeSwipeDetection = function (elementId, methodName, dotNetRef) {
+    const element = document.getElementById(elementId);
+    if (!element) return;
+    const state = window.swipeDetection;
+    element.addEventListener("touchstart", (e) => {
+        state.startX = e.touches[0].clientX;
+        state.startY = e.touches[0].clientY;
+    }, { passive: true });
+    element.addEventListener("touchend", (e) => {
+        if (state.startX === null) return;
+        const dx = e.changedTouches[0].clientX - state.startX;
+        const dy = e.changedTouches[0].clientY - state.startY;
+        state.startX = state.startY = null;
+        if (Math.abs(dx) >= 50 && Math.abs(dx) > Math.abs(dy)) {
+            dotNetRef.invokeMethodAsync(methodName, dx > 0);
+        }
+    }, { passive: true });
+};
+window.resetSwipeDetection = function () {
+    window.swipeDetection.startX = window.swipeDetection.startY = null;
+};
+
+// ScreenSizeMonitorService: the window's size now and on each resize; forceResize lets the
+// components that lay out on resize do so again without reporting the same size back.
+window.screenSizeState = { forcing: false };
+window.getScreenSize = function () {
+    return { width: window.innerWidth, height: window.innerHeight };
+};
+window.setScreenSizeListener = function (dotNetRef, methodName) {
+    window.addEventListener("resize", () => {
+        if (!window.screenSizeState.forcing) {
+            dotNetRef.invokeMethodAsync(methodName, window.innerWidth, window.innerHeight);
+        }
+    });
+};
+window.forceResize = function () {
+    window.screenSizeState.forcing = true;
+    window.dispatchEvent(new Event("resize"));
+    window.screenSizeState.forcing = false;
+};
+
+// Element helpers of the pages.
+window.getElementWidth = function (id) {
+    const element = document.getElementById(id);
+    return element ? Math.round(element.getBoundingClientRect().width) : 0;
+};
+window.scrollToElement = function (id) {
+    document.getElementById(id)?.scrollIntoView({ behavior: "smooth", block: "start" });
+};
+window.openNewTab = function (url, target) {
+    window.open(url, target);
+};
+window.showConfirm = function (message) {
+    return window.confirm(message);
+};
+// The servo monitor's tab strip scrolls vertically within the height of its main area.
+window.enableTabsVerticalScroll = function (tabsId, mainAreaId) {
+    const tabs = document.getElementById(tabsId);
+    const mainArea = document.getElementById(mainAreaId);
+    if (!tabs) return;
+    tabs.style.overflowY = "auto";
+    if (mainArea) tabs.style.maxHeight = mainArea.clientHeight + "px";
+};
