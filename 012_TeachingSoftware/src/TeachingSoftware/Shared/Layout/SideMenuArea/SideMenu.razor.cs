@@ -530,6 +530,16 @@ namespace TeachingSoftware.Shared.Layout.SideMenuArea
 				requireConnect: true,
 				userLevelLimit: UserLevel.General
 			));
+			var editSelItem = MakeSubCategoryItem(
+				title: ResourceJapanese.EditPositionSel,
+				callback: OnPositionEditSelButtonClicked,
+				typeSystem: TypeSystem.Sel,
+				requireConnect: true,
+				userLevelLimit: UserLevel.General
+			);
+			// Enabled once a SEL controller of known type is selected, as the other SEL items.
+			editSelItem.IsSelMenu = true;
+			editCategory.Items.Add(editSelItem);
 
 			category.SubCategories.AddRange(new[] {
 				editCategory
