@@ -715,7 +715,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor.AllAxis.ViewModel
                 {
                     dataAxisMonitor.UnitInformation = _actuatorMonitorManagement.GetStatusRealTime(
                         _conConnectionManager.GetIdTargetFunc(ipAddress, Convert.ToByte(
-                    addressSlaveString, 16))).UnitInformation;
+                    addressSlaveString, 16)))?.UnitInformation;
                 }
 
                 TeachingSoftware.Data._44_FunctionMonitor.TypeCon.ControllerMonitorData controllerMonitor = _controllerMonitorDataManager.GetControllerMonitorData(ipAddress, addressSlaveString);
