@@ -1607,15 +1607,11 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                 "\r\n\tfunction MonitorNetworkDataGateWay_UpdateValue(inobjname,outobjname,valuelist)\r\n\t{\r\n" +
                 "\t\tvar inobjlist = document.getElementsByName(inobjname);\r\n" +
                 "\t\tvar outobjlist = document.getElementsByName(outobjname);\r\n" +
-                "\t\tvar arr1 = valuelist.split(");
-            builder.AddContent(106, ResourceNotLanguage.Semicolon);
-            builder.AddMarkupContent(107,
-                ");\r\n\t\tvar arrIn = [];\r\n\t\tvar arrOut = [];\r\n" +
+                "\t\tvar arr1 = valuelist.split('" + ResourceNotLanguage.Semicolon +
+                "');\r\n\t\tvar arrIn = [];\r\n\t\tvar arrOut = [];\r\n" +
                 "\t\tfor (var i = 0; i < arr1.length;i++)\r\n\t\t{\r\n" +
-                "\t\t\tvar arr2 = arr1[i].split(");
-            builder.AddContent(108, ResourceNotLanguage.Comma);
-            builder.AddMarkupContent(109,
-                ");\r\n\t\t\tarrIn.push(arr2[0]);\r\n\t\t\tarrOut.push(arr2[1]);\r\n\t\t}\r\n" +
+                "\t\t\tvar arr2 = arr1[i].split('" + ResourceNotLanguage.Comma +
+                "');\r\n\t\t\tarrIn.push(arr2[0]);\r\n\t\t\tarrOut.push(arr2[1]);\r\n\t\t}\r\n" +
                 "\t\tfor (var i = 0; i < inobjlist.length;i++)\r\n\t\t{\r\n" +
                 "\t\t\tvar spanobj = inobjlist[i];\r\n" +
                 "\t\t\tvar idindex = parseInt(spanobj.getAttribute(\"idindex\"));\r\n" +
