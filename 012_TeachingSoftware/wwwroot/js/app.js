@@ -84,3 +84,6 @@ window.registerNavigationGuard = function () {
 window.enableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = true; };
 window.disableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = false; };
 window.setDirtyState = function (isDirty) { window.dirtyStateGuard.dirty = !!isDirty; };
+
+// Asks before an in-app page change drops unsaved edits (CommonComponentBase.ShowMessagePageTransitionWithoutDataSave).
+window.showConfirm = function (message) { return window.confirm(message); };

@@ -4,7 +4,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 namespace TeachingSoftware.Shared
 {
     /// <summary>
-    /// Short notice shown over the page: ShowAsync shows Message for a few seconds, then it hides again.
+    /// Short notice shown over the page: ShowAsync shows Message, which hides again after a few seconds.
     /// </summary>
     public class ToastApp : ComponentBase
     {
@@ -14,13 +14,26 @@ namespace TeachingSoftware.Shared
 
         [Parameter] public string Message { get; set; } = string.Empty;
 
+        /// <summary>
+        /// Shows the notice and returns; it hides itself later, so the caller's page renders its result at once.
+        /// </summary>
         public async Task ShowAsync()
         {
             _isVisible = true;
             await InvokeAsync(StateHasChanged);
+            _ = HideLaterAsync();
+        }
+
+        private async Task HideLaterAsync()
+        {
             await Task.Delay(DisplayMilliseconds);
             _isVisible = false;
-            await InvokeAsync(StateHasChanged);
+            try
+            {
+                await InvokeAsync(StateHasChanged);
+            }
+            catch (ObjectDisposedException)
+            { }
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)

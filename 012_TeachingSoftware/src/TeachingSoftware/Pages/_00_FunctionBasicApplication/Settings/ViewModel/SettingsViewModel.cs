@@ -134,6 +134,7 @@ namespace TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.ViewModel
         public void AddIpAddress(string ipAddress, ushort? portNumber)
         {
             Settings.Communication.DirectIpAddresses.Add(new IpAddressSettingData { IpAddress = ipAddress, PortNumber = portNumber });
+            Settings.Communication.DirectIpAddresses = IpAddressListSorting.SortIpAddress(Settings.Communication.DirectIpAddresses);
             IsEditingApplicationSetting = true;
             OnStateChanged();
         }
