@@ -258,6 +258,8 @@ public class Settings : CommonPageComponentBase, IDisposable
         // Dispose is called here before navigating, so the layout handler and view model
         // subscription are released even while the component is still alive.
         Dispose();
+        // Dispose also unhooks this page's LocationChanged, which clears the browser's leave warning, so it is cleared here.
+        await DirtyStateService.ClearDirty();
 
         await base.LocationChangingHandler(context);
     }
