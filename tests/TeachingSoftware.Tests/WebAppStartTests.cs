@@ -57,7 +57,7 @@ public class WebAppStartTests
         await settingsService.ReloadSettingsAsync();
 
         var settings = await settingsService.GetSettingsAsync();
-        Assert.Equal("127.0.0.2", settings.Communication.DirectIpAddresses.Single().IpAddress);
+        Assert.Contains(settings.Communication.DirectIpAddresses, x => x.IpAddress == "127.0.0.2" && x.PortNumber == null);
         Assert.EndsWith("backup", await settingsService.GetFolderPathBackup());
 
         var changed = settings.Clone();

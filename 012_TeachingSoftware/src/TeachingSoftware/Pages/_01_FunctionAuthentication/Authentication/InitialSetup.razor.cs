@@ -20,7 +20,7 @@ using TeachingSoftware.Properties;
 namespace TeachingSoftware.Pages._01_FunctionAuthentication.Authentication;
 
 [Route("/initial-setup")]
-public class InitialSetup : ComponentBase
+public class InitialSetup : ComponentBase, IDisposable
 {
     /// <summary>
     /// Every element this component renders carries this attribute so the component's scoped
@@ -102,6 +102,14 @@ public class InitialSetup : ComponentBase
                 NavigateToLogin();
             }
         }
+    }
+
+    /// <summary>
+    /// The service outlives this page: a page left open elsewhere (or reloaded) would otherwise navigate a closed circuit.
+    /// </summary>
+    public void Dispose()
+    {
+        InitializedSetupService.OnRegisteredUser -= InitializedSetupService_OnRegisteredUser;
     }
 
     private void NavigateToLogin()
