@@ -84,3 +84,30 @@ window.registerNavigationGuard = function () {
 window.enableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = true; };
 window.disableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = false; };
 window.setDirtyState = function (isDirty) { window.dirtyStateGuard.dirty = !!isDirty; };
+
+// List pages (user parameters, position data, registered alarms): a horizontal swipe on the element
+// calls the component's method with true for a right swipe, false for a left one; a navigation resets it.
+window.swipeDetection = null;
+window.initializeSwipeDetection = function (elementId, methodName, dotNetReference) {
+    window.resetSwipeDetection();
+    const element = document.getElementById(elementId);
+    if (!element) return;
+    let startX = null, startY = null;
+    const onStart = (e) => { startX = e.changedTouches[0].clientX; startY = e.changedTouches[0].clientY; };
+    const onEnd = (e) => {
+        if (startX === null) return;
+        const dx = e.changedTouches[0].clientX - startX, dy = e.changedTouches[0].clientY - startY;
+        startX = null;
+        if (Math.abs(dx) > 50 && Math.abs(dx) > Math.abs(dy)) dotNetReference.invokeMethodAsync(methodName, dx > 0);
+    };
+    element.addEventListener("touchstart", onStart);
+    element.addEventListener("touchend", onEnd);
+    window.swipeDetection = { element, onStart, onEnd };
+};
+window.resetSwipeDetection = function () {
+    const s = window.swipeDetection;
+    if (!s) return;
+    s.element.removeEventListener("touchstart", s.onStart);
+    s.element.removeEventListener("touchend", s.onEnd);
+    window.swipeDetection = null;
+};

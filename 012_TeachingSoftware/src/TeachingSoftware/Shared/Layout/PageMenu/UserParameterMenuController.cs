@@ -144,13 +144,20 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
 
         private void RegisterEvents()
         {
-            WorkingPopup.OnOkButtonPushed += OnWorkingPopupOkButtonClicked;
-            WorkingPopup.OnYesButtonPushed += OnWorkingPopupYesButtonClicked;
-            WorkingPopup.OnNoButtonPushed += OnWorkingPopupNoButtonClicked;
+            // A page typed into the address bar makes this controller before the layout's popups exist.
+            if (WorkingPopup != null)
+            {
+                WorkingPopup.OnOkButtonPushed += OnWorkingPopupOkButtonClicked;
+                WorkingPopup.OnYesButtonPushed += OnWorkingPopupYesButtonClicked;
+                WorkingPopup.OnNoButtonPushed += OnWorkingPopupNoButtonClicked;
+            }
 
-            SoftwareResetComponent.ReceivedResultPrepareSoftwareReset += PrepareSoftwareReset;
-            SoftwareResetComponent.ReceivedQuestionSoftwareReset += ReceivedQuestionExecuteSoftwareReset;
-            SoftwareResetComponent.ReceivedResultCompleteSoftwareReset += ReceivedCompleteSoftwareReset;
+            if (SoftwareResetComponent != null)
+            {
+                SoftwareResetComponent.ReceivedResultPrepareSoftwareReset += PrepareSoftwareReset;
+                SoftwareResetComponent.ReceivedQuestionSoftwareReset += ReceivedQuestionExecuteSoftwareReset;
+                SoftwareResetComponent.ReceivedResultCompleteSoftwareReset += ReceivedCompleteSoftwareReset;
+            }
 
             UserParameterService.ReceivedResultAsyncProcess += ReceivedResultAsyncProcess;
         }

@@ -24,7 +24,7 @@ namespace TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParam
         private readonly UserParameterDataStore _userParameterDataStore;
         private readonly ushort _idTargetFunc;
         private readonly bool _isOffline;
-        private readonly Action<List<DisplayItem>>? _onDisplayItemUpdated;
+        private Action<List<DisplayItem>>? _onDisplayItemUpdated;
 
         /// <summary>表示中のカテゴリ</summary>
         private CodeCategoryUserParameter _category = CodeCategoryUserParameter.AllCategory;
@@ -60,7 +60,6 @@ namespace TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParam
             _userParameterDataStore = userParameterDataStore;
             _idTargetFunc = idTargetFunc;
             _isOffline = isOffline;
-            _onDisplayItemUpdated = onDisplayItemUpdated;
 
             InformationSlaveMachine? info = ConnectionManager.Instance.GetInfoController(idTargetFunc);
             if (info != null && CodeSlaveMachineManagement.GetSeriesController(info.CodeSystem, info.CodeUnit, out ControllerSeries series))
@@ -90,6 +89,8 @@ namespace TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParam
                 };
             }
             UpdateDisplay();
+            // The page is told of later changes only: it takes the first display items itself once it holds this controller.
+            _onDisplayItemUpdated = onDisplayItemUpdated;
         }
 
         /// <summary>

@@ -316,6 +316,7 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList
 					_listData.Add(_pageController.DisplayItems[number]);
 				}
 
+                SetDisplayData();
                 _categorySelectComponent.UpdateComponent();
 				RequestRender();
 			}
