@@ -16,7 +16,14 @@ IConfiguration configuration = new ConfigurationBuilder()
     .Build();
 IPAddress address = IPAddress.Parse(configuration["Address"] ?? "127.0.0.2");
 
-var modbus = new ModbusTcpSimulator(new ControllerModbusDevice(), address, int.Parse(configuration["PortModbus"] ?? "502"));
+var device = new ControllerModbusDevice();
+// An alarm the controller holds from the start (setting "Alarm", its hex code, e.g. --Alarm=00E8): the newest
+// record of the alarm list.
+if (configuration["Alarm"] is string alarm)
+{
+    device.SetRegister(0x0400, Convert.ToUInt16(alarm, 16));
+}
+var modbus = new ModbusTcpSimulator(device, address, int.Parse(configuration["PortModbus"] ?? "502"));
 modbus.Start();
 Console.WriteLine($"Modbus TCP on {address}:{modbus.Port}");
 var sel = new ControllerSimulator.Sel.SelControllerSimulator();

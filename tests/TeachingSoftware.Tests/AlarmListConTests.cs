@@ -1,0 +1,67 @@
+using System.Net;
+using ControllerSimulator.Modbus;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
+using TeachingSoftware.Services;
+using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon;
+using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
+
+namespace TeachingSoftware.Tests;
+
+/// <summary>
+/// Job 10, alarms of a Con-type controller: the alarm list page's service reads the controller's alarm list
+/// (category 5) through the functions layer, names its entries, and clears it.
+/// </summary>
+[Collection(nameof(VirtualizationLayerTests))]
+public sealed class AlarmListConTests : IDisposable
+{
+    private readonly ControllerModbusDevice device = new();
+    private readonly ModbusTcpSimulator simulator;
+
+    public AlarmListConTests()
+    {
+        simulator = new(device, IPAddress.Parse("127.0.0.2"), 502);
+        // The newest record of the alarm list: code 00E8.
+        device.SetRegister(0x0400, 0x00E8);
+        simulator.Start();
+    }
+
+    public void Dispose()
+    {
+        simulator.Stop();
+    }
+
+    [Fact]
+    public async Task AlarmListIsReadNamedAndCleared()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        var automaticConnection = factory.Services.GetRequiredService<AutomaticConnectionService>();
+        var alarms = factory.Services.GetRequiredService<InfoAlarmControlService>();
+        for (int wait = 0; wait < 240 && !automaticConnection.IsCompletedConnecting; wait++)
+        {
+            await Task.Delay(500);
+        }
+        ushort idTarget = ConnectionManager.Instance.GetInfoConnection("127.0.0.2", 1)!.IdTargetFunc;
+
+        // The page asks for the list; the result comes back as the list's display data.
+        Assert.NotNull(alarms.GetAlarmDataController(idTarget));
+        List<AlarmListDisplayData> list = [];
+        for (int wait = 0; wait < 50 && list.Count == 0; wait++)
+        {
+            await Task.Delay(200);
+            list = alarms.GetAlarmListDisplayDatas(idTarget);
+        }
+        AlarmListDisplayData alarm = Assert.Single(list);
+        Assert.Equal("00E8", alarm.AlarmCode);
+        Assert.False(string.IsNullOrEmpty(alarm.AlarmName));
+
+        // Clearing empties the controller's alarm list.
+        Assert.True(alarms.ClearAlarm(idTarget));
+        for (int wait = 0; wait < 50 && device.GetRegister(0x0400) != 0; wait++)
+        {
+            await Task.Delay(200);
+        }
+        Assert.Equal((ushort)0, device.GetRegister(0x0400));
+    }
+}
