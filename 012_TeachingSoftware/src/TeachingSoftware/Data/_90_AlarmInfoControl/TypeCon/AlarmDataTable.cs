@@ -87,6 +87,8 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
             m_troubleShootingDataFromAlarmCode = new Dictionary<string, Dictionary<TypeAlarmOccurrenceDevice, TroubleShootingFormData>>();
 
             AlarmGroupDisplayData groupOther = new AlarmGroupDisplayData(ResourceJapanese.Other, string.Empty, string.Empty, null, false);
+            // The one group the alarms are registered under, listed as the registered alarm list's group.
+            listGroupDisplayData[TypeGroupCode.CodeOther] = new() { { [], new() { { TypeTroubleShootingGroupCode.Standard, groupOther } } } };
             List<int> codes = new List<int>();
             codes.AddRange(System.Enum.GetValues<AlarmCodeValue>().Select(code => (int)code).Where(code => code != (int)AlarmCodeValue.NoAlarm));
             codes.AddRange(System.Enum.GetValues<AlarmCodeValueUi>().Select(code => (int)code));

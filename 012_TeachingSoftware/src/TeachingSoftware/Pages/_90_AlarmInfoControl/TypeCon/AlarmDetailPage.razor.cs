@@ -1416,9 +1416,8 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
 
             builder.OpenRegion(5);
             OpenStageComponent<TroubleshootingApproach>(builder, DisplayStage.Approach);
-            // AlarmData is dereferenced on every render, including the first, so the page needs
-            // AlarmInformation for the token.
-            builder.AddAttribute(8, "Detail", AlarmData.DetailInformation);
+            // With no alarm for the token (the page opened without one), there is no detail.
+            builder.AddAttribute(8, "Detail", AlarmData?.DetailInformation);
             builder.AddComponentReferenceCapture(9, component => _approach = (TroubleshootingApproach)component);
             CloseStageComponent(builder);
             builder.CloseRegion();
