@@ -232,6 +232,16 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
             {
                 InfoConnectionServiceCon.Disonnected += InfoConnectionServiceCon_Disonnected;
                 InfoPage.Name = GetDisplayDataName(_targetPageId);
+                // The popup and the SEL range dialog are shown on both paths below (the dialog's OK reads the positions).
+                if (_workingPopup != null)
+                {
+                    _workingPopup.OnOkButtonPushed += OnWorkingPopupOkButtonClicked;
+                }
+                if (_dialogInputRange != null)
+                {
+                    _dialogInputRange.OnOk += OnDialogInputRangeOkButtonClicked;
+                    _dialogInputRange.OnCancel += OnDialogInputRangeCancelButtonClicked;
+                }
 
                 // With IP and slave address in the route, the page reloads data automatically. It
                 // does this only when the device is still held by this user or a Sel IP is
@@ -256,15 +266,6 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
                 }
                 else
                 {
-                    if (_workingPopup != null)
-                    {
-                        _workingPopup.OnOkButtonPushed += OnWorkingPopupOkButtonClicked;
-                    }
-                    if (_dialogInputRange != null)
-                    {
-                        _dialogInputRange.OnOk += OnDialogInputRangeOkButtonClicked;
-                        _dialogInputRange.OnCancel += OnDialogInputRangeCancelButtonClicked;
-                    }
                     // The loading indicator set in OnInitialized is cleared only on this path. The
                     // auto-reload path leaves it on until navigation happens.
                     SetStatusLoading(false);
@@ -1373,6 +1374,19 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
                             else
                             {
                                 UpdateWorkStatus(false, string.Empty, MSG_PARAMETER_GET_FAILURE);
+                            }
+                            _isOperatedMyself = false;
+                            break;
+                        case NameAsyncProcess.UpdatePosition:
+                            // SEL position data read from the controller: its pages take no address in the route.
+                            if (e.Result)
+                            {
+                                OnWorkingPopupOkButtonClicked();
+                                Navigation.NavigateTo("/" + PageRouteProvider.GetPageRoute(_targetPageId).Route, forceLoad: false, replace: false);
+                            }
+                            else
+                            {
+                                UpdateWorkStatus(false, string.Empty, MSG_POSITION_GET_FAILURE);
                             }
                             _isOperatedMyself = false;
                             break;

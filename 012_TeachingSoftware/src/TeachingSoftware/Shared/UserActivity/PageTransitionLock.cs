@@ -68,6 +68,9 @@ namespace TeachingSoftware.Shared.UserActivity
             // The flag is kept in C# for internal navigation and mirrored to JavaScript for
             // browser-level leaving, so the two paths stay in agreement.
             _allowLeave = isAllowed;
+            // A page may call this in its own first render, before this component's first render
+            // has loaded the script: the import loads it once (a module is evaluated only once).
+            await JS.InvokeAsync<IJSObjectReference>("import", JAVASCRIPT_FILE_PATH);
             await JS.InvokeVoidAsync("setNavigationAllowed", _allowLeave);
         }
 

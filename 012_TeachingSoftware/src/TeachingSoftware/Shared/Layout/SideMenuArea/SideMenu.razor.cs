@@ -530,6 +530,13 @@ namespace TeachingSoftware.Shared.Layout.SideMenuArea
 				requireConnect: true,
 				userLevelLimit: UserLevel.General
 			));
+			editCategory.Items.Add(MakeSubCategoryItem(
+				title: ResourceJapanese.EditPositionSel,
+				callback: OnPositionEditSelButtonClicked,
+				typeSystem: TypeSystem.Sel,
+				requireConnect: true,
+				userLevelLimit: UserLevel.General
+			));
 
 			category.SubCategories.AddRange(new[] {
 				editCategory

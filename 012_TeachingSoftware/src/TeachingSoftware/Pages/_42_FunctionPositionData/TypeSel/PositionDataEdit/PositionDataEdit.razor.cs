@@ -421,8 +421,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                     _infoAxisGrp = infoAxisGrp;
                 }
                 _axisGrpNoTitle = $"[軸グループNo.{_axisGrpNo}]";
-                // The indexer is given the axis group number itself, so ParamAxisCtrls must have
-                // an entry at that number.
+                // The axis group's operation settings, kept per group for this and the inching/jog
+                // page; the first page to open a group starts it from the page's defaults.
+                InfoSelCurrentOperation.ParamAxisCtrls.TryAdd(_axisGrpNo, _paramAxisCtrl);
                 _paramAxisCtrl = InfoSelCurrentOperation.ParamAxisCtrls[(int)_axisGrpNo];
                 _settingVelValue = _paramAxisCtrl.Vel.ToString();
                 _settingAccValue = _paramAxisCtrl.Acc.ToString(FORMAT_TWO_DECIMAL_POINT);
