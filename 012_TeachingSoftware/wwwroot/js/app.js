@@ -84,3 +84,28 @@ window.registerNavigationGuard = function () {
 window.enableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = true; };
 window.disableBeforeUnload = function () { window.dirtyStateGuard.beforeUnload = false; };
 window.setDirtyState = function (isDirty) { window.dirtyStateGuard.dirty = !!isDirty; };
+
+// Swipe detection of the mobile list pages: a horizontal swipe over the element with id areaId calls
+// methodName(isRightSwipe) on the page's .NET object; resetSwipeDetection detaches it when the page is left.
+let swipeDetection = null;
+window.initializeSwipeDetection = function (areaId, methodName, dotNetObject) {
+    window.resetSwipeDetection();
+    const area = document.getElementById(areaId);
+    if (area === null) return;
+    let start = null;
+    const onStart = (e) => { start = e.changedTouches[0]; };
+    const onEnd = (e) => {
+        if (start === null) return;
+        const dx = e.changedTouches[0].clientX - start.clientX;
+        const dy = e.changedTouches[0].clientY - start.clientY;
+        start = null;
+        if (Math.abs(dx) > 50 && Math.abs(dx) > Math.abs(dy)) dotNetObject.invokeMethodAsync(methodName, dx > 0);
+    };
+    area.addEventListener("touchstart", onStart, { passive: true });
+    area.addEventListener("touchend", onEnd);
+    swipeDetection = () => { area.removeEventListener("touchstart", onStart); area.removeEventListener("touchend", onEnd); };
+};
+window.resetSwipeDetection = function () {
+    if (swipeDetection !== null) swipeDetection();
+    swipeDetection = null;
+};

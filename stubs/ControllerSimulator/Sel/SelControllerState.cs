@@ -76,6 +76,8 @@ public class SelControllerState
             case 0x309: { byte g = f.Byte(); return [g, .. new uint[32]]; }
             case 0x30A: { byte g = f.Byte(); var a = Group(g); return [g, a.DefSpeed * 100, a.DefAcc, a.DefDcl, a.MaxSpeed * 100, a.MaxAcc, a.MaxDcl]; }
             case 0x315: InfoControllerFunction1 = (uint)f.Read(4); return [];
+            case 0x316: _ptnWriteFlashRom = (ulong)f.Long(); return [];
+            case 0x317: return WrtFROM();
             case 0x328: return InqStatAxisUnitAxis(f.Byte(), f.Byte());
             case 0x31B: return InqPntEfct(f);
             case 0x31C: return InqPntCmntEfct(f);
@@ -124,6 +126,28 @@ public class SelControllerState
 
     /// <summary>Positions to clear by the next clear command: group, first number, count.</summary>
     private (byte Group, int Top, int Qnt)? _clear;
+
+    /// <summary>Areas the next flash ROM write saves (program 0x1, symbol 0x2, position 0x4, parameter 0x8).</summary>
+    private ulong _ptnWriteFlashRom;
+
+    /// <summary>The positions (by group) and parameters as last written to the flash ROM.</summary>
+    public Dictionary<byte, Dictionary<int, SelPosition>> FlashPositions { get; private set; } = new();
+    public Dictionary<(int Category, int Group, int Device, int No), int> FlashParameters { get; private set; } = new();
+
+    /// <summary>Flash ROM write of the preset areas; programs and symbols are not modelled. Done at once, so
+    /// the system status never reports a write in progress.</summary>
+    private uint[] WrtFROM()
+    {
+        if ((_ptnWriteFlashRom & 0x4) != 0)
+        {
+            FlashPositions = Groups.ToDictionary(g => g.Key, g => g.Value.Positions.ToDictionary(p => p.Key, p => p.Value.Copy()));
+        }
+        if ((_ptnWriteFlashRom & 0x8) != 0)
+        {
+            FlashParameters = new(Parameters);
+        }
+        return [];
+    }
 
     private SelAxisGroup Group(byte no) => Groups.TryGetValue(no, out var g) ? g : throw new ArgumentException("no such axis group");
 
@@ -420,4 +444,11 @@ public class SelPosition
     public uint PtnAxis, Acc, Dcl, Vel, Extend, Func, Port, Para1, Para2, Extend2;
     public int[] Pos = new int[8];
     public string Comment = "";
+
+    public SelPosition Copy()
+    {
+        var copy = (SelPosition)MemberwiseClone();
+        copy.Pos = (int[])Pos.Clone();
+        return copy;
+    }
 }
