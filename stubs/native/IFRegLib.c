@@ -265,8 +265,21 @@ EXPORT int SrvOnOffGrpAxis_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm,
 EXPORT int HomeGrpAxis_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, void* pNoGrpAxis, void* pPtnAxisLgc, uint8_t qntGrpAxisOp)
 { BEGIN; PUT(2, qntGrpAxisOp); for (int i = 0; i < qntGrpAxisOp; i++) PUT(2, ((uint8_t*)pNoGrpAxis)[i]); for (int i = 0; i < qntGrpAxisOp; i++) PUT(2, ((uint8_t*)pPtnAxisLgc)[i]); END(sizByteSendable, idTerm, 0x323); }
 
+/* Operating conditions as 011 marshals them (SOpCndIFReg, natural alignment). */
+typedef struct {
+    int32_t Pos[8]; int32_t NoPnt; uint32_t Vel; uint16_t Acc, Dcl; uint8_t TypCrd, TypMov, Dummy1, Dummy2;
+    uint64_t Inch; uint8_t TypCrdMov, Dummy3, Dummy4, Dummy5; uint32_t Posture; uint16_t Vel_Per, Acc_Per, Dcl_Per;
+} SOpCndIFReg;
+
 EXPORT int SetOpCndLgc_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, uint8_t noGrpAxis, void* pOpCnd)
-{ BEGIN; PUT(2, noGrpAxis); END(sizByteSendable, idTerm, 0x324); }
+{
+    const SOpCndIFReg* c = pOpCnd;
+    BEGIN; PUT(2, noGrpAxis);
+    for (int i = 0; i < 8; i++) PUT(8, (uint32_t)c->Pos[i]);
+    PUT(8, (uint32_t)c->NoPnt); PUT(8, c->Vel); PUT(4, c->Acc); PUT(4, c->Dcl); PUT(2, c->TypCrd); PUT(2, c->TypMov);
+    PUT(16, c->Inch); PUT(2, c->TypCrdMov); PUT(8, c->Posture); PUT(4, c->Vel_Per); PUT(4, c->Acc_Per); PUT(4, c->Dcl_Per);
+    END(sizByteSendable, idTerm, 0x324);
+}
 
 EXPORT int JogGrpAxis_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, void* pNoGrpAxis, void* pPtnAxisLgc, uint8_t flgInch, uint8_t dir, uint8_t qntGrpAxisOp)
 { BEGIN; PUT(2, flgInch); PUT(2, dir); PUT(2, qntGrpAxisOp); for (int i = 0; i < qntGrpAxisOp; i++) PUT(2, ((uint8_t*)pNoGrpAxis)[i]); for (int i = 0; i < qntGrpAxisOp; i++) PUT(2, ((uint8_t*)pPtnAxisLgc)[i]); END(sizByteSendable, idTerm, 0x325); }

@@ -89,7 +89,13 @@ public class SelControllerState
             case 0x319: return [ModeSystem, 0, 0, SystemStatus, 0, 0];
             case 0x322: return OperateAxes(f, servo: true);
             case 0x323: return OperateAxes(f, servo: false);
-            case 0x327: { byte qnt = f.Byte(); return qnt > 0 ? [] : null; }  // halt: the axes stand still
+            case 0x324: { byte g = f.Byte(); Group(g).OpCnd = new SelOperatingConditions(f); return []; }
+            case 0x325: return JogGrpAxis(f);
+            case 0x327:                                                  // halt: jogging axes stop where they are
+                {
+                    foreach (var (_, a) in AxesOf(f, f.Byte())) a.Jog(0);
+                    return [];
+                }
             case 0x358: return InqStatTsk(f.Byte(), f.Byte());
             case 0x35A: { short top = f.Short(), qnt = f.Short(); return [(uint)top, (uint)qnt, .. Range(top, qnt).Select(no => Ports.GetValueOrDefault(no) ? 1u : 0u)]; }
             case 0x35B: return Variables(f, (prg, no) => [Flags.GetValueOrDefault((prg, no)) ? 1u : 0u]);
@@ -253,8 +259,9 @@ public class SelControllerState
         {
             if ((ptnAxis & 1 << (axis - 1)) == 0) continue;
             SelAxisState a = group.Axes[axis - 1];
-            // servo in use (bit 0), home return (bits 1-2: 2 = completed), servo on (bit 3)
-            uint status = 1u | (a.HomeReturned ? 2u << 1 : 0) | (a.ServoOn ? 1u << 3 : 0);
+            a.Settle();
+            // axis in use, i.e. moving (bit 0), home return (bits 1-2: 2 = completed), servo on (bit 3)
+            uint status = (a.JogSpeed != 0 ? 1u : 0) | (a.HomeReturned ? 2u << 1 : 0) | (a.ServoOn ? 1u << 3 : 0);
             words.AddRange([(uint)axis, (uint)a.Position, status << 16 | a.ErrorCode, 0, 0, 0]);
             words[1]++;
         }
@@ -298,15 +305,49 @@ public class SelControllerState
         return [(uint)program, (uint)top, (uint)qnt, .. Range(top, qnt).SelectMany(no => value(program, no))];
     }
 
+    /// <summary>The axes of the groups and patterns of an axis operation (qnt groups, then qnt patterns).</summary>
+    private List<(SelAxisGroup Group, SelAxisState Axis)> AxesOf(SelFields f, byte qnt)
+    {
+        byte[] groups = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
+        byte[] patterns = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
+        return groups.Zip(patterns).SelectMany(gp => Enumerable.Range(0, Group(gp.First).AxisCount)
+            .Where(i => (gp.Second & 1 << i) != 0).Select(i => (Group(gp.First), Group(gp.First).Axes[i]))).ToList();
+    }
+
+    /// <summary>
+    /// Jog or inching of the axes in the patterns at the group's operating conditions (0x324): inching moves
+    /// the inching distance at once, jog moves at the set speed until the halt. The servo must be on.
+    /// </summary>
+    private uint[] JogGrpAxis(SelFields f)
+    {
+        bool inching = f.Byte() == 1, plus = f.Byte() == 1;
+        var moves = AxesOf(f, f.Byte());
+        if (moves.Any(m => !m.Axis.ServoOn || m.Group.OpCnd == null)) return null;
+        int sign = plus ? 1 : -1;
+        foreach (var (group, a) in moves)
+        {
+            SelOperatingConditions opCnd = group.OpCnd;
+            if (inching)
+            {
+                a.Settle();
+                a.Position += sign * (int)opCnd.Inch;
+                a.Maintenance[1] = a.Maintenance.GetValueOrDefault(1) + 1;
+                a.Maintenance[2] = a.Maintenance.GetValueOrDefault(2) + opCnd.Inch;
+            }
+            else
+            {
+                a.Jog(sign * (int)opCnd.Vel * 10);                      // 0.01 mm/s to 0.001 mm/s
+            }
+        }
+        return [];
+    }
+
     /// <summary>Servo on/off (flag field first) or home return of the axes in the pattern of each group.</summary>
     private uint[] OperateAxes(SelFields f, bool servo)
     {
         byte qnt = f.Byte();
         bool on = servo && f.Byte() == 1;
-        byte[] groups = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
-        byte[] patterns = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
-        var axes = groups.Zip(patterns).SelectMany(gp => Enumerable.Range(0, Group(gp.First).AxisCount)
-            .Where(i => (gp.Second & 1 << i) != 0).Select(i => Group(gp.First).Axes[i])).ToList();
+        var axes = AxesOf(f, qnt).Select(x => x.Axis).ToList();
         if (!servo && axes.Any(a => !a.ServoOn)) return null;     // home return needs the servo on
         foreach (SelAxisState a in axes)
         {
@@ -422,6 +463,9 @@ public class SelAxisGroup
 
     public SelAxisState[] Axes { get; } = Enumerable.Range(0, 8).Select(_ => new SelAxisState()).ToArray();
 
+    /// <summary>The operating conditions last set for the group's axis operations (null until set).</summary>
+    public SelOperatingConditions OpCnd { get; set; }
+
     /// <summary>Positions by number.</summary>
     public SortedDictionary<int, SelPosition> Positions { get; } = new();
 }
@@ -433,6 +477,27 @@ public class SelAxisState
     public bool ServoOn { get; set; }
     public bool HomeReturned { get; set; }
     public ushort ErrorCode { get; set; }
+
+    /// <summary>Speed of a running jog in 0.001 mm/s (0: standing) and when Position was last brought up to date.</summary>
+    public int JogSpeed { get; private set; }
+    private DateTime _settled;
+
+    /// <summary>Starts a jog at the speed (0 stops it), from where the axis is now.</summary>
+    public void Jog(int speed)
+    {
+        Settle();
+        JogSpeed = speed;
+        _settled = DateTime.Now;
+    }
+
+    /// <summary>Brings Position up to date with the distance jogged since it was last settled.</summary>
+    public void Settle()
+    {
+        if (JogSpeed == 0) return;
+        DateTime now = DateTime.Now;
+        Position += (int)(JogSpeed * (now - _settled).TotalSeconds);
+        _settled = now;
+    }
 
     /// <summary>Maintenance data by number: 1 total movements, 2 total distance, ...</summary>
     public Dictionary<int, uint> Maintenance { get; } = new();
@@ -450,5 +515,20 @@ public class SelPosition
         var copy = (SelPosition)MemberwiseClone();
         copy.Pos = (int[])Pos.Clone();
         return copy;
+    }
+}
+
+/// <summary>Operating conditions of an axis operation (0x324): target positions, speed (0.01 mm/s),
+/// acceleration/deceleration (0.01 G), coordinate type and inching distance (0.001 mm).</summary>
+public class SelOperatingConditions
+{
+    public int[] Pos { get; } = new int[8];
+    public uint NoPnt, Vel, Acc, Dcl, TypCrd, TypMov, Inch;
+
+    public SelOperatingConditions(SelFields f)
+    {
+        for (int i = 0; i < 8; i++) Pos[i] = f.Int();
+        NoPnt = (uint)f.Int(); Vel = (uint)f.Int(); Acc = (uint)f.Read(4); Dcl = (uint)f.Read(4);
+        TypCrd = f.Byte(); TypMov = f.Byte(); Inch = (uint)f.Long();
     }
 }

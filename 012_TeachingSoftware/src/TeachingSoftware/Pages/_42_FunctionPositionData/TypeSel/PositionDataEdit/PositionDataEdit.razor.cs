@@ -422,8 +422,8 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
                 }
                 _axisGrpNoTitle = $"[軸グループNo.{_axisGrpNo}]";
                 // The axis group's operation settings, kept per group for this and the inching/jog
-                // page; the first page to open a group starts it from the page's defaults.
-                InfoSelCurrentOperation.ParamAxisCtrls.TryAdd(_axisGrpNo, _paramAxisCtrl);
+                // page; the first page to open a group starts them from the group's defaults.
+                InfoSelCurrentOperation.ParamAxisCtrls.TryAdd(_axisGrpNo, new ParameterAxisCtrl { Vel = _infoAxisGrp.DefSpeed, Acc = _infoAxisGrp.DefAccelaretion, Dcl = _infoAxisGrp.DefDeceleration });
                 _paramAxisCtrl = InfoSelCurrentOperation.ParamAxisCtrls[(int)_axisGrpNo];
                 _settingVelValue = _paramAxisCtrl.Vel.ToString();
                 _settingAccValue = _paramAxisCtrl.Acc.ToString(FORMAT_TWO_DECIMAL_POINT);

@@ -169,6 +169,8 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataLi
         {
             if (SelCurrentOperatingService != null)
             {
+                // The first page to open a group starts its settings from the group's defaults.
+                SelCurrentOperatingService.ParamAxisCtrls.TryAdd(_axisGrpNo, new SelControllerLibrary.Data.ParameterAxisCtrl { Vel = _infoAxis.DefSpeed, Acc = _infoAxis.DefAccelaretion, Dcl = _infoAxis.DefDeceleration });
                 if (SelCurrentOperatingService.ParamAxisCtrls.ContainsKey(_axisGrpNo))
                 { 
                     _paramAxisOperation.Vel = SelCurrentOperatingService.ParamAxisCtrls[_axisGrpNo].Vel;
