@@ -76,6 +76,8 @@ public class SelControllerState
             case 0x309: { byte g = f.Byte(); return [g, .. new uint[32]]; }
             case 0x30A: { byte g = f.Byte(); var a = Group(g); return [g, a.DefSpeed * 100, a.DefAcc, a.DefDcl, a.MaxSpeed * 100, a.MaxAcc, a.MaxDcl]; }
             case 0x315: InfoControllerFunction1 = (uint)f.Read(4); return [];
+            case 0x316: _ptnWriteFlashRom = (ulong)f.Long(); return [];
+            case 0x317: return WrtFROM();
             case 0x328: return InqStatAxisUnitAxis(f.Byte(), f.Byte());
             case 0x31B: return InqPntEfct(f);
             case 0x31C: return InqPntCmntEfct(f);
@@ -87,7 +89,13 @@ public class SelControllerState
             case 0x319: return [ModeSystem, 0, 0, SystemStatus, 0, 0];
             case 0x322: return OperateAxes(f, servo: true);
             case 0x323: return OperateAxes(f, servo: false);
-            case 0x327: { byte qnt = f.Byte(); return qnt > 0 ? [] : null; }  // halt: the axes stand still
+            case 0x324: { byte g = f.Byte(); Group(g).OpCnd = new SelOperatingConditions(f); return []; }
+            case 0x325: return JogGrpAxis(f);
+            case 0x327:                                                  // halt: jogging axes stop where they are
+                {
+                    foreach (var (_, a) in AxesOf(f, f.Byte())) a.Jog(0);
+                    return [];
+                }
             case 0x358: return InqStatTsk(f.Byte(), f.Byte());
             case 0x35A: { short top = f.Short(), qnt = f.Short(); return [(uint)top, (uint)qnt, .. Range(top, qnt).Select(no => Ports.GetValueOrDefault(no) ? 1u : 0u)]; }
             case 0x35B: return Variables(f, (prg, no) => [Flags.GetValueOrDefault((prg, no)) ? 1u : 0u]);
@@ -124,6 +132,28 @@ public class SelControllerState
 
     /// <summary>Positions to clear by the next clear command: group, first number, count.</summary>
     private (byte Group, int Top, int Qnt)? _clear;
+
+    /// <summary>Areas the next flash ROM write saves (program 0x1, symbol 0x2, position 0x4, parameter 0x8).</summary>
+    private ulong _ptnWriteFlashRom;
+
+    /// <summary>The positions (by group) and parameters as last written to the flash ROM.</summary>
+    public Dictionary<byte, Dictionary<int, SelPosition>> FlashPositions { get; private set; } = new();
+    public Dictionary<(int Category, int Group, int Device, int No), int> FlashParameters { get; private set; } = new();
+
+    /// <summary>Flash ROM write of the preset areas; programs and symbols are not modelled. Done at once, so
+    /// the system status never reports a write in progress.</summary>
+    private uint[] WrtFROM()
+    {
+        if ((_ptnWriteFlashRom & 0x4) != 0)
+        {
+            FlashPositions = Groups.ToDictionary(g => g.Key, g => g.Value.Positions.ToDictionary(p => p.Key, p => p.Value.Copy()));
+        }
+        if ((_ptnWriteFlashRom & 0x8) != 0)
+        {
+            FlashParameters = new(Parameters);
+        }
+        return [];
+    }
 
     private SelAxisGroup Group(byte no) => Groups.TryGetValue(no, out var g) ? g : throw new ArgumentException("no such axis group");
 
@@ -229,8 +259,9 @@ public class SelControllerState
         {
             if ((ptnAxis & 1 << (axis - 1)) == 0) continue;
             SelAxisState a = group.Axes[axis - 1];
-            // servo in use (bit 0), home return (bits 1-2: 2 = completed), servo on (bit 3)
-            uint status = 1u | (a.HomeReturned ? 2u << 1 : 0) | (a.ServoOn ? 1u << 3 : 0);
+            a.Settle();
+            // axis in use, i.e. moving (bit 0), home return (bits 1-2: 2 = completed), servo on (bit 3)
+            uint status = (a.JogSpeed != 0 ? 1u : 0) | (a.HomeReturned ? 2u << 1 : 0) | (a.ServoOn ? 1u << 3 : 0);
             words.AddRange([(uint)axis, (uint)a.Position, status << 16 | a.ErrorCode, 0, 0, 0]);
             words[1]++;
         }
@@ -274,15 +305,49 @@ public class SelControllerState
         return [(uint)program, (uint)top, (uint)qnt, .. Range(top, qnt).SelectMany(no => value(program, no))];
     }
 
+    /// <summary>The axes of the groups and patterns of an axis operation (qnt groups, then qnt patterns).</summary>
+    private List<(SelAxisGroup Group, SelAxisState Axis)> AxesOf(SelFields f, byte qnt)
+    {
+        byte[] groups = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
+        byte[] patterns = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
+        return groups.Zip(patterns).SelectMany(gp => Enumerable.Range(0, Group(gp.First).AxisCount)
+            .Where(i => (gp.Second & 1 << i) != 0).Select(i => (Group(gp.First), Group(gp.First).Axes[i]))).ToList();
+    }
+
+    /// <summary>
+    /// Jog or inching of the axes in the patterns at the group's operating conditions (0x324): inching moves
+    /// the inching distance at once, jog moves at the set speed until the halt. The servo must be on.
+    /// </summary>
+    private uint[] JogGrpAxis(SelFields f)
+    {
+        bool inching = f.Byte() == 1, plus = f.Byte() == 1;
+        var moves = AxesOf(f, f.Byte());
+        if (moves.Any(m => !m.Axis.ServoOn || m.Group.OpCnd == null)) return null;
+        int sign = plus ? 1 : -1;
+        foreach (var (group, a) in moves)
+        {
+            SelOperatingConditions opCnd = group.OpCnd;
+            if (inching)
+            {
+                a.Settle();
+                a.Position += sign * (int)opCnd.Inch;
+                a.Maintenance[1] = a.Maintenance.GetValueOrDefault(1) + 1;
+                a.Maintenance[2] = a.Maintenance.GetValueOrDefault(2) + opCnd.Inch;
+            }
+            else
+            {
+                a.Jog(sign * (int)opCnd.Vel * 10);                      // 0.01 mm/s to 0.001 mm/s
+            }
+        }
+        return [];
+    }
+
     /// <summary>Servo on/off (flag field first) or home return of the axes in the pattern of each group.</summary>
     private uint[] OperateAxes(SelFields f, bool servo)
     {
         byte qnt = f.Byte();
         bool on = servo && f.Byte() == 1;
-        byte[] groups = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
-        byte[] patterns = Enumerable.Range(0, qnt).Select(_ => f.Byte()).ToArray();
-        var axes = groups.Zip(patterns).SelectMany(gp => Enumerable.Range(0, Group(gp.First).AxisCount)
-            .Where(i => (gp.Second & 1 << i) != 0).Select(i => Group(gp.First).Axes[i])).ToList();
+        var axes = AxesOf(f, qnt).Select(x => x.Axis).ToList();
         if (!servo && axes.Any(a => !a.ServoOn)) return null;     // home return needs the servo on
         foreach (SelAxisState a in axes)
         {
@@ -398,6 +463,9 @@ public class SelAxisGroup
 
     public SelAxisState[] Axes { get; } = Enumerable.Range(0, 8).Select(_ => new SelAxisState()).ToArray();
 
+    /// <summary>The operating conditions last set for the group's axis operations (null until set).</summary>
+    public SelOperatingConditions OpCnd { get; set; }
+
     /// <summary>Positions by number.</summary>
     public SortedDictionary<int, SelPosition> Positions { get; } = new();
 }
@@ -410,6 +478,27 @@ public class SelAxisState
     public bool HomeReturned { get; set; }
     public ushort ErrorCode { get; set; }
 
+    /// <summary>Speed of a running jog in 0.001 mm/s (0: standing) and when Position was last brought up to date.</summary>
+    public int JogSpeed { get; private set; }
+    private DateTime _settled;
+
+    /// <summary>Starts a jog at the speed (0 stops it), from where the axis is now.</summary>
+    public void Jog(int speed)
+    {
+        Settle();
+        JogSpeed = speed;
+        _settled = DateTime.Now;
+    }
+
+    /// <summary>Brings Position up to date with the distance jogged since it was last settled.</summary>
+    public void Settle()
+    {
+        if (JogSpeed == 0) return;
+        DateTime now = DateTime.Now;
+        Position += (int)(JogSpeed * (now - _settled).TotalSeconds);
+        _settled = now;
+    }
+
     /// <summary>Maintenance data by number: 1 total movements, 2 total distance, ...</summary>
     public Dictionary<int, uint> Maintenance { get; } = new();
 }
@@ -420,4 +509,26 @@ public class SelPosition
     public uint PtnAxis, Acc, Dcl, Vel, Extend, Func, Port, Para1, Para2, Extend2;
     public int[] Pos = new int[8];
     public string Comment = "";
+
+    public SelPosition Copy()
+    {
+        var copy = (SelPosition)MemberwiseClone();
+        copy.Pos = (int[])Pos.Clone();
+        return copy;
+    }
+}
+
+/// <summary>Operating conditions of an axis operation (0x324): target positions, speed (0.01 mm/s),
+/// acceleration/deceleration (0.01 G), coordinate type and inching distance (0.001 mm).</summary>
+public class SelOperatingConditions
+{
+    public int[] Pos { get; } = new int[8];
+    public uint NoPnt, Vel, Acc, Dcl, TypCrd, TypMov, Inch;
+
+    public SelOperatingConditions(SelFields f)
+    {
+        for (int i = 0; i < 8; i++) Pos[i] = f.Int();
+        NoPnt = (uint)f.Int(); Vel = (uint)f.Int(); Acc = (uint)f.Read(4); Dcl = (uint)f.Read(4);
+        TypCrd = f.Byte(); TypMov = f.Byte(); Inch = (uint)f.Long();
+    }
 }
