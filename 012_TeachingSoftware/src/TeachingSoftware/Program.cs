@@ -114,7 +114,9 @@ namespace TeachingSoftware
             app.MapControllers();
             app.MapBlazorHub();
             app.MapHub<MonitorServoHub>("/monitorServoHub");
-            app.MapFallbackToPage("/_Host");
+            // Paths that don't name a file, and page addresses that end in a controller's IP address
+            // (/monitor/sel/axis/127.0.0.3), which the plain fallback ({*path:nonfile}) takes for file names.
+            app.MapFallbackToPage(@"{*path:regex(^(|.*/)([^/.]*|\d+\.\d+\.\d+\.\d+)$)}", "/_Host");
 
             app.Run();
         }
