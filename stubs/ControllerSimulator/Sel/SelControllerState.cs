@@ -36,6 +36,10 @@ public class SelControllerState
     public uint ModeSystem { get; set; } = 2;
     public uint SystemStatus { get; set; } = 1u << 18;
 
+    /// <summary>The latest system error (0: none) and when it occurred.</summary>
+    public ushort SystemErrorNo { get; set; }
+    public DateTime SystemErrorTime { get; set; }
+
     public uint SupportBitInfoMaintenance { get; set; } = 0x1;
     public uint InfoControllerFunction1 { get; set; }
 
@@ -87,6 +91,9 @@ public class SelControllerState
             case 0x321: return WrtPntCmnt(f);
             case 0x342: return InqInfoMntCtl(f.Short(), f.Short());
             case 0x319: return [ModeSystem, 0, 0, SystemStatus, 0, 0];
+            case 0x31A: return InqInfoErrSys(f.Int());
+            case 0x350: return InqInfoErrEachAxis(f.Byte(), f.Byte());
+            case 0x32C: return InqInfoSrvAddDat(f.Byte(), (uint)f.Int(), f.Byte());
             case 0x322: return OperateAxes(f, servo: true);
             case 0x323: return OperateAxes(f, servo: false);
             case 0x324: { byte g = f.Byte(); Group(g).OpCnd = new SelOperatingConditions(f); return []; }
@@ -158,6 +165,52 @@ public class SelControllerState
     private SelAxisGroup Group(byte no) => Groups.TryGetValue(no, out var g) ? g : throw new ArgumentException("no such axis group");
 
     private static uint Bcd(int value) => Convert.ToUInt32(value.ToString(), 16);
+
+    /// <summary>Servo additional data of the axes in the pattern: group, axis count, then for each axis its
+    /// number, the count of data and (kind, value) pairs: the kind asked for, or all the axis holds (kind 0).</summary>
+    private uint[] InqInfoSrvAddDat(byte g, uint ptn, byte kind)
+    {
+        SelAxisGroup group = Group(g);
+        int[] axes = Range(1, group.AxisCount).Where(a => (ptn & 1u << (a - 1)) != 0).ToArray();
+        var words = new List<uint> { g, (uint)axes.Length };
+        foreach (int axis in axes)
+        {
+            var data = group.Axes[axis - 1].ServoAdditionalData.Where(d => kind == 0 || d.Key == kind).ToList();
+            words.AddRange([(uint)axis, (uint)data.Count]);
+            words.AddRange(data.SelectMany(d => new[] { (uint)d.Key, d.Value }));
+        }
+        return words.ToArray();
+    }
+
+    /// <summary>Error information of the axes in the pattern: group, axis count, then for each axis its number,
+    /// error number, date and time (BCD, zero when there is none), program, step, group, axis, unit, axis of the
+    /// unit, position, 4 words of detail and the user error code (not modelled: 0).</summary>
+    private uint[] InqInfoErrEachAxis(byte g, byte ptn)
+    {
+        SelAxisGroup group = Group(g);
+        int[] axes = Range(1, group.AxisCount).Where(a => (ptn & 1 << (a - 1)) != 0).ToArray();
+        var words = new List<uint> { g, (uint)axes.Length };
+        foreach (int axis in axes)
+        {
+            SelAxisState a = group.Axes[axis - 1];
+            DateTime t = a.ErrorTime;
+            words.AddRange([(uint)axis, a.ErrorCode]);
+            words.AddRange(a.ErrorCode == 0 ? new uint[7]
+                : [Bcd(t.Year), Bcd(t.Month), Bcd(t.Day), (uint)t.DayOfWeek, Bcd(t.Hour), Bcd(t.Minute), Bcd(t.Second)]);
+            words.AddRange([0, 0, g, (uint)axis, 1, (uint)(axis - 1), 0, 0, 0, 0, 0, 0]);
+        }
+        return words.ToArray();
+    }
+
+    /// <summary>System error information: kind, error number, then its date and time in BCD (zero when there
+    /// is none); program, step, axis and position numbers and the user error code are not modelled (0).</summary>
+    private uint[] InqInfoErrSys(int typSysErr)
+    {
+        DateTime t = SystemErrorTime;
+        uint[] time = SystemErrorNo == 0 ? new uint[7]
+            : [Bcd(t.Year), Bcd(t.Month), Bcd(t.Day), (uint)t.DayOfWeek, Bcd(t.Hour), Bcd(t.Minute), Bcd(t.Second)];
+        return [(uint)typSysErr, SystemErrorNo, .. time, .. new uint[12]];
+    }
 
     private uint[] InqVer(int typeVersion)
     {
@@ -477,6 +530,10 @@ public class SelAxisState
     public bool ServoOn { get; set; }
     public bool HomeReturned { get; set; }
     public ushort ErrorCode { get; set; }
+    public DateTime ErrorTime { get; set; }
+
+    /// <summary>Servo additional data by kind (1 motor load, 2 command current, ...).</summary>
+    public Dictionary<int, uint> ServoAdditionalData { get; } = new();
 
     /// <summary>Speed of a running jog in 0.001 mm/s (0: standing) and when Position was last brought up to date.</summary>
     public int JogSpeed { get; private set; }
