@@ -144,20 +144,13 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
 
         private void RegisterEvents()
         {
-            // A page typed into the address bar makes this controller before the layout's popups exist.
-            if (WorkingPopup != null)
-            {
-                WorkingPopup.OnOkButtonPushed += OnWorkingPopupOkButtonClicked;
-                WorkingPopup.OnYesButtonPushed += OnWorkingPopupYesButtonClicked;
-                WorkingPopup.OnNoButtonPushed += OnWorkingPopupNoButtonClicked;
-            }
+            WorkingPopup.OnOkButtonPushed += OnWorkingPopupOkButtonClicked;
+            WorkingPopup.OnYesButtonPushed += OnWorkingPopupYesButtonClicked;
+            WorkingPopup.OnNoButtonPushed += OnWorkingPopupNoButtonClicked;
 
-            if (SoftwareResetComponent != null)
-            {
-                SoftwareResetComponent.ReceivedResultPrepareSoftwareReset += PrepareSoftwareReset;
-                SoftwareResetComponent.ReceivedQuestionSoftwareReset += ReceivedQuestionExecuteSoftwareReset;
-                SoftwareResetComponent.ReceivedResultCompleteSoftwareReset += ReceivedCompleteSoftwareReset;
-            }
+            SoftwareResetComponent.ReceivedResultPrepareSoftwareReset += PrepareSoftwareReset;
+            SoftwareResetComponent.ReceivedQuestionSoftwareReset += ReceivedQuestionExecuteSoftwareReset;
+            SoftwareResetComponent.ReceivedResultCompleteSoftwareReset += ReceivedCompleteSoftwareReset;
 
             UserParameterService.ReceivedResultAsyncProcess += ReceivedResultAsyncProcess;
         }
