@@ -105,8 +105,9 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
                 m_dictionaryBranchAlarm[codeHexa] = new AlarmDetailCodeData(
                     new List<AlarmDisplayData>() { new AlarmDisplayData(name, string.Empty, groupOther, null) }, new Dictionary<string, List<AlarmDisplayData>>());
             }
+            // The catch-all entry is named by its key, which the alarm popups read as "no name: show the generic text".
             m_dictionaryBranchAlarm[65535.ToString(ResourceNotLanguage.Hexa4)] = new AlarmDetailCodeData(
-                new List<AlarmDisplayData>() { new AlarmDisplayData(string.Empty, string.Empty, groupOther, null) }, new Dictionary<string, List<AlarmDisplayData>>());
+                new List<AlarmDisplayData>() { new AlarmDisplayData("AlarmNameCodeFFFF", string.Empty, groupOther, null) }, new Dictionary<string, List<AlarmDisplayData>>());
         }
     }
 }
