@@ -1111,7 +1111,8 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
                 ResultCheckedEnableFunction resultCheckedEnableFunction = new ResultCheckedEnableFunction();
 
                 // 対象のコントローラに格納されているシステムとユニットの情報を取得し、何の機器であるかを確認する
-                ushort idTarget = ushort.Parse(_selectingIdTarget);
+                // With a SEL controller selected no Con target is chosen: id 0 names no controller and the check below refuses it.
+                ushort.TryParse(_selectingIdTarget, out ushort idTarget);
                 InformationSlaveMachine? informationSlaveMachine = _connectionManager.GetInfoController(idTarget);
                 if (informationSlaveMachine == null)
                 {
