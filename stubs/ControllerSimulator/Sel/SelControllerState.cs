@@ -121,11 +121,7 @@ public class SelControllerState
                     return [g, (uint)axes.Length, .. axes.SelectMany(a => new uint[] { (uint)a, 0 })];  // no alert
                 }
             case 0x344: return [0];                                      // maintenance memory without error
-            case 0x34C:
-                {
-                    DateTime now = DateTime.Now;
-                    return [Bcd(now.Year), Bcd(now.Month), Bcd(now.Day), (uint)now.DayOfWeek, Bcd(now.Hour), Bcd(now.Minute), Bcd(now.Second)];
-                }
+            case 0x34C: return BcdTime(DateTime.Now);
             case 0x348:
                 {
                     byte category = f.Byte(), group = f.Byte(), device = f.Byte();
@@ -166,6 +162,10 @@ public class SelControllerState
 
     private static uint Bcd(int value) => Convert.ToUInt32(value.ToString(), 16);
 
+    /// <summary>A date and time as the controller gives it: year, month, day in BCD, day of the week, then hour,
+    /// minute and second in BCD.</summary>
+    private static uint[] BcdTime(DateTime t) => [Bcd(t.Year), Bcd(t.Month), Bcd(t.Day), (uint)t.DayOfWeek, Bcd(t.Hour), Bcd(t.Minute), Bcd(t.Second)];
+
     /// <summary>Servo additional data of the axes in the pattern: group, axis count, then for each axis its
     /// number, the count of data and (kind, value) pairs: the kind asked for, or all the axis holds (kind 0).</summary>
     private uint[] InqInfoSrvAddDat(byte g, uint ptn, byte kind)
@@ -193,10 +193,8 @@ public class SelControllerState
         foreach (int axis in axes)
         {
             SelAxisState a = group.Axes[axis - 1];
-            DateTime t = a.ErrorTime;
             words.AddRange([(uint)axis, a.ErrorCode]);
-            words.AddRange(a.ErrorCode == 0 ? new uint[7]
-                : [Bcd(t.Year), Bcd(t.Month), Bcd(t.Day), (uint)t.DayOfWeek, Bcd(t.Hour), Bcd(t.Minute), Bcd(t.Second)]);
+            words.AddRange(a.ErrorCode == 0 ? new uint[7] : BcdTime(a.ErrorTime));
             words.AddRange([0, 0, g, (uint)axis, 1, (uint)(axis - 1), 0, 0, 0, 0, 0, 0]);
         }
         return words.ToArray();
@@ -206,9 +204,7 @@ public class SelControllerState
     /// is none); program, step, axis and position numbers and the user error code are not modelled (0).</summary>
     private uint[] InqInfoErrSys(int typSysErr)
     {
-        DateTime t = SystemErrorTime;
-        uint[] time = SystemErrorNo == 0 ? new uint[7]
-            : [Bcd(t.Year), Bcd(t.Month), Bcd(t.Day), (uint)t.DayOfWeek, Bcd(t.Hour), Bcd(t.Minute), Bcd(t.Second)];
+        uint[] time = SystemErrorNo == 0 ? new uint[7] : BcdTime(SystemErrorTime);
         return [(uint)typSysErr, SystemErrorNo, .. time, .. new uint[12]];
     }
 

@@ -52,7 +52,7 @@ namespace TeachingSoftware.Shared.UserActivity
                 // The module is imported for its side effects only; the returned module reference
                 // is discarded, and the following call is made on the global JS object rather than
                 // on the module.
-                await JS.InvokeAsync<IJSObjectReference>("import", JAVASCRIPT_FILE_PATH);
+                await ImportScriptAsync();
 
                 await JS.InvokeVoidAsync("initializeDotNetHelper", DotNetHelper, nameof(OnNavigatePrevented));
             }
@@ -69,10 +69,16 @@ namespace TeachingSoftware.Shared.UserActivity
             // browser-level leaving, so the two paths stay in agreement.
             _allowLeave = isAllowed;
             // A page may call this in its own first render, before this component's first render
-            // has loaded the script: the import loads it once (a module is evaluated only once).
-            await JS.InvokeAsync<IJSObjectReference>("import", JAVASCRIPT_FILE_PATH);
+            // has loaded the script.
+            await ImportScriptAsync();
             await JS.InvokeVoidAsync("setNavigationAllowed", _allowLeave);
         }
+
+        /// <summary>The script's import, asked of the browser once for this component.</summary>
+        private Task<IJSObjectReference>? _importScript;
+
+        private Task<IJSObjectReference> ImportScriptAsync() =>
+            _importScript ??= JS.InvokeAsync<IJSObjectReference>("import", JAVASCRIPT_FILE_PATH).AsTask();
 
         /// <summary>
         /// ブラウザを閉じようとしたときなどJS側から呼び出します。

@@ -176,8 +176,8 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon
             if (resultMessage != null)
             {
                 // The check flag is read without a length check, so a non-null reply must have at
-                // least one field past the option. The functions layer writes it lowercased ("true").
-                hasCheck = string.Equals(resultMessage[indexHasCheck], ResourceApplicationControl.OptionTrue, StringComparison.OrdinalIgnoreCase);
+                // least one field past the option.
+                hasCheck = resultMessage[indexHasCheck] == ResourceApplicationControl.OptionTrue;
                 // The other fields are read only when the flag is not the true option; otherwise
                 // they stay zero or empty.
                 if (!hasCheck)
