@@ -118,9 +118,9 @@ namespace TeachingSoftware.Services._99_FunctionBackup
         #region Methods - Create Backup
 
         /// <summary>Zip圧縮。</summary>
-        public void CreateZip(string pathSource, string pathZip)
+        public async Task CreateZip(string pathSource, string pathZip)
         {
-            _fileAccessService.CreateZip(pathSource, pathZip);
+            await _fileAccessService.CreateZip(pathSource, pathZip);
 
             Console.WriteLine("Success create regular backup data : " + pathZip);
         }
