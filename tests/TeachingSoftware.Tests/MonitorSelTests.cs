@@ -47,6 +47,6 @@ public class MonitorSelTests : IDisposable
         Assert.Equal(NameCmd.InqFlg, result.Task.Result);
         var flags = _manager.GetInfoCtrl().InfoControllerCom.InfoFlagDict;
         Assert.Equal(600, flags.NoFlagRcvTop);
-        Assert.Equal(new uint[] { 0, 1, 0, 0 }, flags.FlagsData);
+        Assert.Equal(0b0010u, flags.FlagsData[0]);                 // 32 flags a word, the first in the lowest bit
     }
 }

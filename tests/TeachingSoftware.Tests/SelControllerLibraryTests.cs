@@ -191,7 +191,7 @@ public class SelControllerLibraryTests : IDisposable
 
         InfoController info = _manager.GetInfoCtrl().InfoControllerCom;
         Assert.Equal((NameCmd.InqFlg, NameCmd.InqVarItg), (first, second));
-        Assert.Equal([0u, 1u, 0u], info.InfoFlagDict.FlagsData);
+        Assert.Equal(0b010u, info.InfoFlagDict.FlagsData[0]);
         Assert.Equal([0, -5], info.InfoVariablesInteger.VariablesData.Select(v => (int)v));
     }
 }

@@ -92,13 +92,19 @@ public class SelControllerSimulator
         string reply;
         lock (State)
         {
-            uint[] words = null;
-            ushort error;
-            try { words = State.Answer(Convert.ToInt32(type, 16), new SelFields(body.Substring(6)), out error); }
+            string data = null;
+            ushort error = SelControllerState.ErrorCommand;
+            try
+            {
+                int number = Convert.ToInt32(type, 16);
+                data = State.AnswerText(number, new SelFields(body.Substring(6)));
+                if (data == null && State.Answer(number, new SelFields(body.Substring(6)), out error) is { } words)
+                {
+                    data = string.Concat(words.Select(w => w.ToString("X8")));
+                }
+            }
             catch (Exception) { error = SelControllerState.ErrorCommand; }
-            reply = words != null
-                ? "#" + idTerm + type + string.Concat(words.Select(w => w.ToString("X8")))
-                : "&" + idTerm + type + error.ToString("X4");
+            reply = data != null ? "#" + idTerm + type + data : "&" + idTerm + type + error.ToString("X4");
         }
         int replySum = Sum(reply);
         if (CorruptNextChecksum)

@@ -3,7 +3,7 @@
 // command type of stubs/native/IFRegLib.c.
 namespace ControllerSimulator.Sel;
 
-public class SelControllerState
+public partial class SelControllerState
 {
     /// <summary>Error number of the error reply to a command the controller does not know.</summary>
     public const ushort ErrorCommand = 0x0C0;
@@ -105,10 +105,10 @@ public class SelControllerState
                 }
             case 0x358: return InqStatTsk(f.Byte(), f.Byte());
             case 0x35A: { short top = f.Short(), qnt = f.Short(); return [(uint)top, (uint)qnt, .. Range(top, qnt).Select(no => Ports.GetValueOrDefault(no) ? 1u : 0u)]; }
-            case 0x35B: return Variables(f, (prg, no) => [Flags.GetValueOrDefault((prg, no)) ? 1u : 0u]);
-            case 0x35C: return Variables(f, (prg, no) => [(uint)Integers.GetValueOrDefault((prg, no))]);
+            case 0x35B: return InqFlg(f.Short(), f.Short(), f.Short());
+            case 0x35C: return Variables(f, 1, (prg, no) => [(uint)Integers.GetValueOrDefault((prg, no))]);
             case 0x35D:
-                return Variables(f, (prg, no) =>
+                return Variables(f, 2, (prg, no) =>
                 {
                     long bits = BitConverter.DoubleToInt64Bits(Reals.GetValueOrDefault((prg, no)));
                     return [(uint)(bits >> 32), (uint)bits];
@@ -129,6 +129,10 @@ public class SelControllerState
                     Parameters[(category, group, device, no)] = (int)f.Long();
                     return [];
                 }
+            // the full data backup's inquiries (SelControllerState.Backup.cs)
+            case 0x353: return InqQntStepCont(f.Short(), f.Short());
+            case 0x354: return InqQntParaMax();
+            case 0x35E: return InqVarStr(f);
         }
         return null;
     }
@@ -251,7 +255,7 @@ public class SelControllerState
     private uint[] InqPara(SelFields f)
     {
         byte category = f.Byte(), group = f.Byte(), device = f.Byte();
-        short top = f.Short(), qnt = f.Short();
+        short top = f.Short(), qnt = (short)Math.Min((int)f.Short(), MaxReplyWords - 5);   // as many as one reply holds
         var words = new List<uint> { category, group, device, (uint)top, (uint)qnt };
         for (int no = top; no < top + qnt; no++)
         {
@@ -347,10 +351,11 @@ public class SelControllerState
         return words.ToArray();
     }
 
-    /// <summary>Flags or variables: program, first number, count, then the words of each.</summary>
-    private static uint[] Variables(SelFields f, Func<int, int, uint[]> value)
+    /// <summary>Variables of one width in words: program, first number, count, then the words of each, as many
+    /// as one reply holds.</summary>
+    private static uint[] Variables(SelFields f, int width, Func<int, int, uint[]> value)
     {
-        short program = f.Short(), top = f.Short(), qnt = f.Short();
+        short program = f.Short(), top = f.Short(), qnt = (short)Math.Min((int)f.Short(), (MaxReplyWords - 3) / width);
         return [(uint)program, (uint)top, (uint)qnt, .. Range(top, qnt).SelectMany(no => value(program, no))];
     }
 
