@@ -27,6 +27,8 @@ var modbus = new ModbusTcpSimulator(device, address, int.Parse(configuration["Po
 modbus.Start();
 Console.WriteLine($"Modbus TCP on {address}:{modbus.Port}");
 var sel = new ControllerSimulator.Sel.SelControllerSimulator();
+// The SEL controller's maintenance memory holds broken data from the start (setting "MaintenanceError", true/false).
+sel.State.MaintenanceMemoryError = bool.TryParse(configuration["MaintenanceError"], out bool maintenanceError) && maintenanceError;
 sel.Start(IPAddress.Parse(configuration["AddressSel"] ?? "127.0.0.3"), int.Parse(configuration["PortSel"] ?? "64511"));
 Console.WriteLine($"SEL ASCII on {sel.EndPoint}");
 

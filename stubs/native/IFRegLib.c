@@ -377,11 +377,17 @@ EXPORT int InqStatInfoMntAct_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTer
 EXPORT int InqStatInfoMntCmn_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable)
 { BEGIN; END(sizByteSendable, idTerm, 0x344); }
 
+/* The maintenance data to set, after the first data number and the count: one item is the 64-bit
+   value the caller gives (16 digits), several items (a date in BCD) are 32-bit words (8 digits each). */
+#define PUT_DATA(qnt, pSrc) \
+    if ((qnt) == 1) PUT(16, *(const int64_t*)(pSrc)); \
+    else for (int i = 0; i < (qnt); i++) PUT(8, ((const uint32_t*)(pSrc))[i])
+
 EXPORT int SetInfoMntCtl_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, int16_t noDatTopSet, int16_t qntDatSet, void* pSrc)
-{ BEGIN; PUT(4, noDatTopSet); PUT(4, qntDatSet); END(sizByteSendable, idTerm, 0x345); }
+{ BEGIN; PUT(4, noDatTopSet); PUT(4, qntDatSet); PUT_DATA(qntDatSet, pSrc); END(sizByteSendable, idTerm, 0x345); }
 
 EXPORT int SetInfoMntAct_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, uint8_t noGrpAxisSet, uint8_t noAxisSet, int16_t noDatTopSet, int16_t qntDatSet, void* pSrc)
-{ BEGIN; PUT(2, noGrpAxisSet); PUT(2, noAxisSet); PUT(4, noDatTopSet); PUT(4, qntDatSet); END(sizByteSendable, idTerm, 0x346); }
+{ BEGIN; PUT(2, noGrpAxisSet); PUT(2, noAxisSet); PUT(4, noDatTopSet); PUT(4, qntDatSet); PUT_DATA(qntDatSet, pSrc); END(sizByteSendable, idTerm, 0x346); }
 
 EXPORT int InqInfoMntAREG_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteReceivable, uint64_t sizByteSendable, uint8_t noGrpAxisInq, uint8_t ptnAxisInq, int16_t noDatInqTop, int16_t qntDatInq, uint8_t typInfoMntAREGInq)
 { BEGIN; PUT(2, noGrpAxisInq); PUT(2, ptnAxisInq); PUT(4, noDatInqTop); PUT(4, qntDatInq); PUT(2, typInfoMntAREGInq); END(sizByteSendable, idTerm, 0x347); }
@@ -394,6 +400,10 @@ EXPORT int InitInfoMnt_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uin
 
 EXPORT int OpInfoMntAREG_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, uint8_t noGrpAxisSet, uint8_t noAxisSet, uint8_t typInit)
 { BEGIN; PUT(2, noGrpAxisSet); PUT(2, noAxisSet); PUT(2, typInit); END(sizByteSendable, idTerm, 0x34A); }
+
+/* The same request for the whole controller: axis group and axis 0. */
+EXPORT int InitInfoMntAREG_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, uint8_t typInit)
+{ return OpInfoMntAREG_IFReg(pBufSend, typCtl, idTerm, sizByteSendable, 0, 0, typInit); }
 
 EXPORT int SndSlvCmndDrv_IFReg(void* pBufSend, uint8_t typCtl, uint8_t idTerm, uint64_t sizByteSendable, uint8_t noGrpAxisSnd, uint8_t noAxisSnd, uint8_t idCmnd)
 { BEGIN; PUT(2, noGrpAxisSnd); PUT(2, noAxisSnd); PUT(2, idCmnd); END(sizByteSendable, idTerm, 0x34B); }

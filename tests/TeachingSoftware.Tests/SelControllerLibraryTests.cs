@@ -122,7 +122,7 @@ public class SelControllerLibraryTests : IDisposable
     [Fact]
     public void MaintenanceInformation_ReadsControllerData()
     {
-        _simulator.State.MaintenanceController[64] = 86400;        // capacitor 1: remaining life [s]
+        _simulator.State.MaintenanceController[62] = 86400;        // capacitor 1: remaining life [s]
         Assert.True(Connect().Result);
         var received = new TaskCompletionSource<NameCmd>(TaskCreationOptions.RunContinuationsAsynchronously);
         _manager.FuncMntInfo.RegistEventControllerMaintenanceInfoResult((_, cmd) => received.TrySetResult(cmd));

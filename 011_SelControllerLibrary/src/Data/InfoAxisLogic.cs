@@ -69,6 +69,22 @@ public class InfoAxisLogic
     public uint[] StatusInqMemoryEncoderStartup { get; set; } = new uint[16];
 
     /// <summary>
+    /// The axis's actuator maintenance values as 012's maintenance page shows them, taken from the
+    /// latest actuator maintenance reply (null: the controller gave none).
+    /// </summary>
+    public uint? MntInfoActTotalMovementCount { get; set; }
+    public uint? MntInfoActTravelDistanceCount { get; set; }
+    public uint? MntInfoActSumOfWorkCount { get; set; }
+    public uint? MntInfoActTotalMovementDistance { get; set; }
+    public TimeSpan? MntInfoActTotalMovementTime { get; set; }
+    public uint? MntInfoActMostExtendPositionLimit { get; set; }
+    public uint? MntInfoActMostRetractPositionLimit { get; set; }
+    public DateTime? MntInfoActReplaceActuatorTime { get; set; }
+    public uint? MntInfoActTotalOilSupplyCount { get; set; }
+    public DateTime? ReplacementActuatorDate { get; set; }
+    public DateTime? BatteryReplacementDate { get; set; }
+
+    /// <summary>
     /// Returns an independent copy; every field is a value type except the status array, which is
     /// copied element by element.
     /// </summary>

@@ -24,5 +24,7 @@ namespace SelControllerLibrary.Enum
         RSEL_PDIO = 229,
         RSEL_PDIO_CcLink = 230,
         RSEL_PDIO_MAX = 231,
+        ASEL = 232,
+        XSEL_P_Q = 233,
     }
 }

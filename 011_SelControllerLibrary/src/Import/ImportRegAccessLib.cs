@@ -507,11 +507,10 @@ namespace SelControllerLibrary.Import {
                     , byte noGrpAxisSet, byte noAxisSet, byte typInit);
 
         /// <summary>
-        /// This declaration binds the native symbol OpInfoMntAREG_IFReg under a second managed
-        /// name. Its argument list is shorter: typInit follows the send size directly, with no
-        /// group-axis or axis byte. Both declarations reach the same native function.
+        /// The same request as OpInfoMntAREG_IFReg for the whole controller: typInit follows the
+        /// send size directly, with no group-axis or axis byte, so it binds a native function of its own.
         /// </summary>
-        [DllImport("IFRegLib_linux_poky_aarch64", EntryPoint = "OpInfoMntAREG_IFReg")]
+        [DllImport("IFRegLib_linux_poky_aarch64")]
         public static extern int InitInfoMntAREG_IFReg(IntPtr pBufSend, byte typCtl, byte idTerm, UInt64 sizByteSendable
             , byte typInit);
 

@@ -3,7 +3,7 @@
 // command type of stubs/native/IFRegLib.c.
 namespace ControllerSimulator.Sel;
 
-public class SelControllerState
+public partial class SelControllerState
 {
     /// <summary>Error number of the error reply to a command the controller does not know.</summary>
     public const ushort ErrorCommand = 0x0C0;
@@ -90,6 +90,12 @@ public class SelControllerState
             case 0x320: return WrtPnt(f);
             case 0x321: return WrtPntCmnt(f);
             case 0x342: return InqInfoMntCtl(f.Short(), f.Short());
+            // maintenance information: edit, initialize, actuator replacement, software reset (SelControllerState.Maintenance.cs)
+            case 0x345: return SetInfoMntCtl(f, out error);
+            case 0x346: return SetInfoMntAct(f, out error);
+            case 0x349: return InitInfoMnt();
+            case 0x34D: return ChngActInfoMnt(f.Byte(), f.Byte());
+            case 0x340: return SoftRst();
             case 0x319: return [ModeSystem, 0, 0, SystemStatus, 0, 0];
             case 0x31A: return InqInfoErrSys(f.Int());
             case 0x350: return InqInfoErrEachAxis(f.Byte(), f.Byte());
@@ -120,7 +126,7 @@ public class SelControllerState
                     int[] axes = Range(1, Group(g).AxisCount).Where(a => (ptn & 1 << (a - 1)) != 0).ToArray();
                     return [g, (uint)axes.Length, .. axes.SelectMany(a => new uint[] { (uint)a, 0 })];  // no alert
                 }
-            case 0x344: return [0];                                      // maintenance memory without error
+            case 0x344: return [MaintenanceMemoryError ? 1u : 0];        // bit 0: maintenance memory data error
             case 0x34C: return BcdTime(DateTime.Now);
             case 0x348:
                 {
@@ -487,8 +493,9 @@ public class SelControllerState
         return [];
     }
 
+    /// <summary>Maintenance data of the controller: count, first data number, then the values from it on.</summary>
     private uint[] InqInfoMntCtl(short top, short qnt) =>
-        Enumerable.Range(top, qnt).Select(no => MaintenanceController.GetValueOrDefault(no)).ToArray();
+        [(uint)qnt, (uint)top, .. Enumerable.Range(top, qnt).Select(no => MaintenanceController.GetValueOrDefault(no))];
 
     private uint[] InqInfoDefPnt(byte g)
     {

@@ -1382,6 +1382,17 @@ namespace SelControllerLibrary.Ctrl.Function
                     {
                         m_infoSelCtrl.InfoControllerCom.AxisGroupMaintenanceInfoDict[recvActMntInfRes.Key] = recvActMntInfRes.Value;
                     }
+
+                    // The actuator values of each logical axis in the reply (the others stay null)
+                    foreach (var (noAxis, mntInfo) in recvActMntInfRes.Value)
+                    {
+                        InfoAxisLogic axis = m_infoSelCtrl.InfoControllerCom.InfoAxisGrp[(byte)recvActMntInfRes.Key].infoAxes[noAxis - 1];
+                        axis.MntInfoActTotalMovementCount = mntInfo.TotalMovementCount;
+                        axis.MntInfoActTravelDistanceCount = mntInfo.TotalTravelDistance;
+                        axis.MntInfoActTotalMovementDistance = mntInfo.TotalTravelDistance_2;
+                        axis.MntInfoActReplaceActuatorTime = mntInfo.ActuatorReplacementTime2;
+                        axis.ReplacementActuatorDate = mntInfo.ActuatorReplacementTime;
+                    }
                     
                     // コントローラー機種がRSELの場合、MODBUS軸番号が0以外であればRCON Modbus レジスタ問い合わせを行う
                     // そうでなければここで終わり
