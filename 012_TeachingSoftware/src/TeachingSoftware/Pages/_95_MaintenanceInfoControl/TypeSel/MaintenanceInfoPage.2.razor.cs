@@ -423,9 +423,9 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
             return;
         }
 
-        // Counter resets are refused unless the system is in normal mode. In that case a fixed
-        // error popup is shown instead.
-        if (_infoControllerCom.InfoSystemStatus.ModeSystem != ModeSystem.ModeNormal)
+        // Counter resets are refused unless the system is in manual mode (error 781, editing
+        // outside manual mode). In that case a fixed error popup is shown instead.
+        if (_infoControllerCom.InfoSystemStatus.ModeSystem != ModeSystem.ModeManual)
         {
             await DispSystemErrPopup();
             _isUnderAllDisable = false;
@@ -521,7 +521,7 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
             return;
         }
 
-        if (_infoControllerCom.InfoSystemStatus.ModeSystem != ModeSystem.ModeNormal)
+        if (_infoControllerCom.InfoSystemStatus.ModeSystem != ModeSystem.ModeManual)
         {
             await DispSystemErrPopup();
             _isUnderAllDisable = false;
@@ -597,7 +597,7 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
             return;
         }
 
-        if (_infoControllerCom.InfoSystemStatus.ModeSystem != ModeSystem.ModeNormal)
+        if (_infoControllerCom.InfoSystemStatus.ModeSystem != ModeSystem.ModeManual)
         {
             await DispSystemErrPopup();
             _isUnderAllDisable = false;
@@ -655,10 +655,8 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
             return false;
         }
         
-        // This fails when the value is not a uint, including null. It also fails unless both low
-        // bits are set: 3 passes, while 1 or 2 fail.
-        if (_infoControllerCom.InfoControllerSurportAREG is not uint infoControllerSupportARgeg
-            || ((infoControllerSupportARgeg & 3u) != 3u))
+        // This fails unless both low bits are set: 3 passes, while 1 or 2 fail.
+        if ((_infoControllerCom.InfoControllerSurportAREG & 3u) != 3u)
         {
             return false;
         }
@@ -752,7 +750,7 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
         {
             switch (nameCmd)
             {
-                case NameCmd.GetMaintenanceInfoStatusAct:
+                case NameCmd.InqStatInfoMntAct:
                 {
                     {
                         InfoAxisGrp infoAxisGrp = InfoConnectionService.GetInfoAxisGrp(_ipAddressSelController, _selectAxisGroup);
@@ -766,52 +764,52 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActTotalMovementCount), 
+                                nameof(InfoAxisLogic.MntInfoActTotalMovementCount), 
                                 nameof(_totalMovementCountInputText),
                                 ResourceJapanese.DefaultValueCountOfTotalMovementCount);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActTravelDistanceCount), 
+                                nameof(InfoAxisLogic.MntInfoActTravelDistanceCount), 
                                 nameof(_travelDistanceInputText), ResourceJapanese.DefaultValueTravelDistanceCount);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActSumOfWorkCount), 
+                                nameof(InfoAxisLogic.MntInfoActSumOfWorkCount), 
                                 nameof(_sumOfWorkCountInputText), ResourceJapanese.DefaultValueSumOfWorkCount);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActTotalMovementDistance), 
+                                nameof(InfoAxisLogic.MntInfoActTotalMovementDistance), 
                                 nameof(_totalMovementDistanceInputText), ResourceJapanese.DefaultValueTotalMovementDistance);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActTotalMovementTime), 
+                                nameof(InfoAxisLogic.MntInfoActTotalMovementTime), 
                                 nameof(_totalMovementTimeInputText),
                                 UiConstant.DefaultValueTotalActionTime);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActMostExtendPositionLimit),  
+                                nameof(InfoAxisLogic.MntInfoActMostExtendPositionLimit),  
                                 nameof(_mostExtendedPositionReachCountInputText),
                                 ResourceJapanese.DefaultValueNumberOfTimesExtentReachedMaximumPosition);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActMostRetractPositionLimit), 
+                                nameof(InfoAxisLogic.MntInfoActMostRetractPositionLimit), 
                                 nameof(_mostRetractedPositionReachCountInputText),
                                 ResourceJapanese.DefaultValueNumberOfTimesReduceReachedMaximumPosition);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActReplaceActuatorTime), 
+                                nameof(InfoAxisLogic.MntInfoActReplaceActuatorTime), 
                                 nameof(_replaceActuatorTimeInputText),
                                 ResourceJapanese.DefaultValueActuatorReplacementTime);
                             
                             SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                 infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                nameof(infoAxisGrp.infoAxes.First().MntInfoActTotalOilSupplyCount), 
+                                nameof(InfoAxisLogic.MntInfoActTotalOilSupplyCount), 
                                 nameof(_totalOilSupplyCountInputText),
                                 ResourceJapanese.DefaultValueTotalOilSupplyCount);
 
@@ -831,24 +829,21 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
                                 
                                 SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                     infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                    nameof(infoAxisGrp.infoAxes.First().ReplacementActuatorDate), 
+                                    nameof(InfoAxisLogic.ReplacementActuatorDate), 
                                     nameof(_replacementActuatorDateInputText),
                                     ResourceJapanese.DefaultValueDateOfActuatorReplacement);
                                 
                                 SetGotInputFieldValueData(nameof(_infoAxisGrp),
                                     infoAxisGrp.infoAxes[axisNumberByIndex], 
-                                    nameof(infoAxisGrp.infoAxes.First().BatteryReplacementDate), 
+                                    nameof(InfoAxisLogic.BatteryReplacementDate), 
                                     nameof(_batteryReplacementDateInputText),
                                     ResourceJapanese.DefaultValueDateOfBatteryExchange);
                             }
                         }
-                        // Clearing the flag after every status response lets the export loop know
-                        // that this reply has been processed.
-                        _isInqData = false;
                         break;
                     }
                 }
-                case NameCmd.GetMaintenanceInfoDataCtl:
+                case NameCmd.InqInfoMntCtl:
                 {
                     SetMaintenanceInfoCtlToUi();
 
@@ -871,6 +866,45 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
             // inputs.
             SetValidationFailedInputColor();
         });
+    }
+
+    /// <summary>
+    /// Sets the input text field nameField to the value of nameProperty of source (an item of
+    /// nameInfo), or to defaultValue where the controller gave none.
+    /// </summary>
+    private void SetGotInputFieldValueData(string nameInfo, object source, string nameProperty, string nameField, string defaultValue)
+    {
+        object? value = source.GetType().GetProperty(nameProperty)?.GetValue(source);
+        GetType().GetField(nameField, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+            .SetValue(this, value?.ToString() ?? defaultValue);
+    }
+
+    /// <summary>
+    /// Takes the controller's information the maintenance replies are stored in, which the
+    /// controller rows and the buttons read.
+    /// </summary>
+    private void SetMaintenanceInfoCtlToUi()
+    {
+        _infoControllerCom = _ctrlSelmanager?.GetInfoCtrl()?.InfoControllerCom ?? _infoControllerCom;
+    }
+
+    /// <summary>
+    /// Gives the row of the item whose edit the controller refused the page's red (backgroundRed).
+    /// The grids take a new list, as they send only a changed one to the browser.
+    /// </summary>
+    private void SetValidationFailedInputColor()
+    {
+        if (ControllerDetails.FirstOrDefault(d => d.propertyName == _validationFailedPropertyName && d.addClass != "background-red") is { } controllerRow)
+        {
+            controllerRow.addClass = "background-red";
+            ControllerDetails = new List<ControllerDetail>(ControllerDetails);
+        }
+        if (AxisGroupDetails.FirstOrDefault(d => d.propertyName == _validationFailedPropertyName && d.addClass != "background-red") is { } axisRow)
+        {
+            axisRow.addClass = "background-red";
+            AxisGroupDetails = new List<AxisGroupDetail>(AxisGroupDetails);
+        }
+        StateHasChanged();
     }
 
     /// <summary>

@@ -56,10 +56,25 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             }
         }
 
+        /// <summary>
+        /// The controller refused a request or did not answer: its error is shown, an edit it refused
+        /// keeps its row in the page's red, and the display is read again.
+        /// </summary>
         private async void Occurred_TaskError(object? sender, OccurredTaskErrorEventArgs<TaskMaintenanceInfo> e)
         {
-            await InvokeAsync(() =>
+            await InvokeAsync(async () =>
             {
+                if (e.Task is TaskMaintenanceInfo.SetInfoMntCtl or TaskMaintenanceInfo.SetInfoMntAct)
+                {
+                    _validationFailedPropertyName = _selectedPropertyName;
+                    SetValidationFailedInputColor();
+                }
+                _popupMessage = e.ErrorMsg;
+                _alertType = AlertType.Error;
+                await HandlePopupAsync(() => _isAlertPopupVisible = true, () => _isAlertPopupVisible = false);
+                _isUnderAllDisable = false;
+                UpdateDisableButton();
+                StartTimer(GetDisplayDataEvent);
             });
         }
 
@@ -107,7 +122,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
         private async void UpdateDisplayButton()
         {
             // 1.コントローラータブ表示可否更新
-            if (_isMakerPassword2 || ((_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO_CcLink) && _isControllerRselAndConnectsFan))
+            if (_isMakerPassword2 || ((_infoControllerCom.TypeController == TypeController.RSEL_PDIO_CcLink) && _isControllerRselAndConnectsFan))
             {
                 _isControllerTabVisible = true;
                 _isControllerTabSelected = true;
@@ -128,14 +143,14 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 // Outside maker level 2, this block only ever sets the button to shown and never
                 // hides it. A value from an earlier call therefore stays in place.
                 if (((_infoControllerCom.CmnMntInfStatus.MaintenanceInfoFRAMDataErrorStatus & 0x01) == 0x01) ||
-                    (((_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO_MAX)) && ((_infoControllerCom.PatternDataErrorMemory & 0x01) == 0x01)))
+                    (((_infoControllerCom.TypeController == TypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == TypeController.RSEL_PDIO_MAX)) && ((_infoControllerCom.PatternDataErrorMemory & 0x01) == 0x01)))
                 {
                     _ShowInitInfoButton = true;
                 }
             }
 
             // 3.ファンリプレイスボタン表示可否更新
-            if (_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO_CcLink)
+            if (_infoControllerCom.TypeController == TypeController.RSEL_PDIO_CcLink)
             {
                 if (_isControllerTabSelected == false)
                 {
@@ -194,7 +209,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             {
                 _ShowReplaceActuatorButton = true;
 
-                if ((_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO_MAX))
+                if ((_infoControllerCom.TypeController == TypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == TypeController.RSEL_PDIO_MAX))
                 {
                     if (_infoAxisGrp != null)
                     {
@@ -242,7 +257,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 else
                 {
                     if (((_infoControllerCom.CmnMntInfStatus.MaintenanceInfoFRAMDataErrorStatus & 0x01) == 0x01) ||
-                        (((_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO_MAX)) && ((_infoControllerCom.PatternDataErrorMemory & 0x01) == 0x01)))
+                        (((_infoControllerCom.TypeController == TypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == TypeController.RSEL_PDIO_MAX)) && ((_infoControllerCom.PatternDataErrorMemory & 0x01) == 0x01)))
                     {
                         _DisableInitInfoButton = false;
                     }
@@ -274,7 +289,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 else
                 {
                     if (((_infoControllerCom.CmnMntInfStatus.MaintenanceInfoFRAMDataErrorStatus & 0x01) == 0x01) ||
-                    (((_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == (ushort)EnumTypeController.RSEL_PDIO_MAX)) && ((_infoControllerCom.PatternDataErrorMemory & 0x01) == 0x01)))
+                    (((_infoControllerCom.TypeController == TypeController.RSEL_PDIO) || (_infoControllerCom.TypeController == TypeController.RSEL_PDIO_MAX)) && ((_infoControllerCom.PatternDataErrorMemory & 0x01) == 0x01)))
                     {
                         _DisableInitInfoButton = false;
                     }
@@ -292,7 +307,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 }
                 //##V1.0060 アブソ通信機能のサポート有無を判定する処理を付加する start
                 // 4.油さしボタン活性可否更新
-                if (_infoControllerCom.TypeController != (ushort)EnumTypeController.RSEL_PDIO_CcLink)
+                if (_infoControllerCom.TypeController != TypeController.RSEL_PDIO_CcLink)
                 {
                     // The button starts disabled and is enabled only when some encoder startup
                     // status of the selected axis is 2 or 3.
@@ -372,8 +387,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 
         private void StartTimer(System.Timers.ElapsedEventHandler eventArgs)
         {
-            // Polls every 500 ms. Callers should stop any previous timer first, because this
-            // overwrites _timer without disposing it.
+            // Polls every 500 ms. A timer still running is stopped first, so that only one polls.
+            StopTimer(eventArgs);
             _timer = new System.Timers.Timer(500);
             _timer.Elapsed += eventArgs;
             _timer.AutoReset = true;
@@ -390,6 +405,10 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 
             //-タスク実行命令の失敗を受信した時の処理のイベント登録解除
             this._ctrlSelmanager?.FuncMntInfo.RejectEventOccurredTaskError(Occurred_TaskError);
+
+            //-接続情報サービスのイベント登録解除
+            InfoConnectionService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
+            InfoConnectionService.StateChanged -= OnStateChanged;
         }
     }
 }

@@ -38,7 +38,7 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
         if (_isMaintenanceInfoEditable)
         {
             switch(_selectedCellFormat) {
-                case DisplayFormatType.Double:
+                case DisplayFormatType.Decimal:
                 __builder.OpenComponent<TeachingSoftware.Shared.Popup.MaintenanceInfoEditPopup>(9);
                 __builder.AddComponentParameter(10, "NextPageId", (object)(_targetPageId));
                 __builder.AddComponentParameter(11, "IsInputDecimalDialog", (object)(true));
@@ -49,7 +49,8 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
                 __builder.AddComponentParameter(16, "OnSelectedAction", (object)((System.Action<System.UInt16[]>)(OnMaintenanceOperationStopped)));
                 __builder.CloseComponent();
                 break;
-                case DisplayFormatType.String:
+                case DisplayFormatType.TimeSpan:
+                case DisplayFormatType.Unknown:
                 __builder.OpenComponent<TeachingSoftware.Shared.Popup.MaintenanceInfoEditPopup>(17);
                 __builder.AddComponentParameter(18, "NextPageId", (object)(_targetPageId));
                 __builder.AddComponentParameter(19, "IsInputDecimalDialog", (object)(false));
@@ -60,7 +61,7 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
                 __builder.AddComponentParameter(24, "OnSelectedAction", (object)((System.Action<System.UInt16[]>)(OnMaintenanceOperationStopped)));
                 __builder.CloseComponent();
                 break;
-                case DisplayFormatType.Time:
+                case DisplayFormatType.DateTime:
                 __builder.OpenComponent<TeachingSoftware.Shared.Popup.TimeSettingPopup>(25);
                 __builder.AddComponentParameter(26, "NextPageId", (object)(_targetPageId));
                 __builder.AddComponentParameter(27, "SelectedPropertyName", (object)(_selectedPropertyName));
@@ -250,6 +251,32 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
             __builder.CloseElement();
 
         }
+        // The maintenance operations: initialize, pairing ID clear, actuator and fan replacement, oil supply
+        __builder.OpenElement(355, "div");
+        __builder.AddAttribute(356, "class", "maintenance-operation-button");
+        void OperationButton(int sequence, bool isShown, bool isDisabled, Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs> onclick, string text)
+        {
+            if (!isShown)
+            {
+                return;
+            }
+            __builder.OpenComponent<FenvaVan.Blazor.Controls.IgbButton>(sequence);
+            __builder.AddComponentParameter(sequence + 1, "Disabled", (object)(isDisabled));
+            __builder.AddComponentParameter(sequence + 2, "onclick", (object)(onclick));
+            __builder.AddAttribute(sequence + 3, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
+                __builder2.OpenComponent<FenvaVan.Blazor.Controls.IgbRipple>(sequence + 4);
+                __builder2.CloseComponent();
+                __builder2.AddContent(sequence + 5, text);
+            }
+            ));
+            __builder.CloseComponent();
+        }
+        OperationButton(357, _ShowInitInfoButton, _DisableInitInfoButton, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, InitMaintenanceViewAsync), "初期化");
+        OperationButton(363, _ShowClearPairingIdButton, _DisableClearPairingIdButton, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OnClearPairingIdButtonClicked), "ペアリングIDクリアー");
+        OperationButton(369, _ShowReplaceActuatorButton, _DisableReplaceActuatorButton, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OnReplaceActuatorButtonClicked), "アクチュエーター交換");
+        OperationButton(375, _ShowReplaceFanButton, _DisableReplaceFanButton, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OnReplaceFanButtonClicked), "FAN交換");
+        OperationButton(381, _ShowSupplyOilButton, _DisableSupplyOilButton, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OnSupplyOilButtonClicked), "給油");
+        __builder.CloseElement();
         __builder.OpenElement(136, "div");
         __builder.AddAttribute(137, "class", "maintenance-information-tabs themed-container");
         __builder.OpenElement(138, "div");

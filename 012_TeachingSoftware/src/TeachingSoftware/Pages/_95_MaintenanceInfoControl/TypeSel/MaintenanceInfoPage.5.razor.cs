@@ -79,7 +79,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
         /// This is a shared singleton, so connection state read through it is common to every page
         /// that uses ConnectionManager.Instance.
         /// </summary>
-        private TeachingSoftware.Services._40_FunctionCommunication.TypeCon.ConnectionManager _connectionManager = ConnectionManager.Instance;
+        private TeachingSoftware.Services._40_FunctionCommunication.TypeCon.ConnectionManager _connectionManager = TeachingSoftware.Services._40_FunctionCommunication.TypeCon.ConnectionManager.Instance;
 
         private AlertType _alertType = AlertType.None;
 
@@ -129,6 +129,41 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 
         string _selectedPropertyName = string.Empty;
 
+        /// <summary>
+        /// The item whose last edit the controller refused (its row shows the page's red until it is edited again)
+        /// </summary>
+        string _validationFailedPropertyName = string.Empty;
+
+        #region 軸の保守情報（軸の状態応答毎に SetGotInputFieldValueData が設定する）
+        string _totalMovementCountInputText = string.Empty;
+        string _travelDistanceInputText = string.Empty;
+        string _sumOfWorkCountInputText = string.Empty;
+        string _totalMovementDistanceInputText = string.Empty;
+        string _totalMovementTimeInputText = string.Empty;
+        string _mostExtendedPositionReachCountInputText = string.Empty;
+        string _mostRetractedPositionReachCountInputText = string.Empty;
+        string _replaceActuatorTimeInputText = string.Empty;
+        string _totalOilSupplyCountInputText = string.Empty;
+        string _replacementActuatorDateInputText = string.Empty;
+        string _batteryReplacementDateInputText = string.Empty;
+
+        /// <summary>
+        /// The last numberSxlField work counts of the selected axis, then as many total movement
+        /// distances (type 220), written round from indexTextBoxSxl.
+        /// </summary>
+        const int numberSxlField = 4;
+        uint?[] textboxInputMonitorSxl = new uint?[numberSxlField * 2];
+        int indexTextBoxSxl = 0;
+
+        /// <summary>
+        /// Texts of the items with no value in the code's resources
+        /// </summary>
+        private static class UiConstant
+        {
+            public const string DefaultValueTotalActionTime = "0 00:00:00";
+        }
+        #endregion
+
         #region AclssGrid
         List<ControllerDetail> ControllerDetails { get; set; } = new List<ControllerDetail>();
         private class ControllerDetail
@@ -141,6 +176,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             public required string name { get; set; }
             public required string propertyName { get; set; }
             public required string currentValue { get; set; }
+            public string addClass { get; set; } = string.Empty;
         }
         #endregion
 

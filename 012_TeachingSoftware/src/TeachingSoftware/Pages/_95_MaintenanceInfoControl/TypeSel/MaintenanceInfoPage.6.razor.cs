@@ -12,21 +12,21 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
     public partial class MaintenanceInfoPage : ComponentBase, IDisposable
     {
         /// <summary>
-        /// Routes each response from infoConnectionService by its NameCmd. The handler reads
+        /// Routes each response from InfoConnectionService by its NameCmd. The handler reads
         /// NameCmd back from the shared service, not from the event args, so it acts on whatever
         /// command the service holds when the event fires.
         /// </summary>
         private void OnStateChanged(object? sender, EventArgs e)
         {
-            switch (infoConnectionService.NameCmd)
+            switch (InfoConnectionService.NameCmd)
             {
-                case NameCmd.ResGetDisplayDataStatus:
+                case NameCmd.InqStatInfoMntCmn:
                     // The init button is hidden only when all three hold: no maker password, bit 0
                     // of the FRAM data error status is clear, and, on RSEL or ASEL, bit 0 of
                     // PatternDataErrorMemory is clear. If any of them fails, the button is shown
                     // and enabled.
                     if (_isMakerPassword2 == false && (_infoControllerCom.CmnMntInfStatus.MaintenanceInfoFRAMDataErrorStatus & 0x0001) != 0x0001
-                        && !((_infoControllerCom.TypeController == ControllerType.RSEL || _infoControllerCom.TypeController == ControllerType.ASEL) && (_infoControllerCom.PatternDataErrorMemory & 0x00000001) == 0x00000001))
+                        && !((_infoControllerCom.TypeController == TypeController.RSEL || _infoControllerCom.TypeController == TypeController.ASEL) && (_infoControllerCom.PatternDataErrorMemory & 0x00000001) == 0x00000001))
                     {
                         //与えられた条件以下のとき紐付き設定・初期化ボタン非表示
                         _ShowInitInfoButton = false;
@@ -44,7 +44,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     break;
                 // Builds the controller tab rows from the controller maintenance data by reading
                 // its public properties through reflection.
-                case NameCmd.ResGetControllerMaintenanceInfo:
+                case NameCmd.InqInfoMntCtl:
                     // While an export is reading data, this response only feeds the export, and
                     // the rows on screen are left as they are.
                     if (_isInqDataWhileExport)
@@ -98,15 +98,15 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             case "MaxDcBusVoltageDetectionTime":
                                 // Fan drive times and the regen and DC bus maximums show only for
                                 // RSEL or ASEL, and only with the maker password.
-                                isShow = (_isMakerPassword2 && (_infoControllerCom.TypeController == ControllerType.RSEL || _infoControllerCom.TypeController == ControllerType.ASEL));
+                                isShow = (_isMakerPassword2 && (_infoControllerCom.TypeController == TypeController.RSEL || _infoControllerCom.TypeController == TypeController.ASEL));
                                 break;
                             case "TotalFanDriveTime":
                                 // The single total fan time shows only on XSEL_P_Q when a fan is
                                 // connected. It does not depend on the maker password.
-                                isShow = (_infoControllerCom.TypeController == ControllerType.XSEL_P_Q && _isControllerRselAndConnectsFan);
+                                isShow = (_infoControllerCom.TypeController == TypeController.XSEL_P_Q && _isControllerRselAndConnectsFan);
                                 break;
                             case "SoftwareUpdateHistory":
-                                isShow = (_isMakerPassword2 && _infoControllerCom.TypeController == ControllerType.XSEL_P_Q);
+                                isShow = (_isMakerPassword2 && _infoControllerCom.TypeController == TypeController.XSEL_P_Q);
                                 break;
                             default:
                                 // Any property not named above shows only with the maker password.
@@ -165,7 +165,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     break;
                 // The braces give this case its own scope, so the names value, ts and
                 // itemMntInfoData can be reused here.
-                case NameCmd.ResGetAxisMaintenanceInfo:
+                case NameCmd.InqInfoMntAct:
                 {
                     // The first axis response after _isInqData was cleared is skipped and only
                     // re-arms the flags. It also ends the export window, so rows are built only
@@ -178,7 +178,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     }
                     // 紐付き有無によって表示を制御
                     if (_isMakerPassword2 == false && (_infoControllerCom.CmnMntInfStatus.MaintenanceInfoFRAMDataErrorStatus & 0x0001) != 0x0001
-                        && !((_infoControllerCom.TypeController == ControllerType.RSEL || _infoControllerCom.TypeController == ControllerType.ASEL) && (_infoControllerCom.PatternDataErrorMemory & 0x00000001) == 0x00000001))
+                        && !((_infoControllerCom.TypeController == TypeController.RSEL || _infoControllerCom.TypeController == TypeController.ASEL) && (_infoControllerCom.PatternDataErrorMemory & 0x00000001) == 0x00000001))
                     {
                         //与えられた条件以下のとき紐付き設定・初期化ボタン非表示
                         _ShowInitInfoButton = false;
@@ -225,26 +225,26 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                                 case "MaxCommandedMotorCurrentDetectionTime":
                                 case "MaxActualMotorCurrent_PercentRated":
                                 case "MaxActualMotorCurrentDetectionTime":
-                                    isShow = _isMakerPassword2 && (_infoControllerCom.TypeController == ControllerType.RSEL || _infoControllerCom.TypeController == ControllerType.ASEL);
+                                    isShow = _isMakerPassword2 && (_infoControllerCom.TypeController == TypeController.RSEL || _infoControllerCom.TypeController == TypeController.ASEL);
                                     break;
                                 // These rows show only on XSEL_P_Q, and they do not need the maker
                                 // password.
                                 case "TotalFanDriveTime_DayHourMin":
                                 case "OverloadWarningLevel":
-                                    isShow = _infoControllerCom.TypeController == ControllerType.XSEL_P_Q;
+                                    isShow = _infoControllerCom.TypeController == TypeController.XSEL_P_Q;
                                     break;
                                 case "TotalTravelDistance_Setting":
-                                    isShow = _infoControllerCom.TypeController == ControllerType.RSEL || _infoControllerCom.TypeController == ControllerType.ASEL;
+                                    isShow = _infoControllerCom.TypeController == TypeController.RSEL || _infoControllerCom.TypeController == TypeController.ASEL;
                                     break;
                                 case "TotalTravelDistance_2":
                                     // The alert status is looked up with the indexer, not
                                     // TryGetValue, so both the group key and the axis key must
                                     // exist in ActMntInfStatusDict.
                                     isUnderAlert = _infoControllerCom.ActMntInfStatusDict[(int)_selectAxisGroup][(int)_selectAxis].TotalTravelDistanceAlertStatus == 1;
-                                    isShow = _infoControllerCom.TypeController == ControllerType.RSEL || _infoControllerCom.TypeController == ControllerType.ASEL;
+                                    isShow = _infoControllerCom.TypeController == TypeController.RSEL || _infoControllerCom.TypeController == TypeController.ASEL;
                                     break;
                                 case "TotalTravelDistance_Setting_GreaseRefill":
-                                    isShow = (_infoControllerCom.TypeController == ControllerType.XSEL_P_Q);
+                                    isShow = (_infoControllerCom.TypeController == TypeController.XSEL_P_Q);
                                     break;
                                 case "TotalMovementCount":
                                     isUnderAlert = _infoControllerCom.ActMntInfStatusDict[(int)_selectAxisGroup][(int)_selectAxis].TotalMovementCountAlertStatus == 1;
@@ -257,7 +257,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                                 // TotalTravelDistance_2 share the same alert status.
                                 case "TotalTravelDistance":
                                     isUnderAlert = _infoControllerCom.ActMntInfStatusDict[(int)_selectAxisGroup][(int)_selectAxis].TotalTravelDistanceAlertStatus == 1;
-                                    isShow = _infoControllerCom.TypeController == ControllerType.XSEL_P_Q;
+                                    isShow = _infoControllerCom.TypeController == TypeController.XSEL_P_Q;
                                     break;
                                 default:
                                     isShow = _isMakerPassword2;
@@ -349,7 +349,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     InfoAxisPhysical? infoAxisPhysical = InfoConnectionService.GetInfoAxisPhysical(_ipAddressSelController, infoAxes.NoUnit, infoAxes.NoAxisUnit);
                     // Encoder (AREG) rows are added only on RSEL or ASEL. They go after the axis
                     // rows, and numbering continues from i.
-                    if (_infoControllerCom.TypeController == ControllerType.RSEL || _infoControllerCom.TypeController == ControllerType.ASEL)
+                    if (_infoControllerCom.TypeController == TypeController.RSEL || _infoControllerCom.TypeController == TypeController.ASEL)
                     {
                         var aregMaintenanceInfoDict = _infoControllerCom.AREGMaintenanceInfoDict;
 
@@ -513,15 +513,15 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     break;
                 }
                 // Read on slave
-                case NameCmd.ResReadOnSlaveMaintenanceInfo:
+                case NameCmd.SetInfoMntCtl:
                 // Read on slave
-                case NameCmd.ResReadOnSlaveMaintenanceInfoAREG_A:
+                case NameCmd.SetInfoMntAct:
                 // Read on slave
-                case NameCmd.ResReadOnSlaveMaintenanceInfoAREG_B_1:
+                case NameCmd.SetInfoMntActOdom:
                 // Read on slave
-                case NameCmd.ResReadOnSlaveMaintenanceInfoAREG_B_2:
-                case NameCmd.ResReadOnSlaveMaintenanceInfoAxis_ActuatorReplacementTime:
-                case NameCmd.ResReadOnSlaveMaintenanceInfoAxis_GreaseRefillTime:
+                case NameCmd.SetInfoMntActTfan:
+                case NameCmd.ChngActInfoMnt:
+                case NameCmd.NotifRefuel:
                      // Once a read on slave has finished, the display data is requested again
                      // through a timer, and the controls are unlocked.
                      StartTimer(GetDisplayDataEvent);
@@ -529,7 +529,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                      UpdateDisableButton();
                      break;
                 // Clear Disconnect Count
-                case NameCmd.ResFinPairingIdClr:
+                case NameCmd.SndSlvCmndDrv:
                     _isUnderAllDisable = false;
                     // _isFinPairingIdClr is set before UpdateDisableButton, so the button state
                     // reflects the finished clear.
@@ -537,20 +537,20 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     UpdateDisableButton();
                     break;
                 // receive update alarm state
-                case NameCmd.ResUpdSafeBoardInfoEndNtc:
-                case NameCmd.ResUpdSafeBoardInfoEndNtcAREG_A:
-                case NameCmd.ResUpdSafeBoardInfoEndNtcAREG_B:
+                case NameCmd.InitInfoMnt:
+                case NameCmd.InitAREGAInfoMnt:
+                case NameCmd.InitAREGBInfoMnt:
                     // Each end notice marks its own area as done. The areas are the main
                     // maintenance data, AREG A and AREG B.
-                    switch (infoConnectionService.NameCmd)
+                    switch (InfoConnectionService.NameCmd)
                     {
-                        case NameCmd.ResUpdSafeBoardInfoEndNtc:
+                        case NameCmd.InitInfoMnt:
                             _completeMaintenanceInfo = true;
                             break;
-                        case NameCmd.ResUpdSafeBoardInfoEndNtcAREG_A:
+                        case NameCmd.InitAREGAInfoMnt:
                             _completeMaintenanceInfoAREGA = true;
                             break;
-                        case NameCmd.ResUpdSafeBoardInfoEndNtcAREG_B:
+                        case NameCmd.InitAREGBInfoMnt:
                             _completeMaintenanceInfoAREGB = true;
                             break;
                         default:
@@ -565,11 +565,11 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     }
                     SoftwareReset();                    
                     break;
-                case NameCmd.ResResetController:
+                case NameCmd.SoftwareReset:
                     // Software reset if Initialize succeeded
                     SoftwareReset();
                     break;
-                case NameCmd.ResWriteFlashRom:
+                case NameCmd.WrtFROM:
                     // Write the non-volatile memory of the controller
                     WriteFlashRom();
                     break;

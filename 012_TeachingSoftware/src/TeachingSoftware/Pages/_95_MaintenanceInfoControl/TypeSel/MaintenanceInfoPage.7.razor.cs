@@ -54,8 +54,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 _alertType = AlertType.Info;
                 _popupMessage = MSG_INITIALIZE_MAINTENANCE_INFORMATION;
                 await HandlePopupAsync(
-                    OpenPopup: () => _isAlertPopupVisible = true,
-                    ClosePopup: () => _isAlertPopupVisible = false);
+                    showAction: () => _isAlertPopupVisible = true,
+                    hideAction: () => _isAlertPopupVisible = false);
                 // Cancel was displayed
                 if (!_isOkSelected)
                 {
@@ -263,8 +263,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         _alertType         = AlertType.Error;
                         _popupMessage      = MSG_ERROR_SERVO_ON;
                         await HandlePopupAsync(
-                                OpenPopup: () => _isAlertPopupVisible = true,
-                                ClosePopup: () => _isAlertPopupVisible = false);
+                                showAction: () => _isAlertPopupVisible = true,
+                                hideAction: () => _isAlertPopupVisible = false);
                         _isUnderAllDisable = false;
                         UpdateDisableButton();
                         return;
@@ -280,8 +280,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             // Message area display
                             _alertType = AlertType.Info;
                             await HandlePopupAsync(
-                                    OpenPopup: () => _isClearTargetPopupVisible = true,
-                                    ClosePopup: () => _isClearTargetPopupVisible = false);
+                                    showAction: () => _isClearTargetPopupVisible = true,
+                                    hideAction: () => _isClearTargetPopupVisible = false);
                             // The clear-target popup leaves its selection in
                             // InitializationDataModel. A cancel, a missing model, or no boxes
                             // ticked all end the method without sending anything.
@@ -338,8 +338,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             // Message area display
                             _alertType = AlertType.Info;
                             await HandlePopupAsync(
-                                    OpenPopup: () => _isAlertPopupVisible = true,
-                                    ClosePopup: () => _isAlertPopupVisible = false);
+                                    showAction: () => _isAlertPopupVisible = true,
+                                    hideAction: () => _isAlertPopupVisible = false);
                             // Cancel was displayed.
                             if (!_isOkSelected)
                             {
@@ -354,8 +354,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             _alertType = AlertType.Info;
                             _popupMessage = MSG_INITIALIZE_MAINTENANCE_INFORMATION;
                             await HandlePopupAsync(
-                                    OpenPopup: () => _isAlertPopupVisible = true,
-                                    ClosePopup: () => _isAlertPopupVisible = false);
+                                    showAction: () => _isAlertPopupVisible = true,
+                                    hideAction: () => _isAlertPopupVisible = false);
                             // Cancel was displayed
                             if (!_isOkSelected)
                             {
@@ -386,8 +386,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     _popupMessage = MSG_INITIALIZE_MAINTENANCE_INFORMATION;
                     _alertType = AlertType.Info;
                     await HandlePopupAsync(
-                        OpenPopup: () => _isAlertPopupVisible = true,
-                        ClosePopup: () => _isAlertPopupVisible = false);
+                        showAction: () => _isAlertPopupVisible = true,
+                        hideAction: () => _isAlertPopupVisible = false);
                     // Cancel was displayed
                     if (!_isOkSelected)
                     {
@@ -436,10 +436,10 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             }
 
             // When the controller is not in normal system mode
-            if (_infoControllerCom?.InfoSystemStatus.ModeSystem != ModeSystem.Normal)
+            if (_infoControllerCom?.InfoSystemStatus.ModeSystem != ModeSystem.ModeManual)
             {
                 //Displays a message in the message area
-                await DispSystemErrPopup(systemErrCodeB0Dec: 781, systemErrCodeB1Dec: 2445);
+                await DispSystemErrPopup(781, 2445);
                 // Re-enables the buttons after the system error popup, the same as the other
                 // exits.
                 _isUnderAllDisable = false;

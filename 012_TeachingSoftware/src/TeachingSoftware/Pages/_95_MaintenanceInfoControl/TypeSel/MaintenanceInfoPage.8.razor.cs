@@ -37,8 +37,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 // Error routing
                 _alertType = AlertType.Error;
                 await HandlePopupAsync(
-                    onOpen: () => _isErrorPopupVisible = true,
-                    onClose: () => _isErrorPopupVisible = false
+                    showAction: () => _isErrorPopupVisible = true,
+                    hideAction: () => _isErrorPopupVisible = false
                 );
                 // Go back
                 await JSRuntime.InvokeVoidAsync("history.back");
@@ -54,8 +54,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 // Error routing
                 _alertType = AlertType.Error;
                 await HandlePopupAsync(
-                    onOpen: () => _isErrorPopupVisible = true,
-                    onClose: () => _isErrorPopupVisible = false
+                    showAction: () => _isErrorPopupVisible = true,
+                    hideAction: () => _isErrorPopupVisible = false
                 );
                 // Go back
                 await JSRuntime.InvokeVoidAsync("history.back");
@@ -81,6 +81,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 _ctrlSelmanager?.FuncMntInfo.RejectEventControllerMaintenanceInfoResult(ReceivedResultAsyncProcess);
                 _ctrlSelmanager?.FuncMntInfo.RejectEventOccurredTaskError(Occurred_TaskError);
                 InfoConnectionService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
+                InfoConnectionService.StateChanged -= OnStateChanged;
 
 
                 // Regist Event received result async process from selector control manager
@@ -91,6 +92,9 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 
                 // Regist Event received result async process
                 InfoConnectionService.ReceivedResultAsyncProcess += ReceivedResultAsyncProcess;
+
+                // Regist event the maintenance results of the controller (the grids' rows)
+                InfoConnectionService.StateChanged += OnStateChanged;
 
                 #endregion
                 #endregion
@@ -188,7 +192,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
 
                         // Check is controller RSEL (firm type 220) and connects fan
                         // 220: RSELコントローラ
-                        if (_infoControllerCom.TypeController == ControllerType.Rsel)
+                        if (_infoControllerCom.TypeController == TypeController.RSEL)
                         {
                             bool? isConnectFan = _ctrlSelmanager.FuncCom.ConnectsFanRsel();
 
@@ -215,8 +219,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     // Error routing
                     _alertType = AlertType.Error;
                     await HandlePopupAsync(
-                        onOpen: () => _isErrorPopupVisible = true,
-                        onClose: () => _isErrorPopupVisible = false
+                        showAction: () => _isErrorPopupVisible = true,
+                        hideAction: () => _isErrorPopupVisible = false
                     );
                     // Go back
                     await JSRuntime.InvokeVoidAsync("history.back");

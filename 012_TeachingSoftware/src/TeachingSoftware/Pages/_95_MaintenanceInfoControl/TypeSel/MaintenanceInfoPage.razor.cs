@@ -616,6 +616,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             // Buttons are re-enabled first. allDisable locks them when the edit popup opens, and
             // every path below ends in UpdateDisableButton.
             _isUnderAllDisable = false;
+            _validationFailedPropertyName = string.Empty;
             if (_isControllerTabSelected)
             {
                 // Polling is stopped before writing so that a refresh cannot overwrite or race the
@@ -748,13 +749,13 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         byte axisGroup = 0;
                         byte axisModbis = 0;
                         byte address = 20; //0x0014;
-                        if (_infoControllerCom.TypeController == 220)
+                        if ((int)_infoControllerCom.TypeController == 220)
                         {
                             codeTypeController = 3;
                             axisGroup = _selectAxisGroup;
                             axisModbis = _selectAxis;
                         }
-                        else if ((_infoControllerCom.TypeController == 221) || (_infoControllerCom.TypeController == 222))
+                        else if (((int)_infoControllerCom.TypeController == 221) || ((int)_infoControllerCom.TypeController == 222))
                         {
                             codeTypeController = 12;
                             axisGroup = 0;
@@ -795,13 +796,13 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         axisGroup = 0;
                         axisModbis = 0;
                         address = 148; //0x0094  "給油後走行距離"設定値
-                        if (_infoControllerCom.TypeController == 220)
+                        if ((int)_infoControllerCom.TypeController == 220)
                         {
                             codeTypeController = 3;
                             axisGroup = _selectAxisGroup;
                             axisModbis = _selectAxis;
                         }
-                        else if ((_infoControllerCom.TypeController == 221) || (_infoControllerCom.TypeController == 222))
+                        else if (((int)_infoControllerCom.TypeController == 221) || ((int)_infoControllerCom.TypeController == 222))
                         {
                             codeTypeController = 12;
                             axisGroup = 0;
@@ -836,13 +837,13 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         axisGroup = 0;
                         axisModbis = 0;
                         address = 222; //0x00DE
-                        if (_infoControllerCom.TypeController == 220)
+                        if ((int)_infoControllerCom.TypeController == 220)
                         {
                             codeTypeController = 3;
                             axisGroup = _selectAxisGroup;
                             axisModbis = _selectAxis;
                         }
-                        else if ((_infoControllerCom.TypeController == 221) || (_infoControllerCom.TypeController == 222))
+                        else if (((int)_infoControllerCom.TypeController == 221) || ((int)_infoControllerCom.TypeController == 222))
                         {
                             codeTypeController = 12;
                             axisGroup = 0;
@@ -876,13 +877,13 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         axisGroup = 0;
                         axisModbis = 0;
                         address = 144; //0x0090
-                        if (_infoControllerCom.TypeController == 220)
+                        if ((int)_infoControllerCom.TypeController == 220)
                         {
                             codeTypeController = 3;
                             axisGroup = _selectAxisGroup;
                             axisModbis = _selectAxis;
                         }
-                        else if ((_infoControllerCom.TypeController == 221) || (_infoControllerCom.TypeController == 222))
+                        else if (((int)_infoControllerCom.TypeController == 221) || ((int)_infoControllerCom.TypeController == 222))
                         {
                             codeTypeController = 12;
                             axisGroup = 0;
@@ -1014,7 +1015,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             }
             else
             {
-                 _selectedCellFormat = DisplayFormatType.String;
+                 _selectedCellFormat = DisplayFormatType.Unknown;
             }
         }
 

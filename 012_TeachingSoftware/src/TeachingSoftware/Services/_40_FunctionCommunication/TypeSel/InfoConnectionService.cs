@@ -54,6 +54,12 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
         /// <summary>非同期処理の結果受信イベント</summary>
         public event EventHandler<ReceivedResultAsyncProcessEventArgs> ReceivedResultAsyncProcess;
 
+        /// <summary>最後に結果を受けたメンテナンス情報のコマンド（StateChangedで通知）</summary>
+        public SelControllerLibrary.Enum.NameCmd NameCmd { get; private set; }
+
+        /// <summary>メンテナンス情報の結果受信イベント</summary>
+        public event EventHandler<EventArgs> StateChanged;
+
         public InfoConnectionService(CallanoSupervisionManager callanoSupervisionManager)
         {
             _applicationControlService = callanoSupervisionManager.ApplicationControlService;
@@ -215,7 +221,8 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
             EventHandler<NoticeInfoMonitorEventArgs<InfoSystemStatus>> NoticeInfoSystemMonitor,
             EventHandler<FinishDataLoadingEventArgs<InfoError>> FinishLoadSystemError,
             EventHandler<NoticeCommandResultEventArgs> NoticeCommandResult,
-            EventHandler<OccurredTaskErrorEventArgs<SelControllerLibrary.Enum.TaskSystem>> OccurredTaskError);
+            EventHandler<OccurredTaskErrorEventArgs<SelControllerLibrary.Enum.TaskSystem>> OccurredTaskError,
+            EventHandler<SelControllerLibrary.Enum.NameCmd> NoticeMaintenanceInfoResult);
 
         private Registration Register(string ipAddress, ushort portNumber, ControlSelManager control)
         {
@@ -236,18 +243,28 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
                 },
                 (_, e) =>
                 {
-                    // Of the system commands, only the flash ROM write is reported to the pages.
+                    // Of the system commands, the flash ROM write and the software reset are reported to the pages.
                     if (e.NameCmd == SelControllerLibrary.Enum.NameCmd.WrtFROM)
                     {
                         OnReceivedResult(ipAddress, e.Result, NameAsyncProcess.WriteFROM);
                     }
+                    else if (e.NameCmd == SelControllerLibrary.Enum.NameCmd.SoftwareReset)
+                    {
+                        OnReceivedResult(ipAddress, e.Result, NameAsyncProcess.ExecuteSoftwareReset);
+                    }
                 },
-                (_, e) => OnReceivedResult(ipAddress, false, NameAsyncProcess.OccurredErrorSystemMonitor));
+                (_, e) => OnReceivedResult(ipAddress, false, NameAsyncProcess.OccurredErrorSystemMonitor),
+                (_, nameCmd) =>
+                {
+                    NameCmd = nameCmd;
+                    StateChanged?.Invoke(this, EventArgs.Empty);
+                });
             control.FuncCom.RegistEventFinishedConnection(registration.FinishedConnection);
             control.FuncSystem.RegistEventNoticeInfoSystemMonitor(registration.NoticeInfoSystemMonitor);
             control.FuncSystem.RegistEventFinishLoadSystemError(registration.FinishLoadSystemError);
             control.FuncSystem.RegistEventNoticeCommandResult(registration.NoticeCommandResult);
             control.FuncSystem.RegistEventOccurredTaskError(registration.OccurredTaskError);
+            control.FuncMntInfo.RegistEventControllerMaintenanceInfoResult(registration.NoticeMaintenanceInfoResult);
             _registrations[ipAddress] = registration;
             return registration;
         }
@@ -259,6 +276,7 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
             control.FuncSystem.RejectEventFinishLoadSystemError(registration.FinishLoadSystemError);
             control.FuncSystem.RejectEventNoticeCommandResult(registration.NoticeCommandResult);
             control.FuncSystem.RejectEventOccurredTaskError(registration.OccurredTaskError);
+            control.FuncMntInfo.RejectEventControllerMaintenanceInfoResult(registration.NoticeMaintenanceInfoResult);
             _registrations.TryRemove(ipAddress, out _);
         }
 
