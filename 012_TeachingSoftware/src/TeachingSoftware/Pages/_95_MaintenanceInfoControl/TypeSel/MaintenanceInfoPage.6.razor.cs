@@ -169,11 +169,12 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 {
                     // The first axis response after _isInqData was cleared is skipped and only
                     // re-arms the flags. It also ends the export window, so rows are built only
-                    // from the next response.
+                    // from the next response, which the polling asks for.
                     if (_isInqData == false)
                     {
                         _isInqData = true;
                         _isInqDataWhileExport=false;
+                        UpdateDisableButton();
                         break;
                     }
                     // 紐付き有無によって表示を制御
