@@ -3,7 +3,7 @@
 // command type of stubs/native/IFRegLib.c.
 namespace ControllerSimulator.Sel;
 
-public class SelControllerState
+public partial class SelControllerState
 {
     /// <summary>Error number of the error reply to a command the controller does not know.</summary>
     public const ushort ErrorCommand = 0x0C0;
@@ -113,6 +113,8 @@ public class SelControllerState
                     long bits = BitConverter.DoubleToInt64Bits(Reals.GetValueOrDefault((prg, no)));
                     return [(uint)(bits >> 32), (uint)bits];
                 });
+            case 0x35E: return InqVarStr(f.Short(), f.Long(), f.Long());
+            case 0x35F: return InqDatMonitPwrUnit(f.Byte(), f.Byte());
             case 0x32B: return InqInfoMntAct(f.Byte(), f.Byte(), f.Short(), f.Short());
             case 0x343:
                 {
