@@ -431,12 +431,12 @@
         // The name is a property, or an attribute given in markup.
         const nameOf = (r) => stateOf(r).props.name || r.getAttribute("name");
         const name = nameOf(el);
+        // The others are unchecked without events: only the radio chosen raises them.
         for (const other of group.querySelectorAll("[data-ig-type]")) {
             const os = stateOf(other);
             if (other === el || !os || os.kind !== "radio" || !os.props.checked || (name && nameOf(other) !== name)) continue;
             os.props.checked = false;
             other.querySelector(":scope > .fv-view").checked = false;
-            raise(os, "CheckedChanged", { value: false });
         }
         s.props.checked = true;
         raise(s, "Change", { detail: { checked: true, value: s.props.value } });
