@@ -22,9 +22,6 @@ public partial class SelControllerState
     /// <summary>The category of each word of the parameter count reply (0x354); -1: a word no category uses.</summary>
     private static readonly int[] ParameterCountWords = [0, 10, 12, 13, 14, -1, 15, 7, 8, -1, 9, 1, 2, 3, 4, 5, 6, 11, 16];
 
-    /// <summary>String variables, one character a number, by (program, number), program 0 global.</summary>
-    public Dictionary<(int Program, int No), byte> Strings { get; } = new();
-
     /// <summary>Replies whose data is text rather than words (symbol definitions 0x2A6, default axis group
     /// patterns 0x2A7); null for any other command.</summary>
     public string AnswerText(int type, SelFields f)
@@ -52,14 +49,6 @@ public partial class SelControllerState
     /// <summary>The parameter counts in the reply's word order.</summary>
     private uint[] InqQntParaMax() =>
         ParameterCountWords.Select(c => (uint)ParameterCounts.GetValueOrDefault(c)).ToArray();
-
-    /// <summary>String variables: program, first number, count, then a word a character, as many as one reply holds.</summary>
-    private uint[] InqVarStr(SelFields f)
-    {
-        short program = f.Short();
-        long top = f.Long(), qnt = Math.Min(f.Long(), MaxReplyWords - 3);
-        return [(uint)program, (uint)top, (uint)qnt, .. Range((int)top, (int)qnt).Select(no => (uint)Strings.GetValueOrDefault((program, no)))];
-    }
 
     /// <summary>Flags: program, first number, count, then the flags 32 to a word, the first in the lowest bit.</summary>
     private uint[] InqFlg(short program, short top, short qnt)

@@ -119,6 +119,8 @@ public partial class SelControllerState
                     long bits = BitConverter.DoubleToInt64Bits(Reals.GetValueOrDefault((prg, no)));
                     return [(uint)(bits >> 32), (uint)bits];
                 });
+            case 0x35E: return InqVarStr(f.Short(), f.Long(), f.Long());
+            case 0x35F: return InqDatMonitPwrUnit(f.Byte(), f.Byte());
             case 0x32B: return InqInfoMntAct(f.Byte(), f.Byte(), f.Short(), f.Short());
             case 0x343:
                 {
@@ -138,7 +140,6 @@ public partial class SelControllerState
             // the full data backup's inquiries (SelControllerState.Backup.cs)
             case 0x353: return InqQntStepCont(f.Short(), f.Short());
             case 0x354: return InqQntParaMax();
-            case 0x35E: return InqVarStr(f);
         }
         return null;
     }
