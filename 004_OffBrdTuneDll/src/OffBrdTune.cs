@@ -847,7 +847,8 @@ namespace OffBrdTuneDll
         Undefined = -1,     //!< 未設定
         Horizontal,         //!< 水平方向
         Vertical,             //!< 垂直方向
-        Normal, Reverse, FlipTowardMotor, DirGivenMotor,  //!< 006 の名前
+        // 006 の名前: the install bit of STN2 (set for Normal and Reverse, read back as FlipTowardMotor) marks horizontal
+        Normal = Horizontal, Reverse = Horizontal, FlipTowardMotor = Horizontal, DirGivenMotor = Vertical,
     }
     /// <summary>
     /// 言語

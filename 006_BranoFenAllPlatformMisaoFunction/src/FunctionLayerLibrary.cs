@@ -207,7 +207,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         Match = 53249,
         PropertyNotRegistered = 53250,
         Correct = 53251,
-        Success = 53252,
+        // The tuning checks compare a passed range check (Ok) with Success.
+        Success = Ok,
     }
 
     /// <summary>

@@ -1330,9 +1330,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 
             /// <summary> 小数部 </summary>
             Decimal = 1,
-            // Members the functions layer names (added).
-            IntegerPart = 2,
-            DecimalPart = 3,
         }
 
         /// <summary> 通信デバッグ : 範囲指定値の結合時の文字 </summary>

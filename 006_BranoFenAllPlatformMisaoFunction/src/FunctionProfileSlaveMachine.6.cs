@@ -306,13 +306,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 String[] valueArray = Math.Round(decimal.Parse(valueNormal, CultureInfo.InvariantCulture), digitsDecimalPlaces).ToString(CultureInfo.InvariantCulture).Split(Resource_fll.StringPeriod[0]);
 
                 // 整数部取得
-                valueDigitsDecimalPlace0 = valueArray[(int)IndexDataNumeric.IntegerPart];
+                valueDigitsDecimalPlace0 = valueArray[(int)IndexDataNumeric.Integer];
 
                 // 小数点あり
                 if (valueArray.GetLength(0) == Enum.GetNames(typeof(IndexDataNumeric)).GetLength(0))
                 {
                     // 小数点以下を取得
-                    valueDecimalBuffer = valueArray[(int)IndexDataNumeric.DecimalPart];
+                    valueDecimalBuffer = valueArray[(int)IndexDataNumeric.Decimal];
                 }
 
                 // A short fraction is padded to the requested width, so "1.5" with 3 places gives
@@ -364,7 +364,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             var values = dataSource.Split(Resource_fll.StringPeriod[0]);
             if (Enum.GetNames(typeof(IndexDataNumeric)).GetLength(0) == values.GetLength(0))
             {
-                digitDecimalPlacesNowValue = values[(int)IndexDataNumeric.DecimalPart].Length;
+                digitDecimalPlacesNowValue = values[(int)IndexDataNumeric.Decimal].Length;
             }
             var digitDecimalPlaces = (
                 digitDecimalPlacesNowValue -
@@ -415,8 +415,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else if (Enum.GetNames(typeof(IndexDataNumeric)).GetLength(0) == valueStringSplit.GetLength(0))
             {
-                Int64.Parse(valueStringSplit[(int)IndexDataNumeric.IntegerPart]);
-                Int64.Parse(valueStringSplit[(int)IndexDataNumeric.DecimalPart]);
+                Int64.Parse(valueStringSplit[(int)IndexDataNumeric.Integer]);
+                Int64.Parse(valueStringSplit[(int)IndexDataNumeric.Decimal]);
             }
             else
             {

@@ -72,9 +72,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// 処理結果：加速・減速時間不足
             /// </summary>
             LackTimeAccelerationDeceleration,
-            // Members the functions layer names (added).
-            Success = 6,
-            Normal = 7,
+            // Names the functions layer compares with for a passed item: the check writes Ok.
+            Success = Ok,
+            Normal = Ok,
         }
 
         /// <summary>
@@ -858,13 +858,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             /// 終了位置
             /// </summary>
             PositionEnd,
-            // Members the functions layer names (added).
-            Next = 3,
-            End = 4,
-            Distance = 5,
-            CountStroke = 6,
-            CountLoop = 7,
-            PositionPitch = 8,
+            // Names the functions layer reads the same three values under: the distance (CountStroke),
+            // the signed move (CountLoop, which the current calculations take for its direction) and the end.
+            Next = Displacement,
+            End = PositionEnd,
+            Distance = DistanceMoving,
+            CountStroke = DistanceMoving,
+            CountLoop = Displacement,
+            PositionPitch = PositionEnd,
         }
 
         /// <summary>
