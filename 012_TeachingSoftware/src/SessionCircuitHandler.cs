@@ -134,8 +134,9 @@ public class SessionCircuitHandler : CircuitHandler
             _logger.LogInformation($"Connection Down: 全タブ切断確認、クリーンアップ計測開始 SessionId={MaskSessionId(_sessionId)}");
 
             // Starts the cleanup countdown only after the last tab drops. A later ConnectionUp on
-            // the session stops it again.
-            await _cleanupSessionService.StartMeasurementAsync(_sessionId);
+            // the session stops it again. The countdown (minutes, its errors logged by itself) is not
+            // awaited: this connection's end would wait on it, and the server's stop on that.
+            _ = _cleanupSessionService.StartMeasurementAsync(_sessionId);
             await base.OnConnectionDownAsync(circuit, cancellationToken);
         }
 

@@ -49,8 +49,10 @@ namespace TeachingSoftware.Services
         /// </summary>
         private CancellationTokenSource _restartTokenSource;
 
-        /// <summary>停止要求を受けたか（1: 受けた）</summary>
-        private int _isStopRequested;
+        /// <summary>
+        /// 最初の停止処理（2回目以降の停止と破棄後の停止はこれを待つだけ）
+        /// </summary>
+        private Task _stopTask;
         /// <summary>
         /// モニター処理の実行状態を示すフラグ（volatile で同期）
         /// </summary>
@@ -136,12 +138,18 @@ namespace TeachingSoftware.Services
         /// </summary>
         /// <param name="cancellationToken">プロセス停止要求を通知するキャンセレーショントークン</param>
         /// <returns>停止処理の完了を表すタスク</returns>
-        public async Task Stop(CancellationToken cancellationToken)
+        public Task Stop(CancellationToken cancellationToken)
         {
-            // A host run by app.Run() is stopped twice when someone else also stops it (a test's host factory); the
-            // second stop would wait on what the first one's end disposes, so only the first stops.
-            if (Interlocked.Exchange(ref _isStopRequested, 1) == 1) return;
+            // A host run by app.Run() is stopped twice when someone else also stops it (a test's host factory), and
+            // each stopper disposes the host after its stop: only the first stops, the second waits for it.
+            lock (_restartLock)
+            {
+                return _stopTask ??= StopMonitoringAsync(cancellationToken);
+            }
+        }
 
+        private async Task StopMonitoringAsync(CancellationToken cancellationToken)
+        {
             Console.WriteLine("バックグラウンドモニターサービスを停止しています...");
 
             // 再起動中のトークン操作との競合を防ぐため、ロックを取得してキャンセル
@@ -551,6 +559,10 @@ namespace TeachingSoftware.Services
         /// </summary>
         public void Dispose()
         {
+            lock (_restartLock)
+            {
+                _stopTask ??= Task.CompletedTask;
+            }
             _executionSemaphore?.Dispose();
             _restartTokenSource?.Dispose();
         }
