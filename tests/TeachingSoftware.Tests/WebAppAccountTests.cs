@@ -1,9 +1,13 @@
+using Bunit;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using TeachingSoftware.Data._01_FunctionAuthentication.Database;
+using TeachingSoftware.Pages._01_FunctionAuthentication.Authentication;
+using TeachingSoftware.Properties;
 using TeachingSoftware.Services._00_FunctionBasicApplication.Database;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
+using TeachingSoftware.Services._76_FunctionCommon.Page;
 
 namespace TeachingSoftware.Tests;
 
@@ -55,5 +59,30 @@ public class WebAppAccountTests : IDisposable
         var hasher = scope.ServiceProvider.GetRequiredService<PasswordHasher>();
         Assert.True(hasher.VerifyPassword("Service#2024", user.PasswordHash, user.Salt));
         Assert.False(hasher.VerifyPassword("Service#2025", user.PasswordHash, user.Salt));
+    }
+
+    [Fact]
+    public async Task InitialSetupRefusesAConfirmationThatDoesNotMatchThePassword()
+    {
+        using var scope = _factory.Services.CreateScope();
+        var auth = scope.ServiceProvider.GetRequiredService<AuthenticationService>();
+        using var bunit = new BunitContext();
+        bunit.JSInterop.Mode = JSRuntimeMode.Loose;
+        bunit.Services.AddSingleton(_factory.Services.GetRequiredService<InitializedSetupService>());
+        bunit.Services.AddSingleton(auth);
+        bunit.Services.AddSingleton(scope.ServiceProvider.GetRequiredService<InfoPageService>());
+        bunit.Services.AddLogging();
+        var page = bunit.Render<InitialSetup>();
+
+        page.Find("#userId").Change("admin");
+        page.Find("#password").Change("Teach#2026a");
+        page.Find("#confirmPassword").Change("Teach#2026aX");
+        page.Find("form").Submit();
+        Assert.Equal(ResourceJapanese.MessagePasswordNotMatch, page.Find(".validation-message").TextContent);
+        Assert.False(await auth.HasAdminUserAsync());
+
+        page.Find("#confirmPassword").Change("Teach#2026a");
+        await page.Find("form").SubmitAsync();
+        Assert.True(await auth.HasAdminUserAsync());
     }
 }

@@ -1,4 +1,6 @@
+using System.ComponentModel.DataAnnotations;
 using TeachingSoftware.Data._01_FunctionAuthentication.Database.Entities;
+using TeachingSoftware.Properties;
 
 namespace TeachingSoftware.Data._01_FunctionAuthentication.Authentication
 {
@@ -83,6 +85,7 @@ namespace TeachingSoftware.Data._01_FunctionAuthentication.Authentication
 
         public string Password { get; set; } = string.Empty;
 
+        [Compare(nameof(Password), ErrorMessageResourceType = typeof(ResourceJapanese), ErrorMessageResourceName = nameof(ResourceJapanese.MessagePasswordNotMatch))]
         public string ConfirmPassword { get; set; } = string.Empty;
 
         public int UserLevel { get; set; }
@@ -99,6 +102,7 @@ namespace TeachingSoftware.Data._01_FunctionAuthentication.Authentication
 
         public string NewAdminPassword { get; set; } = string.Empty;
 
+        [Compare(nameof(NewAdminPassword), ErrorMessageResourceType = typeof(ResourceJapanese), ErrorMessageResourceName = nameof(ResourceJapanese.MessagePasswordNotMatch))]
         public string ConfirmNewAdminPassword { get; set; } = string.Empty;
     }
 }
