@@ -159,7 +159,17 @@ public partial class PanelAxisMonitor : ComponentBase
                 // read.
                 await Task.Delay(100);
                 var infoPanelAxisMonitor = new InfoPanelAxisMonitor();
-                var resultWidth = await JS.InvokeAsync<int?>("getElementWidth", _idPanel);
+                int? resultWidth;
+                try
+                {
+                    resultWidth = await JS.InvokeAsync<int?>("getElementWidth", _idPanel);
+                }
+                catch (JSDisconnectedException)
+                {
+                    // The tab left the page (reload, another address, closed) during the delay: its
+                    // circuit is gone, so there is nothing left to measure.
+                    return;
+                }
                 // A missing or zero width (for example, while the table is not yet shown because
                 // data is still pending) sends no callback.
                 if (resultWidth.HasValue && 0 < resultWidth.Value)
