@@ -126,15 +126,16 @@ namespace SelControllerLibrary.Ctrl.SubFunction
             {
                 return false;
             }
-            // The flags are reset and the first request is sent under the same lock as reply
-            // handling, so a reply cannot change the state mid-setup.
+            // The flags are reset under the lock that reply handling takes. The first request is
+            // sent after it: sending takes the communication lock, which reply handling holds while
+            // it waits for this one, so sending inside it could deadlock with a reply in progress.
             lock (lockMonitorProcess)
             {
                 m_isElapsedInterval = false;
                 m_isReceivedData = false;
                 m_interval = interval;
-                SendCommandMonitor();
             }
+            SendCommandMonitor();
 
             return true;
         }
