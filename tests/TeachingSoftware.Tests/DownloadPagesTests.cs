@@ -46,13 +46,13 @@ public sealed class DownloadPagesTests : IDisposable
     }
 
     // Ticks the row that shows the name, presses Download and returns the file the page hands to the browser.
-    private (string Name, byte[] Bytes) Download<T>(IRenderedComponent<T> page, string name) where T : IComponent
+    private async Task<(string Name, byte[] Bytes)> Download<T>(IRenderedComponent<T> page, string name) where T : IComponent
     {
-        page.Find("button").Click();
-        Assert.Contains(ResourceJapanese.MessageCheckBoxFill, page.Markup);
+        await page.Find("button").ClickAsync(new());
+        page.WaitForAssertion(() => Assert.Contains(ResourceJapanese.MessageCheckBoxFill, page.Markup));
 
         var download = _context.JSInterop.SetupVoid("downloadFileFromStream", _ => true);
-        page.FindAll("tr").First(row => row.TextContent.Contains(name)).QuerySelector("input")!.Change(true);
+        await page.FindAll("tr").First(row => row.TextContent.Contains(name)).QuerySelector("input")!.ChangeAsync(new() { Value = true });
         page.Find("button").Click();
         page.WaitForState(() => download.Invocations.Count == 1, TimeSpan.FromSeconds(10));
         var invocation = _context.JSInterop.VerifyInvoke("downloadFileFromStream");
@@ -71,7 +71,7 @@ public sealed class DownloadPagesTests : IDisposable
         var page = _context.Render<MonitorDataFilesPage>();
         page.WaitForAssertion(() => Assert.Contains("20000101000000.csv", page.Find("table").TextContent));
 
-        var (name, bytes) = Download(page, "20000101000000.csv");
+        var (name, bytes) = await Download(page, "20000101000000.csv");
         Assert.Equal("20000101000000.csv", name);
         Assert.Equal(await File.ReadAllBytesAsync(_created), bytes);
     }
@@ -86,7 +86,7 @@ public sealed class DownloadPagesTests : IDisposable
         var page = _context.Render<RegularBackupDownloadPage>();
         page.WaitForAssertion(() => Assert.Contains("test-download", page.Find("table").TextContent));
 
-        var (name, bytes) = Download(page, "test-download");
+        var (name, bytes) = await Download(page, "test-download");
         Assert.Equal(Path.GetFileName(_created) + ".zip", name);
         using var zip = new ZipArchive(new MemoryStream(bytes));
         using var entry = new StreamReader(zip.GetEntry("controller.prm")!.Open());
