@@ -74,14 +74,14 @@ public class WebAppAccountTests : IDisposable
         bunit.Services.AddLogging();
         var page = bunit.Render<InitialSetup>();
 
-        page.Find("#userId").Change("admin");
-        page.Find("#password").Change("Teach#2026a");
-        page.Find("#confirmPassword").Change("Teach#2026aX");
-        page.Find("form").Submit();
-        Assert.Equal(ResourceJapanese.MessagePasswordNotMatch, page.Find(".validation-message").TextContent);
+        await page.Find("#userId").ChangeAsync(new() { Value = "admin" });
+        await page.Find("#password").ChangeAsync(new() { Value = "Teach#2026a" });
+        await page.Find("#confirmPassword").ChangeAsync(new() { Value = "Teach#2026aX" });
+        await page.Find("form").SubmitAsync();
+        page.WaitForAssertion(() => Assert.Equal(ResourceJapanese.MessagePasswordNotMatch, page.Find(".validation-message").TextContent));
         Assert.False(await auth.HasAdminUserAsync());
 
-        page.Find("#confirmPassword").Change("Teach#2026a");
+        await page.Find("#confirmPassword").ChangeAsync(new() { Value = "Teach#2026a" });
         await page.Find("form").SubmitAsync();
         Assert.True(await auth.HasAdminUserAsync());
     }
