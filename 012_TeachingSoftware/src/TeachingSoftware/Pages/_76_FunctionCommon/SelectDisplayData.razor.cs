@@ -1103,9 +1103,10 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
         {
             _isDisableComponents = true;
 
-            //サーボ状態モニタ、制御機器通信モニタ、機器状態モニタ、保守、バックアップ、ポジション、アラームリスト
+            //サーボ状態モニタ、制御機器通信モニタ、機器状態モニタ、保守、バックアップ、ユーザーパラメーター、ポジション、アラームリスト
             if (_targetPageId == PageId.MONITOR_SERVO || _targetPageId == PageId.MONITOR_CONTROL_EQUIPMENT_COMMUNICATION
                 || _targetPageId == PageId.MONITOR_STATUS || _targetPageId == PageId.MAINTENANCE || _targetPageId == PageId.BACKUP
+                || _targetPageId == PageId.USER_PARA_EDIT_PC || _targetPageId == PageId.USER_PARA_LIST
                 || _targetPageId == PageId.CON_POS_EDIT_PC || _targetPageId == PageId.CON_POS_LIST || _targetPageId == PageId.CON_ALARM_LIST)
             {
                 ResultCheckedEnableFunction resultCheckedEnableFunction = new ResultCheckedEnableFunction();

@@ -56,10 +56,9 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
 
         private static readonly PageId[] USER_PARAMETER_PAGES = { PageId.USER_PARA_EDIT_PC, PageId.USER_PARA_LIST, PageId.USER_PARA_EDIT_MOBILE };
         /// <summary>
-        /// Pages where user parameters are being edited; this set differs from
-        /// USER_PARAMETER_PAGES, which holds the edit PC page but not the simple setting page.
+        /// Pages where user parameters are being edited (the PC edit page among them: its save's Yes is taken below).
         /// </summary>
-        private bool IsEditUserParameter => (InfoPageService.PageId == PageId.USER_PARA_LIST || InfoPageService.PageId == PageId.USER_PARA_EDIT_MOBILE || InfoPageService.PageId == PageId.USER_PAEA_SIMPLE_SETTING);
+        private bool IsEditUserParameter => (InfoPageService.PageId == PageId.USER_PARA_EDIT_PC || InfoPageService.PageId == PageId.USER_PARA_LIST || InfoPageService.PageId == PageId.USER_PARA_EDIT_MOBILE || InfoPageService.PageId == PageId.USER_PAEA_SIMPLE_SETTING);
         /// <summary>
         /// Set only by the Yes button on an edit page and read after a confirmation loop; it
         /// carries the user's answer from the popup event to the waiting method.

@@ -540,6 +540,13 @@ namespace TeachingSoftware.Shared.Layout.SideMenuArea
 			// Enabled once a SEL controller of known type is selected, as the other SEL items.
 			editSelItem.IsSelMenu = true;
 			editCategory.Items.Add(editSelItem);
+			editCategory.Items.Add(MakeSubCategoryItem(
+				title: ResourceJapanese.Parameter,
+				callback: OnParameterButtonClicked,
+				typeSystem: TypeSystem.Con,
+				requireConnect: true,
+				userLevelLimit: UserLevel.General
+			));
 
 			category.SubCategories.AddRange(new[] {
 				editCategory

@@ -12,7 +12,7 @@ using TeachingSoftware.Shared;
 namespace TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter
 {
     /// <summary>
-    /// ユーザーパラメータ画面の制御（一覧画面とメニューが使う）
+    /// ユーザーパラメータ画面の制御（一覧画面、編集画面とメニューが使う）
     /// 　編集中のユーザーパラメータ（InfoUserParameterService.UserParameter）から表示項目を作り、
     /// 　編集・コピー・保存・転送を行う
     /// </summary>
@@ -34,6 +34,19 @@ namespace TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParam
 
         /// <summary>コピーした値</summary>
         private string? _valueCopied;
+
+        /// <summary>元に戻す・やり直す編集履歴</summary>
+        private readonly Stack<DataHistoryEditingUserParameter> _historyUndo = new();
+        private readonly Stack<DataHistoryEditingUserParameter> _historyRedo = new();
+
+        /// <summary>貼り付ける値があるか</summary>
+        public bool IsCopied => _valueCopied != null;
+
+        /// <summary>元に戻せるか</summary>
+        public bool CanUndo => 0 < _historyUndo.Count;
+
+        /// <summary>やり直せるか</summary>
+        public bool CanRedo => 0 < _historyRedo.Count;
 
         /// <summary>非同期処理（読込・転送）の結果受信イベント</summary>
         public event EventHandler<ReceivedResultAsyncProcessEventArgs>? ReceivedResultAsyncProcess;
@@ -222,9 +235,60 @@ namespace TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParam
         /// <summary>コピーした値を番号に貼り付ける（属性の範囲外なら貼り付けない）</summary>
         public void Paste(int number)
         {
-            if (_valueCopied != null && _infoUserParameter.UserParameter.TryGetValue(number, out var item) && item.Attribute.IsWritable)
+            if (_valueCopied != null)
             {
-                item.SetValue(_valueCopied);
+                SetValue(number, _valueCopied);
+            }
+        }
+
+        /// <summary>
+        /// 番号に値を設定し、編集履歴に残す（書き込めない番号と属性の範囲外の値は設定しない）
+        /// </summary>
+        public bool SetValue(int number, string value)
+        {
+            if (!_infoUserParameter.UserParameter.TryGetValue(number, out var item) || !item.Attribute.IsWritable)
+            {
+                return false;
+            }
+            string valueBefore = item.Value;
+            if (!item.SetValue(value))
+            {
+                return false;
+            }
+            if (valueBefore != item.Value)
+            {
+                _historyUndo.Push(new DataHistoryEditingUserParameter { NumberItem = number, ValueBefore = valueBefore, ValueAfter = item.Value });
+                _historyRedo.Clear();
+            }
+            UpdateDisplay();
+            return true;
+        }
+
+        /// <summary>最後の編集を元に戻す</summary>
+        public void Undo()
+        {
+            if (_historyUndo.TryPop(out DataHistoryEditingUserParameter? history))
+            {
+                RestoreHistory(history.NumberItem, history.ValueBefore);
+                _historyRedo.Push(history);
+            }
+        }
+
+        /// <summary>元に戻した編集をやり直す</summary>
+        public void Redo()
+        {
+            if (_historyRedo.TryPop(out DataHistoryEditingUserParameter? history))
+            {
+                RestoreHistory(history.NumberItem, history.ValueAfter);
+                _historyUndo.Push(history);
+            }
+        }
+
+        private void RestoreHistory(int number, string value)
+        {
+            if (_infoUserParameter.UserParameter.TryGetValue(number, out var item))
+            {
+                item.SetValue(value);
                 UpdateDisplay();
             }
         }
