@@ -1,0 +1,186 @@
+using System.Net;
+using Bunit;
+using ControllerSimulator.Modbus;
+using ControllerSimulator.Sel;
+using FenvaVan.Blazor.Controls;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
+using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
+using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
+using TeachingSoftware.Pages._76_FunctionCommon;
+using TeachingSoftware.Services;
+using TeachingSoftware.Services._00_FunctionBasicApplication;
+using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
+using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
+using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
+using TeachingSoftware.Services._41_FunctionParameter.TypeCon;
+using TeachingSoftware.Shared.Layout;
+using TeachingSoftware.Shared.Layout.SideMenuArea;
+
+namespace TeachingSoftware.Tests;
+
+/// <summary>
+/// Jobs of the menus and monitor pages, rendered as a browser tab of the running app shows them (its pages and
+/// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
+/// parameter item through the display-data selection to the edit page, the top bar's selected-machine and home
+/// buttons, the SEL port monitor's symbol box.
+/// </summary>
+[Collection(nameof(VirtualizationLayerTests))]
+public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IDisposable
+{
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+    private readonly ConnectedApp app;
+    private readonly BunitContext tab;
+
+    public MenuPageJoinsTests(ConnectedApp app)
+    {
+        this.app = app;
+        tab = app.OpenTab();
+    }
+
+    public void Dispose() => tab.Dispose();
+
+    private NavigationManager Navigation => tab.Services.GetRequiredService<NavigationManager>();
+
+    [Fact]
+    public async Task SideMenuParameterItemReadsTheConControllersUserParametersAndOpensTheEditPageThatShowsThem()
+    {
+        ushort idTarget = ConnectionManager.Instance.GetIdTargetFunc(ConnectedApp.AddressCon, 1);
+        app.Session.UserOperateInformation.SelectingMachineInformation = new SelectingMachineInformation(idTarget, ConnectedApp.AddressCon, false);
+
+        var menu = tab.Render<SideMenu>();
+        // The Position category, then its parameter item once the tab's session is known.
+        await menu.InvokeAsync(() => menu.FindAll(".left-row-category-button")[1].Click());
+        IRenderedComponent<IgbButton> Item() => menu.FindComponents<IgbButton>().Single(b => b.Find("[data-ig-type]").TextContent.Trim() == "Parameter");
+        menu.WaitForAssertion(() => Assert.False(Item().Instance.Disabled), Wait);
+        await menu.InvokeAsync(() => Item().Find("[data-ig-type]").Click());
+        Assert.EndsWith($"/selectdisplaydata/{ConnectedApp.AddressCon}/01?displayno=24", Navigation.Uri);
+
+        // The selection page, opened at that address (displayno from it), reads the parameters and moves on.
+        tab.Render<SelectDisplayData>(p => p.Add(s => s.IpAddress, ConnectedApp.AddressCon).Add(s => s.SlaveAddress, "01"));
+        var read = tab.Services.GetRequiredService<InfoUserParameterService>();
+        await WaitUntil(() => !Navigation.Uri.Contains("/selectdisplaydata/"));
+        Assert.EndsWith($"/userparameter/edit/pc/{ConnectedApp.AddressCon}/01", Navigation.Uri);
+        Assert.NotEmpty(read.UserParameter);
+
+        var edit = tab.Render<UserParameterEdit>(p => p.Add(e => e.IpAddress, ConnectedApp.AddressCon).Add(e => e.SlaveAddress, "01"));
+        edit.WaitForAssertion(() => Assert.Equal(read.UserParameter.Count, edit.FindAll("tbody tr").Count), Wait);
+        var first = read.UserParameter.OrderBy(p => p.Key).First();
+        Assert.Equal(first.Key.ToString(), edit.Find("tbody tr td").TextContent.Trim());
+    }
+
+    [Fact]
+    public void TopBarSelectedMachineButtonOpensTheMachineSelectionAndHomeButtonTheHomePage()
+    {
+        var layout = tab.Render<MainLayoutContent>();
+        var topBar = layout.FindComponent<TopMenuArea>();
+
+        topBar.FindAll("[data-ig-type=WebButton]").First(b => b.TextContent.Contains("選択中機器")).Click();
+        Assert.EndsWith("/selection_machine", Navigation.Uri);
+
+        topBar.FindAll("[data-ig-type=WebButton]").First(b => b.InnerHtml.Contains("home.svg")).Click();
+        Assert.EndsWith("/home", Navigation.Uri);
+    }
+
+    [Fact]
+    public async Task SelPortMonitorSymbolBoxShowsTheSymbolColumnAndDisablesTheRadixTogglesUntilUnticked()
+    {
+        var monitor = tab.Render<PortMonitor>(p => p.Add(m => m.IpAddress, ConnectedApp.AddressSel).Add(m => m.TypeId, 0));
+        var symbol = monitor.FindComponent<IgbCheckbox>();
+        IEnumerable<IgbToggleButton> RadixToggles() => monitor.FindComponents<IgbToggleButton>().Take(3).Select(t => t.Instance);
+        bool SymbolColumnShown() => monitor.FindComponents<IgbColumn>().Any(c => c.Instance.Field == "Symbol" && !c.Instance.Hidden);
+
+        Assert.False(SymbolColumnShown());
+        Assert.All(RadixToggles(), t => Assert.False(t.Disabled));
+
+        // The browser reports the tick as the checkbox's new state.
+        await monitor.InvokeAsync(() => symbol.Instance.CheckedChanged.InvokeAsync(true));
+        Assert.True(SymbolColumnShown());
+        Assert.All(RadixToggles(), t => Assert.True(t.Disabled));
+
+        await monitor.InvokeAsync(() => symbol.Instance.CheckedChanged.InvokeAsync(false));
+        Assert.False(SymbolColumnShown());
+        Assert.All(RadixToggles(), t => Assert.False(t.Disabled));
+    }
+
+    private static async Task WaitUntil(Func<bool> condition)
+    {
+        for (var waited = TimeSpan.Zero; !condition() && waited < Wait; waited += TimeSpan.FromMilliseconds(100))
+        {
+            await Task.Delay(100);
+        }
+    }
+
+    /// <summary>
+    /// The app started against the simulator (Con controller at 127.0.0.2, SEL controller at 127.0.0.3, as its
+    /// settings list them), its administrator logged in, and browser tabs over its services: the app's singletons,
+    /// and per-tab services made in the tab with its navigation and browser scripts.
+    /// </summary>
+    public sealed class ConnectedApp : IAsyncLifetime
+    {
+        public const string AddressCon = "127.0.0.2";
+        public const string AddressSel = "127.0.0.3";
+        private readonly ModbusTcpSimulator modbus = new(new ControllerModbusDevice(), IPAddress.Parse(AddressCon), 502);
+        private readonly SelControllerSimulator sel = new();
+        private IServiceCollection appServices = null!;
+        private string sessionId = string.Empty;
+
+        public WebApplicationFactory<Program> Factory { get; private set; } = null!;
+
+        public AuthenticatedSession Session => Factory.Services.GetRequiredService<AuthenticationStateManager>().ValidateSession(sessionId)!;
+
+        public async Task InitializeAsync()
+        {
+            modbus.Start();
+            sel.Start(IPAddress.Parse(AddressSel), 64511);
+            string id = Guid.NewGuid().ToString("N");
+            Factory = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
+                .UseSetting("ConnectionStrings:ApplicationDb", $"Data Source=db/test-menu-{id}.db")
+                .UseSetting("ConnectionStrings:DefaultDb", $"Data Source=db/test-menu-default-{id}.db")
+                .ConfigureServices(services => appServices = services));
+            var automaticConnection = Factory.Services.GetRequiredService<AutomaticConnectionService>();
+            for (int wait = 0; wait < 240 && !(automaticConnection.IsCompletedConnecting && SelCtrlManager.Instance.GetControlSel(AddressSel) != null); wait++)
+            {
+                await Task.Delay(500);
+            }
+            using var scope = Factory.Services.CreateScope();
+            var auth = scope.ServiceProvider.GetRequiredService<AuthenticationService>();
+            Assert.True((await auth.RegisterInitializingUserAsync("admin", "Admin#2024pass", 1)).Success);
+            sessionId = (await auth.LoginAsync("admin", "Admin#2024pass", "127.0.0.1")).SessionId!;
+        }
+
+        /// <summary>A browser tab of the logged-in administrator.</summary>
+        public BunitContext OpenTab()
+        {
+            var tab = new BunitContext();
+            tab.JSInterop.Mode = JSRuntimeMode.Loose;
+            tab.JSInterop.Setup<string>("localStorage.getItem", "sessionId").SetResult(sessionId);
+            foreach (ServiceDescriptor service in appServices.Where(s => !tab.Services.Any(t => t.ServiceType == s.ServiceType)).ToList())
+            {
+                if (service.Lifetime == ServiceLifetime.Singleton && !service.ServiceType.IsGenericTypeDefinition && !service.IsKeyedService)
+                {
+                    tab.Services.AddSingleton(service.ServiceType, _ => Factory.Services.GetRequiredService(service.ServiceType));
+                }
+                else
+                {
+                    tab.Services.Add(service);
+                }
+            }
+            return tab;
+        }
+
+        public Task DisposeAsync()
+        {
+            Factory.Services.GetRequiredService<ControllerConnectionService>().Disconnect();
+            SelCtrlManager.Instance.DeleteControlSel(AddressSel);
+            ConnectionManagerSel.Instance.RemoveInfoConnection(AddressSel);
+            Factory.Dispose();
+            modbus.Stop();
+            sel.Stop();
+            return Task.CompletedTask;
+        }
+    }
+}
