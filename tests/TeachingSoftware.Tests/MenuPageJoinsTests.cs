@@ -29,7 +29,7 @@ namespace TeachingSoftware.Tests;
 /// buttons, the SEL port monitor's symbol box.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
-public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IDisposable
+public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
 {
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
     private readonly ConnectedApp app;
@@ -41,7 +41,13 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         tab = app.OpenTab();
     }
 
-    public void Dispose() => tab.Dispose();
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>
+    /// The tab's pages end; its services are left to the app, whose singletons they hand on (disposing them would
+    /// dispose those).
+    /// </summary>
+    public Task DisposeAsync() => tab.DisposeComponentsAsync();
 
     private NavigationManager Navigation => tab.Services.GetRequiredService<NavigationManager>();
 
