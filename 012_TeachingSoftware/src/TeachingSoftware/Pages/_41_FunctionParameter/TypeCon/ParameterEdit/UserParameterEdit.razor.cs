@@ -62,6 +62,11 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit
         /// </summary>
         private int _currentParameterNo;
 
+        /// <summary>
+        /// 受け付けなかった編集の数（入力欄を作り直して元の値を表示する）
+        /// </summary>
+        private int _countRejected;
+
         protected override void OnInitialized()
         {
             base.OnInitialized();
@@ -124,6 +129,7 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit
         {
             if (!_pageController!.SetValue(number, value ?? string.Empty))
             {
+                _countRejected++;
                 _pageController.UpdateDisplay();
             }
         }
