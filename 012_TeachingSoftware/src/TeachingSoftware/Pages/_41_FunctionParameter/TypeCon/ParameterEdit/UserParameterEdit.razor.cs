@@ -77,9 +77,6 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit
                 InfoPage.IpAddressController = IpAddress;
                 InfoPage.AddressSlave = Convert.ToByte(SlaveAddress, 16);
             }
-            // Apply menu.
-            LayoutService.PageMenuController = UserParameterMenuController;
-
             // AddressSlave is the controller number plus one, as on the list page.
             if (InfoPage.AddressSlave - 1 >= 0)
             {
@@ -94,6 +91,9 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit
             {
                 return;
             }
+
+            // Apply menu: after the first render, since the page left clears the layout's page menu when the address changes.
+            LayoutService.PageMenuController = UserParameterMenuController;
 
             // Online when this session uses the controller, else the file opened offline.
             ushort idTargetFunc = 0;
