@@ -80,7 +80,9 @@ public class Login : ComponentBase
             if (result.Success)
             {
                 await LocalStorageService.SetSessionId(result.SessionId!);
-                NavigateHome();
+                // Loaded anew, so that the circuit handler reads the session at the tab's first connection: the tab is
+                // counted, and closing it starts the session's cleanup.
+                Navigation.NavigateTo("/" + PageRouteProvider.GetPageRoute(PageId.HOME).Route, forceLoad: true);
             }
             else
             {
