@@ -218,11 +218,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         SequenceNo0ErrorCheck = 0,
         SequenceNotWorking = 1,
     }
+    /// <summary>User parameter numbers the controller-driver read names; the transfer side (FunctionParameterControl.12) writes them as 139, 5 and 166.</summary>
     internal enum NumberParameterUser
     {
-        HomeReturnOffset = 0,
-        HomeReturnDirection = 1,
-        UseOptionDcetControllerDriver = 2,
+        HomeReturnOffset = 139,
+        HomeReturnDirection = 5,
+        UseOptionDcetControllerDriver = 166,
     }
     internal enum OffsetIndexMessageExecute
     {

@@ -689,7 +689,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         Undefine = 5,
         Unused = 6,
         None = 7,
-        EnumerateString = 8,
+        // The position attribute reply gives a string item's maximum length under this name.
+        EnumerateString = String,
     }
 
     public enum TypeFormatFile
@@ -1321,7 +1322,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
         DisabledSystemParameter = 4,
         // Members the functions layer names (added).
-        None = 5,
+        None = Non,
         // The start value 012 gives before parsing a restriction name.
         Undefined = -1,
     }

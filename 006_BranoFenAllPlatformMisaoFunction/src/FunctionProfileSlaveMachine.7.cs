@@ -128,7 +128,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             Rotate,
             // Members the functions layer names (added).
-            NotOperating = 11,
+            NotOperating = Idle,
         }
 
         protected enum IndexSupportSymbol : int
