@@ -9,15 +9,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     public partial class FunctionPositionControl
     {
         /// <summary>
-        /// 限界値(項目の既定の小数桁で表した値)を指定の小数桁(null なら既定のまま)に合わせます。上限は切捨て、下限は切上げです。
+        /// 限界値(指定の小数桁で表した値、null なら項目の既定の小数桁)を、その小数桁での項目の既定の範囲に収めます。上限は既定の上限以下、下限は既定の下限以上です。
         /// </summary>
         private int[] AdjustLimitValueRc(AttributeItemPosition attributeItemPosition, int[] valuesLimit, int? digitsDecimalPlaces, bool isUpper)
         {
-            int shift = (digitsDecimalPlaces ?? attributeItemPosition.DigitsDecimalPlaces) - attributeItemPosition.DigitsDecimalPlaces;
-            long scale = (long)Math.Pow(10, Math.Abs(shift));
-            return valuesLimit.Select(value => shift >= 0
-                ? (int)Math.Min(int.MaxValue, Math.Max(int.MinValue, value * scale))
-                : (int)(isUpper ? Math.Floor((double)value / scale) : Math.Ceiling((double)value / scale))).ToArray();
+            double scale = Math.Pow(10, (digitsDecimalPlaces ?? attributeItemPosition.DigitsDecimalPlaces) - attributeItemPosition.DigitsDecimalPlaces);
+            double bound = (isUpper ? attributeItemPosition.UpperLimitValues.Max() : attributeItemPosition.LowerLimitValues.Min()) * scale;
+            return valuesLimit.Select(value => (int)(isUpper ? Math.Min(value, bound) : Math.Max(value, bound))).ToArray();
         }
 
         /// <summary>

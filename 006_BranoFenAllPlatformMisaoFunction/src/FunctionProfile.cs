@@ -4254,7 +4254,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
         ///     true: 要素数が一致しなければエラー, false: 要素数以上ならOK
         /// </param>
         /// <returns> 判定結果 </returns>
-        internal bool CheckMessageFillLength(string[] messageRequest, OffsetIndexMessageRequest offsetIndexMessageRequest, bool isErrorCountOver = true) {
+        internal bool CheckMessageFillLength(string[] messageRequest, OffsetIndexMessageRequest offsetIndexMessageRequest, bool isErrorCountOver = false) {
             bool isCheckMessageFillLength = false;
 
             // The required length is header + offset + 1. For example, a header of N with offset 2

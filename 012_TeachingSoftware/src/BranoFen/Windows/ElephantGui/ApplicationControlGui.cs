@@ -596,7 +596,7 @@ namespace BranoFen.Windows.ElephantGui
         }
 
         /// <summary>
-        /// 入力範囲の文字列を範囲の一覧にする. The ranges are separated by ';'; each is "minimum~maximum",
+        /// 入力範囲の文字列を範囲の一覧にする. The ranges are separated by ';'; each is "minimum_maximum",
         /// a single value, or "start:offset:count" (evenly stepped values, whose maximum is
         /// start + offset × (count − 1) written in the data format).
         /// </summary>
@@ -605,7 +605,7 @@ namespace BranoFen.Windows.ElephantGui
             var ranges = new List<Range>();
             foreach (string item in text.Split(';'))
             {
-                string[] bounds = item.Split('~');
+                string[] bounds = item.Split('_');
                 string[] steps = item.Split(':');
                 if (bounds.Length == 2)
                 {
