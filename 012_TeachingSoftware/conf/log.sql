@@ -11,13 +11,16 @@ PRAGMA user_version = 1;
 -- 010: slave machine attributes, registers and their bits, proprietary categories, buffers,
 -- members, support processing and the index table's layout.
 CREATE TABLE SlaveMachine (CodeSystem INTEGER, CodeUnit INTEGER, Name TEXT, SeriesSlaveMachine INTEGER, TypeSlaveMachine INTEGER, CountAxis INTEGER, FlagIsSupport INTEGER, TimeoutCommandReportIdSubordinateDriver INTEGER, FlagHasIndexTable INTEGER, IsNormalOrderCoilAddress INTEGER, MethodControlSlaveMachine INTEGER, DriveModeSwitch INTEGER);
-INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 62, 1, 1, 0, 1, 1, 0, 0);
+INSERT INTO SlaveMachine VALUES (32, 1, 'SIM', 1, 1, 1, 1, 0, 1, 1, 0, 0);
 
 CREATE TABLE AttributeRegister (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER);
-INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (3, 1, 'STAT', 1, 0), (3, 2, 'axif', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (12, 1, 'ZON1', 1, 0), (2, 1, 'MIO1', 1, 0), (5, 1, 'alc', 1, 0), (5, 2, 'ala', 2, 0), (5, 3, 'alt', 2, 0);
+INSERT INTO AttributeRegister VALUES (8, 1, 'PRM1', 1, 1), (8, 2, 'PRM2', 1, 1), (8, 3, 'PRM3', 2, 1), (8, 4, 'ctlf', 2, 1), (8, 5, 'maxa', 1, 1), (8, 6, 'maxd', 1, 1), (8, 7, 'spio', 1, 1), (8, 8, 'mxph', 1, 1), (3, 1, 'STAT', 1, 0), (3, 2, 'axif', 1, 0), (3, 3, 'maxp', 1, 0), (3, 4, 'pde0', 2, 0), (3, 5, 'pde1', 2, 0), (3, 6, 'mini', 1, 0), (3, 7, 'minv', 1, 0), (1, 1, 'SUP1', 1, 0), (6, 1, 'PRD1', 1, 0), (19, 1, 'API1', 1, 0), (20, 1, 'APO1', 1, 0), (256, 1, 'SYS1', 1, 0), (257, 1, 'MIR1', 1, 0), (257, 2, 'dsse', 1, 0), (257, 3, 'dss1', 1, 0), (257, 4, 'stat', 1, 0), (4, 1, 'MDR1', 1, 0), (9, 1, 'CDR1', 1, 0), (7, 1, 'AXS1', 1, 0), (7, 2, 'LIMM', 2, 1), (7, 3, 'LIML', 2, 1), (7, 4, 'VCMD', 2, 1), (7, 5, 'ACMD', 1, 1), (7, 6, 'INP', 2, 1), (7, 7, 'maxv', 2, 1), (7, 8, 'lead', 2, 1), (12, 1, 'ZON1', 1, 0), (2, 1, 'dsse', 1, 0), (13, 1, 'drge', 1, 1), (5, 1, 'alc', 1, 0), (5, 2, 'ala', 2, 0), (5, 3, 'alt', 2, 0), (16, 1, 'pcmd', 2, 1), (16, 2, 'vcmd', 2, 1), (16, 3, 'adcm', 2, 1), (16, 4, 'plow', 2, 1), (16, 5, 'inp', 2, 1), (16, 6, 'znmp', 2, 1), (16, 7, 'znlp', 2, 1), (16, 8, 'cfcs', 2, 1), (512, 1, 'TLMC', 2, 1), (512, 2, 'ODOM', 2, 1), (512, 3, 'FMAX', 2, 1), (512, 4, 'TEMP', 1, 0);
 
 CREATE TABLE AttributeRegisterBit (IdCategory INTEGER, IdMember INTEGER, Symbol TEXT, Position INTEGER, Size INTEGER, FlagCanWrite INTEGER);
-INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1);
+INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1), (2, 1, 'parw', 0, 1, 0), (13, 1, 'parw', 0, 1, 1),
+(257, 2, 'rmds', 0, 1, 0), (257, 2, 'pmss', 1, 1, 0), (257, 3, 'sfty', 0, 1, 0), (257, 4, 'sfd', 0, 1, 0),
+-- The control flags of the controller (ctlf) and of each position (cfcs, its upper word in the 16-word record).
+(8, 4, 'push', 1, 1, 0), (8, 4, 'dir', 2, 1, 0), (8, 4, 'inc', 3, 1, 0), (8, 4, 'gsl0', 4, 1, 0), (8, 4, 'mod0', 6, 1, 0), (8, 4, 'aso0', 8, 1, 0), (8, 4, 'ntc0', 12, 1, 0), (8, 4, 'spos', 14, 1, 0), (8, 4, 'ext0', 16, 1, 0), (8, 4, 'cdp0', 19, 1, 0), (8, 4, 'ucm', 31, 1, 0), (16, 8, 'push', 1, 1, 0), (16, 8, 'dir', 2, 1, 0), (16, 8, 'inc', 3, 1, 0), (16, 8, 'gsl0', 4, 1, 0), (16, 8, 'mod0', 6, 1, 0), (16, 8, 'aso0', 8, 1, 0), (16, 8, 'ntc0', 12, 1, 0), (16, 8, 'spos', 14, 1, 0), (16, 8, 'ext0', 16, 1, 0), (16, 8, 'cdp0', 19, 1, 0), (16, 8, 'ucm', 31, 1, 0);
 
 CREATE TABLE ProprietaryCategory (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, IdCategory INTEGER, CodeModelCategory INTEGER, CountList INTEGER, AddressStartMember INTEGER, AddressStartBitAccess INTEGER, SizeDataWord INTEGER);
 
@@ -27,6 +30,8 @@ INSERT INTO CommunicationBuffer VALUES (32, 1, 0, 256, 256);
 CREATE TABLE ProprietaryMember (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, IdCategory INTEGER, NumberOrder INTEGER, IdMember INTEGER);
 
 CREATE TABLE SupportProcessing (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, Code INTEGER, Name TEXT);
+-- 0x81000001: software reset; 0x97000001: realtime monitor.
+INSERT INTO SupportProcessing VALUES (32, 1, 0, 2164260865, 'SoftwareReset'), (32, 1, 0, 2533359617, 'MonitorRealtime');
 
 -- The index table: an 8-word header at address 0, then one 8-word record per category.
 CREATE TABLE IndexTableHeader (CodeMajorClassification INTEGER, Address INTEGER, Symbol TEXT, SizeDataWord INTEGER, FlagCanWrite INTEGER, CodeStartRevision INTEGER, CodeEndRevision INTEGER);
@@ -41,6 +46,9 @@ CREATE TABLE NetworkTypeAttribute (TypeNetwork INTEGER, AttributeTypeNetwork INT
 CREATE TABLE NetworkSupport (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER);
 CREATE TABLE SizeIoAreaFieldbus (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, IsOutput INTEGER, PatternSizeIoAreaFieldbus INTEGER);
 CREATE TABLE ParameterUser (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeSlaveMachine INTEGER, SeriesSlaveMachine INTEGER, Number INTEGER, TypeFormatData INTEGER, MaximumLength INTEGER, DigitsDecimalPlaces INTEGER, MinimumValue INTEGER, MaximumValue INTEGER, FlagCanWrite INTEGER, TypeConversionUnit INTEGER);
+-- The simulator's user parameters (decimal, two decimal places, registers in 0.01 mm, mm/s or G): soft limits 3
+-- and 4, speed 8, acceleration 9 and positioning band 10, held in its axis category (7).
+INSERT INTO ParameterUser VALUES (32, 1, 0, 1, 1, 3, 1, 9, 2, -99999, 999999, 1, 1), (32, 1, 0, 1, 1, 4, 1, 9, 2, -99999, 999999, 1, 1), (32, 1, 0, 1, 1, 8, 1, 8, 2, 1, 100000, 1, 2), (32, 1, 0, 1, 1, 9, 1, 5, 2, 1, 200, 1, 3), (32, 1, 0, 1, 1, 10, 1, 7, 2, 1, 99999, 1, 1);
 CREATE TABLE MonitorTriggerData (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, IdTypeDataInputSignal INTEGER, IdTypeDataOutputSignal INTEGER, IdTypeDataWordRegister INTEGER, IdTypeDataDoubleWordRegister INTEGER, LevelAllowableTargetMonitor INTEGER);
 CREATE TABLE MonitorTrigger (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringTriggerData INTEGER, TypeMonitoringTrigger INTEGER, IsEnableDataMask INTEGER, IsEnableDataComparison INTEGER, LevelPermissionBuffering INTEGER);
 CREATE TABLE MonitorItem (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeMonitoringData INTEGER, LevelAllowableMonitorTarget INTEGER);
@@ -49,5 +57,7 @@ CREATE TABLE ExtensionParameterFile (CodeSystem INTEGER, CodeUnit INTEGER, Exten
 CREATE TABLE ExtensionPositionFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, FormatPositionData INTEGER, MaximumCountPositionData INTEGER, DigitsDecimalPlacesDefault INTEGER, PatternUnitForce INTEGER, CollisionDetectionAcServo INTEGER);
 CREATE TABLE ExtensionPressProgramFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER, MaximumCountPressProgram INTEGER, DigitsDecimalPlacesDefault INTEGER);
 CREATE TABLE ExtensionBackupFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, HasParameter INTEGER, HasPositionData INTEGER, HasPressProgram INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER);
+-- The simulator's backup file: parameters and position data, with the original header.
+INSERT INTO ExtensionBackupFile VALUES (32, 1, 'bkup', 1, 1, 0, 0, 0, 1);
 CREATE TABLE Tuning (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, CategoryMotor INTEGER, ValidCycletime INTEGER, ValidOffboardtuning INTEGER, NumberChannelSystemIdentification INTEGER);
 CREATE TABLE ConversionSystem (GroupConversion INTEGER, Symbol TEXT, PatternConversionSystem INTEGER, Option1 TEXT, Option2 TEXT);

@@ -18,6 +18,14 @@ public class ControllerModbusDevice
     public const ushort StepCategoryIndexTable = 8;
     /// <summary>Monitor category word whose bit 0 shows the servo state.</summary>
     public const ushort AddressStatus = 0x0300;
+    /// <summary>Control I/O word whose bit 0 commands the parameter write; the controller clears it when written.</summary>
+    public const ushort AddressCommandParameterWrite = 0x1400;
+    /// <summary>I/O monitor word whose bit 0 shows that the parameters are written (no write pending).</summary>
+    public const ushort AddressStatusParameterWrite = 0x0200;
+    /// <summary>Mirror monitor word: bit 0 manual operation, bit 1 the mode action (set by command 69/12, 72/34).</summary>
+    public const ushort AddressStatusModeAction = 0x0B01;
+    /// <summary>Mirror monitor word whose bit 0 shows the safety speed on.</summary>
+    public const ushort AddressStatusSafetySpeed = 0x0B02;
     /// <summary>Channels in each record of the special monitor read (70).</summary>
     public const byte CountChannelMonitor = 2;
 
@@ -34,7 +42,7 @@ public class ControllerModbusDevice
         public int CountWord => CountMember * CountList * 2;
     }
 
-    /// <summary>Support, I/O monitor, controller monitor, alarm list, controller parameters, position table.</summary>
+    /// <summary>Support, I/O monitor, controller monitor, alarm list, controller parameters, position table, ..., control I/O, maintenance.</summary>
     public static readonly Category[] Categories =
     [
         new(1, 8, 1, 0x0100, 0),
@@ -52,6 +60,27 @@ public class ControllerModbusDevice
         new(9, 8, 1, 0x0D00, 0),
         new(7, 8, 1, 0x0E00, 0),
         new(12, 8, 1, 0x0F00, 0),
+        new(13, 8, 1, AddressCommandParameterWrite, 0x0800),
+        new(512, 8, 1, 0x1500, 0),
+    ];
+
+    /// <summary>
+    /// The controller's own values at power-on (first register, words, value; two words high word first): no parameter
+    /// write pending; in manual operation with the mode action on (it takes the tool's commands); a position table of 64 positions, all in use; soft limits 0 to 100 mm, maximum speed 500 mm/s,
+    /// maximum acceleration and deceleration 1 G (in 0.01 units), lead 10 mm; speed 100 mm/s, acceleration 0.3 G and positioning
+    /// band 0.1 mm; positions 0 (10 mm) and 1 (50 mm) at 100 mm/s, accelerating and decelerating at 0.3 G, positioning band
+    /// 0.1 mm; maintenance data: 1234 h of motor running, 567890 mm travelled, 500.0 mm/s highest commanded speed,
+    /// 35 degrees.
+    /// </summary>
+    private static readonly (ushort Address, int CountWord, uint Value)[] ValuesInitial =
+    [
+        (AddressStatusParameterWrite, 1, 1), (AddressStatusModeAction, 1, 3),
+        (AddressStatus + 2, 1, 64), (AddressStatus + 3, 2, 0xFFFFFFFF), (AddressStatus + 5, 2, 0xFFFFFFFF),
+        (0x0E01, 2, 10000), (0x0E03, 2, 0), (0x0E0A, 2, 50000), (0x0E0C, 2, 1000), (0x0606, 1, 100), (0x0607, 1, 100),
+        (0x0E05, 2, 10000), (0x0E07, 1, 30), (0x0E08, 2, 10),
+        (0x1000, 2, 1000), (0x1002, 2, 10000), (0x1004, 2, 0x001E001E), (0x1008, 2, 10),
+        (0x1010, 2, 5000), (0x1012, 2, 10000), (0x1014, 2, 0x001E001E), (0x1018, 2, 10),
+        (0x1500, 2, 1234), (0x1502, 2, 567890), (0x1504, 2, 5000), (0x1506, 1, 35),
     ];
 
     private readonly object lockState = new();
@@ -80,6 +109,14 @@ public class ControllerModbusDevice
             for (int offset = 0; offset < category.CountWord; offset++)
             {
                 registers[(ushort)(category.AddressStartMember + offset)] = 0;
+            }
+        }
+        foreach ((ushort address, int countWord, uint value) in ValuesInitial)
+        {
+            registers[address] = (ushort)(countWord == 2 ? value >> 16 : value);
+            if (countWord == 2)
+            {
+                registers[(ushort)(address + 1)] = (ushort)value;
             }
         }
     }
@@ -216,6 +253,11 @@ public class ControllerModbusDevice
         ushort address = (ushort)(category.AddressStartMember + offset / 16);
         ushort mask = (ushort)(1 << (offset % 16));
         registers[address] = (ushort)(value == 0xFF00 ? registers[address] | mask : registers[address] & ~mask);
+        if (address == AddressCommandParameterWrite)
+        {
+            // The parameters are the registers themselves: the write is done at once.
+            registers[address] &= 0xFFFE;
+        }
         return pdu[..5];
     }
 
@@ -247,6 +289,12 @@ public class ControllerModbusDevice
         {
             // Servo on/off.
             registers[AddressStatus] = (ushort)(operands.Length != 0 && operands[0] != 0 ? registers[AddressStatus] | 1 : registers[AddressStatus] & ~1);
+        }
+        else if ((isFunction69 && code == 12) || (!isFunction69 && code == 34))
+        {
+            // Mode action: the first operand turns the mode action on, the second the safety speed.
+            registers[AddressStatusModeAction] = (ushort)(operands[0] != 0 ? registers[AddressStatusModeAction] | 2 : registers[AddressStatusModeAction] & ~2);
+            registers[AddressStatusSafetySpeed] = (ushort)(operands[1] != 0 ? 1 : 0);
         }
         else if ((isFunction69 && (code == 5 || code == 15)) || (!isFunction69 && (code == 35 || code == 36 || code == 38 || code == 64)))
         {
