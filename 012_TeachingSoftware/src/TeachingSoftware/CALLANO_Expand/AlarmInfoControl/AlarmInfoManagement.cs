@@ -86,9 +86,9 @@ namespace TeachingSoftware.CALLANO_Expand.AlarmInfoControl
             bool retVal = true;
             lock (IdTargetControlDatas[idTarget].ObjectLockMonitor)
             {
-                // Sends the start request only when monitoring is not yet running, so repeated
-                // calls for a running target return true without contacting the controller.
-                if (MonitorControl.CheckMonitorStart(idTarget) == BranoFen.Windows.ElephantGui.MonitorStartCheckResult.Ng)
+                // Sends the start request only when the controller may start the monitor (its start
+                // check passes), as the maintenance monitor does.
+                if (MonitorControl.CheckMonitorStart(idTarget) == BranoFen.Windows.ElephantGui.MonitorStartCheckResult.Ok)
                 {
                     string[] receiveMessageArrayNormal = MonitorControl.StartMonitor(idTarget, ExchangeMessageAlarmMonitor, ExchangeMessageErrorAlarmMonitor, null);
                     // A null reply counts as failure before the start message is judged, so
