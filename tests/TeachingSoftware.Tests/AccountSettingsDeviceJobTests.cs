@@ -140,19 +140,17 @@ public sealed class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public async Task ModeActionAndBackupOfTheSimulatedActuatorAreRefusedByItsType()
+    public async Task ModeActionIsSetAndTheControllerCanBeBackedUp()
     {
         ushort idTarget = await WaitConnectedAsync();
         var manager = _factory.Services.GetRequiredService<CallanoSupervisionManager>();
 
-        Assert.False(manager.ModeActionManagement.SetActionData(idTarget, true, true));
-        var check = manager.BackupManagement.CanExecuteBackup(idTarget);
-        Assert.False(check.IsResult);
-        Assert.Equal(0xCA5B, check.CodeJudgement);
+        Assert.True(manager.ModeActionManagement.SetActionData(idTarget, true, true));
+        Assert.True(manager.BackupManagement.CanExecuteBackup(idTarget).IsResult);
 
         using var scope = _factory.Services.CreateScope();
         var backup = scope.ServiceProvider.GetRequiredService<BackupCommonService>();
         var machines = backup.GetListTargetMachineBackup();
-        Assert.Equal(ResourceJapanese.BackupFeatureNotSupported, backup.GetReasonCannotBackup(machines)[$"{IpAddressSimulator}-{idTarget}"]);
+        Assert.Equal(string.Empty, backup.GetReasonCannotBackup(machines)[$"{IpAddressSimulator}-{idTarget}"]);
     }
 }

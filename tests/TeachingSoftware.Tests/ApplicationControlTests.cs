@@ -107,17 +107,6 @@ public sealed class ApplicationControlTests : IDisposable
         Assert.Equal(["Stopped", "Registers", "Data"], Send(0x0101, "InternalMonitor", "m2", "Stop", "Registers", "Data", "m1"));
     }
 
-    [Fact]
-    public void ParameterReadOfAnActuatorIsRefusedAsAnUnsupportedMachine()
-    {
-        Connect("01");
-        // The parameter function reads system parameters of robo cylinders, drivers, pumps and gateways only: the
-        // actuator the simulator is recorded as gets the unsupported-machine reply with its address, code and type.
-        string[] refused = Send(0x0101, "ParameterControl", "p1", "Get", "Parameter", "Data", "Machine", "System", "true");
-        Assert.Equal(["Failed", "Parameter", "Data", "C882"], refused.Take(4));
-        Assert.Equal(["01", "20010100", "ActuatorStandardCompliant"], refused.Skip(7).Take(3));
-    }
-
     private string[] Send(ushort? idTarget, string idFunction, string idSequence, params string[] message) =>
         applicationControl.SendRequestMessage(null, "Gui", idTarget, idFunction, idSequence, message);
 

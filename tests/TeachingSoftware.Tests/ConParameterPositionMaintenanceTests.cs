@@ -12,9 +12,9 @@ using TeachingSoftware.Services._76_FunctionCommon;
 namespace TeachingSoftware.Tests;
 
 /// <summary>
-/// Jobs 4, 5 and 9 on a Con-type controller (the simulator, recorded as an actuator): the user parameter list's
+/// Jobs 4, 5 and 9 on a Con-type controller (the simulator, recorded as a controller): the user parameter list's
 /// controller, the position list's check and the maintenance forms' checks, through the app's own services and the
-/// functions layer. The functions layer refuses the actuator's type for parameters, positions and maintenance.
+/// functions layer.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class ConParameterPositionMaintenanceTests : IClassFixture<ConParameterPositionMaintenanceTests.ConnectedApp>
@@ -27,36 +27,46 @@ public sealed class ConParameterPositionMaintenanceTests : IClassFixture<ConPara
     }
 
     [Fact]
-    public void UserParameterListControllerShowsTheRefusedReadAsAnEmptyList()
+    public void UserParameterListControllerShowsTheControllersParameters()
     {
+        // The app types the simulator as a controller from the type name the functions layer writes.
+        Assert.Equal(BranoFen.Windows.ElephantGui.TypeSlaveMachine.Controller, ConnectionManager.Instance.GetInfoConnection("127.0.0.2", 1)!.InfoController!.TypeMachine);
         using var scope = app.Factory.Services.CreateScope();
         var service = scope.ServiceProvider.GetRequiredService<InfoUserParameterService>();
-        UserParameterPageController? controller = null;
-        int updates = 0;
-        // The page reads the controller it holds whenever it is told of new display items.
-        controller = new UserParameterPageController(null, null!, service, scope.ServiceProvider.GetRequiredService<UserParameterDataStore>(),
-            app.IdTarget, false, items => updates += controller!.GetChangedParameters().Length + 1);
-        Assert.Empty(controller.DisplayItems);
-        Assert.Empty(service.UserParameter);
-        Assert.Equal(0, updates);
+        var controller = new UserParameterPageController(null, null!, service, scope.ServiceProvider.GetRequiredService<UserParameterDataStore>(),
+            app.IdTarget, false);
+        Assert.Equal([3, 4, 8, 9, 10], controller.DisplayItems.Keys.Order());
+        Assert.Equal("100.00", controller.DisplayItems[8].Value);
     }
 
     [Fact]
-    public void PositionCheckIsRefusedWithTheTypeError()
+    public void PositionCheckPassesForTheController()
     {
-        var check = app.Supervision.PositionDataManagement.CheckPositionStatusGetMachine(app.IdTarget);
-        Assert.False(check.IsResult);
-        Assert.Equal(0xCA5B, check.CodeJudgement);
+        Assert.True(app.Supervision.PositionDataManagement.CheckPositionStatusGetMachine(app.IdTarget).IsResult);
     }
 
     [Fact]
-    public void MaintenanceFormsPassTheParameterStatusCheckAndTheMaintenanceCheckIsRefused()
+    public async Task PositionEditPageReadsThePositionsFromTheController()
+    {
+        // The position edit page's load: the service registers the controller's position data and reads the positions.
+        var service = new TeachingSoftware.Services._42_FunctionPositionData.TypeCon.InfoDataPositionService(app.IdTarget, app.Supervision,
+            app.Factory.Services.GetRequiredService<TeachingSoftware.Data._42_FunctionPositionData.ControllerPositionDataManager>());
+        var received = new TaskCompletionSource<TeachingSoftware.Data._92_PositionDataControl.EventArgs.ReceivedResultUpdateDataPositionEventArgs>();
+        service.ReceivedResultUpdateDataPosition += (sender, e) => received.TrySetResult(e);
+        Assert.True(service.UpdateDataPosition());
+        var result = await received.Task.WaitAsync(TimeSpan.FromSeconds(20));
+        Assert.True(result.Result);
+        Assert.NotEmpty(service.DataPosition.ListData);
+    }
+
+    [Fact]
+    public void MaintenanceFormsPassTheParameterStatusAndMaintenanceChecks()
     {
         // The parameter management and operating noise forms first ask whether parameters may be set.
         string[] status = app.Supervision.ParameterManagement.CheckEnableTransferParameter(app.IdTarget);
         Assert.Equal([ResourceApplicationControl.OptionSet, ResourceApplicationControl.OptionTrue], status.Take(2));
-        // The maintenance target page's checks: maintenance, then diagnosis; the actuator type is refused.
-        Assert.False(app.Supervision.MaintenanceMonitorManagement.CheckMaintenanceStatus(app.IdTarget).IsResult);
+        // The maintenance target page's checks: maintenance passes; diagnosis is for another type of machine.
+        Assert.True(app.Supervision.MaintenanceMonitorManagement.CheckMaintenanceStatus(app.IdTarget).IsResult);
         Assert.Equal(0xCA5B, app.Supervision.MaintenanceMonitorManagement.CheckDiagnosisStatus(app.IdTarget).CodeJudgement);
     }
 

@@ -1,0 +1,156 @@
+using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
+using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
+using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
+using ControllerSimulator.Modbus;
+
+namespace TeachingSoftware.Tests;
+
+/// <summary>
+/// The Con controller jobs on the simulated controller (recorded as a controller), through ApplicationControl built as
+/// the program builds it: user parameters, position data, maintenance data, software reset, mode action and backup.
+/// </summary>
+[Collection(nameof(VirtualizationLayerTests))]
+public sealed class ConControllerJobsTests : IDisposable
+{
+    private readonly string folder = Directory.CreateTempSubdirectory().FullName;
+    private readonly ApplicationControl applicationControl;
+    private readonly ControllerModbusDevice device = new();
+    private readonly ModbusTcpSimulator simulator;
+    // The requests and notices the functions send to the GUI; a new one wakes the waiting test.
+    private readonly List<RequestMessageReceivedEventArgs> notices = [];
+
+    public ConControllerJobsTests()
+    {
+        simulator = new(device, System.Net.IPAddress.Parse("127.0.0.2"), 502);
+        string assembly = Directory.CreateDirectory(Path.Combine(folder, "assembly")).FullName;
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "log.db"), Path.Combine(assembly, "log.db"));
+        simulator.Start();
+        applicationControl = new ApplicationControl(new InitialDataApplicationControl(new Version(1, 2, 3, 4),
+            new CommunicationProfile[] { new EthernetTcpClientCommunication() }, new FileOperation(), new DbOperation(),
+            Path.Combine(folder, "area"), assembly));
+        applicationControl.RequestMessageReceived += (sender, e) =>
+        {
+            lock (notices)
+            {
+                notices.Add(e);
+                Monitor.PulseAll(notices);
+            }
+        };
+        Assert.Equal(["Reserved", "Area", "Data", "01"], Send(null, "Application", "r1", "Reserve", "Area", "Data", "Route"));
+        Assert.Equal(["Processing", "Connection", "Route"], Send(0x0100, "CommunicationControl", "r2", "Connect", "Connection", "Route", "ethernet", "127.0.0.2", "01"));
+        WaitNotice("r2", "Connected");
+    }
+
+    public void Dispose()
+    {
+        applicationControl.Dispose();
+        simulator.Stop();
+        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void UserParametersAreReadCheckedAndTransferredToTheController()
+    {
+        Assert.Equal(["Processing", "Parameter", "Data"], Send(0x0101, "ParameterControl", "p1", "Get", "Parameter", "Data", "Machine", "User", "true"));
+        Assert.Equal(["3,100.00", "4,0.00", "8,100.00", "9,0.30", "10,0.10"], WaitNotice("p1", "Got").Skip(3));
+
+        // A value out of its range gets the code's own result (5000: above the maximum) and the maximum.
+        Assert.Equal(["3,999999,5000,9999.99", "8,123.45,0000,"], Send(0x0101, "ParameterControl", "c1", "Check", "Parameter", "Data", "User", "own", "True", "3,999999", "8,123.45").Skip(3));
+
+        // The transfer writes the speed (0.01 mm/s) to the controller's axis register and has it write its parameters.
+        Assert.Equal(["Processing", "Parameter", "Data"], Send(0x0101, "ParameterControl", "p2", "Set", "Parameter", "Data", "Machine", "User", "own", "8,123.45"));
+        Assert.Equal(["Seted", "Parameter", "Data", "false"], WaitNotice("p2", "Seted"));
+        Assert.Equal([(ushort)0, (ushort)12345], [device.GetRegister(0x0E05), device.GetRegister(0x0E06)]);
+        Send(0x0101, "ParameterControl", "p3", "Get", "Parameter", "Data", "Machine", "User", "true");
+        Assert.Contains("8,123.45", WaitNotice("p3", "Got"));
+    }
+
+    [Fact]
+    public void PositionDataIsReadAndAnEditedRowIsTransferred()
+    {
+        Assert.Equal(["Got", "Position", "Attribute", "unknown", "64", "2", ""], Send(0x0101, "PositionControl", "q1", "Get", "Position", "Attribute"));
+        Send(0x0101, "PositionControl", "q2", "Get", "Position", "Data", "Machine", "Normal", "true");
+        Assert.Equal(["0,10.00,100.00,0.30,0.30,0,0,0.10,0.00,0.00,0,0,0,0,0,\"\"", "1,50.00,100.00,0.30,0.30,0,0,0.10,0.00,0.00,0,0,0,0,0,\"\""],
+            WaitNotice("q2", "Got").Skip(3));
+
+        Assert.Equal(["Processing", "Position", "Data"], Send(0x0101, "PositionControl", "q3", "Set", "Position", "Data", "Machine", "Normal", "slaveMachine",
+            "0,12.34,150.00,0.30,0.30,0,0,0.10,0.00,0.00,0,0,0,0,0,\"\""));
+        WaitNotice("q3", "Seted");
+        // Position 0's record: position 1234 (0.01 mm), speed 15000 (0.01 mm/s).
+        Assert.Equal([(ushort)1234, (ushort)15000], [device.GetRegister(0x1001), device.GetRegister(0x1003)]);
+        Send(0x0101, "PositionControl", "q4", "Get", "Position", "Data", "Machine", "Normal", "true");
+        Assert.Equal("0,12.34,150.00,0.30,0.30,0,0,0.10,0.00,0.00,0,0,0,0,0,\"\"", WaitNotice("q4", "Got")[3]);
+    }
+
+    [Fact]
+    public void MaintenanceDataShowsTheControllersValues()
+    {
+        Assert.Equal(["Checked", "Maintenance", "Status", "true"], Send(0x0101, "MaintenanceInformationMonitor", "m1", "Check", "Maintenance", "Status"));
+        Assert.Equal(["tlmc,1234", "odom,567890", "fmax,500.0"],
+            Send(0x0101, "MaintenanceInformationMonitor", "m2", "Get", "Maintenance", "Data", "Machine", "Normal", "false").Skip(3).Take(3));
+    }
+
+    [Fact]
+    public void SoftwareResetResetsTheController()
+    {
+        Assert.Equal(["Checked", "SoftwareReset", "Status", "Reset", "true"], Send(0x0101, "SoftwareReset", "s1", "Check", "SoftwareReset", "Status", "Reset"));
+        Assert.Equal(["Processing", "SoftwareReset", "Machine"], Send(0x0101, "SoftwareReset", "s2", "Reset", "SoftwareReset", "Machine", "false", "false", "false"));
+        WaitNotice("s2", "Reseted");
+        // The reset command (69, code 5).
+        Assert.Contains(device.CommandsReceived, command => command.CodeFunction == 69 && command.Code == 5);
+    }
+
+    [Fact]
+    public void ModeActionIsSetOnTheController()
+    {
+        // Manual operation, the mode action on and the safety speed off.
+        Assert.Equal(["Got", "Action", "Data", "true", "true", "false"], Send(0x0101, "ModeAction", "a1", "Get", "Action", "Data", "false"));
+        Assert.Equal(["Checked", "Action", "Status", "Set", "true"], Send(0x0101, "ModeAction", "a2", "Check", "Action", "Status", "Set"));
+        Assert.Equal(["Processing", "Action", "Data"], Send(0x0101, "ModeAction", "a3", "Set", "Action", "Data", "false", "true"));
+        WaitNotice("a3", "Seted");
+        Assert.Equal((ushort)1, device.GetRegister(ControllerModbusDevice.AddressStatusSafetySpeed));
+        Send(0x0101, "ModeAction", "a4", "Get", "Action", "Data", "true");
+        Assert.Equal(["Got", "Action", "Data", "true", "false", "true"], WaitNotice("a4", "Got"));
+    }
+
+    [Fact]
+    public void BackupWritesTheControllersFile()
+    {
+        Assert.Equal(["Got", "Backup", "Extension"], Send(0x0101, "Backup", "b1", "Get", "Backup", "Extension", "20", "01").Take(3));
+        Assert.Equal(["Checked", "Backup", "Status", "Transfer", "true"], Send(0x0101, "Backup", "b2", "Check", "Backup", "Status", "Transfer", "Backup"));
+        string file = Path.Combine(folder, "SIM.bkup");
+        Assert.Equal(["Processing", "Backup", "Data"], Send(0x0101, "Backup", "b3", "Transfer", "Backup", "Data", "Backup", file));
+        WaitNotice("b3", "Transferred");
+        // The header names the controller; the registers follow as address,value (position 0's position: 03E8).
+        string[] lines = File.ReadAllLines(file);
+        Assert.Contains(";SlaveMachine=20010100", lines);
+        Assert.Contains("1001,03E8", lines);
+    }
+
+    private string[] Send(ushort? idTarget, string idFunction, string idSequence, params string[] message) =>
+        applicationControl.SendRequestMessage(null, "Gui", idTarget, idFunction, idSequence, message);
+
+    /// <summary>Waits (bounded) for the notice a function sends to the GUI for a sequence.</summary>
+    private string[] WaitNotice(string idSequence, string type)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(30);
+        lock (notices)
+        {
+            while (true)
+            {
+                RequestMessageReceivedEventArgs notice = notices.FirstOrDefault(e => e.IdSequence == idSequence && e.MessageRequest[0] == type);
+                if (notice != null)
+                {
+                    return notice.MessageRequest;
+                }
+                TimeSpan left = end - DateTime.UtcNow;
+                if (left <= TimeSpan.Zero)
+                {
+                    Assert.Fail($"no {type} notice for {idSequence}: {string.Join(" / ", notices.Select(e => string.Join("|", e.MessageRequest)))}");
+                }
+                Monitor.Wait(notices, left);
+            }
+        }
+    }
+}
