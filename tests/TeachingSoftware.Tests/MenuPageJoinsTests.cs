@@ -72,6 +72,8 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         Assert.EndsWith($"/userparameter/edit/pc/{ConnectedApp.AddressCon}/01", Navigation.Uri);
         Assert.NotEmpty(read.UserParameter);
 
+        // The page menu's controller takes the layout's popups, which come before the page.
+        tab.Render<MainLayoutContent>();
         var edit = tab.Render<UserParameterEdit>(p => p.Add(e => e.IpAddress, ConnectedApp.AddressCon).Add(e => e.SlaveAddress, "01"));
         edit.WaitForAssertion(() => Assert.Equal(read.UserParameter.Count, edit.FindAll("tbody tr").Count), Wait);
         var first = read.UserParameter.OrderBy(p => p.Key).First();
