@@ -58,7 +58,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
         private static Dictionary<int, TypeItemPositionData> CreateInfoNoColumnItemPosition()
         {
             var info = new Dictionary<int, TypeItemPositionData>();
-            for (int column = COLUMN_ID_Position; column <= COLUMN_ID_COMMENT; column++)
+            for (int column = COLUMN_ID_No; column <= COLUMN_ID_COMMENT; column++)
             {
                 info.Add(column, ConvertTypeItemPositionDataFromColumnName(ItemPositionDisplay.FieldName(column)));
             }
