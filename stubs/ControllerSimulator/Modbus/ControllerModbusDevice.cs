@@ -58,7 +58,7 @@ public class ControllerModbusDevice
         new(257, 8, 1, 0x0B00, 0),
         new(4, 8, 1, 0x0C00, 0),
         new(9, 8, 1, 0x0D00, 0),
-        new(7, 8, 1, 0x0E00, 0),
+        new(7, 10, 1, 0x0E00, 0),
         new(12, 8, 1, 0x0F00, 0),
         new(13, 8, 1, AddressCommandParameterWrite, 0x0800),
         new(512, 8, 1, 0x1500, 0),
@@ -68,7 +68,7 @@ public class ControllerModbusDevice
     /// The controller's own values at power-on (first register, words, value; two words high word first): no parameter
     /// write pending; in manual operation with the mode action on (it takes the tool's commands); a position table of 64 positions, all in use; soft limits 0 to 100 mm, maximum speed 500 mm/s,
     /// maximum acceleration and deceleration 1 G (in 0.01 units), lead 10 mm; speed 100 mm/s, acceleration 0.3 G and positioning
-    /// band 0.1 mm; positions 0 (10 mm) and 1 (50 mm) at 100 mm/s, accelerating and decelerating at 0.3 G, positioning band
+    /// band 0.1 mm; maintenance thresholds: 5000000 movements, 100000 m; positions 0 (10 mm) and 1 (50 mm) at 100 mm/s, accelerating and decelerating at 0.3 G, positioning band
     /// 0.1 mm; maintenance data: 1234 h of motor running, 567890 mm travelled, 500.0 mm/s highest commanded speed,
     /// 35 degrees.
     /// </summary>
@@ -77,7 +77,7 @@ public class ControllerModbusDevice
         (AddressStatusParameterWrite, 1, 1), (AddressStatusModeAction, 1, 3),
         (AddressStatus + 2, 1, 64), (AddressStatus + 3, 2, 0xFFFFFFFF), (AddressStatus + 5, 2, 0xFFFFFFFF),
         (0x0E01, 2, 10000), (0x0E03, 2, 0), (0x0E0A, 2, 50000), (0x0E0C, 2, 1000), (0x0606, 1, 100), (0x0607, 1, 100),
-        (0x0E05, 2, 10000), (0x0E07, 1, 30), (0x0E08, 2, 10),
+        (0x0E05, 2, 10000), (0x0E07, 1, 30), (0x0E08, 2, 10), (0x0E0E, 2, 5000000), (0x0E10, 2, 100000),
         (0x1000, 2, 1000), (0x1002, 2, 10000), (0x1004, 2, 0x001E001E), (0x1008, 2, 10),
         (0x1010, 2, 5000), (0x1012, 2, 10000), (0x1014, 2, 0x001E001E), (0x1018, 2, 10),
         (0x1500, 2, 1234), (0x1502, 2, 567890), (0x1504, 2, 5000), (0x1506, 1, 35),
