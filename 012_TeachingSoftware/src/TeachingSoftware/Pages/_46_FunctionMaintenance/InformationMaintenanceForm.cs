@@ -35,6 +35,8 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
                 _informationSlaveMachine = ConnectionManager.Instance.GetInfoController(idTarget);
                 var mainFormService = CallanoSupervisionManager.ApplicationControlService.ApplicationControlGui.mainformService;
                 _settingParameterManagement!.m_ParentForm = this;
+                _settingParameterManagement.ExecuteSoftwareReset = (id, isConsignReset, isAskUser, isRestorationAfterReset) =>
+                    CallanoSupervisionManager.SoftwareResetManagement.ExecuteSoftwareReset(id, isConsignReset, isAskUser, isRestorationAfterReset);
                 _settingParameterManagement.InitMember(mainFormService.m_BasicInformation, _messageDialog!, _waitingForm!, _confirmDialog!, mainFormService, idTarget);
                 StateHasChanged();
             }
