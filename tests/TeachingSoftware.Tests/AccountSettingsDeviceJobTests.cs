@@ -145,12 +145,13 @@ public sealed class DeviceJobTests : IDisposable
         ushort idTarget = await WaitConnectedAsync();
         var manager = _factory.Services.GetRequiredService<CallanoSupervisionManager>();
 
-        Assert.True(manager.ModeActionManagement.SetActionData(idTarget, true, true));
         Assert.True(manager.BackupManagement.CanExecuteBackup(idTarget).IsResult);
-
         using var scope = _factory.Services.CreateScope();
         var backup = scope.ServiceProvider.GetRequiredService<BackupCommonService>();
         var machines = backup.GetListTargetMachineBackup();
         Assert.Equal(string.Empty, backup.GetReasonCannotBackup(machines)[$"{IpAddressSimulator}-{idTarget}"]);
+
+        // Last: the mode action is processed after its request returns, and checks meanwhile answer busy (0xCA13).
+        Assert.True(manager.ModeActionManagement.SetActionData(idTarget, true, true));
     }
 }
