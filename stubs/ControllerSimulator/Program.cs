@@ -23,6 +23,11 @@ if (configuration["Alarm"] is string alarm)
 {
     device.SetRegister(0x0400, Convert.ToUInt16(alarm, 16));
 }
+// The controller's field network type (setting "NetworkType", user parameter 87, e.g. --NetworkType=7): 0 (none) unless set.
+if (configuration["NetworkType"] is string typeNetwork)
+{
+    device.SetRegister(ControllerModbusDevice.AddressTypeNetwork, ushort.Parse(typeNetwork));
+}
 var modbus = new ModbusTcpSimulator(device, address, int.Parse(configuration["PortModbus"] ?? "502"));
 modbus.Start();
 Console.WriteLine($"Modbus TCP on {address}:{modbus.Port}");

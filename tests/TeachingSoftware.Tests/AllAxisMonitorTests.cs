@@ -29,7 +29,7 @@ public sealed class AllAxisMonitorTests : IDisposable
     }
 
     [Fact]
-    public async Task TheConnectedActuatorIsListedThoughItsRealtimeStatusIsRefused()
+    public async Task TheConnectedControllerIsListedWithItsRealtimeStatus()
     {
         using var factory = new WebApplicationFactory<Program>();
         var automaticConnection = factory.Services.GetRequiredService<AutomaticConnectionService>();
@@ -40,8 +40,8 @@ public sealed class AllAxisMonitorTests : IDisposable
         ushort idTarget = ConnectionManager.Instance.GetIdTargetFunc("127.0.0.2", 1);
         try
         {
-            // Realtime monitoring is for drivers: the functions layer refuses the simulated actuator, so it has no status.
-            Assert.Null(factory.Services.GetRequiredService<CallanoSupervisionManager>().ActuatorMonitorManagement.GetStatusRealTime(idTarget));
+            // The simulated controller answers the realtime status (in millimetres).
+            Assert.False(factory.Services.GetRequiredService<CallanoSupervisionManager>().ActuatorMonitorManagement.GetStatusRealTime(idTarget)!.UnitInformation.IsUnitPulse);
 
             using var scope = factory.Services.CreateScope();
             var viewModel = scope.ServiceProvider.GetRequiredService<AllAxisMonitorViewModel>();
@@ -49,8 +49,6 @@ public sealed class AllAxisMonitorTests : IDisposable
 
             DataAxisMonitor row = Assert.Single(viewModel.DataAxisMonitors, row => row.DataAxisMonitorControllerInformation.IpAddress == "127.0.0.2");
             Assert.Equal("SIM", row.DataAxisMonitorControllerInformation.NameControllerSystem);
-            Assert.Null(row.UnitInformation);
-            Assert.Equal(string.Empty, row.TableItemValueAxisMonitor.CurrentPosition);
         }
         finally
         {

@@ -53,7 +53,7 @@ public sealed class ConControllerJobsTests : IDisposable
     public void UserParametersAreReadCheckedAndTransferredToTheController()
     {
         Assert.Equal(["Processing", "Parameter", "Data"], Send(0x0101, "ParameterControl", "p1", "Get", "Parameter", "Data", "Machine", "User", "true"));
-        Assert.Equal(["3,100.00", "4,0.00", "8,100.00", "9,0.30", "10,0.10"], WaitNotice("p1", "Got").Skip(3));
+        Assert.Equal(["3,100.00", "4,0.00", "8,100.00", "9,0.30", "10,0.10", "84,0", "85,1", "86,0", "87,0"], WaitNotice("p1", "Got").Skip(3));
 
         // A value out of its range gets the code's own result (5000: above the maximum) and the maximum.
         Assert.Equal(["3,999999,5000,9999.99", "8,123.45,0000,"], Send(0x0101, "ParameterControl", "c1", "Check", "Parameter", "Data", "User", "own", "True", "3,999999", "8,123.45").Skip(3));

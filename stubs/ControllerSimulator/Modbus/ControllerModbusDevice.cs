@@ -6,7 +6,7 @@ namespace ControllerSimulator.Modbus;
 /// <summary>
 /// The simulated controller's Modbus state and the handling of one request PDU.
 /// </summary>
-public class ControllerModbusDevice
+public partial class ControllerModbusDevice
 {
     /// <summary>System code reported by report-slave-ID (17), with the unit code and version.</summary>
     public const byte CodeSystem = 0x20;
@@ -111,7 +111,7 @@ public class ControllerModbusDevice
                 registers[(ushort)(category.AddressStartMember + offset)] = 0;
             }
         }
-        foreach ((ushort address, int countWord, uint value) in ValuesInitial)
+        foreach ((ushort address, int countWord, uint value) in ValuesInitial.Concat(ValuesInitialMonitor))
         {
             registers[address] = (ushort)(countWord == 2 ? value >> 16 : value);
             if (countWord == 2)
@@ -289,12 +289,13 @@ public class ControllerModbusDevice
         {
             // Servo on/off.
             registers[AddressStatus] = (ushort)(operands.Length != 0 && operands[0] != 0 ? registers[AddressStatus] | 1 : registers[AddressStatus] & ~1);
+            SetServoMonitor((registers[AddressStatus] & 1) != 0);
         }
         else if ((isFunction69 && code == 12) || (!isFunction69 && code == 34))
         {
             // Mode action: the first operand turns the mode action on, the second the safety speed.
             registers[AddressStatusModeAction] = (ushort)(operands[0] != 0 ? registers[AddressStatusModeAction] | 2 : registers[AddressStatusModeAction] & ~2);
-            registers[AddressStatusSafetySpeed] = (ushort)(operands[1] != 0 ? 1 : 0);
+            registers[AddressStatusSafetySpeed] = (ushort)(operands[1] != 0 ? registers[AddressStatusSafetySpeed] | 1 : registers[AddressStatusSafetySpeed] & ~1);
         }
         else if ((isFunction69 && (code == 5 || code == 15)) || (!isFunction69 && (code == 35 || code == 36 || code == 38 || code == 64)))
         {
