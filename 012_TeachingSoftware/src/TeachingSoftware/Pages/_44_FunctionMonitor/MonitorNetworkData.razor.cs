@@ -19,9 +19,8 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 {
 	/// <summary>
 	/// ネットワークデータモニタ (a controller whose user parameter 87 names a field network): the
-	/// network and control settings from its user parameters, and the input and output network data
-	/// that the I/O monitor (TopControllerMonitor) reports. The MAC address has no user parameter
-	/// and is not shown.
+	/// network settings from its user parameters, and the input and output network data that the I/O
+	/// monitor (TopControllerMonitor) reports.
 	/// </summary>
 	public partial class MonitorNetworkData : MonitorPageBase, IDisposable
 	{
@@ -55,29 +54,16 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 		private string labelOutputText = string.Empty;
 
 		/// <summary>
-		/// The user parameter of each network setting row.
+		/// The setting rows and their user parameters: the ones the controller parameter table of the functions layer
+		/// reads (the others of SettingNetworkItemNetwork/Control have no register there).
 		/// </summary>
-		private static readonly Dictionary<SettingNetworkItemNetwork, NumberUserParameterConControllerDriver> DictionaryParameterNetwork = new()
-		{
-			{ SettingNetworkItemNetwork.NetworkType, NumberUserParameterConControllerDriver.TypeNetwork },
-			{ SettingNetworkItemNetwork.IpAddress, NumberUserParameterConControllerDriver.IpAddress },
-			{ SettingNetworkItemNetwork.SubnetMask, NumberUserParameterConControllerDriver.SubnetMask },
-			{ SettingNetworkItemNetwork.DefaultGateway, NumberUserParameterConControllerDriver.DefaultGateway },
-			{ SettingNetworkItemNetwork.NetworkNumber, NumberUserParameterConControllerDriver.NumberNetwork },
-			{ SettingNetworkItemNetwork.Address, NumberUserParameterConControllerDriver.AddressFieldBusNode },
-			{ SettingNetworkItemNetwork.CommunicationSpeed, NumberUserParameterConControllerDriver.CommunicationSpeedFieldbus },
-		};
-
-		/// <summary>
-		/// The user parameter of each control setting row.
-		/// </summary>
-		private static readonly Dictionary<SettingNetworkItemControl, NumberUserParameterConControllerDriver> DictionaryParameterControl = new()
-		{
-			{ SettingNetworkItemControl.FieldBusMovingMode, NumberUserParameterConControllerDriver.ModeFieldBusOperation },
-			{ SettingNetworkItemControl.FieldBusInputOutputFormat, NumberUserParameterConControllerDriver.FieldBusInputOutputFormat },
-			{ SettingNetworkItemControl.FieldBusHalfDirectValueModeUnit, NumberUserParameterConControllerDriver.FbHalfDirectValueModeSpeedUnit },
-			{ SettingNetworkItemControl.DirectValuePressurizationCommandUnit, NumberUserParameterConControllerDriver.DirectCommandPressureLoadUnit },
-		};
+		private static readonly (string NameItem, NumberUserParameterConControllerDriver Number)[] ItemsSetting =
+		[
+			(nameof(SettingNetworkItemNetwork.NetworkType), NumberUserParameterConControllerDriver.TypeNetwork),
+			(nameof(SettingNetworkItemNetwork.Address), NumberUserParameterConControllerDriver.AddressFieldBusNode),
+			(nameof(SettingNetworkItemNetwork.CommunicationSpeed), NumberUserParameterConControllerDriver.CommunicationSpeedFieldbus),
+			(nameof(SettingNetworkItemControl.FieldBusMovingMode), NumberUserParameterConControllerDriver.ModeFieldBusOperation),
+		];
 
 		/// <summary>
 		/// Names of the controller's network types (parameter 87).
@@ -97,11 +83,6 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 			{ TypeNetwork.CcLinkIe, "NetworkTypeCcLinkIe" },
 			{ TypeNetwork.EtherCatDriveProfile, "NetworkTypeEtherCATDriveProfile" },
 		};
-
-		/// <summary>
-		/// フィールドバス入出力フォーマット選択肢 (parameter 90)
-		/// </summary>
-		private static readonly string[] ArrayFieldBusInputOutputFormat = { "FieldBusInputOutputFormatDisable", "FieldBusInputOutputFormatByteSwap", "FieldBusInputOutputFormatWordSwap", "FieldBusInputOutputFormatByteWordSwap" };
 
 		protected override PageId PageId => PageId.MONITOR_NETWORK_DATA;
 
@@ -172,28 +153,16 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 			labelsSetting.Clear();
 
 			// Rows whose parameter the controller doesn't have are left out.
-			foreach (var (item, number) in DictionaryParameterNetwork)
+			foreach (var (nameItem, number) in ItemsSetting)
 			{
 				if (dictionaryUserParameter.TryGetValue((uint)number, out string? value))
 				{
-					if (item == SettingNetworkItemNetwork.NetworkType && int.TryParse(value, out int typeNetwork)
+					if (number == NumberUserParameterConControllerDriver.TypeNetwork && int.TryParse(value, out int typeNetwork)
 						&& DictionaryNetworkTypeName.TryGetValue((TypeNetwork)typeNetwork, out string? nameTypeNetwork))
 					{
 						value = ResourceJapanese.ResourceManager.GetString(nameTypeNetwork);
 					}
-					labelsSetting.Add(ResourceJapanese.ResourceManager.GetString(item.ToString()) + Settings.SplitterColon + value);
-				}
-			}
-			foreach (var (item, number) in DictionaryParameterControl)
-			{
-				if (dictionaryUserParameter.TryGetValue((uint)number, out string? value))
-				{
-					if (item == SettingNetworkItemControl.FieldBusInputOutputFormat && int.TryParse(value, out int format)
-						&& 0 <= format && format < ArrayFieldBusInputOutputFormat.Length)
-					{
-						value = ResourceJapanese.ResourceManager.GetString(ArrayFieldBusInputOutputFormat[format]);
-					}
-					labelsSetting.Add(ResourceJapanese.ResourceManager.GetString(item.ToString()) + Settings.SplitterColon + value);
+					labelsSetting.Add(ResourceJapanese.ResourceManager.GetString(nameItem) + Settings.SplitterColon + value);
 				}
 			}
 		}

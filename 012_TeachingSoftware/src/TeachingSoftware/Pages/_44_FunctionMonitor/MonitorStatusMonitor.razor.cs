@@ -167,7 +167,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 						{
 							StatusMonitorController.DrivingSource => GetOnOff(status.IsDrivingSource),
 							StatusMonitorController.StopSignal => GetOnOff(status.IsEmergencyStop),
-							StatusMonitorController.StopFunction => string.Join(ResourceNotLanguage.Slash, GetOnOff(status.StopFunctionStatus.IsStateStoSs1), GetOnOff(status.StopFunctionStatus.IsStateSs2)),
+							StatusMonitorController.StopFunction => status.StopFunctionStatus.IsStateStoSs1 == null ? string.Empty : string.Join(ResourceNotLanguage.Slash, GetOnOff(status.StopFunctionStatus.IsStateStoSs1), GetOnOff(status.StopFunctionStatus.IsStateSs2)),
 							StatusMonitorController.Alarm => monitorData.AlarmMonitorData.CodeAlarm?.ToString(ResourceNotLanguage.Hexa4) ?? string.Empty,
 							StatusMonitorController.DrivingMode => GetLabel(monitorData.ManuActionModeMonitorData.IsStateManu ? "ModeManu" : "ModeAuto"),
 							StatusMonitorController.OperateStatus => status.NumberInternalStatus == null ? string.Empty : ApplicationControlGui.GetTextMoveStatus(((int)status.NumberInternalStatus.Value).ToString()),
