@@ -44,11 +44,10 @@ public sealed class ConMonitorPagesTests : IDisposable
         {
             // The monitors the page requests fill the controller's monitor data from the simulator's registers.
             await monitorManager.RequestMonitorsAsync("MONITOR_STATUS", RequestSource.Page, "user", [idTarget]);
-            await WaitPosition(monitorData, 10.0);
-            Assert.True(monitorData.StatusMonitorData.IsDrivingSource);
+            await WaitFor(monitorData, status => status.CurrentPositionInformation.CurrentPositionMm == 10.0 && status.IsDrivingSource);
 
             device.SetRegister((ushort)(ControllerModbusDevice.AddressPositionPresent + 1), 3000);
-            await WaitPosition(monitorData, 30.0);
+            await WaitFor(monitorData, status => status.CurrentPositionInformation.CurrentPositionMm == 30.0);
         }
         finally
         {
@@ -86,13 +85,13 @@ public sealed class ConMonitorPagesTests : IDisposable
         return ConnectionManager.Instance.GetIdTargetFunc("127.0.0.2", 1);
     }
 
-    /// <summary>Waits (bounded) for the monitor data's change event that brings the present position (mm).</summary>
-    private static async Task WaitPosition(ControllerMonitorData monitorData, double position)
+    /// <summary>Waits (bounded) for the monitor data's change event after which its status shows what is awaited.</summary>
+    private static async Task WaitFor(ControllerMonitorData monitorData, Func<StatusMonitorData, bool> isReached)
     {
-        var reached = new TaskCompletionSource();
+        var reached = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
         EventHandler<MonitorDataPropertyChangedEventArgs> changed = (sender, e) =>
         {
-            if (monitorData.StatusMonitorData.CurrentPositionInformation.CurrentPositionMm == position)
+            if (isReached(monitorData.StatusMonitorData))
             {
                 reached.TrySetResult();
             }
