@@ -36,7 +36,7 @@ public sealed class TuningVibrationTests : IDisposable
         // The motor category whose files ship (200V AC), no boost, no parameters.
         Assert.Equal(["Initialized", "Actuator", "Data"], Send(0x8001, "Tuning", "t1", "Initialize", "Actuator", "Data", "CategoryMotor", "ac200V", "false", ""));
         // Ordered type, actuator, lead, stroke, direction, the four loads: a stroke outside the actuator's range is refused with that range.
-        Assert.Equal(["Failed", "Actuator", "Data", "C861", "Actuator--Actuator", "", "", "5000", "50~300"],
+        Assert.Equal(["Failed", "Actuator", "Data", "C861", "Actuator--Actuator", "", "", "5000", "50_300"],
             Send(0x8001, "Tuning", "t2", "Set", "Actuator", "Data", "normal", "TEST-ACT-10", "10.000", "5000", "horizontal", "2,0,0,0"));
         Assert.Equal(["Seted", "Actuator", "Data"], Send(0x8001, "Tuning", "t3", "Set", "Actuator", "Data", "normal", "TEST-ACT-10", "10.000", "300", "horizontal", "2,0,0,0"));
 
