@@ -145,7 +145,11 @@ public sealed class DeviceJobTests : IDisposable
         ushort idTarget = await WaitConnectedAsync();
         var manager = _factory.Services.GetRequiredService<CallanoSupervisionManager>();
 
+        // The set answers Processing; the backup check waits for its result.
+        var seted = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+        manager.ModeActionManagement.ReceivedResultSetModeAction += (sender, e) => seted.TrySetResult(true);
         Assert.True(manager.ModeActionManagement.SetActionData(idTarget, true, true));
+        await seted.Task.WaitAsync(TimeSpan.FromSeconds(30));
         Assert.True(manager.BackupManagement.CanExecuteBackup(idTarget).IsResult);
 
         using var scope = _factory.Services.CreateScope();
