@@ -35,7 +35,7 @@ public sealed class ConParameterPositionMaintenanceTests : IClassFixture<ConPara
         var service = scope.ServiceProvider.GetRequiredService<InfoUserParameterService>();
         var controller = new UserParameterPageController(null, null!, service, scope.ServiceProvider.GetRequiredService<UserParameterDataStore>(),
             app.IdTarget, false);
-        Assert.Equal([3, 4, 8, 9, 10, 84, 85, 86, 87], controller.DisplayItems.Keys.Order());
+        Assert.Equal([3, 4, 8, 9, 10, 84, 85, 86, 87, 147, 148], controller.DisplayItems.Keys.Order());
         Assert.Equal("100.00", controller.DisplayItems[8].Value);
     }
 
