@@ -109,7 +109,7 @@ public sealed class ConControllerJobsTests : IDisposable
         Assert.Equal(["Checked", "Action", "Status", "Set", "true"], Send(0x0101, "ModeAction", "a2", "Check", "Action", "Status", "Set"));
         Assert.Equal(["Processing", "Action", "Data"], Send(0x0101, "ModeAction", "a3", "Set", "Action", "Data", "false", "true"));
         WaitNotice("a3", "Seted");
-        Assert.Equal((ushort)1, device.GetRegister(ControllerModbusDevice.AddressStatusSafetySpeed));
+        Assert.Equal((ushort)1, device.GetRegister(ControllerModbusDevice.AddressStatusDevice1));
         Send(0x0101, "ModeAction", "a4", "Get", "Action", "Data", "true");
         Assert.Equal(["Got", "Action", "Data", "true", "false", "true"], WaitNotice("a4", "Got"));
     }

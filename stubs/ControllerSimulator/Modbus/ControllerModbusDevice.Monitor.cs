@@ -5,8 +5,6 @@ namespace ControllerSimulator.Modbus;
 
 public partial class ControllerModbusDevice
 {
-    /// <summary>Mirror monitor word whose bit 1 shows the servo on and bit 2 the home end.</summary>
-    public const ushort AddressStatusDevice1 = 0x0B02;
     /// <summary>Mirror monitor word whose bit 1 shows the drive power, bit 2 the servo command, bit 3 the automatic servo off.</summary>
     public const ushort AddressStatusSystem = 0x0B03;
     /// <summary>Mirror monitor: the present position (0.01 mm, two words, high word first).</summary>

@@ -24,8 +24,8 @@ public partial class ControllerModbusDevice
     public const ushort AddressStatusParameterWrite = 0x0200;
     /// <summary>Mirror monitor word: bit 0 manual operation, bit 1 the mode action (set by command 69/12, 72/34).</summary>
     public const ushort AddressStatusModeAction = 0x0B01;
-    /// <summary>Mirror monitor word whose bit 0 shows the safety speed on.</summary>
-    public const ushort AddressStatusSafetySpeed = 0x0B02;
+    /// <summary>Mirror monitor word whose bit 0 shows the safety speed on, bit 1 the servo on and bit 2 the home end.</summary>
+    public const ushort AddressStatusDevice1 = 0x0B02;
     /// <summary>Channels in each record of the special monitor read (70).</summary>
     public const byte CountChannelMonitor = 2;
 
@@ -295,7 +295,7 @@ public partial class ControllerModbusDevice
         {
             // Mode action: the first operand turns the mode action on, the second the safety speed.
             registers[AddressStatusModeAction] = (ushort)(operands[0] != 0 ? registers[AddressStatusModeAction] | 2 : registers[AddressStatusModeAction] & ~2);
-            registers[AddressStatusSafetySpeed] = (ushort)(operands[1] != 0 ? registers[AddressStatusSafetySpeed] | 1 : registers[AddressStatusSafetySpeed] & ~1);
+            registers[AddressStatusDevice1] = (ushort)(operands[1] != 0 ? registers[AddressStatusDevice1] | 1 : registers[AddressStatusDevice1] & ~1);
         }
         else if ((isFunction69 && (code == 5 || code == 15)) || (!isFunction69 && (code == 35 || code == 36 || code == 38 || code == 64)))
         {
