@@ -82,7 +82,7 @@ public class Login : ComponentBase
                 await LocalStorageService.SetSessionId(result.SessionId!);
                 // Loaded anew, so that the circuit handler reads the session at the tab's first connection: the tab is
                 // counted, and closing it starts the session's cleanup.
-                Navigation.NavigateTo("/" + PageRouteProvider.GetPageRoute(PageId.HOME).Route, forceLoad: true);
+                NavigateHome(forceLoad: true);
             }
             else
             {
@@ -100,9 +100,9 @@ public class Login : ComponentBase
         }
     }
 
-    private void NavigateHome()
+    private void NavigateHome(bool forceLoad = false)
     {
-        Navigation.NavigateTo("/" + PageRouteProvider.GetPageRoute(PageId.HOME).Route);
+        Navigation.NavigateTo("/" + PageRouteProvider.GetPageRoute(PageId.HOME).Route, forceLoad);
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
