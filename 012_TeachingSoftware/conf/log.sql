@@ -52,6 +52,9 @@ INSERT INTO IndexTableCategory VALUES (0, 0, 'ID', 1, 0, 0, NULL), (0, 1, 'MODL'
 CREATE TABLE NetworkDataAttribute (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER, IsOutput INTEGER, TypeDataNetwork INTEGER, CountWord INTEGER, OffsetRegister INTEGER);
 CREATE TABLE NetworkTypeAttribute (TypeNetwork INTEGER, AttributeTypeNetwork INTEGER);
 CREATE TABLE NetworkSupport (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, ModeActionNetwork INTEGER);
+-- The simulator's field network: EtherNet/IP (7) in the remote I/O, simple, half and full direct value modes (0-3);
+-- 006 builds the input ranges of user parameters 87 (network type) and 84 (operation mode) from these rows.
+INSERT INTO NetworkSupport VALUES (32, 1, 0, 7, 0), (32, 1, 0, 7, 1), (32, 1, 0, 7, 2), (32, 1, 0, 7, 3);
 CREATE TABLE SizeIoAreaFieldbus (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeNetwork INTEGER, IsOutput INTEGER, PatternSizeIoAreaFieldbus INTEGER);
 CREATE TABLE ParameterUser (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, TypeSlaveMachine INTEGER, SeriesSlaveMachine INTEGER, Number INTEGER, TypeFormatData INTEGER, MaximumLength INTEGER, DigitsDecimalPlaces INTEGER, MinimumValue INTEGER, MaximumValue INTEGER, FlagCanWrite INTEGER, TypeConversionUnit INTEGER);
 -- The simulator's user parameters (decimal, two decimal places, registers in 0.01 mm, mm/s or G): soft limits 3

@@ -3,6 +3,7 @@ using ControllerSimulator.Modbus;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
+using TeachingSoftware.Data._76_FunctionCommon.EventArgs;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
@@ -37,6 +38,21 @@ public sealed class ConParameterPositionMaintenanceTests : IClassFixture<ConPara
             app.IdTarget, false);
         Assert.Equal([3, 4, 8, 9, 10, 84, 85, 86, 87, 147, 148], controller.DisplayItems.Keys.Order());
         Assert.Equal("100.00", controller.DisplayItems[8].Value);
+    }
+
+    [Fact]
+    public async Task TheUserParametersThePageListsAreTransferredBackToTheController()
+    {
+        using var scope = app.Factory.Services.CreateScope();
+        var service = scope.ServiceProvider.GetRequiredService<InfoUserParameterService>();
+        _ = new UserParameterPageController(null, null!, service, scope.ServiceProvider.GetRequiredService<UserParameterDataStore>(), app.IdTarget, false);
+        var received = new TaskCompletionSource<ReceivedResultAsyncProcessEventArgs>();
+        service.ReceivedResultAsyncProcess += (sender, e) => received.TrySetResult(e);
+
+        // The page menu's transfer sends every listed value, each within the input range its attribute gives
+        // (the field network's operation mode, No. 84, from the networks the controller supports).
+        Assert.True(service.TransferUserParameter(app.IdTarget, "own", service.UserParameter.Values.ToList()));
+        Assert.True((await received.Task.WaitAsync(TimeSpan.FromSeconds(20))).Result);
     }
 
     [Fact]
