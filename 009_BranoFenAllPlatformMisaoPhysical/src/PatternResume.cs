@@ -17,7 +17,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
 		/// 通信
 		/// </summary>
 		Communication,
-		// Members the functions layer names (added).
-		Resume_1ms = 2,
+		// Members the functions layer names (added): the software reset resumes the communication it paused with it.
+		Resume_1ms = Communication,
 	}
 }

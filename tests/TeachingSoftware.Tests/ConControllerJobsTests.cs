@@ -102,6 +102,18 @@ public sealed class ConControllerJobsTests : IDisposable
     }
 
     [Fact]
+    public void TheResetThatRestoresTheSettingsResumesTheCommunicationItPaused()
+    {
+        // The mode action the reset sets again afterwards.
+        Send(0x0101, "ModeAction", "a1", "Set", "Action", "Data", "false", "true");
+        WaitNotice("a1", "Seted");
+        // As the software reset component sends it after a parameter transfer: the settings restored after the reset,
+        // which reads and writes the controller again.
+        Assert.Equal(["Processing", "SoftwareReset", "Machine"], Send(0x0101, "SoftwareReset", "s1", "Reset", "SoftwareReset", "Machine", "false", "false", "true"));
+        Assert.Equal(["Reseted", "SoftwareReset", "Machine", "false"], WaitNotice("s1", "Reseted"));
+    }
+
+    [Fact]
     public void ModeActionIsSetOnTheController()
     {
         // Manual operation, the mode action on and the safety speed off.
