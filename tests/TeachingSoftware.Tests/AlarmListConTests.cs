@@ -6,6 +6,7 @@ using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
+using TeachingSoftware.Services._81_FunctionSoftwareReset.TypeCon;
 
 namespace TeachingSoftware.Tests;
 
@@ -63,5 +64,29 @@ public sealed class AlarmListConTests : IDisposable
             await Task.Delay(200);
         }
         Assert.Equal((ushort)0, device.GetRegister(0x0400));
+    }
+
+    [Fact]
+    public void AFailedRequestRaisesItsAlarmOnceWhenTheAlarmPopupChecksTheAlarmAgain()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        using var scope = factory.Services.CreateScope();
+        var softwareReset = scope.ServiceProvider.GetRequiredService<InfoSoftwareResetService>();
+        var alarms = factory.Services.GetRequiredService<InfoAlarmControlService>();
+        const ushort idTarget = 0x7F01;
+        int raised = 0;
+        // As the software reset component's alarm popup: each alarm asks whether it can be reset, a request to the
+        // same machine that fails as well.
+        softwareReset.ReceivedAlarmFailedEventAsyncProcess += (sender, e) =>
+        {
+            if (++raised < 3)
+            {
+                alarms.JudgeAlarmReset(idTarget, "00E8");
+            }
+        };
+
+        // No machine is connected under the target: the reset request is refused.
+        Assert.False(softwareReset.ExecuteSoftwareReset(idTarget, false, false, true));
+        Assert.Equal(1, raised);
     }
 }

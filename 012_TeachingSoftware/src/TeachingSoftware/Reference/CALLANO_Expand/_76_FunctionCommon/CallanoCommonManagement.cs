@@ -101,18 +101,19 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon
             if (e.IdTarget.HasValue)
             {
                 // Every manager sees every reply: only one that holds control data for this ID (set by its
-                // SetIdTargetControlData when it sent the request) reports the failure.
-                if (IdTargetControlDatas.ContainsKey(e.IdTarget.Value) && (e.MessageResponse[0] == ResourceApplicationControl.ResponseFailed
-                    || e.MessageResponse[0] == ResourceApplicationControl.OccurErrorCommand))
+                // SetIdTargetControlData when it sent the request) and an error text not yet reported reports the failure.
+                if (IdTargetControlDatas.TryGetValue(e.IdTarget.Value, out IdTargetControlData? controlData) && !string.IsNullOrEmpty(controlData.ErrorMessageCallProcess)
+                    && (e.MessageResponse[0] == ResourceApplicationControl.ResponseFailed || e.MessageResponse[0] == ResourceApplicationControl.OccurErrorCommand))
                 {
+                    // Cleared before the alarm is raised, so that a failure of a request its handlers send (the
+                    // alarm popup's reset check) is not reported again under this request's message.
+                    string errorMessage = controlData.ErrorMessageCallProcess;
+                    controlData.ErrorMessageCallProcess = string.Empty;
                     // Raises the alarm with the text set by the request that just failed, stamped
                     // with the local time.
                     ReceivedInfoAlarmFailed?.Invoke(this, new ReceivedInfoAlarmFailedEventArgs(e.IdTarget.Value,
                         new InformationMessageError(new RequestMessageReceivedEventArgs(e.IdTarget, e.IdFunction, e.IdSequence, e.MessageResponse)),
-                        IdTargetControlDatas[e.IdTarget.Value].ErrorMessageCallProcess, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), true));
-                    // Cleared so that a later failure with no fresh text set is not reported under
-                    // this request's message.
-                    IdTargetControlDatas[e.IdTarget.Value].ErrorMessageCallProcess = string.Empty;
+                        errorMessage, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), true));
                 }
             }
         }
