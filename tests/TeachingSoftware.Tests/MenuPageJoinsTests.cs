@@ -11,6 +11,8 @@ using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
 using TeachingSoftware.Pages._76_FunctionCommon;
+using TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel;
+using TeachingSoftware.Properties;
 using TeachingSoftware.Services;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
@@ -19,6 +21,8 @@ using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
 using TeachingSoftware.Services._41_FunctionParameter.TypeCon;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Layout.SideMenuArea;
+using TeachingSoftware.Shared.Popup;
+using TeachingSoftware.Shared.Routing.Enumeration;
 
 namespace TeachingSoftware.Tests;
 
@@ -26,7 +30,7 @@ namespace TeachingSoftware.Tests;
 /// Jobs of the menus and monitor pages, rendered as a browser tab of the running app shows them (its pages and
 /// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
 /// parameter item through the display-data selection to the edit page, the top bar's selected-machine and home
-/// buttons, the SEL port monitor's symbol box.
+/// buttons, the SEL port monitor's symbol box, the SEL maintenance page's questions.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -114,6 +118,26 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         Assert.All(RadixToggles(), t => Assert.False(t.Disabled));
     }
 
+    [Fact]
+    public async Task SelMaintenancePageActuatorReplacementQuestionOffersCancelWhichChangesNothing()
+    {
+        app.SelState.Groups[1].Axes[0].Maintenance[1] = 12345;
+        Navigation.NavigateTo($"/maintenance/sel/{ConnectedApp.AddressSel}/0/1?displayno={(int)PageId.SEL_MAINTENANCE_INFO}");
+        var page = tab.Render<MaintenanceInfoPage>(p => p.Add(m => m.IpAddress, ConnectedApp.AddressSel)
+            .Add(m => m.MakerPassword2, "0").Add(m => m.MakerPassword3, "1"));
+        IRenderedComponent<IgbButton> Replace() => page.FindComponents<IgbButton>().Single(b => b.Find("[data-ig-type]").TextContent.Trim() == "アクチュエーター交換");
+        page.WaitForAssertion(() => Assert.False(Replace().Instance.Disabled), Wait);
+
+        IEnumerable<IRenderedComponent<MaintenanceInfoAlertPopup>> Shown() => page.FindComponents<MaintenanceInfoAlertPopup>().Where(p => p.Instance.Visible);
+        await page.InvokeAsync(() => Replace().Find("[data-ig-type]").Click());
+        page.WaitForAssertion(() => Assert.Contains("よろしいですか", Shown().Single().Instance.Message), Wait);
+        await page.InvokeAsync(() => Shown().Single().FindAll("button").Single(b => b.TextContent == ResourceJapanese.Cancel).Click());
+
+        page.WaitForAssertion(() => Assert.False(Replace().Instance.Disabled), Wait);
+        Assert.Empty(Shown());
+        Assert.Equal(12345u, app.SelState.Groups[1].Axes[0].Maintenance[1]);
+    }
+
     private static async Task WaitUntil(Func<bool> condition)
     {
         for (var waited = TimeSpan.Zero; !condition() && waited < Wait; waited += TimeSpan.FromMilliseconds(100))
@@ -137,6 +161,9 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         private string sessionId = string.Empty;
 
         public WebApplicationFactory<Program> Factory { get; private set; } = null!;
+
+        /// <summary>The SEL controller's data.</summary>
+        public SelControllerState SelState => sel.State;
 
         public AuthenticatedSession Session => Factory.Services.GetRequiredService<AuthenticationStateManager>().ValidateSession(sessionId)!;
 

@@ -38,7 +38,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         // result that arrives while the popup is open does not show it again.
                         _completeMaintenanceInfoAREGA = false;
                         _popupMessage = MSG_FINISHED_INITIALIZATION;
-                        _alertType = AlertType.Warning;
+                        _alertType = AlertType.Information;
                         await HandlePopupAsync(
                             () => _isAlertPopupVisible = true,
                             () => _isAlertPopupVisible = false
