@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using System.Net;
 using ControllerSimulator.Sel;
+using SelControllerLibrary.Data;
 using SelControllerLibrary.Enum;
 using SelControllerLibrary.EventArges;
 using TeachingSoftware.Data._44_FunctionMonitor;
@@ -53,13 +54,16 @@ public class SelMaintenanceInfoTests : IDisposable
         Assert.Fail($"no {nameCmd} result");
     }
 
-    /// <summary>The axis's total movements as the page's axis rows show them, read from the controller.</summary>
-    private uint? ReadTotalMovementCount()
+    /// <summary>An axis's maintenance data as the page's axis rows show them, read from the controller (to the
+    /// read's last result, so that no reply of it is left for the next request).</summary>
+    private AxisGroupMaintenanceInfo ReadAxis(byte axis)
     {
-        Assert.True(_maintenance.GetMaintenanceInfoStatusAct(1, 0x01).Result);
-        WaitFor(NameCmd.InqInfoMntAct);
-        return SelCtrlManager.Instance.GetControlSel(_ipAddress).GetInfoCtrl().InfoControllerCom.AxisGroupMaintenanceInfoDict[1][1].TotalMovementCount;
+        Assert.True(_maintenance.GetMaintenanceInfoStatusAct(1, (byte)(1 << (axis - 1))).Result);
+        WaitFor(NameCmd.InqStatInfoMntCmn4Axis);
+        return SelCtrlManager.Instance.GetControlSel(_ipAddress).GetInfoCtrl().InfoControllerCom.AxisGroupMaintenanceInfoDict[1][axis];
     }
+
+    private uint? ReadTotalMovementCount() => ReadAxis(1).TotalMovementCount;
 
     [Fact]
     public void MaintenanceInfo_IsReadEditedAndInitialized()
@@ -77,6 +81,37 @@ public class SelMaintenanceInfoTests : IDisposable
         WaitFor(NameCmd.InitInfoMnt);
         Assert.Equal(0u, ReadTotalMovementCount());
         Assert.False(_simulator.State.MaintenanceMemoryError);
+    }
+
+    /// <summary>
+    /// Actuator and fan replacement of an RSEL axis as the page does them: the axis's Modbus axis number, physical axis
+    /// and slave unit from the connection; the movements set to 0 through the axis, the odometer and the fan drive
+    /// time through the slave unit. The other axis keeps its data.
+    /// </summary>
+    [Fact]
+    public void ActuatorAndFanReplacement_StartTheAxisAgainThroughItsSlaveUnit()
+    {
+        foreach (SelAxisState axis in _simulator.State.Groups[1].Axes.Take(2))
+        {
+            (axis.Maintenance[1], axis.Maintenance[2], axis.FanDriveSeconds) = (12345, 67890, 3600);
+        }
+        InfoAxisLogic infoAxis = _connection.GetInfoAxisGrp(_ipAddress, 1).infoAxes[0];
+        Assert.NotEqual(0, infoAxis.NoAxisModbus);
+        Assert.True(_connection.GetInfoAxisPhysical(_ipAddress, infoAxis.NoUnit, infoAxis.NoAxisUnit).NoAxisLogic > 0);
+        InfoSlave slave = _connection.GetInfoSlave(_ipAddress, infoAxis.NoUnit);
+
+        Assert.True(_maintenance.SetInfoMntAct(1, 1, "0", "TotalMovementCount").Result);
+        WaitFor(NameCmd.SetInfoMntAct);
+        Assert.True(_maintenance.SetInfoMntActOdom(slave.CodeTypeController, infoAxis.NoAxisModbus, "00000000").Result);
+        WaitFor(NameCmd.SetInfoMntActOdom);
+        AxisGroupMaintenanceInfo replaced = ReadAxis(1), other = ReadAxis(2);
+        Assert.Equal((0u, 0u), (replaced.TotalMovementCount, replaced.TotalTravelDistance_2));
+        Assert.Equal((12345u, 67890u), (other.TotalMovementCount, other.TotalTravelDistance_2));
+
+        Assert.True(_maintenance.SetInfoMntActTfan(slave.CodeTypeController, infoAxis.NoAxisModbus, "00000000").Result);
+        WaitFor(NameCmd.SetInfoMntActTfan);
+        Assert.Equal(TimeSpan.Zero, ReadAxis(1).TotalFanDriveTime_DayHourMin);
+        Assert.Equal(3600u, _simulator.State.Groups[1].Axes[1].FanDriveSeconds);
     }
 
     [Fact]

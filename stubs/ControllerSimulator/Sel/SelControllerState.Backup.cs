@@ -23,12 +23,14 @@ public partial class SelControllerState
     private static readonly int[] ParameterCountWords = [0, 10, 12, 13, 14, -1, 15, 7, 8, -1, 9, 1, 2, 3, 4, 5, 6, 11, 16];
 
     /// <summary>Replies whose data is text rather than words (symbol definitions 0x2A6, default axis group
-    /// patterns 0x2A7); null for any other command.</summary>
+    /// patterns 0x2A7, Modbus frames to a driver axis 0x2E2/0x2E3); null for any other command.</summary>
     public string AnswerText(int type, SelFields f)
     {
         switch (type)
         {
             case 0x2A6: return "0000";                                  // no symbol definitions
+            case 0x2E2:
+            case 0x2E3: return DriverModbus(f);                         // SelControllerState.Driver.cs
             case 0x2A7:                                                 // no program, so no default pattern: each entry is a bare head
                 {
                     int top = (int)f.Read(3), qnt = Math.Min((int)f.Read(3), QntProgram - top + 1);

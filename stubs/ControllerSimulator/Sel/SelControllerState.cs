@@ -13,9 +13,10 @@ public partial class SelControllerState
     public DateTime VersionDate { get; set; } = new(2024, 1, 15, 10, 20, 30);
     public string SerialCode { get; set; } = "SIMSEL0000000001";
 
-    /// <summary>Slave (driver) units 1 to 8: code and the pattern of mounted axes.</summary>
-    public uint[] SlaveCode { get; } = [220, 220, 220, 220, 220, 220, 220, 220];
-    public byte[] SlaveAxisMount { get; } = new byte[8];
+    /// <summary>Slave (driver) units 1 to 8: code and the pattern of mounted axes. Unit 1 is a driver unit (code
+    /// 0xAE58) that drives the two axes of group 1, physical axes 1 and 2 (SelControllerState.Driver.cs).</summary>
+    public uint[] SlaveCode { get; } = [0xAE58, 220, 220, 220, 220, 220, 220, 220];
+    public byte[] SlaveAxisMount { get; } = [0x3, 0, 0, 0, 0, 0, 0, 0];
 
     /// <summary>Parameters by (category, axis group, device, number).</summary>
     public Dictionary<(int Category, int Group, int Device, int No), int> Parameters { get; } = new();
@@ -567,6 +568,9 @@ public class SelAxisState
 
     /// <summary>Maintenance data by number: 1 total movements, 2 total distance, ...</summary>
     public Dictionary<int, uint> Maintenance { get; } = new();
+
+    /// <summary>Fan drive time of the axis's driver in seconds.</summary>
+    public uint FanDriveSeconds { get; set; }
 }
 
 /// <summary>One stored position, in the controller's units (0.01 for acc/dcl/vel, 0.001 for the rest).</summary>
