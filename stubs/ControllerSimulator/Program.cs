@@ -34,6 +34,11 @@ Console.WriteLine($"Modbus TCP on {address}:{modbus.Port}");
 var sel = new ControllerSimulator.Sel.SelControllerSimulator();
 // The SEL controller's maintenance memory holds broken data from the start (setting "MaintenanceError", true/false).
 sel.State.MaintenanceMemoryError = bool.TryParse(configuration["MaintenanceError"], out bool maintenanceError) && maintenanceError;
+// A system error the SEL controller holds from the start until an error reset (setting "ErrorSel", its hex number, e.g. --ErrorSel=0C8).
+if (configuration["ErrorSel"] is string errorSel)
+{
+    (sel.State.SystemErrorNo, sel.State.SystemErrorTime) = (Convert.ToUInt16(errorSel, 16), DateTime.Now);
+}
 sel.Start(IPAddress.Parse(configuration["AddressSel"] ?? "127.0.0.3"), int.Parse(configuration["PortSel"] ?? "64511"));
 Console.WriteLine($"SEL ASCII on {sel.EndPoint}");
 

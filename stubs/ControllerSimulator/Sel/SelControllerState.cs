@@ -96,9 +96,13 @@ public partial class SelControllerState
             case 0x349: return InitInfoMnt();
             case 0x34D: return ChngActInfoMnt(f.Byte(), f.Byte());
             case 0x340: return SoftRst();
-            case 0x319: return [ModeSystem, 0, 0, SystemStatus, 0, 0];
+            case 0x319: return [ModeSystem, SystemErrorNo, 0, SystemStatus, 0, 0];
             case 0x31A: return InqInfoErrSys(f.Int());
             case 0x350: return InqInfoErrEachAxis(f.Byte(), f.Byte());
+            case 0x30D:                                                  // error reset: the system and axis errors are cleared
+                SystemErrorNo = 0;
+                foreach (SelAxisState a in Groups.Values.SelectMany(g => g.Axes)) a.ErrorCode = 0;
+                return [];
             case 0x32C: return InqInfoSrvAddDat(f.Byte(), (uint)f.Int(), f.Byte());
             case 0x322: return OperateAxes(f, servo: true);
             case 0x323: return OperateAxes(f, servo: false);
