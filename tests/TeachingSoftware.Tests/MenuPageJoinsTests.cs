@@ -11,6 +11,7 @@ using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
 using TeachingSoftware.Pages._76_FunctionCommon;
+using TeachingSoftware.Properties;
 using TeachingSoftware.Services;
 using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
@@ -19,14 +20,15 @@ using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
 using TeachingSoftware.Services._41_FunctionParameter.TypeCon;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Layout.SideMenuArea;
+using TeachingSoftware.Shared.Popup;
 
 namespace TeachingSoftware.Tests;
 
 /// <summary>
 /// Jobs of the menus and monitor pages, rendered as a browser tab of the running app shows them (its pages and
 /// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
-/// parameter item through the display-data selection to the edit page, the top bar's selected-machine and home
-/// buttons, the SEL port monitor's symbol box.
+/// parameter item through the display-data selection to the edit page, its reconnect, alarm reset and SEL error reset,
+/// the top bar's selected-machine and home buttons, the SEL port monitor's symbol box.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -81,6 +83,71 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
     }
 
     [Fact]
+    public async Task SideMenuReconnectConnectsBothControllersAgainAsTheReconnectOfTheUserWhoAskedForIt()
+    {
+        var automaticConnection = tab.Services.GetRequiredService<AutomaticConnectionService>();
+        var started = new TaskCompletionSource<bool>();
+        var completed = new TaskCompletionSource();
+        // A monitor page tells the user of a reconnect by another client when the start finds this flag false.
+        EventHandler<EventArgs> onStarted = (sender, e) => started.TrySetResult(app.Session.UserOperateInformation.IsOperatedReconnect);
+        EventHandler<EventArgs> onCompleted = (sender, e) => completed.TrySetResult();
+        automaticConnection.StartedConnecting += onStarted;
+        automaticConnection.CompletedConnecting += onCompleted;
+        try
+        {
+            await ClickConnectionItem(tab.Render<MainLayoutContent>(), ResourceJapanese.RibbonReconnect);
+            Assert.True(await started.Task.WaitAsync(Wait));
+            await completed.Task.WaitAsync(Wait * 3);
+        }
+        finally
+        {
+            automaticConnection.StartedConnecting -= onStarted;
+            automaticConnection.CompletedConnecting -= onCompleted;
+        }
+        Assert.NotNull(ConnectionManager.Instance.GetInfoConnection(ConnectedApp.AddressCon, 1));
+        Assert.NotNull(SelCtrlManager.Instance.GetTypeControllerSel(ConnectedApp.AddressSel));
+        Assert.False(app.Session.UserOperateInformation.IsOperatedReconnect);
+    }
+
+    [Fact]
+    public async Task SideMenuResetAlarmResetsTheSelectedConControllersAlarmAndIsRefusedWithNoConControllerSelected()
+    {
+        ushort idTarget = ConnectionManager.Instance.GetIdTargetFunc(ConnectedApp.AddressCon, 1);
+        app.Session.UserOperateInformation.SelectingMachineInformation = new SelectingMachineInformation(idTarget, ConnectedApp.AddressCon, false);
+        app.Device.SetRegister(0x0400, 0x00E8);
+        var layout = tab.Render<MainLayoutContent>();
+        WorkingPopup popup = layout.FindComponent<WorkingPopup>().Instance;
+
+        await ClickConnectionItem(layout, ResourceJapanese.ResetAlarm);
+        layout.WaitForAssertion(() => Assert.False(popup.IsWorking), Wait);
+        Assert.True(popup.IsSuccessful);
+        Assert.Equal((ushort)0, app.Device.GetRegister(0x0400));
+
+        // With the SEL controller selected no Con controller takes the reset: the functions layer refuses it.
+        app.Session.UserOperateInformation.SelectingMachineInformation = null;
+        app.Session.UserOperateInformation.SelectingIpAddressSel = ConnectedApp.AddressSel;
+        await ClickConnectionItem(layout, ResourceJapanese.ResetAlarm);
+        layout.WaitForAssertion(() => Assert.False(popup.IsWorking), Wait);
+        Assert.False(popup.IsSuccessful);
+    }
+
+    [Fact]
+    public async Task SideMenuErrorResetClearsTheSelectedSelControllersSystemAndAxisErrors()
+    {
+        app.Session.UserOperateInformation.SelectingMachineInformation = null;
+        app.Session.UserOperateInformation.SelectingIpAddressSel = ConnectedApp.AddressSel;
+        app.SelState.SystemErrorNo = 0x0C8;
+        app.SelState.Groups[1].Axes[1].ErrorCode = 0x0C8;
+        var layout = tab.Render<MainLayoutContent>();
+
+        await ClickConnectionItem(layout, ResourceJapanese.ErrorResetSel);
+        WorkingPopup popup = layout.FindComponent<WorkingPopup>().Instance;
+        layout.WaitForAssertion(() => Assert.Equal(ResourceJapanese.MessageCompleteErrorResetSel, popup.StatusMessage), Wait);
+        Assert.Equal(0, app.SelState.SystemErrorNo);
+        Assert.Equal(0, app.SelState.Groups[1].Axes[1].ErrorCode);
+    }
+
+    [Fact]
     public void TopBarSelectedMachineButtonOpensTheMachineSelectionAndHomeButtonTheHomePage()
     {
         var layout = tab.Render<MainLayoutContent>();
@@ -114,6 +181,16 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         Assert.All(RadixToggles(), t => Assert.False(t.Disabled));
     }
 
+    /// <summary>Clicks an item of the side menu's connection category once the tab's session and connections enable it.</summary>
+    private static async Task ClickConnectionItem(IRenderedComponent<MainLayoutContent> layout, string title)
+    {
+        var menu = layout.FindComponent<SideMenu>();
+        await menu.InvokeAsync(() => menu.FindAll(".left-row-category-button")[0].Click());
+        IRenderedComponent<IgbButton> Item() => menu.FindComponents<IgbButton>().Single(b => b.Find("[data-ig-type]").TextContent.Trim() == title);
+        menu.WaitForAssertion(() => Assert.False(Item().Instance.Disabled), Wait);
+        await menu.InvokeAsync(() => Item().Find("[data-ig-type]").Click());
+    }
+
     private static async Task WaitUntil(Func<bool> condition)
     {
         for (var waited = TimeSpan.Zero; !condition() && waited < Wait; waited += TimeSpan.FromMilliseconds(100))
@@ -131,10 +208,16 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
     {
         public const string AddressCon = "127.0.0.2";
         public const string AddressSel = "127.0.0.3";
-        private readonly ModbusTcpSimulator modbus = new(new ControllerModbusDevice(), IPAddress.Parse(AddressCon), 502);
+        private readonly ModbusTcpSimulator modbus;
         private readonly SelControllerSimulator sel = new();
         private IServiceCollection appServices = null!;
         private string sessionId = string.Empty;
+
+        public ConnectedApp() => modbus = new(Device, IPAddress.Parse(AddressCon), 502);
+
+        public ControllerModbusDevice Device { get; } = new();
+
+        public SelControllerState SelState => sel.State;
 
         public WebApplicationFactory<Program> Factory { get; private set; } = null!;
 

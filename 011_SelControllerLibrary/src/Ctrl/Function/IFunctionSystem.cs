@@ -29,6 +29,7 @@ namespace SelControllerLibrary.Ctrl.Function
         bool WriteFROM(bool isWriteProgram, bool isWriteSymbol, bool isWritePosition, bool isWriteParameter);
         bool WriteFROM_PlcMem(bool isWritePlc);
         bool SoftwareReset();
+        bool RstErrCtl();
         bool SetFunctionController1(int noBit, bool isEnable);
         bool SetFunctionController1();
         bool ChangeJogSwitch(bool isEnableFenrorexProtocol, SizeMaxSelCmndCode maxSelCommand, bool isEnableJogSwitch);

@@ -83,9 +83,9 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
         private const string MSG_ALARMLIST_CLEARING = "アラームリストをクリアー中です。";
         private const string MSG_ALARMLIST_CLEAR_SUCCESSFUL = "アラームリストのクリアーが完了しました。";
         private const string MSG_ALARMLIST_CLEAR_FAILURE = "アラームリストのクリアーに失敗しました。";
-        private const string MSG_ALARM_RESETTING = "アラームをリセット中です。";
-        private const string MSG_ALARM_RESET_SUCCESSFUL = "アラームのリセットが完了しました。";
-        private const string MSG_ALARM_RESET_FAILURE = "アラームリストのクリアーに失敗しました。";
+        internal const string MSG_ALARM_RESETTING = "アラームをリセット中です。";
+        internal const string MSG_ALARM_RESET_SUCCESSFUL = "アラームのリセットが完了しました。";
+        internal const string MSG_ALARM_RESET_FAILURE = "アラームリストのクリアーに失敗しました。";
         private const string MSG_ALARMLIST_SAVING = "アラームリストを保存中です。";
         private const string MSG_ALARMLIST_SAVE_SUCCESSFUL = "アラームリストの保存が完了しました。";
         private const string MSG_ALARMLIST_SAVE_ABORT = "アラームリストの保存を中断しました。";

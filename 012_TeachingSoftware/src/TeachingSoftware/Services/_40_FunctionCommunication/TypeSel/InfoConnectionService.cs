@@ -189,6 +189,9 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
         /// <summary>ソフトウェアリセットする</summary>
         public bool SoftwareReset(string ipAddress) => SelCtrlManager.Instance.GetControlSel(ipAddress)?.FuncSystem.SoftwareReset() ?? false;
 
+        /// <summary>コントローラーのエラーをリセットする（結果はReceivedResultAsyncProcessで通知）</summary>
+        public bool ResetErrorControl(string ipAddress) => SelCtrlManager.Instance.GetControlSel(ipAddress)?.FuncSystem.RstErrCtl() ?? false;
+
         /// <summary>基本設定1のビットを変更する</summary>
         public bool SetFunctionController1(string ipAddress, int noBit, bool isEnable) => SelCtrlManager.Instance.GetControlSel(ipAddress)?.FuncSystem.SetFunctionController1(noBit, isEnable) ?? false;
 
@@ -243,7 +246,7 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
                 },
                 (_, e) =>
                 {
-                    // Of the system commands, the flash ROM write and the software reset are reported to the pages.
+                    // Of the system commands, the flash ROM write, the software reset and the error reset are reported to the pages.
                     if (e.NameCmd == SelControllerLibrary.Enum.NameCmd.WrtFROM)
                     {
                         OnReceivedResult(ipAddress, e.Result, NameAsyncProcess.WriteFROM);
@@ -251,6 +254,10 @@ namespace TeachingSoftware.Services._40_FunctionCommunication.TypeSel
                     else if (e.NameCmd == SelControllerLibrary.Enum.NameCmd.SoftwareReset)
                     {
                         OnReceivedResult(ipAddress, e.Result, NameAsyncProcess.ExecuteSoftwareReset);
+                    }
+                    else if (e.NameCmd == SelControllerLibrary.Enum.NameCmd.RstErrCtl)
+                    {
+                        OnReceivedResult(ipAddress, e.Result, NameAsyncProcess.ExecuteErrorResetControl);
                     }
                 },
                 (_, e) => OnReceivedResult(ipAddress, false, NameAsyncProcess.OccurredErrorSystemMonitor),
