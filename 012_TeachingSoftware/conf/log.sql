@@ -74,5 +74,9 @@ CREATE TABLE ExtensionPressProgramFile (CodeSystem INTEGER, CodeUnit INTEGER, Ex
 CREATE TABLE ExtensionBackupFile (CodeSystem INTEGER, CodeUnit INTEGER, Extension TEXT, HasParameter INTEGER, HasPositionData INTEGER, HasPressProgram INTEGER, TypeFormatFile INTEGER, TypeRestrictionExtension INTEGER, PriorityUse INTEGER);
 -- The simulator's backup file: parameters and position data, with the original header.
 INSERT INTO ExtensionBackupFile VALUES (32, 1, 'bkup', 1, 1, 0, 0, 0, 1);
+-- The simulator's user parameter and position data files, with the original header (no conversion, no
+-- restriction; positions in their controller's format, at most 64, two decimal places).
+INSERT INTO ExtensionParameterFile VALUES (32, 1, 'prm', '', '', NULL, 0, 0);
+INSERT INTO ExtensionPositionFile VALUES (32, 1, 'pos', 0, 0, 1, 0, 64, 2, 0, 0);
 CREATE TABLE Tuning (CodeSystem INTEGER, CodeUnit INTEGER, VersionMinimum INTEGER, CategoryMotor INTEGER, ValidCycletime INTEGER, ValidOffboardtuning INTEGER, NumberChannelSystemIdentification INTEGER);
 CREATE TABLE ConversionSystem (GroupConversion INTEGER, Symbol TEXT, PatternConversionSystem INTEGER, Option1 TEXT, Option2 TEXT);
