@@ -378,10 +378,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             GenerateVirtualSlaveMachineOffline(GetAddressSlave(),
                                             lDictionaryRegisterSubstitution,
                                             byte.Parse(lValueSlaveMachinePositionController[
-                                                    (int)IndexInformationSlaveMachine.AddressSlave],
+                                                    (int)IndexInformationSlaveMachine.CodeSystem],
                                                     System.Globalization.NumberStyles.HexNumber),
                                             byte.Parse(lValueSlaveMachinePositionController[
-                                                    (int)IndexInformationSlaveMachine.CodeSystem],
+                                                    (int)IndexInformationSlaveMachine.CodeUnit],
                                                     System.Globalization.NumberStyles.HexNumber),
                                             ushort.Parse(lValueSlaveMachinePositionController[
                                                     (int)IndexInformationSlaveMachine.Version],
@@ -1106,9 +1106,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         List<string> lListDataPositionFile = null;
                         byte? lAddressSlave = null;
                         byte? lIdFunction = null;
-                        // The device field is read only when rows were given. Parse failures leave
-                        // the address and function null, and the extension is then looked up
-                        // without them.
+                        // The device field is read only when rows were given; its system and unit
+                        // codes select the extension. Parse failures leave them null, and the
+                        // extension is then looked up without them.
                         if (!lIsTransferSource) {
                             //引数エラーチェック
                             string[] lValueSlaveMachinePositionController =
@@ -1134,10 +1134,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             try {
                                 lAddressSlave = byte.Parse(lValueSlaveMachinePositionController[
-                                                (int)IndexInformationSlaveMachine.AddressSlave],
+                                                (int)IndexInformationSlaveMachine.CodeSystem],
                                                 System.Globalization.NumberStyles.HexNumber);
                                 lIdFunction = byte.Parse(lValueSlaveMachinePositionController[
-                                                (int)IndexInformationSlaveMachine.CodeSystem],
+                                                (int)IndexInformationSlaveMachine.CodeUnit],
                                                 System.Globalization.NumberStyles.HexNumber);
                             } catch {
                             }
@@ -1307,22 +1307,22 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
 
                                 byte lAddressSlave = byte.Parse(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.AddressSlave],
+                                        IndexInformationSlaveMachine.CodeSystem],
                                         System.Globalization.NumberStyles.HexNumber);
                                 byte lIdFunction = byte.Parse(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.CodeSystem],
+                                        IndexInformationSlaveMachine.CodeUnit],
                                         System.Globalization.NumberStyles.HexNumber);
                                 ushort lIdRegister = ushort.Parse(lValueSlaveMachinePositionController[(int)
                                         IndexInformationSlaveMachine.Version],
                                         System.Globalization.NumberStyles.HexNumber);
                                 byte lIdSubstituteRegister = byte.Parse(lValueSlaveMachinePositionController[(int)
-                                        IndexInformationSlaveMachine.CodeUnit],
+                                        IndexInformationSlaveMachine.AddressSlave],
                                         System.Globalization.NumberStyles.HexNumber);
 
                                 //該当するフォーマットの形式・および同パターンの拡張子の枝番を確認
                                 List<ExtensionPositionFile> lListExtensionPositionFile =
                                         GetFileExtension(lAddressSlave, lIdFunction);
-                                // No known file extension for this address and function means the
+                                // No known file extension for these system and unit codes means the
                                 // device is not supported; the error shows both hex parts joined.
                                 if (0 == lListExtensionPositionFile.Count) {
                                     throw new FunctionProfile.MessageTriggerProcessingException(
@@ -1330,9 +1330,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                 pMessageRequest[(int)IndexMessageCommon.IdTargetProcess],
                                                 new string[] {
                                                     lValueSlaveMachinePositionController[(int)
-                                                            IndexInformationSlaveMachine.AddressSlave] +
+                                                            IndexInformationSlaveMachine.CodeSystem] +
                                                     lValueSlaveMachinePositionController[(int)
-                                                            IndexInformationSlaveMachine.CodeSystem]});
+                                                            IndexInformationSlaveMachine.CodeUnit]});
                                 }
                                 // The format is overwritten here, so every later check in this
                                 // request and in later requests uses the device's format.
