@@ -708,7 +708,7 @@ public enum TypeSlaveMachine
     Mechanical_Endpoint2 = 113,
     PgCp25_Ep3 = 114,
     MODEL_ISV3 = 115,
-    MODEL_IS = 116,
+    MODEL_IS = Controller,
     MODEL_IXN = 117,
     MODEL_ISV2 = 118,
     MODEL_IG = 119,
