@@ -50,6 +50,10 @@ public class ControllerPositionData
     /// 自アクチュエータがロータリアクチュエータか
     /// </summary>
     public bool IsAxisRotate { get; }
+    /// <summary>
+    /// ファイル保存用の機器情報（位置データを読み込んだ画面が設定し、ページメニューの保存が読む）
+    /// </summary>
+    public string InfoSlaveMachineFile { get; set; } = string.Empty;
 
     /// <summary>
     /// Allocated once and only ever refilled by the setter, so the getter never returns null.

@@ -38,8 +38,15 @@ namespace TeachingSoftware.Services._42_FunctionPositionData.TypeCon
         /// <summary>位置データ情報転送消去質問受信イベント</summary>
         public event EventHandler<ReceivedQuestionTransferDataPositionEventArgs> ReceivedQuestionDataPosition;
 
-        /// <summary>ファイル保存用の機器情報（システムコード,ユニットコード,アプリケーションバージョン,スレーブアドレス）</summary>
-        public string InfoSlaveMachineFile { get; set; } = string.Empty;
+        /// <summary>ファイル保存用の機器情報（システムコード,ユニットコード,アプリケーションバージョン,スレーブアドレス）、機器毎の位置データに保持</summary>
+        public string InfoSlaveMachineFile
+        {
+            get => ControllerPositionData?.InfoSlaveMachineFile ?? string.Empty;
+            set { if (ControllerPositionData != null) ControllerPositionData.InfoSlaveMachineFile = value; }
+        }
+
+        /// <summary>対象の機器の機能ID</summary>
+        public ushort IdTarget => _idTarget;
 
         /// <summary>機器毎の位置データ</summary>
         private ControllerPositionData ControllerPositionData => _controllerPositionDataManager.GetControllerPositionData(_idTarget);

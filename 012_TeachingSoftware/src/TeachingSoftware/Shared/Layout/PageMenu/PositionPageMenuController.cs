@@ -842,9 +842,11 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             }
 
             // The CON service is created lazily, after the base SetMenuAsync has set the target
-            // function and connection data used to build it.
-            if (this.DataPositionServiceCon == null)
+            // function and connection data used to build it, and again for a page of another
+            // target (the controller is made before the first page that names one).
+            if (this.DataPositionServiceCon == null || this.DataPositionServiceCon.IdTarget != this.IdTargetFunc)
             {
+                this.DataPositionServiceCon?.Dispose();
                 this.SetInfoDataPositionService();
             }
 
