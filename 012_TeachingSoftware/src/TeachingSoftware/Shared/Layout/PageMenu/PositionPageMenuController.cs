@@ -858,7 +858,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             var isLockPositionDataUpdate = this.IsEditPosition;
             var isDisabledPositionDataUpdate = !this.IsOnline;
 
-            var isLockPositionDataSave = false;
+            var isLockPositionDataSave = this.IsEditPosition;
             var isDisabledPositionDataSave = false;
 
             var isLockPositionDataTransfer = this.IsEditPosition;
