@@ -2232,6 +2232,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
 
             else
             {
+                this.WorkingPopup?.HidePopup();
                 this.CloseMenu();
             }
         }

@@ -173,7 +173,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
 
         /// <summary>
         /// After a transfer the OK button only hides the popup so the software reset step that
-        /// follows can use it; in every other case OK closes the menu.
+        /// follows can use it; in every other case OK closes the popup and the menu.
         /// </summary>
         private void OnWorkingPopupOkButtonClicked()
         {
@@ -184,6 +184,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             }
             else
             {
+                WorkingPopup?.HidePopup();
                 CloseMenu();
             }
         }
