@@ -169,9 +169,6 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList
 		{
 			base.OnInitialized();
 
-			// Apply menu.
-			LayoutService.PageMenuController = UserParameterMenuController;
-
 			InfoPage.PageId = PageId.USER_PARA_LIST;
 			InfoPage.Name = PageRouteProvider.GetPageName(PageId.USER_PARA_LIST);
 			
@@ -265,6 +262,8 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList
 		{
 			if (firstRender)
 			{
+				// Apply menu: after the first render, since the page left clears the layout's page menu when the address changes.
+				LayoutService.PageMenuController = UserParameterMenuController;
 
                 // The flag is set only once for the lifetime of the data store.
                 if (!UserParameterDataStore.IsRegisteredLocationChanged)
