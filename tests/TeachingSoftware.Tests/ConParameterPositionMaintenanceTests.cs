@@ -56,6 +56,55 @@ public sealed class ConParameterPositionMaintenanceTests : IClassFixture<ConPara
     }
 
     [Fact]
+    public void TheUserParameterSaveWritesTheEditedValuesToAFile()
+    {
+        using var scope = app.Factory.Services.CreateScope();
+        var service = scope.ServiceProvider.GetRequiredService<InfoUserParameterService>();
+        var controller = new UserParameterPageController(null, null!, service, scope.ServiceProvider.GetRequiredService<UserParameterDataStore>(),
+            app.IdTarget, false);
+        Assert.True(controller.SetValue(8, "123.45"));
+        // The file takes the extension the device database records for the controller; the functions layer writes
+        // its registers as address,value, the edited speed (0.01 mm/s) in the axis register.
+        string file = controller.Save(1, out string message);
+        Assert.Equal(string.Empty, message);
+        Assert.EndsWith(".prm", file);
+        Assert.Contains("0E06,3039", File.ReadAllLines(file));
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void AControllerWithoutAParameterFileRowIsRefusedTheSave()
+    {
+        using var scope = app.Factory.Services.CreateScope();
+        var service = scope.ServiceProvider.GetRequiredService<InfoUserParameterService>();
+        var controller = new UserParameterPageController(null, null!, service, scope.ServiceProvider.GetRequiredService<UserParameterDataStore>(),
+            app.IdTarget, false);
+        // The machine the parameters were read for (system code, unit code, version, slave), here one the device
+        // database has no file row for.
+        service.InfoSlaveMachineFile = "21,01,0100,01";
+        Assert.Equal(string.Empty, controller.Save(1, out string message));
+        Assert.Equal(ResourceJapanese.MessageSaveNoExtensions, message);
+    }
+
+    [Fact]
+    public async Task ThePositionSaveWritesTheEditedRowsToAFile()
+    {
+        // The page menu's save: the rows of the position service, with the machine the positions were read for.
+        var service = new TeachingSoftware.Services._42_FunctionPositionData.TypeCon.InfoDataPositionService(app.IdTarget, app.Supervision,
+            app.Factory.Services.GetRequiredService<TeachingSoftware.Data._42_FunctionPositionData.ControllerPositionDataManager>());
+        var received = new TaskCompletionSource<TeachingSoftware.Data._92_PositionDataControl.EventArgs.ReceivedResultUpdateDataPositionEventArgs>();
+        service.ReceivedResultUpdateDataPosition += (sender, e) => received.TrySetResult(e);
+        Assert.True(service.UpdateDataPosition());
+        Assert.True((await received.Task.WaitAsync(TimeSpan.FromSeconds(20))).Result);
+        service.EditPositionItem(1, BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData.Position, "43.21");
+        Assert.Equal(["pos,20,01,SIM,non;non"], service.GetFileExtension("20", "01"));
+        string file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "0.pos");
+        Assert.True(service.SaveFileDataPosition(file, "0", string.Empty, "0", 0, "20,01,0100,01", service.DataPosition.ListData));
+        Assert.Contains(File.ReadAllLines(file), line => line.StartsWith("1,43.21,100.00,"));
+        Directory.Delete(Path.GetDirectoryName(file)!, true);
+    }
+
+    [Fact]
     public void PositionCheckPassesForTheController()
     {
         Assert.True(app.Supervision.PositionDataManagement.CheckPositionStatusGetMachine(app.IdTarget).IsResult);
