@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
+using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
@@ -17,6 +18,9 @@ using TeachingSoftware.Services._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeSel;
 using TeachingSoftware.Services._41_FunctionParameter.TypeCon;
+using TeachingSoftware.Services._76_FunctionCommon;
+using TeachingSoftware.Services._76_FunctionCommon.Page;
+using TeachingSoftware.Shared;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Layout.SideMenuArea;
 
@@ -26,7 +30,7 @@ namespace TeachingSoftware.Tests;
 /// Jobs of the menus and monitor pages, rendered as a browser tab of the running app shows them (its pages and
 /// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
 /// parameter item through the display-data selection to the edit page, the top bar's selected-machine and home
-/// buttons, the SEL port monitor's symbol box.
+/// buttons, the software reset's completion popup, the SEL port monitor's symbol box.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -91,6 +95,36 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
 
         topBar.FindAll("[data-ig-type=WebButton]").First(b => b.InnerHtml.Contains("home.svg")).Click();
         Assert.EndsWith("/home", Navigation.Uri);
+    }
+
+    [Fact]
+    public async Task SoftwareResetCompletionPopupClosesOnItsButtonAndTheWaitingPageControllerGetsTheCompletion()
+    {
+        ushort idTarget = ConnectionManager.Instance.GetIdTargetFunc(ConnectedApp.AddressCon, 1);
+        // The mode action the machine selection sets, which the reset restores afterwards.
+        var modeAction = app.Factory.Services.GetRequiredService<CallanoSupervisionManager>().ModeActionManagement;
+        var seted = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        modeAction.ReceivedResultSetModeAction += (sender, e) => seted.TrySetResult();
+        Assert.True(modeAction.SetActionData(idTarget, true, true));
+        await seted.Task.WaitAsync(Wait);
+        var page = tab.Services.GetRequiredService<InfoPageService>();
+        page.IpAddressController = ConnectedApp.AddressCon;
+        page.AddressSlave = 1;
+        var reset = tab.Render<SoftwareResetComponent>();
+        var controller = new UserParameterPageController(null, reset.Instance, tab.Services.GetRequiredService<InfoUserParameterService>(),
+            tab.Services.GetRequiredService<UserParameterDataStore>(), idTarget, false);
+        var completed = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+        controller.ReceivedResultCompleteSoftwareReset += (sender, e) => completed.TrySetResult(e.Result);
+
+        // As after a parameter transfer: prepared without a question, then done; its completion popup waits for the user.
+        await reset.InvokeAsync(() => controller.PrepareSoftwareReset(ConnectedApp.AddressCon, idTarget));
+        reset.Instance.ExecuteSoftwareReset();
+        reset.WaitForAssertion(() => Assert.Contains("[Axis number 0 SIM]", reset.Find(".message-box-container").TextContent), Wait);
+        Assert.False(completed.Task.IsCompleted);
+
+        await reset.InvokeAsync(() => reset.Find(".message-box-container button").Click());
+        Assert.True(await completed.Task.WaitAsync(Wait));
+        reset.WaitForAssertion(() => Assert.Empty(reset.FindAll(".message-box-container")), Wait);
     }
 
     [Fact]

@@ -33,7 +33,7 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
         Detail,
         Close,
         /// <summary>
-        /// No button: the popup shows none and is closed by its caller.
+        /// No choice: the popup's one button acknowledges its message (shown as Ok) and closes it.
         /// </summary>
         None,
         /// <summary>
