@@ -8,6 +8,7 @@ using TeachingSoftware.Services;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._44_FunctionMonitor.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
+using TeachingSoftware.Services._81_FunctionSoftwareReset.TypeCon;
 using TeachingSoftware.Shared;
 
 namespace TeachingSoftware.Tests;
@@ -48,6 +49,36 @@ public sealed class ConMonitorPagesTests : IDisposable
 
             device.SetRegister((ushort)(ControllerModbusDevice.AddressPositionPresent + 1), 3000);
             await WaitFor(monitorData, status => status.CurrentPositionInformation.CurrentPositionMm == 30.0);
+        }
+        finally
+        {
+            await monitorManager.ReleaseMonitorsAsync("MONITOR_STATUS", RequestSource.Page, "user");
+            factory.Services.GetRequiredService<ControllerConnectionService>().Disconnect();
+        }
+    }
+
+    [Fact]
+    public async Task TheStatusMonitorStartsWithNoAlarmAfterASoftwareReset()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        ushort idTarget = await Connect(factory);
+        var monitorManager = factory.Services.GetRequiredService<IMonitorManagerService>();
+        using var scope = factory.Services.CreateScope();
+        var softwareReset = scope.ServiceProvider.GetRequiredService<InfoSoftwareResetService>();
+        var alarms = new List<TeachingSoftware.Data._90_AlarmInfoControl.TypeCon.EventArgs.ReceivedInfoAlarmFailedEventArgs>();
+        // The layout's software reset component shows these in its alarm popup.
+        softwareReset.ReceivedAlarmFailedEventAsyncProcess += (sender, e) => alarms.Add(e);
+        var reset = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+        softwareReset.ReceivedResultExecuteSoftwareReset += (sender, e) => reset.TrySetResult(e.Result);
+        try
+        {
+            Assert.True(softwareReset.ExecuteSoftwareReset(idTarget, false, false, false));
+            Assert.True(await reset.Task.WaitAsync(TimeSpan.FromSeconds(30)));
+
+            // The page's monitors start (the load cell's is refused: the simulated actuator has none) and raise no
+            // alarm under the reset's text.
+            await monitorManager.RequestMonitorsAsync("MONITOR_STATUS", RequestSource.Page, "user", [idTarget]);
+            Assert.Empty(alarms);
         }
         finally
         {

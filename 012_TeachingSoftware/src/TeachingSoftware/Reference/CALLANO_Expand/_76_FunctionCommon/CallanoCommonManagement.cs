@@ -101,14 +101,18 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._76_FunctionCommon
             if (e.IdTarget.HasValue)
             {
                 // Every manager sees every reply: only one that holds control data for this ID (set by its
-                // SetIdTargetControlData when it sent the request) and an error text not yet reported reports the failure.
-                if (IdTargetControlDatas.TryGetValue(e.IdTarget.Value, out IdTargetControlData? controlData) && !string.IsNullOrEmpty(controlData.ErrorMessageCallProcess)
-                    && (e.MessageResponse[0] == ResourceApplicationControl.ResponseFailed || e.MessageResponse[0] == ResourceApplicationControl.OccurErrorCommand))
+                // SetIdTargetControlData when it sent the request) and an error text not yet taken reports the failure.
+                if (IdTargetControlDatas.TryGetValue(e.IdTarget.Value, out IdTargetControlData? controlData) && !string.IsNullOrEmpty(controlData.ErrorMessageCallProcess))
                 {
-                    // Cleared before the alarm is raised, so that a failure of a request its handlers send (the
-                    // alarm popup's reset check) is not reported again under this request's message.
+                    // The text is set just before its request is sent, so the reply that comes next takes it, failed
+                    // or not: a later reply (another manager's request, or one its alarm handlers send) is not
+                    // reported under it.
                     string errorMessage = controlData.ErrorMessageCallProcess;
                     controlData.ErrorMessageCallProcess = string.Empty;
+                    if (e.MessageResponse[0] != ResourceApplicationControl.ResponseFailed && e.MessageResponse[0] != ResourceApplicationControl.OccurErrorCommand)
+                    {
+                        return;
+                    }
                     // Raises the alarm with the text set by the request that just failed, stamped
                     // with the local time.
                     ReceivedInfoAlarmFailed?.Invoke(this, new ReceivedInfoAlarmFailedEventArgs(e.IdTarget.Value,
