@@ -30,6 +30,8 @@
         .fv-disabled { opacity: .5; pointer-events: none; }
         .fv-dialog { position: fixed !important; left: 50%; top: 50%; transform: translate(-50%, -50%); z-index: 1000; background: #fff; border: 1px solid #444; padding: 8px; min-width: 240px; max-height: 90vh; overflow: auto; }
         .fv-dialog-title { font-weight: bold; margin-bottom: 6px; }
+        /* buttons given to a dialog's footer slot take the place of its default action */
+        .fv-dialog:has(> [slot=footer]) > .fv-dialog-close { display: none; }
         .fv-tab > [slot=label] { display: none; }
         .fv-grid-wrap { overflow: auto; }
         .fv-grid { border-collapse: collapse; }

@@ -2,8 +2,10 @@ using BranoFen.Windows.ElephantGui;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using TeachingSoftware.Properties;
+using TeachingSoftware.Services._00_FunctionBasicApplication;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
+using TeachingSoftware.Services._76_FunctionCommon.Page;
 
 namespace TeachingSoftware.Pages._46_FunctionMaintenance
 {
@@ -15,6 +17,12 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
     {
         [Inject]
         private CallanoSupervisionManager CallanoSupervisionManager { get; set; } = null!;
+
+        [Inject]
+        private MainLayoutService LayoutService { get; set; } = null!;
+
+        [Inject]
+        private InfoPageService InfoPage { get; set; } = null!;
 
         /// <summary>対象の機器ID</summary>
         [Parameter]
@@ -35,8 +43,15 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
                 _informationSlaveMachine = ConnectionManager.Instance.GetInfoController(idTarget);
                 var mainFormService = CallanoSupervisionManager.ApplicationControlService.ApplicationControlGui.mainformService;
                 _settingParameterManagement!.m_ParentForm = this;
-                _settingParameterManagement.ExecuteSoftwareReset = (id, isConsignReset, isAskUser, isRestorationAfterReset) =>
-                    CallanoSupervisionManager.SoftwareResetManagement.ExecuteSoftwareReset(id, isConsignReset, isAskUser, isRestorationAfterReset);
+                // The reset the form offers after a transfer goes through the layout's software reset component, as the
+                // parameter page's does: it sends the reset and shows its completion.
+                _settingParameterManagement.ExecuteSoftwareReset = (id, isConsignReset, isAskUser, isRestorationAfterReset) => InvokeAsync(async () =>
+                {
+                    InfoPage.IpAddressController = ConnectionManager.Instance.GetIpAddressController(id);
+                    InfoPage.AddressSlave = Convert.ToByte(_informationSlaveMachine!.AddressSlave, 16);
+                    await LayoutService.SoftwareResetComponent.PrepareSoftwareReset(InfoPage.IpAddressController, [id], false, true);
+                    LayoutService.SoftwareResetComponent.ExecuteSoftwareReset();
+                });
                 _settingParameterManagement.InitMember(mainFormService.m_BasicInformation, _messageDialog!, _waitingForm!, _confirmDialog!, mainFormService, idTarget);
                 StateHasChanged();
             }
