@@ -174,10 +174,13 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             MainLayoutService.IsUnderMenuVisible = true;
         }
 
-        /// <inheritdoc/>
+        /// <summary>
+        /// Closes the menu with its working popup (the menus' Ok and No close with it what they asked or reported).
+        /// </summary>
         public virtual void CloseMenu()
         {
             MainLayoutService.IsUnderMenuVisible = false;
+            WorkingPopup?.HidePopup();
         }
     }
 }

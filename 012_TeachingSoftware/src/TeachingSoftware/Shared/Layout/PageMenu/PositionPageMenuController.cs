@@ -2232,7 +2232,6 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
 
             else
             {
-                this.WorkingPopup?.HidePopup();
                 this.CloseMenu();
             }
         }

@@ -184,7 +184,6 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             }
             else
             {
-                WorkingPopup?.HidePopup();
                 CloseMenu();
             }
         }
