@@ -763,13 +763,18 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.TypeCon
             {
                 StopTimeoutTimer();
 
-                // Alarm lists are fetched one target at a time on the calling thread, and each
-                // fetch can block for up to 10 seconds.
-                foreach (var idTarget in _receivedAlarmMonitorIdTargets.Keys) GetAlarmInformation(idTarget);
-                foreach (var idTarget in _receivedRealtimeMonitorIdTargets.Keys) GetRatedCurrent(idTarget);
+                // Alarm lists are fetched one target at a time, and each fetch can block for up to
+                // 10 seconds. The last monitor reply may come on the thread that receives the
+                // controller's replies (an alarm's occurrence does), so they are fetched on another
+                // one: on that thread the fetch's own reply could not come before it timed out.
+                Task.Run(() =>
+                {
+                    foreach (var idTarget in _receivedAlarmMonitorIdTargets.Keys) GetAlarmInformation(idTarget);
+                    foreach (var idTarget in _receivedRealtimeMonitorIdTargets.Keys) GetRatedCurrent(idTarget);
 
-                Console.WriteLine("モニター完了");
-                OnCompleted?.Invoke(this, EventArgs.Empty);
+                    Console.WriteLine("モニター完了");
+                    OnCompleted?.Invoke(this, EventArgs.Empty);
+                });
             }
         }
 
