@@ -23,10 +23,11 @@ INSERT INTO AttributeRegisterBit VALUES (8, 2, 'LOCK', 1, 1, 1), (2, 1, 'parw', 
 (8, 4, 'push', 1, 1, 0), (8, 4, 'dir', 2, 1, 0), (8, 4, 'inc', 3, 1, 0), (8, 4, 'gsl0', 4, 1, 0), (8, 4, 'mod0', 6, 1, 0), (8, 4, 'aso0', 8, 1, 0), (8, 4, 'ntc0', 12, 1, 0), (8, 4, 'spos', 14, 1, 0), (8, 4, 'ext0', 16, 1, 0), (8, 4, 'cdp0', 19, 1, 0), (8, 4, 'ucm', 31, 1, 0), (16, 8, 'push', 1, 1, 0), (16, 8, 'dir', 2, 1, 0), (16, 8, 'inc', 3, 1, 0), (16, 8, 'gsl0', 4, 1, 0), (16, 8, 'mod0', 6, 1, 0), (16, 8, 'aso0', 8, 1, 0), (16, 8, 'ntc0', 12, 1, 0), (16, 8, 'spos', 14, 1, 0), (16, 8, 'ext0', 16, 1, 0), (16, 8, 'cdp0', 19, 1, 0), (16, 8, 'ucm', 31, 1, 0);
 
 -- The realtime and status monitors' registers: in the driver monitor (4) the rated, command and feedback current, the
--- speed and the deviation; in the mirror monitor (257) the present position and the internal status, and the status bits
+-- speed and the deviation; in the mirror monitor (257) the present position, the internal status and the present alarm
+-- code (almc, which the alarm monitor reads), and the status bits
 -- (emergency stop, motor voltage drop, moving; servo on, home end; drive power, servo command, automatic servo off); in
 -- the driver control (9) the field network's mode, address, speed and type (user parameters 84-87).
-INSERT INTO AttributeRegister VALUES (4, 2, 'mcur', 1, 0), (4, 3, 'cnow', 1, 0), (4, 4, 'cnwf', 1, 0), (4, 5, 'vnow', 2, 0), (4, 6, 'devi', 1, 0), (257, 5, 'pnow', 2, 0), (257, 6, 'nost', 1, 0),
+INSERT INTO AttributeRegister VALUES (4, 2, 'mcur', 1, 0), (4, 3, 'cnow', 1, 0), (4, 4, 'cnwf', 1, 0), (4, 5, 'vnow', 2, 0), (4, 6, 'devi', 1, 0), (257, 5, 'pnow', 2, 0), (257, 6, 'nost', 1, 0), (257, 7, 'almc', 1, 0),
 (9, 2, 'FMOD', 1, 1), (9, 3, 'NADR', 1, 1), (9, 4, 'FBRS', 1, 1), (9, 5, 'NTYP', 1, 1);
 INSERT INTO AttributeRegisterBit VALUES (257, 2, 'emgp', 2, 1, 0), (257, 2, 'mpuv', 3, 1, 0), (257, 2, 'move', 4, 1, 0), (257, 3, 'sv', 1, 1, 0), (257, 3, 'hend', 2, 1, 0), (257, 4, 'mpow', 1, 1, 0), (257, 4, 'son', 2, 1, 0), (257, 4, 'asof', 3, 1, 0);
 

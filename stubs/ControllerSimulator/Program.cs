@@ -17,11 +17,11 @@ IConfiguration configuration = new ConfigurationBuilder()
 IPAddress address = IPAddress.Parse(configuration["Address"] ?? "127.0.0.2");
 
 var device = new ControllerModbusDevice();
-// An alarm the controller holds from the start (setting "Alarm", its hex code, e.g. --Alarm=00E8): the newest
-// record of the alarm list.
+// An alarm the controller holds from the start (setting "Alarm", its hex code, e.g. --Alarm=00E8): the present
+// alarm and the newest record of the alarm list.
 if (configuration["Alarm"] is string alarm)
 {
-    device.SetRegister(0x0400, Convert.ToUInt16(alarm, 16));
+    device.SetAlarm(Convert.ToUInt16(alarm, 16));
 }
 // The controller's field network type (setting "NetworkType", user parameter 87, e.g. --NetworkType=7): 0 (none) unless set.
 if (configuration["NetworkType"] is string typeNetwork)

@@ -9,6 +9,8 @@ public partial class ControllerModbusDevice
     public const ushort AddressStatusSystem = 0x0B03;
     /// <summary>Mirror monitor: the present position (0.01 mm, two words, high word first).</summary>
     public const ushort AddressPositionPresent = 0x0B04;
+    /// <summary>Mirror monitor: the code of the alarm the controller holds now (0: none), after the internal status.</summary>
+    public const ushort AddressAlarmPresent = 0x0B07;
     /// <summary>Driver monitor: the motor's rated current, then the command and feedback current (mA).</summary>
     public const ushort AddressCurrentRated = 0x0C01;
     /// <summary>Driver monitor: the present speed (0.01 mm/s, two words, high word first).</summary>
@@ -26,6 +28,19 @@ public partial class ControllerModbusDevice
         (AddressStatusSystem, 1, 2), (AddressPositionPresent, 2, 1000), (0x0B06, 1, 3),
         (AddressCurrentRated, 1, 1000), (AddressTypeNetwork - 2, 1, 1),
     ];
+
+    /// <summary>
+    /// An alarm occurs: the controller holds its code as the present alarm and as the newest record of the alarm list,
+    /// until a reset or clear-alarm command.
+    /// </summary>
+    public void SetAlarm(ushort code)
+    {
+        lock (lockState)
+        {
+            registers[AddressAlarmPresent] = code;
+            registers[AddressAlarmList] = code;
+        }
+    }
 
     /// <summary>The servo command and state shown in the mirror monitor follow the servo on/off command.</summary>
     private void SetServoMonitor(bool isOn)

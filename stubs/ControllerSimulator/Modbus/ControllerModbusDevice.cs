@@ -26,6 +26,8 @@ public partial class ControllerModbusDevice
     public const ushort AddressStatusModeAction = 0x0B01;
     /// <summary>Mirror monitor word whose bit 0 shows the safety speed on, bit 1 the servo on and bit 2 the home end.</summary>
     public const ushort AddressStatusDevice1 = 0x0B02;
+    /// <summary>Alarm list: the newest record's alarm code, first of the category's 16 records.</summary>
+    public const ushort AddressAlarmList = 0x0400;
     /// <summary>Channels in each record of the special monitor read (70).</summary>
     public const byte CountChannelMonitor = 2;
 
@@ -48,7 +50,7 @@ public partial class ControllerModbusDevice
         new(1, 8, 1, 0x0100, 0),
         new(2, 8, 1, 0x0200, 0),
         new(3, 16, 1, AddressStatus, 0),
-        new(5, 3, 16, 0x0400, 0),
+        new(5, 3, 16, AddressAlarmList, 0),
         new(8, 32, 1, 0x0600, 0x0400),
         new(16, 8, 64, 0x1000, 0),
         new(6, 8, 1, 0x0700, 0),
@@ -299,7 +301,8 @@ public partial class ControllerModbusDevice
         }
         else if ((isFunction69 && (code == 5 || code == 15)) || (!isFunction69 && (code == 35 || code == 36 || code == 38 || code == 64)))
         {
-            // Reset and clear alarm list empty the alarm list.
+            // Reset and clear alarm list clear the present alarm and empty the alarm list.
+            registers[AddressAlarmPresent] = 0;
             Category alarms = Categories.First(category => category.IdCategory == 5);
             for (int offset = 0; offset < alarms.CountWord; offset++)
             {
