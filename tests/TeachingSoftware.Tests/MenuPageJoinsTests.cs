@@ -10,6 +10,7 @@ using Microsoft.Extensions.DependencyInjection;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
+using TeachingSoftware.Pages._44_FunctionMonitor;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel;
@@ -34,8 +35,8 @@ namespace TeachingSoftware.Tests;
 /// Jobs of the menus and monitor pages, rendered as a browser tab of the running app shows them (its pages and
 /// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
 /// parameter item through the display-data selection to the edit page, its reconnect, alarm reset and SEL error reset,
-/// the top bar's selected-machine and home buttons, the software reset's completion popup, the SEL port monitor's
-/// symbol box, the SEL maintenance page's questions.
+/// the top bar's selected-machine and home buttons, the software reset's completion popup, the Con status monitor's
+/// alarm popup, the SEL port monitor's symbol box, the SEL maintenance page's questions.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -195,6 +196,25 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         await reset.InvokeAsync(() => reset.Find(".message-box-container button").Click());
         Assert.True(await completed.Task.WaitAsync(Wait));
         reset.WaitForAssertion(() => Assert.Empty(reset.FindAll(".message-box-container")), Wait);
+    }
+
+    [Fact]
+    public void StatusMonitorShowsTheAlarmTheControllerHoldsInTheLayoutsAlarmPopup()
+    {
+        ushort idTarget = ConnectionManager.Instance.GetIdTargetFunc(ConnectedApp.AddressCon, 1);
+        app.Device.SetAlarm(0x00E8);
+        try
+        {
+            var layout = tab.Render<MainLayoutContent>();
+            // The page starts its monitors when first shown; the alarm monitor reads the controller's present alarm.
+            tab.Render<MonitorStatusMonitor>(p => p.Add(m => m.TargetId, idTarget.ToString()));
+            layout.WaitForAssertion(() => Assert.Contains("Alarm code : 00E8", layout.Markup), Wait);
+        }
+        finally
+        {
+            app.Device.SetRegister(ControllerModbusDevice.AddressAlarmPresent, 0);
+            app.Device.SetRegister(ControllerModbusDevice.AddressAlarmList, 0);
+        }
     }
 
     [Fact]

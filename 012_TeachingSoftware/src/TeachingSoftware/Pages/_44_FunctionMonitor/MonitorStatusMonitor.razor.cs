@@ -6,10 +6,12 @@ using Microsoft.AspNetCore.Components;
 using TeachingSoftware.CALLANO_Expand.Common;
 using TeachingSoftware.Data._44_FunctionMonitor;
 using TeachingSoftware.Data._44_FunctionMonitor.TypeCon;
+using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon.EventArgs;
 using TeachingSoftware.Data._97_ActuatorMonitor;
 using TeachingSoftware.Properties;
 using TeachingSoftware.Services._40_FunctionCommunication.TypeCon;
 using TeachingSoftware.Services._76_FunctionCommon;
+using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Shared.Layout;
 using TeachingSoftware.Shared.Routing;
 using TeachingSoftware.Shared.Routing.Enumeration;
@@ -19,7 +21,8 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 	/// <summary>
 	/// 機器状態モニタ: the monitors MonitorManagerService maps to MONITOR_STATUS fill the controller's
 	/// ControllerMonitorData; each change of it renders the panels again. The sensor and external
-	/// directive panels have no data source in the monitor data and are not shown.
+	/// directive panels have no data source in the monitor data and are not shown. An alarm of its
+	/// controller that the alarm monitor reports is shown in the layout's alarm popup.
 	/// </summary>
 	public partial class MonitorStatusMonitor : MonitorPageBase, IDisposable
 	{
@@ -45,11 +48,15 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 		[Inject]
 		private ControllerMonitorDataManager ControllerMonitorDataManager { get; set; }
 
+		[Inject]
+		private InfoAlarmControlService InfoAlarmControlService { get; set; }
+
 		protected override void OnInitialized()
 		{
 			base.OnInitialized();
 
 			ControllerMonitorDataManager.PropertyChangedCon += ControllerMonitorDataManager_PropertyChangedCon;
+			InfoAlarmControlService.ReceivedInfoAlarmFailedAsyncProcess += InfoAlarmControlService_ReceivedInfoAlarmFailed;
 		}
 
 		protected override async Task OnParametersSetAsync()
@@ -85,6 +92,17 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 			if (e.IpAddress == _ipAddress && e.AddressSlave == _addressSlave)
 			{
 				RequestRender();
+			}
+		}
+
+		/// <summary>
+		/// The alarm code of the page's controller changed to an alarm (or a failure came for it).
+		/// </summary>
+		private void InfoAlarmControlService_ReceivedInfoAlarmFailed(object? sender, ReceivedInfoAlarmFailedEventArgs e)
+		{
+			if (e.IdTarget == _idTarget)
+			{
+				LayoutService.AlarmPopup?.DisplayAlarmPopup(e);
 			}
 		}
 
@@ -186,6 +204,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 		public override void Dispose()
 		{
 			ControllerMonitorDataManager.PropertyChangedCon -= ControllerMonitorDataManager_PropertyChangedCon;
+			InfoAlarmControlService.ReceivedInfoAlarmFailedAsyncProcess -= InfoAlarmControlService_ReceivedInfoAlarmFailed;
 
 			base.Dispose();
 		}
