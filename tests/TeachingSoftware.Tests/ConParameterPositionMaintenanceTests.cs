@@ -90,12 +90,7 @@ public sealed class ConParameterPositionMaintenanceTests : IClassFixture<ConPara
     public async Task ThePositionSaveWritesTheEditedRowsToAFile()
     {
         // The page menu's save: the rows of the position service, with the machine the positions were read for.
-        var service = new TeachingSoftware.Services._42_FunctionPositionData.TypeCon.InfoDataPositionService(app.IdTarget, app.Supervision,
-            app.Factory.Services.GetRequiredService<TeachingSoftware.Data._42_FunctionPositionData.ControllerPositionDataManager>());
-        var received = new TaskCompletionSource<TeachingSoftware.Data._92_PositionDataControl.EventArgs.ReceivedResultUpdateDataPositionEventArgs>();
-        service.ReceivedResultUpdateDataPosition += (sender, e) => received.TrySetResult(e);
-        Assert.True(service.UpdateDataPosition());
-        Assert.True((await received.Task.WaitAsync(TimeSpan.FromSeconds(20))).Result);
+        var service = await ReadPositions();
         service.EditPositionItem(1, BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.TypeItemPositionData.Position, "43.21");
         Assert.Equal(["pos,20,01,SIM,non;non"], service.GetFileExtension("20", "01"));
         string file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "0.pos");
@@ -113,15 +108,19 @@ public sealed class ConParameterPositionMaintenanceTests : IClassFixture<ConPara
     [Fact]
     public async Task PositionEditPageReadsThePositionsFromTheController()
     {
-        // The position edit page's load: the service registers the controller's position data and reads the positions.
+        Assert.NotEmpty((await ReadPositions()).DataPosition.ListData);
+    }
+
+    /// <summary>The position edit page's load: the service registers the controller's position data and reads the positions.</summary>
+    private async Task<TeachingSoftware.Services._42_FunctionPositionData.TypeCon.InfoDataPositionService> ReadPositions()
+    {
         var service = new TeachingSoftware.Services._42_FunctionPositionData.TypeCon.InfoDataPositionService(app.IdTarget, app.Supervision,
             app.Factory.Services.GetRequiredService<TeachingSoftware.Data._42_FunctionPositionData.ControllerPositionDataManager>());
         var received = new TaskCompletionSource<TeachingSoftware.Data._92_PositionDataControl.EventArgs.ReceivedResultUpdateDataPositionEventArgs>();
         service.ReceivedResultUpdateDataPosition += (sender, e) => received.TrySetResult(e);
         Assert.True(service.UpdateDataPosition());
-        var result = await received.Task.WaitAsync(TimeSpan.FromSeconds(20));
-        Assert.True(result.Result);
-        Assert.NotEmpty(service.DataPosition.ListData);
+        Assert.True((await received.Task.WaitAsync(TimeSpan.FromSeconds(20))).Result);
+        return service;
     }
 
     [Fact]
