@@ -10,6 +10,7 @@ using Microsoft.Extensions.DependencyInjection;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
+using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList;
 using TeachingSoftware.Pages._44_FunctionMonitor;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
 using TeachingSoftware.Pages._76_FunctionCommon;
@@ -88,6 +89,32 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         edit.WaitForAssertion(() => Assert.Equal(read.UserParameter.Count, edit.FindAll("tbody tr").Count), Wait);
         var first = read.UserParameter.OrderBy(p => p.Key).First();
         Assert.Equal(first.Key.ToString(), edit.Find("tbody tr td").TextContent.Trim());
+    }
+
+    [Fact]
+    public async Task UserParameterPageMenuOffersSaveAndTransferOnThePcEditPageWhoseYesItTakesAndNotOnTheListPage()
+    {
+        ushort idTarget = ConnectionManager.Instance.GetIdTargetFunc(ConnectedApp.AddressCon, 1);
+        app.Session.UserOperateInformation.SelectingMachineInformation = new SelectingMachineInformation(idTarget, ConnectedApp.AddressCon, false);
+        tab.Render<MainLayoutContent>();
+        var layout = tab.Services.GetRequiredService<MainLayoutService>();
+        // What the layout's メニュー button does: the menu of the page shown, made for that page.
+        async Task<bool[]> SaveAndTransferOffered()
+        {
+            await layout.PageMenuController.SetMenuAsync();
+            return [.. new[] { ResourceJapanese.UserParametersSave, ResourceJapanese.UserParametersTransfer }
+                .Select(title => layout.PageMenuItems.Single(i => i.Title == title).IsVisible)];
+        }
+
+        Navigation.NavigateTo($"/userparameter/edit/pc/{ConnectedApp.AddressCon}/01");
+        var edit = tab.Render<UserParameterEdit>(p => p.Add(e => e.IpAddress, ConnectedApp.AddressCon).Add(e => e.SlaveAddress, "01"));
+        edit.WaitForAssertion(() => Assert.NotNull(layout.PageMenuController), Wait);
+        Assert.Equal(new[] { true, true }, await SaveAndTransferOffered());
+
+        Navigation.NavigateTo("/userparameter/list");
+        var list = tab.Render<UserParameterList>();
+        list.WaitForAssertion(() => Assert.NotNull(layout.PageMenuController), Wait);
+        Assert.Equal(new[] { false, false }, await SaveAndTransferOffered());
     }
 
     [Fact]

@@ -88,9 +88,10 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             // The list item is offered on the mobile edit and simple setting pages, but not on the
             // list page itself.
             var isEnableUserParameterList = IsEditUserParameter && InfoPageService.PageId != PageId.USER_PARA_LIST;
-            var isEnableSaveUserParamter = IsEditUserParameter && (InfoPageService.PageId != PageId.USER_PARA_EDIT_MOBILE && InfoPageService.PageId != PageId.USER_PAEA_SIMPLE_SETTING);
+            // Save is offered only on the PC edit page, the one page whose Yes is taken (OnWorkingPopupYesButtonClicked).
+            var isEnableSaveUserParamter = InfoPageService.PageId == PageId.USER_PARA_EDIT_PC;
             // Transfer needs a connected controller in addition to the same page rules as save.
-            var isEnableTransferUserParamter = IsConnectedController && IsEditUserParameter && (InfoPageService.PageId != PageId.USER_PARA_EDIT_MOBILE && InfoPageService.PageId != PageId.USER_PAEA_SIMPLE_SETTING);
+            var isEnableTransferUserParamter = IsConnectedController && isEnableSaveUserParamter;
             string defaultIcon = "oi oi-list-rich";
             menuItems.Add(new UnderMenuItem(ResourceJapanese.UserParametersList, defaultIcon, OnUserParameterListButtonPushed, isEnableUserParameterList));
             menuItems.Add(new UnderMenuItem(ResourceJapanese.UserParametersSave, defaultIcon, OnSaveUserParaButtonPushed, isEnableSaveUserParamter));
