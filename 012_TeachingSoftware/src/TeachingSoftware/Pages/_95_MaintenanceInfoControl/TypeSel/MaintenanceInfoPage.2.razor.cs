@@ -909,8 +909,8 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
 
     /// <summary>
     /// This is async void, so callers cannot await the reset. If the user cancels, buttons are
-    /// re-enabled. If the user confirms, polling stops before the reset so that no requests go to a
-    /// restarting controller.
+    /// re-enabled and polling starts again. If the user confirms, polling stops before the reset so
+    /// that no requests go to a restarting controller.
     /// </summary>
     private async void SoftwareReset()
     {
@@ -922,6 +922,7 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
         if (!_isOkSelected)
         {
             _isUnderAllDisable = false;
+            StartTimer(GetDisplayDataEvent);
             UpdateDisableButton();
             return;
         }

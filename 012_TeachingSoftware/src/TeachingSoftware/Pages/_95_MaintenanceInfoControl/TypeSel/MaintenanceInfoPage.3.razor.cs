@@ -243,7 +243,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
         private async void UpdateDisableButton()
         {
             // While allDisable is in effect, nothing may re-enable a button, and the
-            // poll-completed flag stays false, so the timer does no work.
+            // poll-completed flag stays false, so the timer sends no new poll. A poll already sent
+            // still runs on, so the initialization stops the timer and waits for it first.
             if (_isUnderAllDisable)
                 return;
 

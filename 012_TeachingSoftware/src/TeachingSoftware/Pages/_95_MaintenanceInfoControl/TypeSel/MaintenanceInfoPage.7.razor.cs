@@ -28,6 +28,14 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
         /// <returns>none</returns>
         private async Task InitMaintenanceViewAsync()
         {
+            // Polling is stopped, and a poll in flight answered, before the inquiries below, so that
+            // a poll's replies cannot be taken for theirs. Every return to the page starts it again.
+            StopTimer(GetDisplayDataEvent);
+            while (!_isGetInfoMntCompleted)
+            {
+                await Task.Delay(50);   // 50 msec polling time
+            }
+
             // All button disabled CM_201000105(201060214)
             allDisable();
 
@@ -59,9 +67,11 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 // Cancel was displayed
                 if (!_isOkSelected)
                 {
-                    // Every early return re-enables the buttons that allDisable switched off. Any
-                    // new exit path must do the same, or the page stays locked.
+                    // Every early return re-enables the buttons that allDisable switched off and
+                    // starts the polling again. Any new exit path must do the same, or the page
+                    // stays locked.
                     _isUnderAllDisable = false;
+                    StartTimer(GetDisplayDataEvent);
                     UpdateDisableButton();
                     return;
                 }
@@ -266,6 +276,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                                 showAction: () => _isAlertPopupVisible = true,
                                 hideAction: () => _isAlertPopupVisible = false);
                         _isUnderAllDisable = false;
+                        StartTimer(GetDisplayDataEvent);
                         UpdateDisableButton();
                         return;
                     }
@@ -291,6 +302,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                                     && !InitializationDataModel.IsController))
                             {
                                 _isUnderAllDisable = false;
+                                StartTimer(GetDisplayDataEvent);
                                 UpdateDisableButton();
                                 return;
                             }
@@ -331,6 +343,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                                 !_initMaintenanceInfoAREGB)
                             {
                                 _isUnderAllDisable = false;
+                                StartTimer(GetDisplayDataEvent);
                                 UpdateDisableButton();
                                 return;
                             }
@@ -344,6 +357,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             if (!_isOkSelected)
                             {
                                 _isUnderAllDisable = false;
+                                StartTimer(GetDisplayDataEvent);
                                 UpdateDisableButton();
                                 return;
                             }
@@ -360,6 +374,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             if (!_isOkSelected)
                             {
                                 _isUnderAllDisable = false;
+                                StartTimer(GetDisplayDataEvent);
                                 UpdateDisableButton();
                                 return;
                             }
@@ -392,6 +407,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     if (!_isOkSelected)
                     {
                         _isUnderAllDisable = false;
+                        StartTimer(GetDisplayDataEvent);
                         UpdateDisableButton();
                         return;
                     }
@@ -443,6 +459,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                 // Re-enables the buttons after the system error popup, the same as the other
                 // exits.
                 _isUnderAllDisable = false;
+                StartTimer(GetDisplayDataEvent);
                 UpdateDisableButton();
                 return;
             }
@@ -468,6 +485,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     if (InitializationDataModel == null)
                     {
                         _isUnderAllDisable = false;
+                        StartTimer(GetDisplayDataEvent);
                         UpdateDisableButton();
                         return;
                     }
