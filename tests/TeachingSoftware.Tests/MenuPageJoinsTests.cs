@@ -1,4 +1,5 @@
 using System.Net;
+using System.Text.Json;
 using Bunit;
 using ControllerSimulator.Modbus;
 using ControllerSimulator.Sel;
@@ -7,6 +8,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
+using SelControllerLibrary.Enum;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
@@ -256,6 +258,47 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         page.WaitForAssertion(() => Assert.False(Replace().Instance.Disabled), Wait);
         Assert.Empty(Shown());
         Assert.Equal(12345u, app.SelState.Groups[1].Axes[0].Maintenance[1]);
+    }
+
+    [Fact]
+    public async Task SelMaintenancePageInitializationAsksItsQuestionWhileThePageIsPolling()
+    {
+        app.SelState.MaintenanceMemoryError = true;
+        Navigation.NavigateTo($"/maintenance/sel/{ConnectedApp.AddressSel}/0/0?displayno={(int)PageId.SEL_MAINTENANCE_INFO}");
+        var page = tab.Render<MaintenanceInfoPage>(p => p.Add(m => m.IpAddress, ConnectedApp.AddressSel)
+            .Add(m => m.MakerPassword2, "0").Add(m => m.MakerPassword3, "0"));
+        IRenderedComponent<IgbButton> Init() => page.FindComponents<IgbButton>().Single(b => b.Find("[data-ig-type]").TextContent.Trim() == "初期化");
+        page.WaitForAssertion(() => Assert.False(Init().Instance.Disabled), Wait);
+
+        // Pressed as a poll's axis status comes back, before the reply to its next inquiry (already sent) is handled.
+        var info = tab.Services.GetRequiredService<Services._40_FunctionCommunication.TypeSel.InfoConnectionService>();
+        var pressed = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        EventHandler<EventArgs> press = (_, _) =>
+        {
+            if (info.NameCmd == NameCmd.InqStatInfoMntAct && !pressed.Task.IsCompleted)
+            {
+                page.InvokeAsync(() => Init().Find("[data-ig-type]").Click()).Wait();
+                pressed.SetResult();
+            }
+        };
+        info.StateChanged += press;
+        await pressed.Task.WaitAsync(Wait);
+        info.StateChanged -= press;
+
+        IEnumerable<IRenderedComponent<MaintenanceInfoAlertPopup>> Shown() => page.FindComponents<MaintenanceInfoAlertPopup>().Where(p => p.Instance.Visible);
+        page.WaitForAssertion(() => Assert.Contains("よろしいですか", Shown().Single().Instance.Message), Wait);
+        await page.InvokeAsync(() => Shown().Single().FindAll("button").Single(b => b.TextContent == ResourceJapanese.Cancel).Click());
+
+        page.WaitForAssertion(() => Assert.False(Init().Instance.Disabled), Wait);
+        Assert.Empty(Shown());
+        Assert.True(app.SelState.MaintenanceMemoryError);
+        lock (app.SelState)
+        {
+            app.SelState.Groups[1].Axes[0].Maintenance[1] = 777;
+        }
+        page.WaitForAssertion(() => Assert.Contains("\"propertyName\":\"TotalMovementCount\",\"currentValue\":\"777\"",
+            JsonSerializer.Serialize(page.FindComponents<IgbGrid>().Select(g => g.Instance.Data))), Wait);
+        app.SelState.MaintenanceMemoryError = false;
     }
 
     /// <summary>Clicks an item of the side menu's connection category once the tab's session and connections enable it.</summary>
