@@ -986,7 +986,7 @@ namespace FamDll
                 //#####################################################################################
 
                 //ウインドウサイズ [データ数] * ( 1 [100%] - オーバーラップ率 ) = 窓関数移動幅
-                int MoveW = (int)Math.Truncate(SizeDataOneSection * (1 - RatioOverlap));
+                int MoveW = Math.Max(1, (int)Math.Truncate(SizeDataOneSection * (1 - RatioOverlap)));
 
                 //(全体サイズ [データ数] - ウインドウサイズ [データ数]) / 窓関数移動幅 + 1 = 移動窓関数適用回数 
                 int TimesMax = (int)Math.Truncate((DataTargetAnalysis.Count - SizeDataOneSection) / Convert.ToDouble(MoveW) + 1);
