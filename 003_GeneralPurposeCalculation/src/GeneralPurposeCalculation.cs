@@ -1578,16 +1578,16 @@ namespace GeneralPurposeCalculation
                 List<Double> DataTemporarilyAngularVelocity_RADpS = new List<Double>();
                 for (Int32 cntRecord = 0; cntRecord < QuantityRecordsOsim; cntRecord++)
                 {
-                    // The denominator is passed in the numerator position and vice versa. The
-                    // ratio applied is therefore RatioGearNumerator / RatioGearDenominator. Each
+                    // The gear terms are passed in their own positions, so the ratio applied is
+                    // RatioGearDenominator / RatioGearNumerator. Each
                     // value is divided by the rated velocity, so the regression runs on normalized
                     // speed.
                     DataTemporarilyAngularVelocity_RADpS.Add(
                         CalculateAngularVelocityFromVelocityMilli
                         (RecordsVelocity_MMpS[cntRecord],
                         Lead_mm,
-                        RatioGearDenominator,
-                        RatioGearNumerator) / RatedVelocity_RADpS);
+                        RatioGearNumerator,
+                        RatioGearDenominator) / RatedVelocity_RADpS);
                 }
                 // ロータの角速度の符号（正、0、負の3値）の配列を作る
                 Double[] DataTemporarilySignTgtValue = new Double[QuantityRecordsOsim];
