@@ -472,12 +472,18 @@ namespace OffBrdTuneDll
                 CAtrDatActuatorOffBrdTune actuatorOffBrdTune = new CAtrDatActuatorOffBrdTune();
                 // The actuator record is read first because it supplies the motor number for the
                 // motor lookup that follows.
-                OffBrdTuneDll_Internl.GetAtrDatActuatorOffBrdTune(this.EntityNoAttrDataActuator, ref actuatorOffBrdTune);
+                if (OffBrdTuneDll_Internl.GetAtrDatActuatorOffBrdTune(this.EntityNoAttrDataActuator, ref actuatorOffBrdTune) != 0)
+                {
+                    throw new Exception("GetAtrDatActuatorOffBrdTune");
+                }
 
                 //----------------- CAtrDatMotorOffBrdTune ------------------------
                 //モータから取る情報
                 CAtrDatMotorOffBrdTune motorOffBrdTune = new CAtrDatMotorOffBrdTune();
-                OffBrdTuneDll_Internl.GetAtrDatMotorOffBrdTune(actuatorOffBrdTune.NoAtrDatMotor, ref motorOffBrdTune);
+                if (OffBrdTuneDll_Internl.GetAtrDatMotorOffBrdTune(actuatorOffBrdTune.NoAtrDatMotor, ref motorOffBrdTune) != 0)
+                {
+                    throw new Exception("GetAtrDatMotorOffBrdTune");
+                }
 
                 //適切なモータから取る情報を代入する
                 this.EntityNoAttrDataMotor = (short)actuatorOffBrdTune.NoAtrDatMotor;
@@ -492,7 +498,10 @@ namespace OffBrdTuneDll
                 //リードパラメータから取る情報
 
                 CAtrDatLeadOffBrdTune attrDatBltOffBrdTune = new CAtrDatLeadOffBrdTune();
-                OffBrdTuneDll_Internl.GetAtrDatLeadOffBrdTune(this.EntityNoAttrDataLead, ref attrDatBltOffBrdTune);
+                if (OffBrdTuneDll_Internl.GetAtrDatLeadOffBrdTune(this.EntityNoAttrDataLead, ref attrDatBltOffBrdTune) != 0)
+                {
+                    throw new Exception("GetAtrDatLeadOffBrdTune");
+                }
 
                 this.NumrtrRatioGear = attrDatBltOffBrdTune.NumrtrRatioGear;
                 this.DnmintrRatioGear = attrDatBltOffBrdTune.DnmintrRatioGear;
@@ -608,9 +617,9 @@ namespace OffBrdTuneDll
                     throw new Exception("GetAtrDatMotorOffBrdTune");
                 }
 
-                // Takes the motor's rated speed from rad/s to rev/s and scales it by the lead. For
-                // example, 314.16 / (2π) = 50, times 10000 / 1000 = 500, divided by 1000000 =
-                // 0.0005, times 0.3 = 0.00015.
+                // Takes the motor's rated speed from rad/s to rev/s and scales it by the lead. The
+                // rated speed is stored times 1000, so for example 314159 / (2π) = 50000, times
+                // 10000 / 1000 = 500000, divided by 1000000 = 0.5, times 0.3 = 0.15.
                 double RatedVel = MotorOffBrdTune.RatedVel / (2 * Math.PI);    /* 定格速度（[rad/s] => [rev/s]）*/
                 RatedVel *= (double)this.EntityLengthLead / 1000;/* リード（[次/rev] => [mm/回転]）*/
                 RatedVel /= 1000000;                   /* [mm/回転] => [m/rot]*/
