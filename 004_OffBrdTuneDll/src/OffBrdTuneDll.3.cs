@@ -777,6 +777,16 @@ namespace OffBrdTuneDll
                 double AccN = (double)Acc / 100 * 9.80665;//オリグ normal accel
                 double DclN = (double)Dcl / 100 * 9.80665;//オリグ normal dccel
 
+                long MaxVelCalc = CalculateMaxVelocityRunningTriangleTaktTimeCalculate(
+                    Distance
+                    , Acc
+                    , Dcl
+                    );
+                if (MaxVelCalc < Vel)
+                {
+                    Vel = MaxVelCalc;
+                }
+
                 double TimeTotalPlanRunning = 0;
                 //[物理コール:CalcTimeTotalPlanRunningDoubleTaktTimeCalc]
                 if (OffBrdTuneDll_Internl.CalcTimeTotalPlanRunningDoubleTaktTimeCalc(
@@ -791,8 +801,8 @@ namespace OffBrdTuneDll
 
                 // The interval in ms is the same total time (plan + rest + 10·T5) spread over
                 // QntRcrd records and rounded up, so the records always cover the whole move. For
-                // example, 0.6 s over 300 records gives 2 ms. Vel is passed here without the
-                // triangular-profile clamp that the record-count method applies.
+                // example, 0.6 s over 300 records gives 2 ms. Vel is limited here to the same
+                // triangular-profile peak that the record-count method applies.
                 return (long)Math.Ceiling((TimeTotalPlanRunning + TimeRestSec + (T5 * 10.0)) * 1000 / QntRcrd);
 
             }
