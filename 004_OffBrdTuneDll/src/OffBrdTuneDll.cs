@@ -358,7 +358,8 @@ namespace OffBrdTuneDll {
           // Scans at most the eight lead slots of the current actuator, looking for the one whose
           // LenLead equals the requested length. Each slot read overwrites EntityNoAttrDataLead,
           // so after the loop it holds the number of the last slot looked at.
-          for (Int32 i = 0; i < 8; i++) {
+          Int32 i;
+          for (i = 0; i < 8; i++) {
             EntityNoAttrDataLead = AtrDatActuator.AryNoAtrDat[i].NoAtrDatLead;
             // A -1 slot ends the actuator's lead list, so a length that matches none of the leads
             // before it throws here.
@@ -369,6 +370,9 @@ namespace OffBrdTuneDll {
             if (EntityLengthLead == AtrDataLead.LenLead) {
               break;
             }
+          }
+          if (i == 8) {
+            throw new Exception("EntityLengthLead Error");
           }
           // Rebuilds the list of mounting directions allowed for the chosen lead. TypeDirInstall
           // is checked against this list.
@@ -405,13 +409,17 @@ namespace OffBrdTuneDll {
           // slot reached before any match throws.
           CAtrDatActuatorOffBrdTune AtrDatActuator = new CAtrDatActuatorOffBrdTune();
           OffBrdTuneDll_Internl.GetAtrDatActuatorOffBrdTune(EntityNoAttrDataActuator, ref AtrDatActuator);
-          for (Int32 i = 0; i < 8; i++) {
+          Int32 i;
+          for (i = 0; i < 8; i++) {
             if (AtrDatActuator.AryNoAtrDat[i].NoAtrDatLead == -1) {
               throw new Exception("EntityNoAttrDataActuator Error");
             }
             if (value == AtrDatActuator.AryNoAtrDat[i].NoAtrDatLead) {
               break;
             }
+          }
+          if (i == 8) {
+            throw new Exception("EntityNoAttrDataActuator Error");
           }
           // Once the number is stored, the lead length is read back from the lead table, so
           // LengthLead and NoAttrDataLead stay in step.
