@@ -27,6 +27,7 @@ namespace OffBrdTuneDll
                 CAtrDatActuatorOffBrdTune cAtrDatActuator = new CAtrDatActuatorOffBrdTune();
                 Int32 result;
                 result = this.GetAtrDatActuatorOffBrdTune(noAtrDatActuator, ref cAtrDatActuator);
+                if (0 != result) throw new Exception("GetAtrDatActuatorOffBrdTune");
                 // Scans up to 8 lead slots of the actuator record. A slot holding -1 ends the
                 // list, so a lead number not met before the first -1 is rejected. A match before
                 // that stops the scan.
@@ -53,7 +54,7 @@ namespace OffBrdTuneDll
                         //分子=0は、リードデータが誤っているのでありえないが念のため
                         if (0 == cAtrDatLead.NumrtrRatioGear) throw new ArithmeticException("NumrtrRatioGear Error");
                         //分数で計算し、それから求めることが正解。×1000はパルスからｍｍへの誤差防止が目的
-                        return (cAtrDatLead.DnmintrRatioGear) / (cAtrDatLead.NumrtrRatioGear) * 1000;
+                        return (Int64)(cAtrDatLead.DnmintrRatioGear) * 1000 / (cAtrDatLead.NumrtrRatioGear);
                     default:
                         // Reached only when the actuator record holds a motion type that is
                         // neither linear nor rotary.
