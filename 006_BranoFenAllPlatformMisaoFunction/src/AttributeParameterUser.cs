@@ -490,7 +490,17 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // passes the same validation as a loaded row.
             DataDatabase copy = new AttributeParameterUser(this.codeSystem, this.codeUnit, this.version, this.seriesSlaveMachine, this.typeSlaveMachine)
             {
-                DataResult = this.DataResult
+                DataResult = new string[]
+                {
+                    this.number.ToString(),
+                    ((int)this.typeFormatData).ToString(),
+                    this.maximumLength.ToString(),
+                    this.digitsDecimalPlaces.ToString(),
+                    this.minimumValue.ToString(),
+                    this.maximumValue.ToString(),
+                    (this.canWrite ? 1 : 0).ToString(),
+                    ((int)this.typeConversionUnit).ToString()
+                }
             };
 
             return copy;
