@@ -109,8 +109,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // row read out can be assigned back, as the copy method does.
                 dataTemp[(int)IndexResultAttributeSlaveMachineSearchGet.IsSupport] = isSupport == true ? ValueTrue.ToString() : 0.ToString();
                 dataTemp[(int)IndexResultAttributeSlaveMachineSearchGet.NameSlaveMachine] = nameSlaveMachine;
-                dataTemp[(int)IndexResultAttributeSlaveMachineSearchGet.TypeSlaveMachine] = typeSlaveMachine;
-                dataTemp[(int)IndexResultAttributeSlaveMachineSearchGet.SeriesSlaveMachine] = seriesSlaveMachine;
+                dataTemp[(int)IndexResultAttributeSlaveMachineSearchGet.TypeSlaveMachine] = typeSlaveMachine == string.Empty ? string.Empty : Enum.Format(typeof(TypeSlaveMachine), Enum.Parse(typeof(TypeSlaveMachine), typeSlaveMachine), "D");
+                dataTemp[(int)IndexResultAttributeSlaveMachineSearchGet.SeriesSlaveMachine] = seriesSlaveMachine == string.Empty ? string.Empty : Enum.Format(typeof(SeriesSlaveMachine), Enum.Parse(typeof(SeriesSlaveMachine), seriesSlaveMachine), "D");
                 return dataTemp;
             }
 
