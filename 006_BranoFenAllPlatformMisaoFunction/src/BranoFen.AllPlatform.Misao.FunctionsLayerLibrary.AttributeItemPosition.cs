@@ -671,6 +671,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // ranges [0,10] and [20,30] with the upper recommendations {5} give {5,30}.
             for (int i = 0; i < lowerLimitValues.GetLength(0); i++)
             {
+                if (recommendationValues.GetLength(0) == 0)
+                {
+                    valueRet.Add(isLower ? lowerLimitValues[i] : upperLimitValues[i]);
+                }
                 for (int j = 0; j < recommendationValues.GetLength(0); j++)
                 {
                     if (lowerLimitValues[i] <= recommendationValues[j] && recommendationValues[j] <= upperLimitValues[i])
