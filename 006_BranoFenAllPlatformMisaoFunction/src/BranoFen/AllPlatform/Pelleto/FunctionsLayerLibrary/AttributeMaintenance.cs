@@ -354,11 +354,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // The readable form is split on the space and the colons into four parts in day,
                 // hour, minute, second order, the reverse of the formatting above.
                 string[] daysTime = valueSource.Split(Properties.Resource_fll.StringSpace[0], Properties.Resource_fll.StringColon[0]);
-                // Arithmetic is UInt32, so in the default unchecked context a day count above
-                // 49710 wraps past the limit and is not caught by the range check.
-                UInt32 day = UInt32.Parse(daysTime[(int)IndexInformationDaysTime.Day]) * (Hours1Day * Minutes1Hour * Seconds1Minute);
-                UInt32 hour = UInt32.Parse(daysTime[(int)IndexInformationDaysTime.Hour]) * (Minutes1Hour * Seconds1Minute);
-                UInt32 minute = UInt32.Parse(daysTime[(int)IndexInformationDaysTime.Minute]) * Seconds1Minute;
+                // Arithmetic is Int64, so a day count above 49710 does not wrap and is caught by
+                // the range check.
+                Int64 day = (Int64)UInt32.Parse(daysTime[(int)IndexInformationDaysTime.Day]) * (Hours1Day * Minutes1Hour * Seconds1Minute);
+                Int64 hour = (Int64)UInt32.Parse(daysTime[(int)IndexInformationDaysTime.Hour]) * (Minutes1Hour * Seconds1Minute);
+                Int64 minute = (Int64)UInt32.Parse(daysTime[(int)IndexInformationDaysTime.Minute]) * Seconds1Minute;
                 UInt32 second = UInt32.Parse(daysTime[(int)IndexInformationDaysTime.Second]);
                 value = (day + hour + minute + second);
             }
