@@ -75,6 +75,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
             }
 
+            dictionaryAttributeItemPositionNew = attributeItemPositionDataNew;
+
             List<List<String>> listInformationData = new List<List<String>>();
             listInformationData.Clear();
 
