@@ -394,10 +394,23 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							}
 							csvKind[csvKind.Count - 1] = csvKind[csvKind.Count - 1] + Resource_fll.StringBracket4;
 						}
-						// Every enabled channel must have a buffer under its own number. A missing
-						// key throws KeyNotFoundException. The converted list must also hold at
-						// least lengthValue strings for the rows below.
-						valueString.Add(channelNumber, new List<string>(ConvertBufferingMonitorData(watch, dataDriveRecorder.DataRegisterDriveRecorderMonitorBuffer[channelNumber].ToArray(), unit)));
+						// An enabled channel without a buffer, or with an empty one, is padded
+						// with zeros. The converted list must also hold at least lengthValue
+						// strings for the rows below.
+						if (!dataDriveRecorder.DataRegisterDriveRecorderMonitorBuffer.ContainsKey(channelNumber) || 0 == dataDriveRecorder.DataRegisterDriveRecorderMonitorBuffer[channelNumber].Count)
+						{
+							//モニタリングデータの取得に失敗している場合0で埋める
+							List<string> zeroValues = new List<string>();
+							for (int index = 0; index < lengthValue; index++)
+							{
+								zeroValues.Add(0.ToString());
+							}
+							valueString.Add(channelNumber, zeroValues);
+						}
+						else
+						{
+							valueString.Add(channelNumber, new List<string>(ConvertBufferingMonitorData(watch, dataDriveRecorder.DataRegisterDriveRecorderMonitorBuffer[channelNumber].ToArray(), unit)));
+						}
 					}
 				}
 				// The leading empty cell sits above the record index column. When no channel has a
