@@ -413,11 +413,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
     public DataPressProgram CreateCopyInstance()
     {
       // The copy shares the same attribute objects; they are not cloned. Values are copied through
-      // the indexer, in key order, so each one is re-validated and spread to its group. An item
+      // the indexer, program mode first and then in key order, so each one is re-validated and
+      // spread to its group. An item
       // not visible under the copy's mode at that moment throws and is skipped. Empty values stay
       // unset.
       DataPressProgram dataPressProgram = new DataPressProgram(this._dictionaryAttributeItemPressProgram.Values.ToArray());
-      foreach (TypeItemPressProgram typeItemPressProgram in this._dictionaryAttributeItemPressProgram.Keys)
+      foreach (TypeItemPressProgram typeItemPressProgram in this._dictionaryAttributeItemPressProgram.Keys
+        .OrderBy(key => key != TypeItemPressProgram.ProgramModeAction))
       {
         if (string.IsNullOrEmpty(this._dictionaryValue[typeItemPressProgram]) == false)
         {
