@@ -565,6 +565,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             var value1 = 0U;
             var value2 = 0U;
             var value3 = 0U;
+            var underMinimum = false;
 
             /// 型式判定
             if (Properties.Resource_fll.MessageRequestPeriod == typeData)
@@ -600,7 +601,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     value3 = (uint)(this.GetDateTimeTriggerDataMaximum(idSequence) - this.dateTimeTriggerDataMinimum).TotalMilliseconds;
                     // The entered time becomes its offset from the same minimum. With a minimum of
                     // 10:00:00, an entry of 10:00:02.5 gives 2500, which lies in 0..5000.
-                    value1 = (uint)(time - this.dateTimeTriggerDataMinimum).TotalMilliseconds;
+                    var offset = (time - this.dateTimeTriggerDataMinimum).TotalMilliseconds;
+                    underMinimum = offset < 0;
+                    value1 = underMinimum ? 0U : (uint)offset;
                 }
             }
             else if (Properties.Resource_fll.MessageRequestCountRecord == typeData)
@@ -628,7 +631,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // The minimum is tested before the maximum, so only one range error is ever
                 // reported.
-                if (value1 < value2)
+                if (value1 < value2 || underMinimum)
                 {
                     checkResult = CodeBufferingMonitorParameterCheckResult.UnderMinimum;
                     errorApplication = ErrorApplication.UnderValueMinimum;
