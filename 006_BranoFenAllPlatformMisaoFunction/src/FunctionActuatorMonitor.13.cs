@@ -430,7 +430,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (addressSlave < registerValueMonitorAllAxis[Resource_fll.SymbolVnwh].GetLength(0))
                 {
                     if (registerValueMonitorAllAxis[Resource_fll.SymbolVnwh][addressSlave].Value != null
-                            || registerValueMonitorAllAxis[Resource_fll.SymbolVnwl][addressSlave].Value != null)
+                            && registerValueMonitorAllAxis[Resource_fll.SymbolVnwl][addressSlave].Value != null)
                     {
                         // 位置
                         machinePulseList.Add((
@@ -443,7 +443,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     if (registerValueMonitorAllAxis[Resource_fll.SymbolCnwh][addressSlave].Value != null
-                            || registerValueMonitorAllAxis[Resource_fll.SymbolCnwl][addressSlave].Value != null)
+                            && registerValueMonitorAllAxis[Resource_fll.SymbolCnwl][addressSlave].Value != null)
                     {
                         // 現在
                         double current = ((registerValueMonitorAllAxis[Resource_fll.SymbolCnwh][addressSlave].Value.Value << 16)
