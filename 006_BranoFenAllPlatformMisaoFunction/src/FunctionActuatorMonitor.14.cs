@@ -123,10 +123,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							}
 							else
 							{
-								// The whole expression is evaluated in int before it is stored in
+								// The whole expression is evaluated in long before it is stored in
 								// the double, so the division already truncates. For example,
 								// register 50 × 60 × 1000 / pulseEncoder 3000 gives 1000.
-								valueCalculated = (valueRegisterEach * 60 * 1000) / pulseEncoder; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+								valueCalculated = ((long)valueRegisterEach * 60 * 1000) / pulseEncoder; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
 							}
 							// RCP6 keeps the home-return sign. RCS6 always shows the magnitude,
 							// whatever the sign bit says.
