@@ -325,7 +325,7 @@ public partial class FunctionActuatorMonitor : FunctionProfileSlaveMachine
                                 }
                                 sendData.Add(Properties.Resource_fll.MessageRequestGetting);
                                 sendData.Add(Properties.Resource_fll.MessageRequestBuffering);
-                                sendData.Add(Properties.Resource_fll.MessageResponseData);
+                                sendData.Add(Properties.Resource_fll.MessageRequestData);
                                 sendData.Add(GetInformationBufferingStart(idSequence));
                                 sendData.AddRange(backupData);
                             }
