@@ -171,6 +171,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // were requested.
                                 countRecord = (ushort)(monitorRecord - informationSequence.RecordsAquiredBufferingMonitor);
                             }
+                            // トリガレコード数分を取得済みの場合は完了
+                            if (monitorRecord <= informationSequence.RecordsAquiredBufferingMonitor)
+                            {
+                                this.ExchangeMessage(this, new MessageExchangeEventArgs(informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, message.ToArray()));
+                                // シーケンスを削除
+                                RemoveInformationSequence(idSequence);
+                                // 完了通知
+                                this.ExchangeMessage(this, new MessageExchangeEventArgs(informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, new[] { global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestGot, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestDriveRecorder, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestData }));
+                                return;
+                            }
                             // 残りを要求
                             try
                             {
