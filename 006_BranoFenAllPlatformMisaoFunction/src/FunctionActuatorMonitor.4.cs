@@ -26,8 +26,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             string[] messageRequest)
         {
             string typeResultsMonitors = string.Empty;
-            // Only the controller type separates the two patterns here. Every type outside the
-            // four listed reports MultipleCurrentConsumption, whichever Modbus categories exist.
+            // The controller type and the Modbus categories select the pattern here, in the same
+            // order ExecuteGetRealtimeData uses to build its data set.
             if (VirtualSlaveMachine.TypeSlaveMachine == PhysicalTargetVirtualizationLayer.TypeSlaveMachine.RCP6 ||
                 VirtualSlaveMachine.TypeSlaveMachine == PhysicalTargetVirtualizationLayer.TypeSlaveMachine.RCON ||
                 VirtualSlaveMachine.TypeSlaveMachine == PhysicalTargetVirtualizationLayer.TypeSlaveMachine.RSEL ||
@@ -37,11 +37,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 単独制御モード
                 typeResultsMonitors = PatternDataRealtime.SingleActuator.ToString();
             }
-            else if (CheckExistenceIdCategory(IdCategoryModbus.MonitorSystemHardware) &&
-                CheckExistenceIdCategory(IdCategoryModbus.MonitorAllAxisGateway)) 
+            else if (CheckExistenceIdCategory(IdCategoryModbus.MonitorSystemHardware))
             {
-                // 電流消費量
-                typeResultsMonitors = PatternDataRealtime.MultipleCurrentConsumption.ToString();
+                // 電流消費量＋アクチュエータモニタ連携
+                typeResultsMonitors = PatternDataRealtime.MultipleCurrentConsumptionAndActuator.ToString();
             }
             else
             {
