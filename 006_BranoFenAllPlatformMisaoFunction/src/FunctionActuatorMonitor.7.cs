@@ -200,7 +200,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     (int)OffsetIndexMessageRequest.Option4].Split(Properties.Resource_fll.StringComma.ToCharArray()[0]);
                 if ((string.IsNullOrEmpty(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option2])) ||
                     (!string.IsNullOrEmpty(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option3]) &&
-                     (!Regex.IsMatch(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option2],
+                     (!Regex.IsMatch(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + (int)OffsetIndexMessageRequest.Option3],
                          Properties.Resource_fll.RegexPatternStringDecimalUnsigned))) ||
                     (Enum.GetNames(typeof(FormatRealtimeMonitorFileHeader)).GetLength(0) != infoSplit.GetLength(0)))
                 {
