@@ -1277,6 +1277,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				resultCheckCommand = GetResultCheckFunctionOperationStatus<InformationSequenceActuatorRecognition>(idSequence, Properties.Resource_fll.MessageRequestEncoder, GetTypeProcessing(Properties.Resource_fll.MessageRequestEncoder, Properties.Resource_fll.MessageRequestStatus, Properties.Resource_fll.MessageRequestPrepare), false, false, true);
 				if (resultCheckCommand.Status != StatusResultCheck.True)
 				{
+					statusResultCheck = resultCheckCommand.Status;
 					// Execution command execution error
 					codeError = resultCheckCommand.CodeErrorApplication;
 					// Execution command execution error string
@@ -1443,6 +1444,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							// progress event can find it.
 							return;
 						}
+						// Release process sequence information
+						RemoveInformationSequence(idSequence);
 						// Generate and send an error message
 						ExchangeMessage(this, CreateErrorMessage(informationSequenceActuatorRecognition.InformationMessageCommunicationStart.IdTarget, informationSequenceActuatorRecognition.InformationMessageCommunicationStart.IdFunction, idSequence, new FunctionProfile.MessageTriggerProcessingException(ErrorDaemon.ResultDistributeSlaveMachineReturnNonResponse, Properties.Resource_fll.MessageRequestActuator, VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001))));
 						return;
