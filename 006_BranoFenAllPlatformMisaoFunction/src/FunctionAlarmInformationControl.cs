@@ -48,6 +48,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         private string pathTemporaryDirectory = string.Empty;
 
         /// <summary>
+        /// テンポラリフォルダパス(既定)
+        /// </summary>
+        private string pathTemporaryDirectoryDefault = string.Empty;
+
+        /// <summary>
         /// ドライブレコーダー取得メッセージリクエストオプション
         /// </summary>
         private List<string> listMessageOptionSetDriveRecorderDataFile = new List<string>();
@@ -566,6 +571,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
             pathTemporaryDirectory = pathDirectoryApplicationArea + VirtualFile.SeparatorPath + ResourceLibraryFunctionLayer.NameFolderTemporary;
+            pathTemporaryDirectoryDefault = pathTemporaryDirectory;
             idFunction = IdFunctionFunctionLayer.AlarmInformationControl.ToString();
             //トリガー処理 情報制御メッセージ通信
             informationMessageTriggerProcessingList = new List<InformationMessageTriggerProcessing>();
@@ -1503,6 +1509,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, ResourceLibraryFunctionLayer.MessageRequestFile))
                 {
                     pathAlarmListFileSetAlarmData = messageRequest[(int)(Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0)) + 1];
+                    //一時フォルダパスを既定に戻す
+                    pathTemporaryDirectory = pathTemporaryDirectoryDefault;
                     string extension = Regex.Replace(pathAlarmListFileSetAlarmData, ResourceLibraryFunctionLayer.RegexPatternString007, ResourceLibraryFunctionLayer.RegexChaptureGroupNumberString02);
                     if (string.IsNullOrEmpty(extension))
                     {
