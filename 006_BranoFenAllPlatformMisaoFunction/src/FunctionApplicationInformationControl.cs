@@ -728,8 +728,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 // The first new route decides which kind is being replaced: routes matching the
-                // first address pattern, or the other kind. list4 must hold at least one route at
-                // this point, otherwise list4[0] throws.
+                // first address pattern, or the other kind. A request that yields no route is
+                // reported as a format error.
+                if (list4.Count == 0)
+                {
+                    IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
+                }
+
                 bool flag3 = false;
                 if (Regex.IsMatch(list4[0].StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019))
                 {
