@@ -2493,13 +2493,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     }
                                     if (registers[keyModbus][indexRegister].SizeDataWord == 2)
                                     {
-                                        if (!informationSequenceBackup.DictionaryFileInformationData.ContainsKey(registers[keyModbus][indexRegister].Address))
+                                        // The device holds the high word at the start address and the low word at
+                                        // the next one.
+                                        informationSequenceBackup.DictionaryFileInformationData[registers[keyModbus][indexRegister].Address] = (ushort)(registers[keyModbus][indexRegister].Value.Value >> 16);
+                                        if (!informationSequenceBackup.DictionaryFileInformationData.ContainsKey((ushort)(registers[keyModbus][indexRegister].Address + 1)))
                                         {
-                                            informationSequenceBackup.DictionaryFileInformationData.Add(registers[keyModbus][indexRegister].Address, (ushort)(registers[keyModbus][indexRegister].Value.Value >> 16));
+                                            informationSequenceBackup.DictionaryFileInformationData.Add((ushort)(registers[keyModbus][indexRegister].Address + 1), (ushort)(registers[keyModbus][indexRegister].Value.Value & 0xffff));
                                         }
                                         else
                                         {
-                                            informationSequenceBackup.DictionaryFileInformationData[registers[keyModbus][indexRegister].Address] = (ushort)(registers[keyModbus][indexRegister].Value.Value >> 16);
+                                            informationSequenceBackup.DictionaryFileInformationData[(ushort)(registers[keyModbus][indexRegister].Address + 1)] = (ushort)(registers[keyModbus][indexRegister].Value.Value & 0xffff);
                                         }
                                     }
                                 }
