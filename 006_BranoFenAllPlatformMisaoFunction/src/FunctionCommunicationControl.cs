@@ -680,8 +680,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // メッセージ内容に不備がある。
                 this.IssueErrorFormatMessageImpropriety(exception, idTargetSource, idFunctionSource, this.IdTarget, this.IdFunction, messageRequest);
             }
-            // This dereferences the group, so it assumes a route is connected.
-            if(!(this.virtualSlaveMachineGroup.VirtualSlaveMachines.ContainsKey(addressesNumberSlave)))
+            // Without a connected route, the request is rejected as improper.
+            if(this.virtualSlaveMachineGroup == null || !(this.virtualSlaveMachineGroup.VirtualSlaveMachines.ContainsKey(addressesNumberSlave)))
             {
                 // 使用する条件に要件を満たしていない
                 this.IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, this.IdTarget, this.IdFunction, messageRequest);
@@ -717,6 +717,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // 応答状態を準備する。
                 messageResponse.Add(Properties.Resource_fll.MessageResponseFalse);
             }
+
+            // シーケンスを削除する。
+            this.RemoveInformationSequence(idSequence);
 
             // 要求の情報シーケンスのメッセージによる契機処理を実行を完了する。
             return messageResponse.ToArray();
@@ -1196,6 +1199,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                                 catch (Exception exception)
                                 {
+                                    // シーケンスを削除する。
+                                    this.RemoveInformationSequence(idSequence);
+
                                     // メッセージの交換処理を行う。
                                     this.ExchangeMessage(this,  this.CreateErrorMessage(
                                         exception
@@ -2440,6 +2446,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         idTargetDesination = informationSequence.InformationMessageCommunicationStart.IdTarget;
                         idFunctionDesination = informationSequence.InformationMessageCommunicationStart.IdFunction;
+                    }
+                    if (informationSequence == null)
+                    {
+                        return;
                     }
                     string addressSlaveOccur = string.Empty;
                     // The string progress keys are matched against the route entries. When none
