@@ -1283,8 +1283,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // 返答メッセージ情報：処理結果対象情報（[got]）
             answerMessage.Add(Resource_fll.MessageResponseGot);
 
-            // 返答メッセージ情報：処理結果対象情報（[hardware]）
-            answerMessage.Add(Resource_fll.MessageResponseHardware);
+            // 返答メッセージ情報：処理結果対象情報（[registers]）
+            answerMessage.Add(Resource_fll.MessageResponseRegisters);
 
             // 返答メッセージ情報：取得対象監視情報（[status]）
             answerMessage.Add(Resource_fll.MessageResponseStatus);
@@ -3233,6 +3233,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // 情報シーケンス管理リスト抽出結果判定
             InformationSequenceInternalMonitor information = GetInformationSequenceStartProcessingTimerHandler<InformationSequenceInternalMonitor>(
                 timerGetRegistersPeriodic, (string)idSequence);
+
+            // 情報シーケンス管理情報がない
+            if (null == information)
+            {
+                // 処理を終了する
+                return;
+            }
 
             try
             {
