@@ -925,7 +925,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     if (GetListAddressSlaveConnected(idSequence).Contains(attributes[1].ToString(Properties.Resource_fll.HexadecimalFormatString001)))
                     {
                         // 別軸のソフトウェアリセット時間の長い方を採用
-                        ushort resetTimeAnother = GetWaitTimeSoftwareresetAnotherAxisSameBord((ushort)attributes[1], idSequence);
+                        ushort resetTimeAnother = GetWaitTimeSoftwareresetAnotherAxisSameBord((ushort)((IdTarget.Value & 0xFF00) | attributes[1]), idSequence);
                         // The longer of the two reset times is kept so the wait covers both axes
                         // on the board; for example an own time of 300 and another-axis time of
                         // 500 gives 500.
@@ -935,7 +935,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
 
                         // 別軸が励磁中の場合
-                        if (GetSingleActuatorCotrolServoStatus((ushort)attributes[1], idSequence))
+                        if (GetSingleActuatorCotrolServoStatus((ushort)((IdTarget.Value & 0xFF00) | attributes[1]), idSequence))
                         {
                             // The other axis on the same board keeps the upper byte of IdTarget
                             // and takes attributes[1] as its lower byte; for example IdTarget
@@ -1674,7 +1674,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (listAddressSlaveConnected.Contains(attributes[1].ToString(Properties.Resource_fll.HexadecimalFormatString001)))
                             {
                                 ResultCheckCommand resultCheckOperationAnother
-                                    = GetResultCheckFunctionOperationStatusFunctionLoadcellControl((ushort)attributes[1],
+                                    = GetResultCheckFunctionOperationStatusFunctionLoadcellControl((ushort)((IdTarget.Value & 0xFF00) | attributes[1]),
                                                                                                    idSequence,
                                                                                                    Properties.Resource_fll.MessageRequestInvalidate,
                                                                                                    typeData);
