@@ -368,6 +368,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 //残っているリストの記録情報を全て保存
+                this.timeElapsedLogExecuted = DateTime.MinValue;
                 if (0 < this.localLog.Count) InformationLogSaveHandler();
 
                 //記録機能固有の処理
@@ -489,6 +490,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             //ログファイルへ強制保存
             if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.MessageRequestFile) && CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option1, true))
                 {
+                    this.timeElapsedLogExecuted = DateTime.MinValue;
                     InformationLogSaveHandler();
                 }
 
