@@ -929,7 +929,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         if (doSoftwareReset)
                         {
                             // アクチュエータメンテナンス情報のソフトウェアリセット_初期化を指令できる場合
-                            WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true);
+                            WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true).GetAwaiter().GetResult();
 
                             // 情報メッセージ通信の作成_情報メッセージトリガ処理
                             var informationMessageCommunication = new InformationMessageCommunication(IdTarget, IdFunctionFunctionLayer.SoftwareReset.ToString(), new List<InformationMessageTriggerProcessing>());
@@ -957,6 +957,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         else
                         {
                             // アクチュエータメンテナンス情報のソフトウェアリセット_初期化を指令できない場合
+                            RemoveInformationSequence(idSequence);
                             ExchangeMessage(this, new MessageExchangeEventArgs(sequence.InformationMessageCommunicationStart.IdTarget, sequence.InformationMessageCommunicationStart.IdFunction, idSequence, Resource_fll.MessageResponseReseted, Resource_fll.MessageRequestMaintenance, Resource_fll.MessageRequestData, false.ToString().ToLower(), LowercaseFirstLetter(StatusSoftwareResetExecute.NecessaryUnexecuted.ToString())));
                         }
                     }

@@ -238,6 +238,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     else
                     {   // 実行不要
                         // 更新要求を行ったメンテナンス情報の機能に、更新完了をメッセージを送信
+                        RemoveInformationSequence(idSequence);
                         ExchangeMessage(this, new MessageExchangeEventArgs(
                             informationSequence.InformationMessageCommunicationStart.IdTarget,// 送信先識別子
                             informationSequence.InformationMessageCommunicationStart.IdFunction, // 送信先機能の識別子
@@ -367,6 +368,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 else
                 {   // 実行不要
                     // 更新要求を行ったメンテナンス情報の機能に、更新完了をメッセージを送信
+                    RemoveInformationSequence(idSequence);
                     ExchangeMessage(this, new MessageExchangeEventArgs(
                         informationSequence.InformationMessageCommunicationStart.IdTarget,// 送信先識別子
                         informationSequence.InformationMessageCommunicationStart.IdFunction, // 送信先機能の識別子
