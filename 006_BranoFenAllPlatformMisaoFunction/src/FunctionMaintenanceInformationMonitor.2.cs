@@ -579,7 +579,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     Properties.Resource_fll.MessageResponseGot,
                     Properties.Resource_fll.MessageRequestDiagnosis,
                     Properties.Resource_fll.MessageRequestStatus,
-                    statusExcuting.ToString()
+                    statusExcuting.ToString().ToLower()
                 }
             );
         }
