@@ -243,7 +243,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 try
                                 {
                                     // 2000年1月1日からの経過秒を算出
-                                    TimeSpan ts = DateTime.Now - new DateTime(TimeWaitWriteCompletionEncoderFram, 1, 1, 0, 0, 0);
+                                    TimeSpan ts = DateTime.Now - new DateTime(2000, 1, 1, 0, 0, 0);
 
                                     // 給油/グリースアップ時刻の更新送信処理
                                     SendUpdateEncoderMaintenanceInformation(
