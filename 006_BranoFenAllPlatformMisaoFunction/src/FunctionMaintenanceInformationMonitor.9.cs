@@ -190,7 +190,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     if (isSuccess)
                     {   // 実行が必要
                         // エンコーダーメモリへのデータ書込み完了までの時間 (ミリ秒) ウェイト
-                        WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true);
+                        WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true).GetAwaiter().GetResult();
 
                         // トリガー処理情報を作成する
                         InformationMessageCommunication informationMessageCommunication =
@@ -322,7 +322,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (isSuccess)
                 {   // 実行が必要
                     // エンコーダーメモリへのデータ書込み完了までの時間 (ミリ秒) ウェイト
-                    WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true);
+                    WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true).GetAwaiter().GetResult();
                     // ------------------------------
                     // トリガー処理情報を作成する
                     InformationMessageCommunication informationMessageCommunication =
@@ -519,7 +519,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         if (informationSequence.IsControllerMaintenanceActuatorRecognition)
                         {   // アクチュエータ機種を認識させる
                             // エンコーダーメモリへのデータ書込み完了までの時間 (ミリ秒) ウェイト
-                            WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true);
+                            WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true).GetAwaiter().GetResult();
                             // ------------------------------
                             // リセットに移行
                             informationSequence.StatusProcessingSource = StatusProcessingSource.ResettingMaintenanceReset;
