@@ -89,9 +89,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                     }
                 }
-                // If no key matched, keyFileInformation is still empty and this lookup throws
-                // KeyNotFoundException.
-                if (Regex.IsMatch(dictionaryFileInformationHeader[keyFileInformation], Properties.Resource_fll.RegexPatternStringHexadecimalLength08))
+                // If no key matched, keyFileInformation is still empty and the lookup is skipped,
+                // so the unrecognized-device check below throws.
+                if (dictionaryFileInformationHeader.ContainsKey(keyFileInformation) && Regex.IsMatch(dictionaryFileInformationHeader[keyFileInformation], Properties.Resource_fll.RegexPatternStringHexadecimalLength08))
                 {
                     // The header field has passed the 8-hex-digit pattern, so it fits a uint. The
                     // top byte is the code system, the next byte the code unit and the low 16 bits
