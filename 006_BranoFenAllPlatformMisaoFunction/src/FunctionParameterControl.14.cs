@@ -31,8 +31,8 @@ public partial class FunctionParameterControl : FunctionProfileSlaveMachine
         //配列を取り出す
         foreach (var eachInformationSystemParameter in informationSystemParameter)
         {
-            // Any error for a single element, including the thrown format errors, is swallowed by
-            // the empty catch below, so that element is skipped and the rest are still processed.
+            // Any error for a single element, including the thrown format errors, is passed on by
+            // the catch below, so the request fails and no file data is returned.
             try
             {
                 takeOutInformation = eachInformationSystemParameter.Split(Properties.Resource_fll.StringComma.ToCharArray()[0]);
@@ -80,9 +80,8 @@ public partial class FunctionParameterControl : FunctionProfileSlaveMachine
                 }
                 indexRegister = int.Parse(takeOutInformation[1]);
 
-                // This only rejects an index greater than the array length; an index equal to the
-                // length makes the indexer below throw, which the outer catch swallows.
-                if (informationParameter[keyRegister].GetLength(0) < indexRegister)
+                // This rejects an index at or beyond the array length.
+                if (informationParameter[keyRegister].GetLength(0) <= indexRegister)
                 {
                     throw new FunctionProfile.MessageTriggerProcessingException(0xC88D, Properties.Resource_fll.MessageRequestParameter, [targetVirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), ((uint)idCategoryModbus).ToString(Properties.Resource_fll.HexadecimalFormatString004), informationParameter[keyRegister].GetLength(0).ToString()]);
                 }
@@ -108,8 +107,8 @@ public partial class FunctionParameterControl : FunctionProfileSlaveMachine
                 var dic = ConvertSaveData(informationParameter[keyRegister][indexRegister], value);
                 foreach (var key in dic.Keys)
                 {
-                    // Add throws on an address that is already present, so for a repeated element
-                    // the later one is dropped by the outer catch.
+                    // Add throws on an address that is already present, so a repeated element
+                    // fails the request through the outer catch.
                     resultFileData.Add(key, dic[key]);
                 }
                 // Changed values are kept per category and key, in an array the size of the
@@ -129,7 +128,7 @@ public partial class FunctionParameterControl : FunctionProfileSlaveMachine
             }
             catch
             {
-
+                throw;
             }
         }
 
@@ -383,6 +382,10 @@ public partial class FunctionParameterControl : FunctionProfileSlaveMachine
         }
         // Cuts every line from the first one holding address 0xF200 to the end; the lines rebuilt
         // from the collected pairs are then appended in place of them.
+        if (indexStart < 0)
+        {
+            return;
+        }
         dataSaved.RemoveRange(indexStart, dataSaved.Count - indexStart);
 
         foreach (var eachTargetSavedDataAddress in targetSavedData.Keys)
