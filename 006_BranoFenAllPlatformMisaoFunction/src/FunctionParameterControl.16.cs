@@ -793,9 +793,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		/// サポートモードです。</returns>
 		private bool? GetBitSupportModeFile(ObjectSupport objectSupport)
 		{
-			// The result stays false when the category is missing or no bit value is read. Given
-			// the code below, null is never returned.
-			bool? status = false;
+			// The result stays null when the category is missing or no bit value is read, so
+			// callers can tell missing support information from an explicit false.
+			bool? status = null;
 			IdCategoryModbus idCategoryModbus = IdCategoryModbus.Undefine;
 
 			// Select category of Modbus
