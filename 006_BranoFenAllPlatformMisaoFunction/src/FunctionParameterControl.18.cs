@@ -460,11 +460,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     unitCountControl -= 0x01;
 
                                     //必要なバイト数を求める
-                                    allSizeAreaInputOutput[indexPatternSizeIoArea] += calculateSizeInputOutputFieldBusArgument.RconEwsFieldbusSize * 0x02;
+                                    allSizeAreaInputOutput[indexPatternSizeIoArea] = calculateSizeInputOutputFieldBusArgument.RconEwsFieldbusSize * 0x02;
                                 }
 
                                 //必要なバイト数を求める
-                                allSizeAreaInputOutput[indexPatternSizeIoArea] = unitCountControl * 2;
+                                allSizeAreaInputOutput[indexPatternSizeIoArea] = allSizeAreaInputOutput[indexPatternSizeIoArea].GetValueOrDefault() + unitCountControl * 2;
 
                                 if (calculateSizeInputOutputFieldBusArgument.EwsOpsFieldbusAreaAllocation != false)
                                 {
