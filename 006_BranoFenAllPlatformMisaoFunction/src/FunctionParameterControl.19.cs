@@ -199,13 +199,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 								break;
 							// 他レジスタの値を引用
 							case PatternConversionSystem.ValueOtherRegister:
-								if (parameterSource[idCategoryModbus].ContainsKey(informationConversionSystem.Option1) ) {
+								if (parameterSource[idCategoryModbus].ContainsKey(informationConversionSystem.Option1) && indexValue < parameterSource[idCategoryModbus][informationConversionSystem.Option1].GetLength(0)) {
 									result[idCategoryModbus][informationConversionSystem.Symbol][indexValue] = parameterSource[idCategoryModbus][informationConversionSystem.Option1][indexValue];
 								}
 								break;
 							// 論理演算
 							case PatternConversionSystem.LogicalOperation:
-								if (parameterSource[idCategoryModbus].ContainsKey(informationConversionSystem.Symbol) && parameterSource[idCategoryModbus][informationConversionSystem.Symbol][indexValue] != null) {
+								if (parameterSource[idCategoryModbus].ContainsKey(informationConversionSystem.Symbol) && indexValue < parameterSource[idCategoryModbus][informationConversionSystem.Symbol].GetLength(0) && parameterSource[idCategoryModbus][informationConversionSystem.Symbol][indexValue] != null) {
 									uint value1 = (uint)parameterSource[idCategoryModbus][informationConversionSystem.Symbol][indexValue];
 									uint value2 = uint.Parse(informationConversionSystem.Option1, System.Globalization.NumberStyles.HexNumber);
 									uint value3 = uint.Parse(informationConversionSystem.Option2, System.Globalization.NumberStyles.HexNumber);
