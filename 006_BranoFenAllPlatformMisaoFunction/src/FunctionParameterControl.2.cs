@@ -393,15 +393,26 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                         }
 
-                        // アドレス指定がある場合に該当情報が存在しない場合
+                        // アドレス指定がある場合に該当情報が存在するなら、中止
                         if (valueAddressTarget != null)
                         {
-                            // This check runs after each category has been scanned. Error 51461 is
-                            // raised as soon as a category finishes with nothing collected.
-                            if (informationAddresses.Count() == 0)
+                            // With an address given, a collected match also stops the scan of
+                            // the remaining categories.
+                            if (0 < informationAddresses.Count())
                             {
-                                throw new FunctionProfile.MessageTriggerProcessingException(51461, messageRequest[1], new String[] { });
+                                break;
                             }
+                        }
+                    }
+
+                    // アドレス指定がある場合に該当情報が存在しない場合
+                    if (valueAddressTarget != null)
+                    {
+                        // This check runs after all categories have been scanned. Error 51461 is
+                        // raised when no category holds the requested address.
+                        if (informationAddresses.Count() == 0)
+                        {
+                            throw new FunctionProfile.MessageTriggerProcessingException(51461, messageRequest[1], new String[] { });
                         }
                     }
 
