@@ -579,7 +579,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
 									if (0 != ((tempMaxN) % (long)absoluteValueLead))
 									{
-										tempMaxN -= (-((long)absoluteValueLead) + (tempMaxN) % (long)absoluteValueLead);
+										tempMaxN -= ((long)absoluteValueLead + (tempMaxN) % (long)absoluteValueLead);
 
 									}
 
