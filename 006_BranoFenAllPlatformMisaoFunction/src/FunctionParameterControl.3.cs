@@ -350,10 +350,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 								(0x04 <= (int)areaIndex && (int)areaIndex <= 0x0A) ||
 								(0x0C <= (int)areaIndex && (int)areaIndex <= 0x0F))
 							{
-								// VirtualSlaveMachine is dereferenced here before the null check
-								// below, so this default path relies on an online slave being
-								// present.
-								if (0 < VirtualSlaveMachine.GetRegistersEncoder((uint)areaIndex).Count)
+								// Without a slave machine no area is selected here; the offline
+								// case is refused by the null check below.
+								if (VirtualSlaveMachine != null && 0 < VirtualSlaveMachine.GetRegistersEncoder((uint)areaIndex).Count)
 								{
 									listReadAreaInformationActuatorAreg.Add(areaIndex);
 								}
