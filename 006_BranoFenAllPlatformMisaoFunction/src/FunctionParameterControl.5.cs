@@ -594,9 +594,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
                             );
                         }
                         catch (Exception exs) {
-                            // This exception is thrown inside the task, so it is not seen by the
-                            // caller of this method.
-                            throw new MessageTriggerProcessingException(exs, 51457, messageRequest[1], [VirtualSlaveMachine.AddressSlave.ToString(HexadecimalFormatString001)]);
+                            // This runs inside the task, so the error is sent through
+                            // ExchangeMessage instead of reaching the caller of this method.
+                            ExchangeMessage(this, CreateErrorMessage(exs, informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, ((ushort)51457).ToString(HexadecimalFormatString003), string.Empty, [VirtualSlaveMachine.AddressSlave.ToString(HexadecimalFormatString001)]));
+                            return;
                         }
                     }
                     else {
