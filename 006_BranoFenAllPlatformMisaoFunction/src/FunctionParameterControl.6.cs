@@ -130,7 +130,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     return;
                 }
                 // エンコーダデータの準備処理を開始
-                ProcessPrepareEncoderData(idTargetSource, idFunctionSource, idSequence);
+                try
+                {
+                    ProcessPrepareEncoderData(idTargetSource, idFunctionSource, idSequence);
+                }
+                catch (MessageTriggerProcessingException ex)
+                {
+                    ExchangeMessage(this, CreateErrorMessage(informationSequence.InformationMessageCommunicationStart.IdTarget, informationSequence.InformationMessageCommunicationStart.IdFunction, idSequence, ex));
+                }
                 return;
 
             });
@@ -254,7 +261,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // ブレーキの設定メッセージ作成
                             string[] messageRespons = CreateMessageRequestSetParameterDataEncoderRegisterByBrake(sequences.IsAttachmentBrake);
                             // ステータスの更新
-                            sequences.StatusProcessingSource = StatusProcessingSource.PreparingEncoderData1;
+                            sequences.StatusProcessingSource = StatusProcessingSource.PreparingEncoderData2;
                             // パラメータ設定機構
                             ProcessSetParameterDataEncoderRegister(idTargetSource, idFunctionSource, idSequence, messageRespons.ToArray(), sequences);
                         }
