@@ -119,6 +119,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			}
 			if (resultCheckCommand.Status != StatusResultCheck.True)
 			{
+				statusResultCheck = resultCheckCommand.Status;
 				codeErrorApplication = resultCheckCommand.CodeErrorApplication;
 				details.AddRange(resultCheckCommand.Details);
 			}
@@ -152,6 +153,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			}
 			if (resultCheckCommand.Status != StatusResultCheck.True)
 			{
+				statusResultCheck = resultCheckCommand.Status;
 				codeErrorApplication = resultCheckCommand.CodeErrorApplication;
 				details.AddRange(resultCheckCommand.Details);
 			}
