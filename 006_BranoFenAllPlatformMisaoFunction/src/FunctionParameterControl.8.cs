@@ -36,10 +36,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             // 最大スレーブ局数
             uint maximumSlavesNetwork = 0;
-            // Unlike the unit count above, this reads informationsParameterUser[23] without first
-            // checking the key. If the attribute exists but the user value does not, the lookup
-            // throws KeyNotFoundException.
-            if (informationAttributeParameterUser.ContainsKey(23))
+            // Like the unit count above, this stays 0 when either the user value or its
+            // attribute for parameter 23 is missing.
+            if (informationsParameterUser.ContainsKey(23) && informationAttributeParameterUser.ContainsKey(23))
             {
                 maximumSlavesNetwork = ConvertDataTransferParameterUserNumeric(
                     informationsParameterUser[23], informationAttributeParameterUser[23]);
