@@ -250,8 +250,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             try
             {
-                // An unknown parameter number throws here, but the catch below swallows it, so the
-                // caller sees an empty string rather than an exception.
+                // An unknown parameter number throws here, and the catch below passes it on to the
+                // caller.
                 if (!informationAttributeParameterUser.ContainsKey(numberUserParameter))
                 {
                     throw new MessageTriggerProcessingException((ushort)CodeCancelHandling.ParameterProcessingParameterNoNotFoyndRecord, Properties.Resource_fll.MessageRequestParameter, [numberUserParameter.ToString(),]);
@@ -264,7 +264,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // Detail-series devices of either type use the register conversion. Only
                     // ControllerDriver also supports ElectricCylinder; any other series throws,
-                    // and that exception is swallowed below.
+                    // and that exception is passed on to the caller.
                     if (temporaryVirtualSlaveMachine.SeriesSlaveMachine == SeriesSlaveMachine.Detail)
                     {
                         valueRegisterUserParameter = GetValueRegisterDesignationNumberParameterUserControllerDriver(numberUserParameter, dictionaryRegister);
@@ -342,7 +342,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             catch
             {
-
+                throw;
             }
 
             #endregion
