@@ -285,7 +285,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
                         dictionaryInformationTransfer[Resource_fll.SymbolInp][indexPosition] = (uint)calculateValueWindow;
                         // --Load transported.
-                        uint calculateValueMod0 = GetValueBitFlagControl((uint)dictionaryParameterUsedConvert[Resource_fll.SymbolCtlf], Resource_fll.BitSymbolMod0, LengthBitsExtractingDataControlFlag.SetGainLoadTransported, false);
+                        uint calculateValueMod0 = dictionaryParameterUsedConvert.ContainsKey(Resource_fll.SymbolCtlf) ? GetValueBitFlagControl((uint)dictionaryParameterUsedConvert[Resource_fll.SymbolCtlf], Resource_fll.BitSymbolMod0, LengthBitsExtractingDataControlFlag.SetGainLoadTransported, false) : 0u;
                         // The field is cleared before the new MOD0 value is ORed in, so old bits
                         // cannot combine with new ones. The same clear-then-set order applies to
                         // ASO0 below.
@@ -423,7 +423,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
                 }
             }
-            return valueConverted;
+            return valueResult;
         }
         
         /// <summary>
