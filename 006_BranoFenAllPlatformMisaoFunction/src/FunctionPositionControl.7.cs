@@ -185,7 +185,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                             }
                             // 位置と位置決め幅をデータ位置へ反映
-                            SetDataPositionValuePositionAndWidthPositioningRc(dataPosition, dataPositionDividedItem[Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.Position)], dataPositionDividedItem[Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.WidthPositioning)], listDataCheckResult, (formatPositionData == FormatPositionData.Rc32Word));
+                            if ((Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.Position) < dataPositionDividedItem.Length) &&
+                                (Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.WidthPositioning) < dataPositionDividedItem.Length))
+                                SetDataPositionValuePositionAndWidthPositioningRc(dataPosition, dataPositionDividedItem[Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.Position)], dataPositionDividedItem[Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.WidthPositioning)], listDataCheckResult, (formatPositionData == FormatPositionData.Rc32Word));
                         }
                         else if (formatPositionData == FormatPositionData.Ec16Word)
                         {
@@ -203,7 +205,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // The position range is adjusted first so that the position is then
                             // stored against the corrected range.
                             ChangeRangePositionEc16Word(idSequence, dataPosition, numberPosition, valuePosition, dataPositionCorrection1, dataPositionCorrection2, informationParameter);
-                            AddResultSetInstanceDataPositionPatternNormal(listDataCheckResult, SetDataPositionItem(dataPosition, TypeItemPositionData.Position, dataPositionDividedItem[Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.Position)]), numberPosition.ToString(), TypeItemPositionData.Position);
+                            if (Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.Position) < dataPositionDividedItem.Length)
+                                AddResultSetInstanceDataPositionPatternNormal(listDataCheckResult, SetDataPositionItem(dataPosition, TypeItemPositionData.Position, dataPositionDividedItem[Array.IndexOf(informationsTypeItemPositionData, TypeItemPositionData.Position)]), numberPosition.ToString(), TypeItemPositionData.Position);
                         }
                         else
                         {
