@@ -135,10 +135,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                             }
 
-                            // This step reads minimumValue, so it relies on Mxpp or Tcpc having
-                            // filled it above. A positive bound enables a lower limit on the
+                            // This step reads minimumValue only when Mxpp or Tcpc has filled it
+                            // above. A positive bound enables a lower limit on the
                             // pushing value.
-                            if (0 < minimumValue[0])
+                            if (minimumValue != null && 0 < minimumValue[0])
                             {
                                 // Mnpp is used as the pushing lower limit only when it is present
                                 // and non-zero; otherwise the fixed lower limit of 20 applies.
@@ -196,7 +196,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             // Direct setting
                             // Gain settings for transports
-                            if (dictionaryParameterUsedConvert.ContainsKey(Resource_fll.SymbolCtlf) == true && (GetValueBitFlagControl((uint)dictionaryParameterUsedConvert[Resource_fll.SymbolCtlf], Resource_fll.BitSymbolMod0, LengthBitsExtractingDataControlFlag.SetGainLoadTransported) == 1) && dictionaryParameterUsedConvert.ContainsKey(Resource_fll.SymbolScrv) == true)
+                            if (minimumValue != null && dictionaryParameterUsedConvert.ContainsKey(Resource_fll.SymbolCtlf) == true && (GetValueBitFlagControl((uint)dictionaryParameterUsedConvert[Resource_fll.SymbolCtlf], Resource_fll.BitSymbolMod0, LengthBitsExtractingDataControlFlag.SetGainLoadTransported) == 1) && dictionaryParameterUsedConvert.ContainsKey(Resource_fll.SymbolScrv) == true)
                             {
                                 // The bound is scaled by 100/(100+Scrv), multiplying before the
                                 // integer division. For example, with a bound of 1000 and Scrv 25
