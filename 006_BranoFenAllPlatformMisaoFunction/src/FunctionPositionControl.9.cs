@@ -379,18 +379,26 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         {
                                         }
 
-                                        // The position parse is not guarded here. A bad position
-                                        // field while the Limm and Liml parameters are present
-                                        // throws out of this method.
-                                        int workPosition = int.Parse(RemoveDecimalPoint(
-                                            workStringDataPositionItemDivided[Array.IndexOf(
-                                                    listTypeItemPositionData,
-                                                    TypeItemPositionData.Position)],
-                                            dataPosition.AttributeItemPositions[
-                                                listTypeItemPositionData[Array.IndexOf(
-                                                    listTypeItemPositionData,
-                                                    TypeItemPositionData.Position)]]
-                                                .DigitsDecimalPlaces));
+                                        // If the position field is missing or unparsable, position
+                                        // counts as 0 for the width-range calculation; the
+                                        // position store after the loop reports the field.
+                                        int workPosition = 0;
+
+                                        try
+                                        {
+                                            workPosition = int.Parse(RemoveDecimalPoint(
+                                                workStringDataPositionItemDivided[Array.IndexOf(
+                                                        listTypeItemPositionData,
+                                                        TypeItemPositionData.Position)],
+                                                dataPosition.AttributeItemPositions[
+                                                    listTypeItemPositionData[Array.IndexOf(
+                                                        listTypeItemPositionData,
+                                                        TypeItemPositionData.Position)]]
+                                                    .DigitsDecimalPlaces));
+                                        }
+                                        catch
+                                        {
+                                        }
 
                                         // The width range depends on pushing, position and row
                                         // number. It has to be set before the width value is
@@ -885,17 +893,21 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
                 }
 
-                // The row is looked up by its number. dictionaryDataPosition must therefore
-                // already hold every row number, including -1 when the number cannot be read.
-                SetDataPositionEc16Word(
-                    idSequence,
-                    informationParameteConvert,
-                    workStringDataPosition,
-                    dictionaryDataPosition[workNumberPosition],
-                    isTransfer,
-                    null,
-                    null,
-                    listTypeItemPositionData);
+                // The row is looked up by its number. A row whose number is not held in
+                // dictionaryDataPosition, including -1 when the number cannot be read, is skipped.
+                DataPosition workDataPosition;
+                if (dictionaryDataPosition.TryGetValue(workNumberPosition, out workDataPosition))
+                {
+                    SetDataPositionEc16Word(
+                        idSequence,
+                        informationParameteConvert,
+                        workStringDataPosition,
+                        workDataPosition,
+                        isTransfer,
+                        null,
+                        null,
+                        listTypeItemPositionData);
+                }
             }
 
             // Filling in missing rows runs only outside transfer mode. The order matters: the
