@@ -346,9 +346,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 symbolNamesFileHeader.Clear();
                 foreach (string symbol in Enum.GetNames(typeof(IdentifierDataFileHeaderPositionRc)))
                 {
-                    // Enum names are upper-cased here, but the comparisons below use the enum's
-                    // ToString() as it stands, so they match only when the enum names are already
-                    // upper case.
+                    // Enum names are upper-cased here, and the comparisons below upper-case the
+                    // enum's ToString() in the same way.
                     symbolNamesFileHeader.Add(symbol.ToUpper());
                 }
 
@@ -362,7 +361,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         valueInformationFileHeader = this.dictionaryFileInformationHeader[symbolName];
 
                         // 判定処理
-                        if (IdentifierDataFileHeaderPositionRc.Rpt.ToString() == symbolName)
+                        if (IdentifierDataFileHeaderPositionRc.Rpt.ToString().ToUpper() == symbolName)
                         {
                             // 位置データ数設定コマンドが、16進数8桁形式で記載されているかを判別
                             if (Regex.IsMatch(valueInformationFileHeader, Properties.Resource_fll.RegexPatternStringHexadecimalLength08))
@@ -376,8 +375,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             isCorrect = false;
                             break;
                         }
-                        else if (IdentifierDataFileHeaderPositionRc.Prg1.ToString() == symbolName
-                               || IdentifierDataFileHeaderPositionRc.Prg2.ToString() == symbolName)
+                        else if (IdentifierDataFileHeaderPositionRc.Prg1.ToString().ToUpper() == symbolName
+                               || IdentifierDataFileHeaderPositionRc.Prg2.ToString().ToUpper() == symbolName)
                         {
                             // プログラム番号設定コマンドが、16進数32桁形式で記載されているかを判別
                             if (Regex.IsMatch(valueInformationFileHeader, Properties.Resource_fll.RegexPatternStringHexadecimalLength32))
@@ -389,7 +388,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             isCorrect = false;
                             break;
                         }
-                        else if (IdentifierDataFileHeaderPositionRc.Stp.ToString() == symbolName)
+                        else if (IdentifierDataFileHeaderPositionRc.Stp.ToString().ToUpper() == symbolName)
                         {
                             // 位置データ先頭アドレス設定コマンドが、16進数20桁形式で記載されているかを判別
                             if (!Regex.IsMatch(valueInformationFileHeader, Properties.Resource_fll.RegexPatternStringHexadecimalLength20))
@@ -869,11 +868,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                                     if ((decimal)(this.dictionaryDataPosition[targetPosition]).AttributeItemPositions[TypeItemPositionData.Position].LowerLimitValues[0] <= targetValue
                                                         && targetValue <= (decimal)(this.dictionaryDataPosition[targetPosition]).AttributeItemPositions[TypeItemPositionData.Position].UpperLimitValues[0])
                                                     {
-                                                        // There is no break after this removal, so a second
-                                                        // matching line could remove another entry at the
-                                                        // same index, and the index may already be past the
-                                                        // end after an earlier removal.
+                                                        // The loop stops after this removal, so only this
+                                                        // entry is removed.
                                                         resultsList.RemoveAt(valueCount);
+                                                        break;
                                                     }
                                                 }
                                             }
