@@ -572,7 +572,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             stackMessageResponse.Add(Resource_fll.MessageResponseChecked);
             // The header is written before the check runs. For True and False results the check
             // output is appended after it. A NotOk result clears the header again.
-            stackMessageResponse.Add(Resource_fll.MessageRequestPress);
+            stackMessageResponse.Add(Resource_fll.MessageResponsePress);
             // When the request is too short, only the format error is issued, and this three-entry
             // header is still returned.
             stackMessageResponse.Add(Resource_fll.MessageResponseData);
