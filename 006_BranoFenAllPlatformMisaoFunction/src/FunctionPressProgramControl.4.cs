@@ -80,7 +80,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // An out-of-range candidate is replaced by the limit shifted by the
                     // decimal-place difference. Integer division truncates when shifting down, so
                     // 1005 with one fewer place becomes 100.
-                    int countLimitValue = limitValue;
+                    int countLimitValue = isUpper ? attribute.UpperLimitValues[attribute.UpperLimitValues.GetLength(0) - 1] : attribute.LowerLimitValues[0];
 
                     // 小数点以下の桁数の差だけ、数値を桁上げ・桁下げする。
                     for (int indexCount1 = 0; indexCount1 < Math.Abs(attribute.DigitsDecimalPlaces - digitDecimalPlaces.Value); indexCount1++)
