@@ -31,7 +31,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 new string[] { Resource_fll.SymbolMxpg, Resource_fll.SymbolMinv });
 
             // プレス最大/最小値はプレスプログラムが選択されているときのみ書込む
-            if (this.VirtualSlaveMachine is not null || ((temporaryDictionaryValueRegisterAttribute[Resource_fll.SymbolMxpg][0].Value is not null) && (temporaryDictionaryValueRegisterAttribute[Resource_fll.SymbolMinv][0].Value is not null)))
+            if ((temporaryDictionaryValueRegisterAttribute[Resource_fll.SymbolMxpg][0].Value is not null) && (temporaryDictionaryValueRegisterAttribute[Resource_fll.SymbolMinv][0].Value is not null))
             {
                 // Each 32-bit limit is split across two 16-bit registers, high word at Address and
                 // low word at Address + 1; for example 0x00012345 writes 0x0001 to Address and
