@@ -479,9 +479,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							// raising an error.
 							continue;
 						}
-						// Unlike the valid-line path, this Add throws ArgumentException if the
-						// number was already collected.
-						dictionaryDataPressProgramTemporary.Add(numberPressureControl, dataPressProgramBase);
+						// As on the valid-line path, the first line with a given number is kept
+						// and later ones are dropped.
+						if (!dictionaryDataPressProgramTemporary.ContainsKey(numberPressureControl))
+						{
+							dictionaryDataPressProgramTemporary.Add(numberPressureControl, dataPressProgramBase);
+						}
 					}
 				}
 			}
