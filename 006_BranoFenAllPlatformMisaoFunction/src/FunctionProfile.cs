@@ -2510,8 +2510,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             detailsTemporary.Clear();
 
             //NOTE : StartIndex / 詳細情報は順次取り込み
-            var temporaryExceptionMessage = resultCheckCommand.Details[(int)IndexDetailResultCheckFalse.ExceptionMessage];
-            var temporaryStackTrace = resultCheckCommand.Details[(int)IndexDetailResultCheckFalse.StackTrace];
+            var temporaryExceptionMessage = ((int)IndexDetailResultCheckFalse.ExceptionMessage < resultCheckCommand.Details.GetLength(0)) ? resultCheckCommand.Details[(int)IndexDetailResultCheckFalse.ExceptionMessage] : string.Empty;
+            var temporaryStackTrace = ((int)IndexDetailResultCheckFalse.StackTrace < resultCheckCommand.Details.GetLength(0)) ? resultCheckCommand.Details[(int)IndexDetailResultCheckFalse.StackTrace] : string.Empty;
             for (int index = (int)IndexDetailResultCheckFalse.StartOtherDetails; index < resultCheckCommand.Details.GetLength(0); index++) {
                 detailsTemporary.Add(resultCheckCommand.Details[index]);
             }
@@ -2705,10 +2705,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             this.AddInformationSequence(idSequence, informationSequenceTemporary);
 
             var messageExchangeEventArgs = new MessageExchangeEventArgs(idTarget, idFunction, idSequence, new string[] { Properties.Resource_fll.MessageRequestGet, Properties.Resource_fll.MessageRequestFunction, Properties.Resource_fll.MessageRequestStatus });
-            this.ExchangeMessageHasResponseCheck(this, messageExchangeEventArgs, Properties.Resource_fll.MessageResponseGot);
-
-            //NOTE : 終了
-            this.RemoveInformationSequence(idSequence);
+            try {
+                this.ExchangeMessageHasResponseCheck(this, messageExchangeEventArgs, Properties.Resource_fll.MessageResponseGot);
+            } finally {
+                //NOTE : 終了
+                this.RemoveInformationSequence(idSequence);
+            }
 
             // The status word is the first field after the common header.
             return messageExchangeEventArgs.MessageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 0];
