@@ -267,12 +267,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (attributeCategoryTemporary.AddressStartBitAccess != 0)
                 {
                     listAddressStartMembers.Add(
-                        attributeCategoryTemporary.AddressStartMember);
+                        attributeCategoryTemporary.AddressStartBitAccess);
 
                     // Duplicate start addresses among bit-accessible categories make this Add
                     // throw.
                     dictionaryAttributeCategory.Add(
-                        attributeCategoryTemporary.AddressStartMember,
+                        attributeCategoryTemporary.AddressStartBitAccess,
                         attributeCategoryTemporary.IdCategory);
                 }
             }
@@ -376,9 +376,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (idCategory ==
                     attributeCategoryTemporary.IdCategory)
                 {
-                    // AddressStartBitAccess is taken here, unlike GetIdCategoryUsingAddressCoil,
-                    // which bases positions on AddressStartMember. If several categories share the
-                    // id, the last one wins.
+                    // AddressStartBitAccess is taken here, as in GetIdCategoryUsingAddressCoil. If
+                    // several categories share the id, the last one wins.
                     addressStartMember =
                         attributeCategoryTemporary.AddressStartBitAccess;
                 }
@@ -771,13 +770,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // For parameter control they are written only for the listed machine types.
                     if (IdFunction !=
                         IdFunctionFunctionLayer.ParameterControl.ToString() ||
-                        VirtualSlaveMachineTemporary.TypeSlaveMachine ==
+                        VirtualSlaveMachineTemporary?.TypeSlaveMachine ==
                             TypeSlaveMachine.AxialConstraintlessActuator
-                            || VirtualSlaveMachineTemporary.TypeSlaveMachine ==
+                            || VirtualSlaveMachineTemporary?.TypeSlaveMachine ==
                             TypeSlaveMachine.UnitActuatorWithProgramFunctionTable
-                            || VirtualSlaveMachineTemporary.TypeSlaveMachine ==
+                            || VirtualSlaveMachineTemporary?.TypeSlaveMachine ==
                             TypeSlaveMachine.Driver
-                            || VirtualSlaveMachineTemporary.TypeSlaveMachine ==
+                            || VirtualSlaveMachineTemporary?.TypeSlaveMachine ==
                             TypeSlaveMachine.SemiIntegratedDriver)
                     {
                         string valueCtl = string.Empty;
