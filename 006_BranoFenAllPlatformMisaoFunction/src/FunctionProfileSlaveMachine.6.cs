@@ -393,7 +393,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             else
             {
                 // Any other pattern truncates toward zero.
-                value = (Int64)(value / digitDecimalPlacesValue);
+                value = (Int64)((decimal)value / (decimal)digitDecimalPlacesValue);
             }
 
             return GetStringValueCalculatedDigitsDecimalPlaces(value, digitDecimalPlacesNew);
