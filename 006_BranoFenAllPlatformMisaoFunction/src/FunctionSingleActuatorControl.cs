@@ -556,7 +556,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // The response order is the period, then the speed override, then the cycle time flag.
             // The flag is lower-cased, for example "true" or "false".
             RemoveInformationSequence(idSequence);
-            return new string[] { Resource_fll.MessageResponseGot, Resource_fll.MessageResponseFunction, Resource_fll.MessageResponseParameter, this.periodSynchronizationStatusActuator.ToString(), this.rateSpeedOverride.ToString(), this.isUpdateCycletimePeriodic.ToString().ToLower() };
+            return new string[] { Resource_fll.MessageResponseGot, Resource_fll.MessageResponseActuator, Resource_fll.MessageResponseParameter, this.periodSynchronizationStatusActuator.ToString(), this.rateSpeedOverride.ToString(), this.isUpdateCycletimePeriodic.ToString().ToLower() };
         }
     }
 }
