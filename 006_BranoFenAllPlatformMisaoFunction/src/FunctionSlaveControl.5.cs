@@ -760,7 +760,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     List<uint> listValueRegisterIo = GetListValueRegisterIo();
                     for (int indexValue = 0; indexValue < listValueRegisterIo.Count; indexValue++)
                     {
-                        if ((listValueRegisterIo[0] & MaskBitNtsl) == 0)
+                        if ((listValueRegisterIo[indexValue] & MaskBitNtsl) == 0)
                         {
                             if (((valueIo >> indexValue) & 1) == 1)
                             {
