@@ -550,9 +550,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
             else
             {
-                // With a unit number given, this line needs a non-null linked list. If the link
-                // status had no value, the list is null here and no readings were built.
-                if (!listUnitNumberPowerSupplyLinking.Contains((byte)numberPowerSupply))
+                // With a unit number given, a missing linked list or an unlinked unit is reported
+                // as an error. If the link status had no value, the list is null here and no
+                // readings were built.
+                if ((listUnitNumberPowerSupplyLinking == null) || !listUnitNumberPowerSupplyLinking.Contains((byte)numberPowerSupply))
                 {
                     throw new FunctionProfile.MessageTriggerProcessingException(0xC8B0, Properties.Resource_fll.MessageRequestPowerSupply, new string[] { this.VirtualSlaveMachine.AddressSlave.ToString(Properties.Resource_fll.HexadecimalFormatString001), this.GetCodeMachine(this.VirtualSlaveMachine) });
                 }
