@@ -377,7 +377,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // 拡張制御情報の取得
                     try
                     {
-                        FunctionProfile.GetValueRegisterResult result = GetValueRegister(gatewayIndividualInformation, VirtualSlaveMachine.AddressSlave, ( uint ) idGatewayControlRegister, SymbolAbcv, 0, MessageRequestSlaveMachine);
+                        FunctionProfile.GetValueRegisterResult result = GetValueRegister(gatewayIndividualInformation, VirtualSlaveMachine.AddressSlave, ( uint ) idGatewayExControlRegister, SymbolAbcv, 0, MessageRequestSlaveMachine);
                         if ( true == result.Result )
                         {
                             versionFieldbus = ( result.Value ).ToString(HexadecimalFormatString004);
