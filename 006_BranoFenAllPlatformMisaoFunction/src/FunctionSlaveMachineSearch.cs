@@ -1391,7 +1391,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         for (uint pointer = numberPortSlaveSearchStart; pointer < numberPortSlaveSearchStart + countPortSlaveSearch; pointer++)
                         {
                             // Ethernet entries have the form "ip,slavePort,pcPort". The cycle
-                            // handler reads field 0 and field 2 of this form.
+                            // handler reads field 0 and field 1 of this form.
                             informationSequenceSlaveMachineSearch.SettingsCommunicationSearch.Add(string.Join(
                             Properties.Resource_fll.StringComma,
                             idCommunication,
@@ -1867,9 +1867,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                 if (informationSequenceSlaveMachineSearch.MethodCommunication == MethodCommunication.EthernetTcpClient)
                                 {
-                                    // Field 2 of an Ethernet entry is the PC-side port, so the key
-                                    // has the form "ip:pcPort".
-                                    numberPort = informationSequenceSlaveMachineSearch.SettingsCommunicationSearch[0].Split(Properties.Resource_fll.StringComma.ToCharArray()[0])[2];
+                                    // Field 1 of an Ethernet entry is the slave-side port, so the key
+                                    // has the form "ip:slavePort".
+                                    numberPort = informationSequenceSlaveMachineSearch.SettingsCommunicationSearch[0].Split(Properties.Resource_fll.StringComma.ToCharArray()[0])[1];
                                     idCommunication = idCommunication + Properties.Resource_fll.StringColon + numberPort;
                                 }
 
@@ -2236,7 +2236,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 // 探索進捗
-                messageResponse.Add(RoundMaximumRateProgress(informationSequenceSlaveMachineSearch[idSequenceLocal].PositionStepSearchedSlaveMachine * 100 / informationSequenceSlaveMachineSearch[idSequenceLocal].CountStepTotalSearchSlaveMachine));
+                int countStepTotal = informationSequenceSlaveMachineSearch[idSequenceLocal].CountStepTotalSearchSlaveMachine;
+                messageResponse.Add(RoundMaximumRateProgress(countStepTotal == 0 ? 100 : informationSequenceSlaveMachineSearch[idSequenceLocal].PositionStepSearchedSlaveMachine * 100 / countStepTotal));
 
                 // 機能実行途中経過メッセージ送信、3つ目にはプログレスバーをつけます。
                 try
