@@ -1485,7 +1485,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // delay plus the user parameter. Example: 1500 + 500 + 200 = 2200 ms. A
                         // part that cannot be read counts as 0.
                         timeCompletion = ceRestartWaitValue + initialRestartDelayValue + softwareResetWaitValue;
-                        maxTimeCompletion = timeWaitSoftwareresetCompletion + softwareResetWaitEnd;
+                        maxTimeCompletion = timeCompletion + softwareResetWaitEnd;
                     }
                 }
             }
