@@ -659,14 +659,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (virtualSlaveMachineWorked == null)
                 {
                     // With no live machine, the image loaded by the last local set request is
-                    // used. If none has been loaded, the type check below dereferences null.
+                    // used. If none has been loaded, the default result is returned.
                     virtualSlaveMachineWorked = virtualSlaveMachineFileMode;
                 }
 
                 // Gateway-type machines keep support bits in a different category. The extended
                 // category is used only when the database holds RegisterExtensionGateway
                 // attributes.
-                if (TypeSlaveMachine.ModbusTypeCentralUnitStyleGateway == virtualSlaveMachineWorked.TypeSlaveMachine)
+                if (TypeSlaveMachine.ModbusTypeCentralUnitStyleGateway == virtualSlaveMachineWorked?.TypeSlaveMachine)
                 {
                     // ゲートウェイ用のレジスタを持っているかどうかを確認。
                     if (CheckExistenceIdCategory(IdCategoryModbus.RegisterExtensionGateway))
