@@ -99,7 +99,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if ((VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Common) != 0)
                             {
                                 // A missing register value leaves the field empty instead of
-                                // failing, but the output branch below casts without this check.
+                                // failing.
                                 if (valueRegisterDictionaryInputSpecialSignal[global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDipm][0].Value != null)
                                 {
                                     informationInputDipm = ((int)valueRegisterDictionaryInputSpecialSignal[global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDipm][0].Value).ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString003);
@@ -174,7 +174,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if ((VirtualSlaveMachine.MethodControlSlaveMachine & MethodControl.Common) != 0)
                             {
                                 //[共通コントローラ]
-                                informationOutputDopm = ((int)dictionaryValueRegisterOutputPort[global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDopm][0].Value).ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString003);
+                                if (dictionaryValueRegisterOutputPort[global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDopm][0].Value != null)
+                                {
+                                    informationOutputDopm = ((int)dictionaryValueRegisterOutputPort[global::FunctionsLayerLibrary.Properties.Resource_fll.SymbolDopm][0].Value).ToString(global::FunctionsLayerLibrary.Properties.Resource_fll.HexadecimalFormatString003);
+                                }
                             }
 
                             //セーフティユニット時での信号状態一覧を取得する
