@@ -563,7 +563,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             // If no sequence is found, the result is a delegate that returns an empty response.
             if (informationSequenceOperating != null)
             {
-                result = base.ExecuteOccurData(informationSequenceOperating, idTargetSource, idFunction, idSequenceOperating, message);
+                result = base.ExecuteOccurData(informationSequenceOperating, idTargetSource, idFunctionSource, idSequenceOperating, message);
             }
 
             return result;
