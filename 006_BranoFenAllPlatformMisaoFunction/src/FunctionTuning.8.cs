@@ -241,25 +241,23 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                     gainPositionFeedforward = offBrdTuneDllTemp.GetGainPositionFeedforward();
                     // 比例ループゲインの再計算結果を流用します。
                     if(categoryMotor == OffBrdTuneDll.CategoryMotor.InterferenceRemoval) {
-                        // These branches call offBrdTuneDll directly, not the temporary instance,
-                        // so an actuator instance has to exist at this point.
                         gainProportionalLoopSpeed =
-                            offBrdTuneDll.CalculateGainProportionalLoopSpeed24VPM(
+                            offBrdTuneDllTemp.CalculateGainProportionalLoopSpeed24VPM(
                                 (patternMovings.LoadCarrier));
-                    } else if(offBrdTuneDll
+                    } else if(offBrdTuneDllTemp
                         .StringTypeActuator.StartsWith(Resource_fll.NameTypeActuatorEc)) {
                         gainProportionalLoopSpeed =
-                            offBrdTuneDll.CalculateGainProportionalLoopSpeed(
+                            offBrdTuneDllTemp.CalculateGainProportionalLoopSpeed(
                                 (patternMovings.LoadCarrier),
                                 torqueFriction,
                                 NoTypeAdjust.Invalid);
                     } else {
                         gainProportionalLoopSpeed =
-                            offBrdTuneDll.
+                            offBrdTuneDllTemp.
                                 CalculateGainProportionalLoopSpeedDependBandControlSpeedWithArgumentInertia(
                                     inertiaEquivalentCarrier,
                                     torqueFriction,
-                                    offBrdTuneDll.GetBandControlSpeedFromAttributeDataStroke());
+                                    offBrdTuneDllTemp.GetBandControlSpeedFromAttributeDataStroke());
                     }
                 } else {
                     // Server 問い合わせ先により、ポジションゲイン、フィードフォワード、比例ループゲインを算出します。
@@ -300,7 +298,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                     distanceMovingDatas[(int)IndexCalculateDistanceMoving.CountStroke],
                     coordinateMaxValue, patternMovings);
 
-                long maxVelocityCorrespondLoadCarrier = offBrdTuneDll
+                long maxVelocityCorrespondLoadCarrier = offBrdTuneDllTemp
                     .GetMaxVelocityCorrespondLoadCarrier(patternMovings.LoadCarrier);
                 // Speed is compared at ten times its unit scale against the carriable maximum. The
                 // error message divides the maximum back by 10, so for example a maximum of 5000
@@ -316,7 +314,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                 }
 
                 long maxVelocityRunningTriangleTaktTime =
-                    offBrdTuneDll.CalculateMaxVelocityRunningTriangleTaktTimeCalculate(
+                    offBrdTuneDllTemp.CalculateMaxVelocityRunningTriangleTaktTimeCalculate(
                         distanceMovingDatas[(int)IndexCalculateDistanceMoving.CountStroke],
                         patternMovings.Acceleration,
                         patternMovings.Deceleration);
@@ -378,7 +376,7 @@ public partial class FunctionTuning : FunctionProfileSlaveMachine {
                     // and the move is then calculated as Trapezoid. Declining cancels the whole
                     // request.
                     if(typeDriveCalculateTaktTime == TypeDrive.SMotion
-                        && offBrdTuneDll.ChecksPatternRunDriveTrapezoidCollection(
+                        && offBrdTuneDllTemp.ChecksPatternRunDriveTrapezoidCollection(
                                 distanceMovingDatas[(int)IndexCalculateDistanceMoving.CountStroke],
                                 patternSpeed, patternMovings.Acceleration, patternMovings.Deceleration)) {
                         if(!isDialogMessageResponseApprovalRequest) {
