@@ -268,7 +268,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                      */
 
                     // 最大速度対応負荷質量の最大速度を取得
-                    maxv = this.offBrdTuneDll.GetMaxVelocityCorrespondLoadCarrier(mass);
+                    maxv = Math.Min(maxv, this.offBrdTuneDll.GetMaxVelocityCorrespondLoadCarrier(mass));
 
                     // 速度
                     velocity
