@@ -286,7 +286,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
             // The offboard check has three outcomes: no database row, tuning not supported, or
             // tuning supported. Only the supported case goes on to read the limiter band file, and
             // only once initialization has completed.
-            if (StatusResultCheck.True == resultCheckCommand.Status) {
+            if (StatusResultCheck.True == resultCheckCommand.Status && null != VirtualSlaveMachine) {
                 // アクチュエータの状態を確認項目を満たしていた場合
                 // 対象のスレーブマシンの情報を特定する
                 InformationTuning informationExtraction = new InformationTuning (VirtualSlaveMachine.CodeSystem, VirtualSlaveMachine.CodeUnit, VirtualSlaveMachine.Version);
