@@ -33,16 +33,15 @@ public class SignalsSelectableIo : DataDatabase
 			dataListSignalsInput.Clear();
 			if( signalsInput != null ) {
 				foreach( var item in signalsInput ) {
-					// Written as hex strings, while the setter parses with int.Parse, which reads
-					// decimal digits only.
-					dataListSignalsInput.Add(((byte)item).ToString(Resource_fll.HexadecimalFormatString001));
+					// Written as decimal strings, matching the setter, which parses with int.Parse.
+					dataListSignalsInput.Add(((byte)item).ToString());
 				}
 			}
 			var dataListSignalsOutput = new List<string>();
 			dataListSignalsOutput.Clear();
 			if( signalsOutput != null ) {
 				foreach( var item in signalsOutput ) {
-					dataListSignalsOutput.Add(((byte)item).ToString(Resource_fll.HexadecimalFormatString001));
+					dataListSignalsOutput.Add(((byte)item).ToString());
 				}
 			}
 			var dataResult = new List<string>();
