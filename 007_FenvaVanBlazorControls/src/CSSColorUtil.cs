@@ -449,18 +449,18 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         private static double AngleFromString(string value)
         {
-            var topRegex = new Regex(@"to\s*top\s*", RegexOptions.IgnoreCase);
-            var topRightRegex = new Regex(@"to\s*right\s*top\s*", RegexOptions.IgnoreCase);
+            var topRegex = new Regex(@"to\s*top(?!\s*(left|right))\s*", RegexOptions.IgnoreCase);
+            var topRightRegex = new Regex(@"to\s*(right\s*top|top\s*right)\s*", RegexOptions.IgnoreCase);
             var rightRegex = new Regex(@"to\s*right\s*", RegexOptions.IgnoreCase);
-            var bottomRightRegex = new Regex(@"to\s*right\s*bottom\s*", RegexOptions.IgnoreCase);
-            var bottomRegex = new Regex(@"to\s*bottom\s*", RegexOptions.IgnoreCase);
-            var bottomLeftRegex = new Regex(@"to\s*left\s*bottom\s*", RegexOptions.IgnoreCase);
+            var bottomRightRegex = new Regex(@"to\s*(right\s*bottom|bottom\s*right)\s*", RegexOptions.IgnoreCase);
+            var bottomRegex = new Regex(@"to\s*bottom(?!\s*(left|right))\s*", RegexOptions.IgnoreCase);
+            var bottomLeftRegex = new Regex(@"to\s*(left\s*bottom|bottom\s*left)\s*", RegexOptions.IgnoreCase);
             var leftRegex = new Regex(@"to\s*left\s*", RegexOptions.IgnoreCase);
-            var topLeftRegex = new Regex(@"to\s*left\s*top\s*", RegexOptions.IgnoreCase);
+            var topLeftRegex = new Regex(@"to\s*(left\s*top|top\s*left)\s*", RegexOptions.IgnoreCase);
 
             if (value.Contains("deg"))
             {
-                return double.Parse(value.Replace("deg", ""));
+                return ParseInvariantDouble(value.Replace("deg", "").TrimEnd(',', ')'));
             }
             else if (topRegex.IsMatch(value))
             {
@@ -637,7 +637,7 @@ namespace FenvaVan.Blazor.Controls
             {
                 endPoint = new Point(0.5, 0);
             }
-            return SimplifyAngle((Math.Atan2(endPoint.Y - startPoint.Y, endPoint.X - startPoint.X) - Math.PI) * 180 / Math.PI);
+            return SimplifyAngle(Math.Atan2(endPoint.X - startPoint.X, startPoint.Y - endPoint.Y) * 180 / Math.PI);
         }
         private static string LinearGradientBrushToString(LinearGradientBrush value)
         {
@@ -657,6 +657,7 @@ namespace FenvaVan.Blazor.Controls
                     {
                         stringBuilder.Append(" ");
                         stringBuilder.Append((item.Offset * 100).ToString(CultureInfo.InvariantCulture));
+                        stringBuilder.Append("%");
                     }
                 }
             }
@@ -673,7 +674,7 @@ namespace FenvaVan.Blazor.Controls
         /// </summary>
         public static string ColorToString(Color color)
         {
-            string result = "rgba(" + color.R.ToString() + ", " + color.G.ToString() + ", " + color.B.ToString() + ", " + (((double)color.A / 255)).ToString() + ")";
+            string result = "rgba(" + color.R.ToString() + ", " + color.G.ToString() + ", " + color.B.ToString() + ", " + (((double)color.A / 255)).ToString(CultureInfo.InvariantCulture) + ")";
             return result;
         }
     }
