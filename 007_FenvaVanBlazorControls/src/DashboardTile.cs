@@ -227,6 +227,7 @@ namespace FenvaVan.Blazor.Controls
                 // OnRefChanged argument.
                 if (oldValue != value || !IsPropDirty("PropertyValue")) {
                     MarkPropDirty("PropertyValue");
+                    _propertyValueScript = value;
                     OnRefChanged("PropertyValue", oldValue, value, true, false, (refName, old, newValue) => {
                         _propertyValueRef = refName;
                         MarkPropDirty("PropertyValueRef");
@@ -361,6 +362,7 @@ namespace FenvaVan.Blazor.Controls
 
             if (IsPropDirty("MatchType")) ser.AddStringProp("matchType", _matchType);
             if (IsPropDirty("PropertyName")) ser.AddStringProp("propertyName", _propertyName);
+            if (IsPropDirty("PropertyValueRef")) ser.AddStringProp("propertyValueRef", _propertyValueRef);
             if (IsPropDirty("IsCollectionInsertionAtEnd")) ser.AddBooleanProp("isCollectionInsertionAtEnd", _isCollectionInsertionAtEnd);
             if (IsPropDirty("IsCollectionInsertionAtStart")) ser.AddBooleanProp("isCollectionInsertionAtStart", _isCollectionInsertionAtStart);
             if (IsPropDirty("IsCollectionInsertionAtIndex")) ser.AddBooleanProp("isCollectionInsertionAtIndex", _isCollectionInsertionAtIndex);

@@ -263,6 +263,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(FormatOverride)))
                 {
                     MarkPropDirty(nameof(FormatOverride));
+                    _formatOverrideScript = value;
                     OnRefChanged(nameof(FormatOverride), oldValue, value, true, false, (string refName, object old, object newValue) => { this._formatOverrideRef = refName; MarkPropDirty("FormatOverrideRef"); });
                 }
             }
@@ -407,6 +408,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(EditorDataSource)))
                 {
                     MarkPropDirty(nameof(EditorDataSource));
+                    _editorDataSourceScript = value;
                     OnRefChanged(nameof(EditorDataSource), oldValue, value, true, false, (string refName, object old, object newValue) => { this._editorDataSourceRef = refName; MarkPropDirty("EditorDataSourceRef"); });
                 }
             }
