@@ -206,7 +206,7 @@ namespace FenvaVan.Blazor.Controls.Description
 
 		/// <summary>
 		/// Returns a double, not a TimeSpan. An int or double passes through as a number. A string
-		/// is read with Double.Parse, which uses the current culture and throws FormatException on
+		/// is read with Double.Parse, which uses the invariant culture and throws FormatException on
 		/// text it cannot read. Any other value, null included, gives NaN.
 		/// </summary>
 		internal override object CoerceToTimeSpan(DescriptionTreeAction action)
@@ -224,7 +224,7 @@ namespace FenvaVan.Blazor.Controls.Description
 
 			if (value is String)
             {
-				return Double.Parse((String)value);
+				return Double.Parse((String)value, System.Globalization.CultureInfo.InvariantCulture);
             }
 
 			return Double.NaN;
