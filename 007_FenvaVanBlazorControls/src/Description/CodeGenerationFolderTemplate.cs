@@ -81,7 +81,7 @@ namespace FenvaVan.Blazor.Controls.Description
             var filesArray = new JsonDictionaryArray();
             var items = new List<JsonDictionaryItem>();
 
-            for (int i = 0; i < _filePaths.Count; i++)
+            for (int i = 0; i < _fileContents.Count; i++)
             {
                 var file = new JsonDictionaryObject();
                 var filePath = new JsonDictionaryValue() { Type = JsonDictionaryValueType.StringValue, Value = _filePaths[i] };
