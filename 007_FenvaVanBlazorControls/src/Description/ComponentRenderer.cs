@@ -1149,6 +1149,10 @@ namespace FenvaVan.Blazor.Controls.Description
         private string SerializeReturnValue(object value, TypeDescriptionMetadata returnMetadata)
         {
             var result = new JsonDictionaryObject();
+            if (returnMetadata == null)
+            {
+                return result.ToJson();
+            }
             result["knownType"] = new JsonDictionaryValue { Type = JsonDictionaryValueType.StringValue, Value = returnMetadata.KnownType.ToString() };
             if (returnMetadata.SpecificType != null)
             {
