@@ -880,6 +880,8 @@ namespace FenvaVan.Blazor.Controls.Description
 
             DataChartPolarDescriptionModule.Register(context);
 
+            DataChartScatterDescriptionModule.Register(context);
+
             DataChartShapeDescriptionModule.Register(context);
 
             DataChartStackedDescriptionModule.Register(context);
