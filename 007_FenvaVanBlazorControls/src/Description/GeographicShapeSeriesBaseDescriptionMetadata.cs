@@ -50,7 +50,7 @@ namespace FenvaVan.Blazor.Controls.Description
 			metadata["FillScale@mustSetInCode"] = "WebComponents;Blazor;React;Angular";
 			metadata["FillScaleUseGlobalValues"] = "Boolean";
 			metadata["ItemSearchPointsThreshold"] = "Number:int";
-			metadata["ShapefileDataSource"] = "ExportedType:ShapefileConverter";
+			metadata["ShapefileDataSource"] = "ExportedType:ShapeDataSource";
 			metadata["ShapeFilterResolution"] = "Number:double";
 			metadata["AssigningShapeStyleRef"] = "EventRef::assigningShapeStyle";
 			metadata["AssigningShapeMarkerStyleRef"] = "EventRef::assigningShapeMarkerStyle";
