@@ -28,6 +28,7 @@ namespace FenvaVan.Blazor.Controls.Description
             }
 
       context.MarkSeen(_metadata);
+      GridFilterDialogViewModelRowDescriptionMetadata.Register(context);
     }
 
     internal static void FillMetadata(Dictionary<string, string> metadata)
