@@ -11,7 +11,7 @@ namespace FenvaVan.Blazor.Controls.Description {
         /// Must equal the name passed to RegisterDescriptionConstructor and Register in
         /// IconDescriptionMetadata.
         /// </summary>
-        public virtual string Type => "Icon";
+        public override string Type => "Icon";
         public IconDescription(){ }
         private string _baseTheme;
         [System.Runtime.CompilerServices.ClientName("baseTheme")]
