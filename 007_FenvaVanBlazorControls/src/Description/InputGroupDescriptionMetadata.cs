@@ -42,6 +42,7 @@ namespace FenvaVan.Blazor.Controls.Description
             }
             // Reached only the first time this context sees the dictionary.
             context.MarkSeen(_metadata);
+            InputGroupItemDescriptionMetadata.Register(context);
         }
 
         /// <summary>
