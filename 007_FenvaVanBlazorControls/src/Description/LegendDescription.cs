@@ -127,6 +127,7 @@ namespace FenvaVan.Blazor.Controls.Description
       if (context.HasMetadata(_metadata))
         return;
       context.MarkSeen(_metadata);
+      LegendBaseDescriptionMetadata.Register(context);
     }
 
     internal static void FillMetadata(Dictionary<string, string> metadata)
