@@ -10,6 +10,6 @@ namespace FenvaVan.Blazor.Controls.Description
 	[DontObfuscate]
     public abstract class TileGeneratorDescription : Description
 	{
-		public virtual string Type { get { return "TileGenerator"; } }
+		public override string Type { get { return "TileGenerator"; } }
 	}
 }
