@@ -26,6 +26,7 @@ namespace FenvaVan.Blazor.Controls.Description
             }
 
             context.MarkSeen(_metadata);
+            WebBaseToolbarDirectiveDescriptionMetadata.Register(context);
         }
 
         internal static void FillMetadata(Dictionary<string, string> metadata) {
