@@ -44,7 +44,7 @@ namespace FenvaVan.Blazor.Controls.Description
         //It will speed up consequitive calls for metadata registration
         private static Dictionary<string, string> _metadata;
         /// <summary>
-        /// Registers no dependent types; it only fills and marks this dictionary.
+        /// Fills and marks this dictionary and registers the column description it depends on.
         /// </summary>
         private static void EnsureMetadata(TypeDescriptionContext context)
         {
@@ -59,6 +59,7 @@ namespace FenvaVan.Blazor.Controls.Description
                 return;
 
             context.MarkSeen(_metadata);
+            WebColumnDescriptionMetadata.Register(context);
         }
         
         internal static void FillMetadata(Dictionary<string, string> metadata)
