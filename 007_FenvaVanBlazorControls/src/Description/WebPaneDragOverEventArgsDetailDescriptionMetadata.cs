@@ -27,6 +27,7 @@ namespace FenvaVan.Blazor.Controls.Description
             // at the check above.
             context.MarkSeen(_generatedMetadata);
             WebDockManagerPaneDescriptionMetadata.Register(context);
+            WebContentPaneDescriptionMetadata.Register(context);
             WebPaneDragActionDescriptionMetadata.Register(context);
         }
         internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
