@@ -21,7 +21,7 @@ namespace FenvaVan.Blazor.Controls.Description
         /// This must match the name that the metadata class passes to
         /// RegisterDescriptionConstructor and Register. Keep all three the same.
         /// </summary>
-        public virtual string Type
+        public override string Type
         {
             get
             {
