@@ -555,6 +555,9 @@ namespace FenvaVan.Blazor.Controls.Description
                 return;
             }
             context.MarkSeen(_metadata);
+            // ValueFormatOptions is declared as ExportedType:NumberFormatSpecifier, so that type is
+            // registered here after MarkSeen.
+            NumberFormatSpecifierDescriptionMetadata.Register(context);
         }
 
         internal static void FillMetadata(Dictionary<string, string> metadata)
@@ -593,8 +596,8 @@ namespace FenvaVan.Blazor.Controls.Description
             // this property.
             metadata["TickLabelRotation@names"] = "Zero" + ';' + "Ninety" + ';' + "NegativeNinety";
 
-            // Unlike other ExportedType entries in this file, no type name follows.
-            metadata["ValueFormatOptions"] = "ExportedType";
+            // Like other ExportedType entries in this file, the type name follows.
+            metadata["ValueFormatOptions"] = "ExportedType:NumberFormatSpecifier";
         }
 
         public static void Register(TypeDescriptionContext context)
