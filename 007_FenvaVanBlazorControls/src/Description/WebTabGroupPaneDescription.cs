@@ -166,6 +166,7 @@ public class WebTabGroupPaneDescriptionMetadata
             return;
         }
         context.MarkSeen(_metadata);
+        WebContentPaneDescriptionMetadata.Register(context);
     }
 
     internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
