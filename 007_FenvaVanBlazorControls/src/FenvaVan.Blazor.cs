@@ -494,6 +494,11 @@ namespace FenvaVan.Blazor.Controls
                 ser.AddEnumProp("editorType", this._editorType);
             }
 
+            if (IsPropDirty("FormatOverrideRef"))
+            {
+                ser.AddStringProp("formatOverrideRef", this._formatOverrideRef);
+            }
+
             // Set only by the ref callbacks in the data source setters.
             if (IsPropDirty("EditorDataSourceRef"))
             {

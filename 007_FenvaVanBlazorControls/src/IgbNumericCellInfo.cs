@@ -362,6 +362,8 @@ namespace FenvaVan.Blazor.Controls
                 ser.AddBooleanProp("hasDecimalValue", _hasDecimalValue);
             if (IsPropDirty("FormatStringOverride"))
                 ser.AddStringProp("formatStringOverride", _formatStringOverride);
+            if (IsPropDirty("FormatOverrideRef"))
+                ser.AddStringProp("formatOverrideRef", _formatOverrideRef);
             // The collection is sent as a whole under "formatSpecifiers" once the property is
             // dirty.
             if (IsPropDirty("FormatSpecifiers")) {

@@ -473,6 +473,10 @@ namespace FenvaVan.Blazor.Controls
             {
                 ser.AddEnumProp("editorType", _editorType);
             }
+            if(IsPropDirty("FormatOverrideRef"))
+            {
+                ser.AddStringProp("formatOverrideRef", _formatOverrideRef);
+            }
             if(IsPropDirty("EditorDataSourceRef"))
             {
                 ser.AddStringProp("editorDataSourceRef", _editorDataSourceRef);
