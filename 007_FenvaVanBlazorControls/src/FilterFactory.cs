@@ -288,15 +288,15 @@ namespace FenvaVan.Blazor.Controls {
         }
         public IgbFilterExpression Now()
         {
-            return IgbFilterExpression.Function(FilterExpressionFunctionType.Year);
+            return IgbFilterExpression.Function(FilterExpressionFunctionType.Now);
         }
         public IgbFilterExpression IsOf(IgbFilterExpression expression, DataSourceSchemaPropertyType type)
         {
-            return IgbFilterExpression.Function(FilterExpressionFunctionType.Year, expression);
+            return IgbFilterExpression.Function(FilterExpressionFunctionType.IsOf, expression, IgbFilterExpression.Literal(type));
         }
         public IgbFilterExpression Cast(IgbFilterExpression expression, DataSourceSchemaPropertyType type)
         {
-            return IgbFilterExpression.Function(FilterExpressionFunctionType.Cast, expression);
+            return IgbFilterExpression.Function(FilterExpressionFunctionType.Cast, expression, IgbFilterExpression.Literal(type));
         }
         /// <summary>
         /// The variable name is an expression, not a string. A fixed name has to be passed as
