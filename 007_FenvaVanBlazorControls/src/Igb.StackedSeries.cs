@@ -259,6 +259,7 @@ namespace FenvaVan.Blazor.Controls
 
             set
             {
+                _seriesCreatedScript = value;
                 // Registers the script as the SeriesCreated ref. The callback keeps the resolved
                 // ref name and marks SeriesCreatedRef dirty so SerializeCore emits it.
                 OnRefChanged("SeriesCreated", null, value, true, false, (refName, oldValue, newValue) =>
