@@ -184,6 +184,7 @@ namespace FenvaVan.Blazor.Controls
 				if (oldValue != value || !IsPropDirty(nameof(GetItems)))
 				{
 					MarkPropDirty(nameof(GetItems));
+					_getItemsScript = value;
 					OnRefChanged(nameof(GetItems), oldValue, value, true, false, (refName, old, newValue) =>
 					{
 						_getItemsRef = refName;
