@@ -91,6 +91,7 @@ namespace FenvaVan.Blazor.Controls
 				if (oldValue != value || !IsPropDirty(nameof(UserState)))
 				{
 					MarkPropDirty(nameof(UserState));
+					_userStateScript = value;
 					OnRefChanged(nameof(UserState), oldValue, value, true, false, (refName, old, newValue) =>
 					{
 						_userStateRef = refName;
