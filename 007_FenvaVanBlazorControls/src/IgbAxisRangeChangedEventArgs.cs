@@ -132,23 +132,23 @@ namespace FenvaVan.Blazor.Controls
         }
 
         /// <summary>
-        /// Only dirty bounds are copied into args. They are text from double.ToString(), which
-        /// follows the current culture, so 1.5 can come out as "1,5".
+        /// Only dirty bounds are copied into args. They are text in the invariant culture, so 1.5
+        /// stays "1.5" whatever the current culture.
         /// </summary>
         protected internal override void ToEventJson(BaseRendererControl control, Dictionary<string, object> args)
         {
             base.ToEventJson(control, args);
             if (this.IsPropDirty("OldMinimumValue")) { 
-                args["oldMinimumValue"] = _oldMinimumValue.ToString();
+                args["oldMinimumValue"] = _oldMinimumValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             if (this.IsPropDirty("MinimumValue")) { 
-                args["minimumValue"] = _minimumValue.ToString();
+                args["minimumValue"] = _minimumValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             if (this.IsPropDirty("OldMaximumValue")) { 
-                args["oldMaximumValue"] = _oldMaximumValue.ToString();
+                args["oldMaximumValue"] = _oldMaximumValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             if (this.IsPropDirty("MaximumValue")) { 
-                args["maximumValue"] = _maximumValue.ToString();
+                args["maximumValue"] = _maximumValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
