@@ -237,13 +237,14 @@ namespace FenvaVan.Blazor.Controls
 			get { return _actualIntervalChangedScript; }
 			set
 			{
-				// Only the reference name returned for the script is kept and marked dirty. That
+				// Only the reference name returned for the script is marked dirty. That
 				// name is what serialization sends.
-				OnRefChanged("ActualIntervalChange", null, value, true, false, (refName, oldValue, newValue) =>
+				OnRefChanged("ActualIntervalChange", _actualIntervalChangedScript, value, true, false, (refName, oldValue, newValue) =>
 				{
 					_actualIntervalChangedRef = refName;
 					MarkPropDirty("ActualIntervalChangeRef");
 				});
+				_actualIntervalChangedScript = value;
 			}
 
 		}
