@@ -81,6 +81,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldVal != value || !IsPropDirty("DataSource"))
                 {
                     MarkPropDirty("DataSource");
+                    _dataSourceScript = value;
                     // Passes true where the DataSource setter passes false. That flag is the only
                     // difference between the two registrations.
                     OnRefChanged("DataSource", oldVal, value, true, false, (string refName, object old, object newValue) => { _dataSourceRef = refName; MarkPropDirty("DataSourceRef"); });
