@@ -83,6 +83,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(TargetAxis)))
                 {
                     MarkPropDirty(nameof(TargetAxis));
+                    this._targetAxisScript = value;
                     this.OnRefChanged("TargetAxis", oldValue, value, true, true, (refName, old, newValue) => { this._targetAxisRef = refName; MarkPropDirty("TargetAxisRef"); } );
                 }
             }
