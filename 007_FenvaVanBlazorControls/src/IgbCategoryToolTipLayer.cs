@@ -81,6 +81,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("TargetAxis"))
                 {
                     MarkPropDirty("TargetAxis");
+                    _targetAxisScript = value;
                     OnRefChanged("TargetAxis", oldValue, value, true, true, (refName, old, newValue) => {
                         _targetAxisRef = refName;
                         MarkPropDirty("TargetAxisRef");
