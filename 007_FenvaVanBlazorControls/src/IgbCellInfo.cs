@@ -584,6 +584,7 @@ namespace FenvaVan.Blazor.Controls
                 if(oldValue != value || !this.IsPropDirty("RowItem")) 
                 {
                     this.MarkPropDirty("RowItem");
+                    this._rowItemScript = value;
                     // Passes true as the fourth argument, unlike RowItem. The callback writes the
                     // same _rowItemRef field and flags the same "RowItemRef" key as RowItem.
                     OnRefChanged(nameof(RowItem), oldValue, value, true, false, (refName, old, newValue) => {
@@ -1322,6 +1323,7 @@ namespace FenvaVan.Blazor.Controls
                 if(oldValue != value || !this.IsPropDirty("OriginalValue")) 
                 {
                     this.MarkPropDirty("OriginalValue");
+                    this._originalValueScript = value;
                     OnRefChanged(nameof(OriginalValue), oldValue, value, true, false, (refName, old, newValue) => {
                         this._originalValueRef = refName;
                         this.MarkPropDirty("OriginalValueRef");
