@@ -85,6 +85,7 @@ public class IgbChartCursorEventArgs : BaseRendererElement
                 !IsPropDirty("Item"))
             {
                 MarkPropDirty("Item");
+                _itemScript = value;
                 OnRefChanged("Item", oldValue, value, true, false, 
                     (refName, old, newValue) =>
                 {
