@@ -93,6 +93,7 @@ public class IgbChartMouseEventArgs : BaseRendererElement
                 !IsPropDirty("OriginalSource"))
             {
                 MarkPropDirty("OriginalSource");
+                _originalSourceScript = value;
                 OnRefChanged("OriginalSource", oldValue, value, true, false, 
                     (refName, old, newValue) =>
                 {
@@ -153,6 +154,7 @@ public class IgbChartMouseEventArgs : BaseRendererElement
             {
                 // ItemScript shares the "Item" dirty flag and _itemRef with Item.
                 MarkPropDirty("Item");
+                _itemScript = value;
                 OnRefChanged("Item", oldValue, value, true, false, 
                     (refName, old, newValue) =>
                 {
