@@ -116,6 +116,7 @@ public class IgbChartSelection : BaseRendererElement
                 !IsPropDirty("Series"))
             {
                 MarkPropDirty("Series");
+                _seriesScript = value;
                 OnRefChanged("Series", oldValue, value, true, true, 
                     (refName, old, newValue) =>
                 {
