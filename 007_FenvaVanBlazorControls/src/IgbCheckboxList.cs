@@ -169,7 +169,7 @@ namespace FenvaVan.Blazor.Controls
 		/// Gets or sets the data source for the CheckboxList by a ref from JS.
 		/// </summary>
 		[Parameter]
-		public string DataSourceScript { get { return _dataSourceScript; } set { var oldValue = _dataSourceScript; if (oldValue != value || !IsPropDirty("DataSource")) { MarkPropDirty("DataSource"); OnRefChanged("DataSource", oldValue, value, isScript: true, isEvent: false, (refName, old, newValue) => { _dataSourceRef = refName; MarkPropDirty("DataSourceRef"); } ); } } }
+		public string DataSourceScript { get { return _dataSourceScript; } set { var oldValue = _dataSourceScript; if (oldValue != value || !IsPropDirty("DataSource")) { MarkPropDirty("DataSource"); _dataSourceScript = value; OnRefChanged("DataSource", oldValue, value, isScript: true, isEvent: false, (refName, old, newValue) => { _dataSourceRef = refName; MarkPropDirty("DataSourceRef"); } ); } } }
 		/// <summary>
 		/// Gets or sets the data member path for the CheckboxList.
 		/// </summary>
