@@ -171,9 +171,17 @@ public class IgbColumn : BaseRendererElement, IDisposable
     /// </summary>
     public void Dispose()
     {
-        // Removal relies on the cascading parents as they are at disposal. The grid-list removal
-        // runs first, then the group removal.
+        // Removal relies on the cascading parents as they are at disposal. The grid, hierarchical
+        // grid and row island list removals run first, then the group removal.
         OnIgbColumnDisposing();
+        if (HierarchicalGridParent != null && ColumnGroupParent == null && RowIslandParent == null)
+        {
+            ((IgbGridBaseDirective)HierarchicalGridParent).ContentColumnList.Remove(this);
+        }
+        if (RowIslandParent != null && ColumnGroupParent == null)
+        {
+            ((IgbRowIsland)RowIslandParent).ColumnList.Remove(this);
+        }
         if (ColumnGroupParent != null) {
             ((IgbColumnGroup)ColumnGroupParent).ContentChildren.Remove(this);
         }
