@@ -83,6 +83,7 @@ namespace FenvaVan.Blazor.Controls
 				if (oldValue != value || !this.IsPropDirty("Value"))
 				{
 					this.MarkPropDirty("Value");
+					this._valueScript = value;
 					this.OnRefChanged("Value", oldValue, value, true, false, (refName, old, newValue) =>
 					{
 						this._valueRef = refName;
@@ -137,6 +138,7 @@ namespace FenvaVan.Blazor.Controls
 			// they have been assigned.
 			if (this.IsPropDirty("Operator")) ser.AddEnumProp("operator", this._operator);
 			if (this.IsPropDirty("IsCaseSensitive")) ser.AddBooleanProp("isCaseSensitive", this._isCaseSensitive);
+			if (this.IsPropDirty("ValueRef")) ser.AddStringProp("valueRef", this._valueRef);
 		}
 	}
 }
