@@ -52,6 +52,7 @@ string old = this._valueScript;
 if (old != value|| !IsPropDirty("Value"))
 {
 this.MarkPropDirty("Value");
+this._valueScript = value;
 	this.OnRefChanged("Value", old, value, true, false,(refName, old_, newValue) =>
 	{
 		this._valueRef = refName;
@@ -96,7 +97,7 @@ this._index = value;            }
 
         
 /// <summary>
-/// Id and Index are written only when dirty, after the base properties.
+/// Id, Index and ValueRef are written only when dirty, after the base properties.
 /// </summary>
 internal override void SerializeCore(RendererSerializer ser)
         {
@@ -106,6 +107,9 @@ if(IsPropDirty("Id")){
 }
 if(IsPropDirty("Index")){
 	ser.AddNumberProp("index", this._index);
+}
+if(IsPropDirty("ValueRef")){
+	ser.AddStringProp("valueRef", this._valueRef);
 }
         }
     }
