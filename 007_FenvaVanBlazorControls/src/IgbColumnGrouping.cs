@@ -112,6 +112,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !this.IsPropDirty("TargetGrid"))
                 {
                     this.MarkPropDirty("TargetGrid");
+                    this._targetGridScript = value;
                     this.OnRefChanged("TargetGrid", oldValue, value, true, true, (refName, old, newValue) =>
                     {
                         this._targetGridRef = refName;
