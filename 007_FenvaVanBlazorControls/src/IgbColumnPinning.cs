@@ -108,6 +108,7 @@ namespace FenvaVan.Blazor.Controls
                 if(oldin != value || !IsPropDirty("TargetGrid")) 
                 {
                     MarkPropDirty("TargetGrid");
+                    _targetGridScript = value;
                     // Differs from the TargetGrid setter only in the fourth argument passed to
                     // OnRefChanged.
                     OnRefChanged("TargetGrid", oldin, value, true, true, (refName, old, newValue) =>
