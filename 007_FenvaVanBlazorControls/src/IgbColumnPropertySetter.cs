@@ -110,6 +110,7 @@ namespace FenvaVan.Blazor.Controls
                 if(lastVal != value || !IsPropDirty("Value")) 
                 {
                     MarkPropDirty("Value");
+                    _valueScript = value;
                     // Differs from the Value setter only in the fourth argument passed to
                     // OnRefChanged.
                     OnRefChanged("Value", lastVal, value, true, false, (refName, old, newValue) => 
@@ -139,7 +140,7 @@ namespace FenvaVan.Blazor.Controls
         internal override void SerializeCore(RendererSerializer ser)
         {
             base.SerializeCore(ser);
-            // Only dirty properties are written, so a setter with neither name assigned adds
+            // Only dirty properties are written, so a setter with nothing assigned adds
             // nothing beyond the base.
             if (IsPropDirty(nameof(ColumnName)))
             {
@@ -148,6 +149,10 @@ namespace FenvaVan.Blazor.Controls
             if (IsPropDirty(nameof(PropertyName)))
             {
                 ser.AddStringProp("propertyName", _propertyName);
+            }
+            if (IsPropDirty("ValueRef"))
+            {
+                ser.AddStringProp("valueRef", _valueRef);
             }
         }
 
