@@ -77,6 +77,7 @@ namespace FenvaVan.Blazor.Controls
                 if (changed || !IsPropDirty("OldValue"))
                 {
                     MarkPropDirty("OldValue");
+                    _oldValueScript = value;
                     OnRefChanged("OldValue", script, value, true, false, (string refName, object old, object newValue) =>
                     {
                         _oldValueRef = refName;
@@ -127,6 +128,7 @@ namespace FenvaVan.Blazor.Controls
                 if (changed || !IsPropDirty("NewValue"))
                 {
                     MarkPropDirty("NewValue");
+                    _newValueScript = value;
                     OnRefChanged("NewValue", script, value, true, false, (string refName, object old, object newValue) =>
                     {
                         _newValueRef = refName;
