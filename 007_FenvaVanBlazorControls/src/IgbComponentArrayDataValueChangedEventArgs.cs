@@ -74,6 +74,7 @@ namespace FenvaVan.Blazor.Controls
                 if (changed || !IsPropDirty("Detail"))
                 {
                     MarkPropDirty("Detail");
+                    _detailScript = value;
                     OnRefChanged("Detail", script, value, true, false, (string refName, object old, object newValue) =>
                     {
                         _detailRef = refName;
