@@ -32,7 +32,7 @@ namespace FenvaVan.Blazor.Controls
             {
                 var oldValue = _resolvedValue;
                 // For object values, != compares references, so an equal but distinct instance
-                // counts as a change. Unlike the string wrappers, the field is assigned only
+                // counts as a change. As in the string wrappers, the field is assigned only
                 // inside this branch.
                 if ((oldValue != value) || (!IsPropDirty("ResolvedValue"))) {
                     MarkPropDirty("ResolvedValue");
@@ -64,6 +64,7 @@ namespace FenvaVan.Blazor.Controls
                 // true passed to OnRefChanged.
                 if ((oldValue != value) || (!IsPropDirty("ResolvedValue"))) {
                     MarkPropDirty("ResolvedValue");
+                    _resolvedValueScript = value;
                     OnRefChanged("ResolvedValue", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _resolvedValueRef = refName;
@@ -111,6 +112,7 @@ namespace FenvaVan.Blazor.Controls
                 // only in the true flag passed to OnRefChanged.
                 if ((oldValue != value) || (!IsPropDirty("RowObject"))) {
                     MarkPropDirty("RowObject");
+                    _rowObjectScript = value;
                     OnRefChanged("RowObject", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _rowObjectRef = refName;
