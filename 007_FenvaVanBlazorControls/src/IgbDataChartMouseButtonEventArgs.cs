@@ -87,7 +87,7 @@ namespace FenvaVan.Blazor.Controls
                 var oldVal = _originalSourceScript;
                 // The script form shares the OriginalSource dirty flag rather than a flag of its
                 // own, so setting either form causes originalSource to be written in ToEventJson.
-                if (oldVal != value || !IsPropDirty("OriginalSource")) { MarkPropDirty("OriginalSource"); OnRefChanged("OriginalSource", oldVal, value, true, false, (refName, old, newValue) => { _originalSourceRef = refName; MarkPropDirty("OriginalSourceRef"); }); }
+                if (oldVal != value || !IsPropDirty("OriginalSource")) { MarkPropDirty("OriginalSource"); _originalSourceScript = value; OnRefChanged("OriginalSource", oldVal, value, true, false, (refName, old, newValue) => { _originalSourceRef = refName; MarkPropDirty("OriginalSourceRef"); }); }
             }
         }
         /// <summary>
@@ -123,7 +123,7 @@ namespace FenvaVan.Blazor.Controls
             set
             {
                 var oldVal = _itemScript;
-                if (oldVal != value || !IsPropDirty("Item")) { MarkPropDirty("Item"); OnRefChanged("Item", oldVal, value, true, false, (refName, old, newValue) => { _itemRef = refName; MarkPropDirty("ItemRef"); }); }
+                if (oldVal != value || !IsPropDirty("Item")) { MarkPropDirty("Item"); _itemScript = value; OnRefChanged("Item", oldVal, value, true, false, (refName, old, newValue) => { _itemRef = refName; MarkPropDirty("ItemRef"); }); }
             }
         }
         /// <summary>
