@@ -75,7 +75,7 @@ namespace FenvaVan.Blazor.Controls
                 var oldVal = _itemScript;
                 // The script form shares the Item dirty flag rather than a flag of its own, so
                 // setting either form causes item to be written in ToEventJson.
-                if (oldVal != value || !IsPropDirty("Item")) { MarkPropDirty("Item"); OnRefChanged("Item", oldVal, value, true, false, (refName, old, newValue) => { _itemRef = refName; MarkPropDirty("ItemRef"); }); }
+                if (oldVal != value || !IsPropDirty("Item")) { MarkPropDirty("Item"); _itemScript = value; OnRefChanged("Item", oldVal, value, true, false, (refName, old, newValue) => { _itemRef = refName; MarkPropDirty("ItemRef"); }); }
             }
         }
         [Parameter]
@@ -137,7 +137,7 @@ namespace FenvaVan.Blazor.Controls
             {
                 var oldVal = _itemLabelScript;
                 // Shares the ItemLabel dirty flag with the object setter.
-                if (oldVal != value || !IsPropDirty("ItemLabel")) { MarkPropDirty("ItemLabel"); OnRefChanged("ItemLabel", oldVal, value, true, false, (refName, old, newValue) => { _itemLabelRef = refName; MarkPropDirty("ItemLabelRef"); }); }
+                if (oldVal != value || !IsPropDirty("ItemLabel")) { MarkPropDirty("ItemLabel"); _itemLabelScript = value; OnRefChanged("ItemLabel", oldVal, value, true, false, (refName, old, newValue) => { _itemLabelRef = refName; MarkPropDirty("ItemLabelRef"); }); }
             }
         }
         [Parameter]
@@ -197,7 +197,7 @@ namespace FenvaVan.Blazor.Controls
             {
                 var oldVal = _legendLabelScript;
                 // Shares the LegendLabel dirty flag with the object setter.
-                if (oldVal != value || !IsPropDirty("LegendLabel")) { MarkPropDirty("LegendLabel"); OnRefChanged("LegendLabel", oldVal, value, true, false, (refName, old, newValue) => { _legendLabelRef = refName; MarkPropDirty("LegendLabelRef"); }); }
+                if (oldVal != value || !IsPropDirty("LegendLabel")) { MarkPropDirty("LegendLabel"); _legendLabelScript = value; OnRefChanged("LegendLabel", oldVal, value, true, false, (refName, old, newValue) => { _legendLabelRef = refName; MarkPropDirty("LegendLabelRef"); }); }
             }
         }
         private static bool _marshalByValue = true;
@@ -246,8 +246,8 @@ namespace FenvaVan.Blazor.Controls
             if (IsPropDirty("Outline")) args["outline"] = BrushToString(_outline);
             if (IsPropDirty("ItemLabel")) args["itemLabel"] = ObjectToParam(_itemLabel);
             if (IsPropDirty("ItemBrush")) args["itemBrush"] = BrushToString(_itemBrush);
-            // Thickness is sent as the text from double.ToString(), not as a number.
-            if (IsPropDirty("Thickness")) args["thickness"] = _thickness.ToString();
+            // Thickness is sent as the invariant text of the double, not as a number.
+            if (IsPropDirty("Thickness")) args["thickness"] = _thickness.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (IsPropDirty("LegendLabel")) args["legendLabel"] = ObjectToParam(_legendLabel);
         }
         protected internal override void FromEventJson(BaseRendererControl control, Dictionary<string, object> args)
