@@ -789,6 +789,7 @@ namespace FenvaVan.Blazor.Controls
 								MarkPropDirty("DataSourceRef");
 						});
 					}
+					_dataSourceScript = value;
 				}
 			}
 
