@@ -1448,11 +1448,12 @@ namespace FenvaVan.Blazor.Controls
 
             set
             {
-                OnRefChanged("FormatCell", null, value, true, false, (refName, oldValue, newValue) =>
+                OnRefChanged("FormatCell", _formatCellScript, value, true, false, (refName, oldValue, newValue) =>
                 {
                     _formatCellRef = refName;
                     MarkPropDirty("FormatCellRef");
                 });
+                _formatCellScript = value;
             }
         }
 
@@ -1514,11 +1515,12 @@ namespace FenvaVan.Blazor.Controls
 
             set
             {
-                OnRefChanged("ActualHeaderTextChange", null, value, true, false, (refName, oldValue, newValue) =>
+                OnRefChanged("ActualHeaderTextChange", _actualHeaderTextChangedScript, value, true, false, (refName, oldValue, newValue) =>
                 {
                     _actualHeaderTextChangedRef = refName;
                     MarkPropDirty("ActualHeaderTextChangeRef");
                 });
+                _actualHeaderTextChangedScript = value;
             }
         }
 
