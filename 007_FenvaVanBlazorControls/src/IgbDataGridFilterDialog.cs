@@ -552,6 +552,14 @@ namespace FenvaVan.Blazor.Controls
             {
                 ser.AddStringProp("renderCompletedRef", _renderCompletedRef);
             }
+            if (IsPropDirty("CommandCompletedRef"))
+            {
+                ser.AddStringProp("commandCompletedRef", _commandCompletedRef);
+            }
+            if (IsPropDirty("InvalidateActionsRef"))
+            {
+                ser.AddStringProp("invalidateActionsRef", _invalidateActionsRef);
+            }
 
         }
     }
