@@ -193,6 +193,7 @@ namespace FenvaVan.Blazor.Controls
                     !IsPropDirty(nameof(DataSource)))
                 {
                     MarkPropDirty(nameof(DataSource));
+                    _dataSourceScript = value;
                     OnRefChanged(nameof(DataSource), oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _dataSourceRef = refName;
