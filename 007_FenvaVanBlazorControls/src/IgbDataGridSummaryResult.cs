@@ -73,6 +73,7 @@ namespace FenvaVan.Blazor.Controls
                     !IsPropDirty(nameof(GroupKey)))
                 {
                     MarkPropDirty(nameof(GroupKey));
+                    _groupKeyScript = value;
                     OnRefChanged(nameof(GroupKey), oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _groupKeyRef = refName;
