@@ -143,6 +143,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("TransitionInEasingFunction") )
                 {
                     MarkPropDirty("TransitionInEasingFunction");
+                _transitionInEasingFunctionScript = value;
             // This call differs from the one in TransitionInEasingFunction only in the true flag
             // passed to OnRefChanged.
             OnRefChanged("TransitionInEasingFunction", old, value, true, false, (refName, old, newValue) => { _transitionInEasingFunctionRef = refName; MarkPropDirty("TransitionInEasingFunctionRef"); });
@@ -190,6 +191,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("TransitionOutEasingFunction") )
                 {
                     MarkPropDirty("TransitionOutEasingFunction");
+                _transitionOutEasingFunctionScript = value;
             OnRefChanged("TransitionOutEasingFunction", old, value, true, false, (refName, old, newValue) => { _transitionOutEasingFunctionRef = refName; MarkPropDirty("TransitionOutEasingFunctionRef"); });
                 }
             
