@@ -76,6 +76,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("Item") )
                 {
                     MarkPropDirty("Item");
+                _itemScript = value;
             OnRefChanged("Item", old, value, true, false, (refName, old, newValue) => { _itemRef = refName; MarkPropDirty("ItemRef"); });
                 }
             
@@ -157,6 +158,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("Values") )
                 {
                     MarkPropDirty("Values");
+                _valuesScript = value;
             OnRefChanged("Values", old, value, true, false, (refName, old, newValue) => { _valuesRef = refName; MarkPropDirty("ValuesRef"); });
                 }
             
