@@ -88,6 +88,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty(nameof(Values)))
                 {
                     MarkPropDirty(nameof(Values));
+                    _valuesScript = value;
                     OnRefChanged(nameof(Values), old, value, true, false, (refName, old, newValue) => {
                         _valuesRef = refName;
                         MarkPropDirty(nameof(ValuesRef));
@@ -144,6 +145,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty(nameof(SectionValues)))
                 {
                     MarkPropDirty(nameof(SectionValues));
+                    _sectionValuesScript = value;
                     OnRefChanged(nameof(SectionValues), old, value, true, false, (refName, old, newValue) => {
                         _sectionValuesRef = refName;
                         MarkPropDirty(nameof(SectionValuesRef));
