@@ -113,11 +113,15 @@ namespace FenvaVan.Blazor.Controls
 				return fromCore;
 			}
 			Object fromAssoc = null;
+			if (this._rootPane != null)
+			{
+				fromAssoc = this._rootPane.FindByName(name);
+			}
 			if (fromAssoc != null)
 			{
 				return fromAssoc;
 			}
-			// After the base lookup, only the floating panes are searched. _floatingPanes is read
+			// After the base and root pane lookups, the floating panes are searched. _floatingPanes is read
 			// directly so that a lookup never creates the collection.
 			if (this._floatingPanes != null && this._floatingPanes.HasName(name))
 			{
