@@ -109,10 +109,10 @@ namespace FenvaVan.Blazor.Controls
         protected internal override void ToEventJson(BaseRendererControl control, Dictionary<string,object> args)
         {
             base.ToEventJson(control, args);
-            // ToString() without a format provider follows the current culture. For example, 1.5
-            // becomes "1,5" under a culture that uses a comma as the decimal separator.
-            if (this.IsPropDirty("X")) args["x"] = this._x.ToString();
-            if (this.IsPropDirty("Y")) args["y"] = this._y.ToString();
+            // The invariant culture is used so that, for example, 1.5 stays "1.5" even under a
+            // culture that uses a comma as the decimal separator.
+            if (this.IsPropDirty("X")) args["x"] = this._x.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (this.IsPropDirty("Y")) args["y"] = this._y.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         protected internal override void FromEventJson(BaseRendererControl control, Dictionary<string,object> args)
         {
