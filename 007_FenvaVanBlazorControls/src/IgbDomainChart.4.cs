@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
         /// and both write _filterStringErrorsParsingRef, so whichever was set last is the one used.
         /// </summary>
         [Parameter]
-        public string FilterStringErrorsParsingScript { get{ return this._filterStringErrorsParsingScript; }set{this.OnRefChanged("FilterStringErrorsParsing", null, value, true, false, (refName, oldValue, newValue)=>{this._filterStringErrorsParsingRef= refName; this.MarkPropDirty("FilterStringErrorsParsingRef"); });} }
+        public string FilterStringErrorsParsingScript { get{ return this._filterStringErrorsParsingScript; }set{this._filterStringErrorsParsingScript = value; this.OnRefChanged("FilterStringErrorsParsing", null, value, true, false, (refName, oldValue, newValue)=>{this._filterStringErrorsParsingRef= refName; this.MarkPropDirty("FilterStringErrorsParsingRef"); });} }
         /// <summary>
         /// The handler keeps no local state, unlike FocusedSeriesItemsChanged. Assigning Empty
         /// clears the callback and also resets the shared ref, which drops any script name set
