@@ -804,6 +804,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !this.IsPropDirty("TransitionEasingFunction"))
                 {
                     this.MarkPropDirty("TransitionEasingFunction");
+                    _transitionEasingFunctionScript = value;
                     // The only difference from the call in TransitionEasingFunction is the fourth
                     // argument, true here and false there. The Ref is updated through the same
                     // callback.
