@@ -667,6 +667,7 @@ namespace FenvaVan.Blazor.Controls
                 string __oldVal = this._calloutsDataSourceScript;
                 if (__oldVal != value || !IsPropDirty("CalloutsDataSource")) {
                     MarkPropDirty("CalloutsDataSource");
+                    _calloutsDataSourceScript = value;
                     
                     OnRefChanged("CalloutsDataSource", __oldVal, value, true, false, (refName, old, newValue) => {
                         _calloutsDataSourceRef = refName; MarkPropDirty("CalloutsDataSourceRef");
