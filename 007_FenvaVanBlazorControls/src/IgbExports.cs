@@ -491,6 +491,8 @@ public class IgbEditorCellInfo: IgbCellInfo
             {
                 MarkPropDirty("EditValue");
 
+                _editValueScript = value;
+
                 OnRefChanged("EditValue", oldValue, value, true, false,
                     (refName, old, newValue) =>
                     {
@@ -565,6 +567,8 @@ public class IgbEditorCellInfo: IgbCellInfo
             if ((oldValue != value) || IsPropDirty("EditorDataSource") == false)
             {
                 MarkPropDirty("EditorDataSource");
+
+                _editorDataSourceScript = value;
 
                 OnRefChanged("EditorDataSource", oldValue, value, true, false,
                     (refName, old, newValue) =>
