@@ -220,6 +220,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(FilterValue)))
                 {
                     MarkPropDirty(nameof(FilterValue));
+                    _filterValueScript = value;
                     OnRefChanged(nameof(FilterValue), oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _filterValueRef = refName;
