@@ -515,12 +515,12 @@ namespace FenvaVan.Blazor.Controls
 
         public IgbFilterExpression IsOf(DataSourceSchemaPropertyType propertyType)
         {
-            return IgbFilterExpression.Function(FilterExpressionFunctionType.IsOf, IgbFilterExpression.Literal(propertyType));
+            return IgbFilterExpression.Function(FilterExpressionFunctionType.IsOf, this, IgbFilterExpression.Literal(propertyType));
         }
 
         public IgbFilterExpression IsOf(string objectType)
         {
-            return IgbFilterExpression.Function(FilterExpressionFunctionType.IsOf, IgbFilterExpression.Literal(objectType));
+            return IgbFilterExpression.Function(FilterExpressionFunctionType.IsOf, this, IgbFilterExpression.Literal(objectType));
         }
         /// <summary>
         /// Type name reported for this element. Type is an override, so subclasses may report
