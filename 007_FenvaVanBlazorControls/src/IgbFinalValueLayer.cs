@@ -121,6 +121,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("TargetSeries"))
                 {
                     MarkPropDirty("TargetSeries");
+                    _targetSeriesScript = value;
                     // Differs from the TargetSeries call only in the fourth argument, which is
                     // true here.
                     OnRefChanged("TargetSeries", oldValue, value, true, true, (refName, old, newValue) => {
