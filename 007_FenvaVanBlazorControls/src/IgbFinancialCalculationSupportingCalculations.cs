@@ -300,6 +300,8 @@ namespace FenvaVan.Blazor.Controls
                 {
                     MarkPropDirty("MakeSafe");
 
+                    _makeSafeScript = value;
+
                     OnRefChanged("MakeSafe", oldValue, value, true, false, (refName, old, newValue) => {
                         _makeSafeRef = refName;
                         MarkPropDirty("MakeSafeRef");
