@@ -412,6 +412,7 @@ namespace FenvaVan.Blazor.Controls
                 // Every assignment goes through OnRefChanged, with no check for an unchanged
                 // value. The callback records the ref name and marks ApplyCustomIndicatorsRef
                 // dirty, so SerializeCore sends the ref rather than the script text.
+                _applyCustomIndicatorsScript = value;
                 OnRefChanged("ApplyCustomIndicators", null, value, true, false, (refName, oldValue, newValue) =>
                 {
                     _applyCustomIndicatorsRef = refName;
