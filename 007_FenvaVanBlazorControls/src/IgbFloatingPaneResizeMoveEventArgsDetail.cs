@@ -2,6 +2,7 @@ namespace FenvaVan.Blazor.Controls
 {
     using Microsoft.AspNetCore.Components;
     using System.Collections.Generic;
+    using System.Globalization;
 
     /// <summary>
     /// Adds old and new width, height and location to the base detail. The base SerializeCore and
@@ -163,21 +164,21 @@ namespace FenvaVan.Blazor.Controls
             base.ToEventJson(control, args);
             if (IsPropDirty("OldWidth"))
             {
-                // Sizes are sent as text from double.ToString(), which follows the current
+                // Sizes are sent as text from double.ToString(), using the invariant
                 // culture. FromEventJson turns them back into numbers with ReturnToDouble.
-                args["oldWidth"] = _oldWidth.ToString();
+                args["oldWidth"] = _oldWidth.ToString(CultureInfo.InvariantCulture);
             }
             if (IsPropDirty("NewWidth"))
             {
-                args["newWidth"] = _newWidth.ToString();
+                args["newWidth"] = _newWidth.ToString(CultureInfo.InvariantCulture);
             }
             if (IsPropDirty("OldHeight"))
             {
-                args["oldHeight"] = _oldHeight.ToString();
+                args["oldHeight"] = _oldHeight.ToString(CultureInfo.InvariantCulture);
             }
             if (IsPropDirty("NewHeight"))
             {
-                args["newHeight"] = _newHeight.ToString();
+                args["newHeight"] = _newHeight.ToString(CultureInfo.InvariantCulture);
             }
             if (IsPropDirty("OldLocation"))
             {
