@@ -117,9 +117,9 @@ namespace FenvaVan.Blazor.Controls
 
             if (this.IsPropDirty("ContainerSize"))
             {
-                // The double goes out as its string form, e.g. 480 becomes "480". FromEventJson
+                // The double goes out as its invariant string form, e.g. 480 becomes "480". FromEventJson
                 // reads it back with ReturnToDouble.
-                args["containerSize"] = this._containerSize.ToString(); // number
+                args["containerSize"] = this._containerSize.ToString(System.Globalization.CultureInfo.InvariantCulture); // number
             }
 
             if (this.IsPropDirty("State"))
