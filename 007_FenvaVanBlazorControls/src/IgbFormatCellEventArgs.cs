@@ -80,6 +80,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldVal != value || !IsPropDirty("Item"))
                 {
                     MarkPropDirty("Item");
+                    _itemScript = value;
                     OnRefChanged("Item", oldVal, value, true, false, (refName, old, newValue) => {
                         _itemRef = refName;
                         MarkPropDirty("ItemRef");
@@ -121,6 +122,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldVal != value || !IsPropDirty("Value"))
                 {
                     MarkPropDirty("Value");
+                    _valueScript = value;
                     OnRefChanged("Value", oldVal, value, true, false, (refName, old, newValue) => {
                         _valueRef = refName;
                         MarkPropDirty("ValueRef");
