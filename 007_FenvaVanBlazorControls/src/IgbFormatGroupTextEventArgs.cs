@@ -78,6 +78,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldVal != value || !IsPropDirty("GroupValue"))
                 {
                     MarkPropDirty("GroupValue");
+                    _groupValueScript = value;
                     OnRefChanged("GroupValue", oldVal, value, true, false, (refName, old, newValue) => {
                         _groupValueRef = refName;
                         MarkPropDirty("GroupValueRef");
