@@ -135,6 +135,15 @@ public sealed class ApplicationControlTests : IDisposable
     }
 
     [Fact]
+    public void SystemParameterAttributeIsFoundByItsAddressInALaterCategory()
+    {
+        Connect("01");
+        // 0E01 (LIMM) is in category 7; the controller's first category (6) holds only 0700.
+        Assert.Equal(["Got", "Parameter", "Attribute", "00000007,0E01,0,LIMM,2,true,"],
+            Send(0x0101, "ParameterControl", "t1", "Get", "Parameter", "Attribute", "System", "0E01"));
+    }
+
+    [Fact]
     public void PositionDataIsReadAndAnEditedRowIsTransferred()
     {
         Connect("01");
