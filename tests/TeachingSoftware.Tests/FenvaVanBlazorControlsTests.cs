@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Text.Json;
 using Bunit;
 using FenvaVan.Blazor.Controls;
@@ -158,5 +159,58 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Equal("single-required", RendererSerializer.EnumName(ButtonGroupSelection.SingleRequired));
         Assert.Equal("multiple", RendererSerializer.EnumName(ButtonGroupSelection.Multiple));
         Assert.Equal(ButtonGroupSelection.SingleRequired, RendererSerializer.ParseEnum(typeof(ButtonGroupSelection), "single-required"));
+    }
+
+    private class CssProbe : IgbDashboardTileCustomization
+    {
+        public string Css(Brush brush) => BrushToString(brush);
+    }
+
+    [Fact]
+    public void AGradientReadFromCssPointsTheWayItsDirectionSays()
+    {
+        var corner = (LinearGradientBrush)(Brush)"linear-gradient(to top right, red, blue)";
+        Assert.Equal(new[] { 0.0, 1.0, 1.0, 0.0 }, new[] { corner.StartX, corner.StartY, corner.EndX, corner.EndY }.Select(v => Math.Round(v, 9)));
+
+        var culture = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            var slanted = (LinearGradientBrush)(Brush)"linear-gradient(22.5deg, red, blue)";
+            Assert.Equal(0.5 - Math.Tan(Math.PI / 8) / 2, slanted.StartX, 9);
+            Assert.Equal(1.0, slanted.StartY);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
+    public void AGradientWrittenBackAsCssKeepsItsAngleStopsAndAlpha()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            var css = new CssProbe().Css((Brush)"linear-gradient(90deg, rgba(255, 0, 0, 0.5) 0%, blue 100%)");
+            Assert.Equal("linear-gradient( 90deg, rgba(255, 0, 0, 0.4980392156862745) 0%, rgba(0, 0, 255, 1) 100%)", css);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
+    public void AScriptNamedFormatterOrValueIsKeptAndSentByItsName()
+    {
+        var column = new IgbDateTimeColumn { FormatOverrideScript = "formatShortDate" };
+        var customization = new IgbDashboardTileCustomization { PropertyValueScript = "tileValue" };
+
+        Assert.Equal("formatShortDate", column.FormatOverrideScript);
+        Assert.Equal("tileValue", customization.PropertyValueScript);
+        Assert.Equal("formatShortDate", JsonDocument.Parse(RendererSerializer.ToJson(column)).RootElement.GetProperty("formatOverrideRef").GetString());
+        Assert.Equal("tileValue", JsonDocument.Parse(RendererSerializer.ToJson(customization)).RootElement.GetProperty("propertyValueRef").GetString());
     }
 }
