@@ -213,4 +213,19 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Equal("formatShortDate", JsonDocument.Parse(RendererSerializer.ToJson(column)).RootElement.GetProperty("formatOverrideRef").GetString());
         Assert.Equal("tileValue", JsonDocument.Parse(RendererSerializer.ToJson(customization)).RootElement.GetProperty("propertyValueRef").GetString());
     }
+
+    [Fact]
+    public void FilterFactoryBuildsNowIsOfAndCastWithTheirOwnFunctionAndTargetType()
+    {
+        var f = FilterFactory.Instance;
+        Assert.Equal(FilterExpressionFunctionType.Now, Assert.IsType<IgbFunctionFilterExpression>(f.Now()).FunctionType);
+        foreach (var (expression, function) in new[] { (f.IsOf(f.Property("Value"), DataSourceSchemaPropertyType.IntValue), FilterExpressionFunctionType.IsOf), (f.Cast(f.Property("Value"), DataSourceSchemaPropertyType.IntValue), FilterExpressionFunctionType.Cast) })
+        {
+            var call = Assert.IsType<IgbFunctionFilterExpression>(expression);
+            Assert.Equal(function, call.FunctionType);
+            Assert.Equal(2, call.FunctionArguments.Count);
+            Assert.Equal(DataSourceSchemaPropertyType.IntValue, Assert.IsType<IgbLiteralFilterExpression>(call.FunctionArguments[1]).LiteralValue);
+        }
+    }
+
 }
