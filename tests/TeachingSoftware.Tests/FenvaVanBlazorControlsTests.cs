@@ -228,4 +228,14 @@ public class FenvaVanBlazorControlsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void AComparisonFilterConditionSendsTheReferenceToItsValue()
+    {
+        var condition = new IgbColumnComparisonFilterCondition { Operator = ColumnComparisonConditionOperatorType.Equals, Value = "axis1" };
+        var ser = new RendererSerializer();
+        ser.WriteValue(condition);
+
+        var sent = JsonDocument.Parse(ser.ToJson()).RootElement;
+        Assert.Equal(condition.Name + "/Value", sent.GetProperty("valueRef").GetString());
+    }
 }
