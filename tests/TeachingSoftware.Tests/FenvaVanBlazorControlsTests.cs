@@ -238,4 +238,18 @@ public class FenvaVanBlazorControlsTests : IDisposable
         var sent = JsonDocument.Parse(ser.ToJson()).RootElement;
         Assert.Equal(condition.Name + "/Value", sent.GetProperty("valueRef").GetString());
     }
+
+    [Fact]
+    public void IsOfTestsTheExpressionItIsCalledOn()
+    {
+        var value = IgbFilterExpression.Property("Value");
+        foreach (var isOf in new[] { value.IsOf(DataSourceSchemaPropertyType.IntValue), value.IsOf("Row") })
+        {
+            var function = Assert.IsType<IgbFunctionFilterExpression>(isOf);
+            Assert.Equal(FilterExpressionFunctionType.IsOf, function.FunctionType);
+            Assert.Equal(2, function.FunctionArguments.Count);
+            Assert.Same(value, function.FunctionArguments[0]);
+        }
+    }
+
 }
