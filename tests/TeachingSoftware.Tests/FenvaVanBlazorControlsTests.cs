@@ -252,4 +252,15 @@ public class FenvaVanBlazorControlsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void DockManagerLayoutFindsPanesOfItsRootPane()
+    {
+        var content = new IgbContentPane { Name = "monitor" };
+        var root = new IgbSplitPane { Name = "root" };
+        root.Panes.Add(content);
+        var layout = new IgbDockManagerLayout { RootPane = root };
+
+        Assert.Same(root, layout.FindByName("root"));
+        Assert.Same(content, layout.FindByName("monitor"));
+    }
 }
