@@ -88,6 +88,17 @@ public class OffBrdTuneDllTests
     }
 
     [Fact]
+    public void SamplingIntervalForALimitedRecordCountMatchesTheRecordCount()
+    {
+        var tune = new Tune(TypeLanguage.English);
+        // 10 mm at 0.3 G peaks near 172 mm/s, so 1 m/s is never reached: both methods plan the same move
+        // (117 ms) plus 10 / 30 s of settling, 450 records at 1 ms; spread over 112 records that is 5 ms each.
+        long records = tune.CalculateQuantityRecordRequiredTargetTimeDiscreteTaktTimeCalculate(10000, 1000000, 30, 30, 0, 1, 30);
+        Assert.Equal(450, records);
+        Assert.Equal(5, tune.CalculateTimeDiscreteDependQuantityRecordTaktTimeCalculate(10000, 1000000, 30, 30, 0, 30, records / 4));
+    }
+
+    [Fact]
     public void DamagedFilesAreRefused()
     {
         string path = Path.Combine(Path.GetTempPath(), $"oact-{Guid.NewGuid():N}.oact");
