@@ -190,7 +190,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     if (isSuccess)
                     {   // 実行が必要
                         // エンコーダーメモリへのデータ書込み完了までの時間 (ミリ秒) ウェイト
-                        WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true);
+                        WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true).GetAwaiter().GetResult();
 
                         // トリガー処理情報を作成する
                         InformationMessageCommunication informationMessageCommunication =
@@ -238,6 +238,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     else
                     {   // 実行不要
                         // 更新要求を行ったメンテナンス情報の機能に、更新完了をメッセージを送信
+                        RemoveInformationSequence(idSequence);
                         ExchangeMessage(this, new MessageExchangeEventArgs(
                             informationSequence.InformationMessageCommunicationStart.IdTarget,// 送信先識別子
                             informationSequence.InformationMessageCommunicationStart.IdFunction, // 送信先機能の識別子
@@ -321,7 +322,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 if (isSuccess)
                 {   // 実行が必要
                     // エンコーダーメモリへのデータ書込み完了までの時間 (ミリ秒) ウェイト
-                    WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true);
+                    WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true).GetAwaiter().GetResult();
                     // ------------------------------
                     // トリガー処理情報を作成する
                     InformationMessageCommunication informationMessageCommunication =
@@ -367,6 +368,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 else
                 {   // 実行不要
                     // 更新要求を行ったメンテナンス情報の機能に、更新完了をメッセージを送信
+                    RemoveInformationSequence(idSequence);
                     ExchangeMessage(this, new MessageExchangeEventArgs(
                         informationSequence.InformationMessageCommunicationStart.IdTarget,// 送信先識別子
                         informationSequence.InformationMessageCommunicationStart.IdFunction, // 送信先機能の識別子
@@ -517,7 +519,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         if (informationSequence.IsControllerMaintenanceActuatorRecognition)
                         {   // アクチュエータ機種を認識させる
                             // エンコーダーメモリへのデータ書込み完了までの時間 (ミリ秒) ウェイト
-                            WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true);
+                            WaitProcessingAsync(TimeWaitWriteCompletionEncoderFram).ConfigureAwait(true).GetAwaiter().GetResult();
                             // ------------------------------
                             // リセットに移行
                             informationSequence.StatusProcessingSource = StatusProcessingSource.ResettingMaintenanceReset;
