@@ -164,6 +164,14 @@ public class IgbColumn : BaseRendererElement, IDisposable
         {
             ((IgbGridBaseDirective)GridBaseDirectiveParent).ContentColumnList.Remove(this);
         }
+        if (HierarchicalGridParent != null && ColumnGroupParent == null && RowIslandParent == null)
+        {
+            ((IgbGridBaseDirective)HierarchicalGridParent).ContentColumnList.Remove(this);
+        }
+        if (RowIslandParent != null && ColumnGroupParent == null)
+        {
+            ((IgbRowIsland)RowIslandParent).ColumnList.Remove(this);
+        }
     }
         
     /// <summary>
@@ -174,14 +182,6 @@ public class IgbColumn : BaseRendererElement, IDisposable
         // Removal relies on the cascading parents as they are at disposal. The grid, hierarchical
         // grid and row island list removals run first, then the group removal.
         OnIgbColumnDisposing();
-        if (HierarchicalGridParent != null && ColumnGroupParent == null && RowIslandParent == null)
-        {
-            ((IgbGridBaseDirective)HierarchicalGridParent).ContentColumnList.Remove(this);
-        }
-        if (RowIslandParent != null && ColumnGroupParent == null)
-        {
-            ((IgbRowIsland)RowIslandParent).ColumnList.Remove(this);
-        }
         if (ColumnGroupParent != null) {
             ((IgbColumnGroup)ColumnGroupParent).ContentChildren.Remove(this);
         }
