@@ -124,6 +124,8 @@ namespace FenvaVan.Blazor.Controls
                 {
                     this.MarkPropDirty("SummaryResult");
 
+                    this._summaryResultScript = value;
+
                     this.OnRefChanged("SummaryResult", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         this._summaryResultRef = refName;
