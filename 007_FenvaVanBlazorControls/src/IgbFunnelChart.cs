@@ -473,6 +473,7 @@ namespace FenvaVan.Blazor.Controls
                 // FormatInnerLabel, so the script form and the direct form feed the same ref.
                 if ((oldValue != value || !IsPropDirty("FormatInnerLabel"))) {
                     this.MarkPropDirty("FormatInnerLabel");
+                    this._formatInnerLabelScript = value;
                     OnRefChanged("FormatInnerLabel", oldValue, value, true, false, (refName, old, newValue) => {
                         this._formatInnerLabelRef = refName;
                         MarkPropDirty("FormatInnerLabelRef");
@@ -527,6 +528,7 @@ namespace FenvaVan.Blazor.Controls
                 // FormatOuterLabel.
                 if ((oldValue != value || !IsPropDirty("FormatOuterLabel"))) {
                     this.MarkPropDirty("FormatOuterLabel");
+                    this._formatOuterLabelScript = value;
                     OnRefChanged("FormatOuterLabel", oldValue, value, true, false, (refName, old, newValue) => {
                         this._formatOuterLabelRef = refName;
                         MarkPropDirty("FormatOuterLabelRef");
@@ -1678,6 +1680,12 @@ namespace FenvaVan.Blazor.Controls
             }
             if (this.IsPropDirty("FunnelSliceDisplay")) {
                 ser.AddEnumProp("funnelSliceDisplay", _funnelSliceDisplay);
+            }
+            if (this.IsPropDirty("FormatInnerLabelRef")) {
+                ser.AddStringProp("formatInnerLabelRef", this._formatInnerLabelRef);
+            }
+            if (this.IsPropDirty("FormatOuterLabelRef")) {
+                ser.AddStringProp("formatOuterLabelRef", this._formatOuterLabelRef);
             }
             if (this.IsPropDirty("TransitionDuration")) {
                 ser.AddNumberProp("transitionDuration", _transitionDuration);
