@@ -99,6 +99,7 @@ namespace FenvaVan.Blazor.Controls
                 {
                     MarkPropDirty("Item");
                     
+                    _itemScript = value;
                     this.OnRefChanged("Item", oldValue, value, true, false, (refName, old, newValue) => {
                         _itemRef = refName;
                         MarkPropDirty("ItemRef");
