@@ -546,6 +546,7 @@ namespace FenvaVan.Blazor.Controls
                     this._imageTilesReadyRef = refName;
                     this.MarkPropDirty("ImageTilesReadyRef");
                 });
+                this._imageTilesReadyScript = value;
             }
         }
 
