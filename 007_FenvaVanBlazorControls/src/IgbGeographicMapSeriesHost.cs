@@ -91,6 +91,7 @@ namespace FenvaVan.Blazor.Controls
                 string oldValue = _coercionMethodsScript;
                 if (oldValue != value || !IsPropDirty("CoercionMethods")) {
                     MarkPropDirty("CoercionMethods");
+                    _coercionMethodsScript = value;
                     bool isCode = true;
                     OnRefChanged<string>(
                         nameof(CoercionMethods),
