@@ -103,7 +103,7 @@ namespace FenvaVan.Blazor.Controls
             // Shares the "MarkerTemplate" dirty key and the _markerTemplateRef slot with
             // MarkerTemplate. Whichever of the two is set last decides the ref sent to the
             // renderer. The true argument marks this as the script form.
-            set { var @oldValue = _markerTemplateScript; if (@oldValue != value || !IsPropDirty(nameof(MarkerTemplate))) {  MarkPropDirty(nameof(MarkerTemplate));     OnRefChanged(nameof(MarkerTemplate), @oldValue, value, true, false, (refName, old, newValue) => { _markerTemplateRef = refName; MarkPropDirty("MarkerTemplateRef"); }); } }
+            set { var @oldValue = _markerTemplateScript; if (@oldValue != value || !IsPropDirty(nameof(MarkerTemplate))) {  MarkPropDirty(nameof(MarkerTemplate));  _markerTemplateScript = value;  OnRefChanged(nameof(MarkerTemplate), @oldValue, value, true, false, (refName, old, newValue) => { _markerTemplateRef = refName; MarkPropDirty("MarkerTemplateRef"); }); } }
         }
 
         [Parameter]
@@ -141,7 +141,7 @@ namespace FenvaVan.Blazor.Controls
             get => _actualMarkerTemplateScript;
             // Shares the ActualMarkerTemplate dirty key and ref slot, in the same way that
             // MarkerTemplateScript does for MarkerTemplate.
-            set { var @oldValue = _actualMarkerTemplateScript; if (@oldValue != value || !IsPropDirty(nameof(ActualMarkerTemplate))) {  MarkPropDirty(nameof(ActualMarkerTemplate));     OnRefChanged(nameof(ActualMarkerTemplate), @oldValue, value, true, false, (refName, old, newValue) => { _actualMarkerTemplateRef = refName; MarkPropDirty("ActualMarkerTemplateRef"); }); } }
+            set { var @oldValue = _actualMarkerTemplateScript; if (@oldValue != value || !IsPropDirty(nameof(ActualMarkerTemplate))) {  MarkPropDirty(nameof(ActualMarkerTemplate));  _actualMarkerTemplateScript = value;  OnRefChanged(nameof(ActualMarkerTemplate), @oldValue, value, true, false, (refName, old, newValue) => { _actualMarkerTemplateRef = refName; MarkPropDirty("ActualMarkerTemplateRef"); }); } }
         }
 
         [Parameter]
