@@ -79,7 +79,7 @@ namespace FenvaVan.Blazor.Controls
             get => _shapeStyleSelectorScript;
             // Shares the "ShapeStyleSelector" dirty key and ref slot with ShapeStyleSelector, so
             // the last of the two assigned wins.
-            set { var @oldValue = _shapeStyleSelectorScript; if (@oldValue != value || !IsPropDirty(nameof(ShapeStyleSelector))) {  MarkPropDirty(nameof(ShapeStyleSelector));     OnRefChanged(nameof(ShapeStyleSelector), @oldValue, value, true, false, (refName, old, newValue) => { _shapeStyleSelectorRef = refName; MarkPropDirty("ShapeStyleSelectorRef"); }); } }
+            set { var @oldValue = _shapeStyleSelectorScript; if (@oldValue != value || !IsPropDirty(nameof(ShapeStyleSelector))) {  MarkPropDirty(nameof(ShapeStyleSelector));  _shapeStyleSelectorScript = value;  OnRefChanged(nameof(ShapeStyleSelector), @oldValue, value, true, false, (refName, old, newValue) => { _shapeStyleSelectorRef = refName; MarkPropDirty("ShapeStyleSelectorRef"); }); } }
         }
 
         [Parameter]
