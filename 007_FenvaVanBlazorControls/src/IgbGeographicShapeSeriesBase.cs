@@ -165,6 +165,7 @@ namespace FenvaVan.Blazor.Controls
                     _assigningShapeStyleRef = refName;
                     MarkPropDirty("AssigningShapeStyleRef");
                 });
+                _assigningShapeStyleScript = value;
             }
         }
         [global::Microsoft.AspNetCore.Components.Parameter]
@@ -209,6 +210,7 @@ namespace FenvaVan.Blazor.Controls
                     _assigningShapeMarkerStyleRef = refName;
                     MarkPropDirty("AssigningShapeMarkerStyleRef");
                 });
+                _assigningShapeMarkerStyleScript = value;
             }
         }
         [global::Microsoft.AspNetCore.Components.Parameter]
