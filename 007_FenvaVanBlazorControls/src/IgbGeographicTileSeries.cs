@@ -36,6 +36,7 @@ namespace FenvaVan.Blazor.Controls
                     _imageTilesReadyRef = refName;
                     MarkPropDirty("ImageTilesReadyRef");
                 });
+                _imageTilesReadyScript = value;
             }
         }
         [global::Microsoft.AspNetCore.Components.Parameter]
