@@ -112,6 +112,7 @@ namespace FenvaVan.Blazor.Controls
                 {
                     MarkPropDirty("TrianglesSource");
 
+                    this._trianglesSourceScript = value;
                     OnRefChanged("TrianglesSource", old, value, true, false, (refName, old1, newValue) => {
                         this._trianglesSourceRef = refName;
                         MarkPropDirty("TrianglesSourceRef");
