@@ -178,6 +178,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !this.IsPropDirty("Item"))
                 {
                     MarkPropDirty("Item");
+                    _itemScript = value;
                     OnRefChanged("Item", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _itemRef = refName;
