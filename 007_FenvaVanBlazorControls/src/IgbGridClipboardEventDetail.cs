@@ -87,6 +87,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !this.IsPropDirty("Data"))
                 {
                     MarkPropDirty("Data");
+                    _dataScript = value;
                     OnRefChanged("Data", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _dataRef = refName;
