@@ -462,6 +462,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(Value)))
                 {
                     MarkPropDirty(nameof(Value));
+                    _valueScript = value;
                     OnRefChanged(nameof(Value), oldValue, value, isGenerated: true, isTemplated: false, (refName, old, newValue) => { _valueRef = refName; MarkPropDirty("ValueRef"); });
                 }
             }
@@ -557,6 +558,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(MinimumInputValue)))
                 {
                     MarkPropDirty(nameof(MinimumInputValue));
+                    _minimumInputValueScript = value;
                     OnRefChanged(nameof(MinimumInputValue), oldValue, value, isGenerated: true, isTemplated: false, (refName, old, newValue) => { _minimumInputValueRef = refName; MarkPropDirty("MinimumInputValueRef"); });
                 }
             }
@@ -597,6 +599,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(MaximumInputValue)))
                 {
                     MarkPropDirty(nameof(MaximumInputValue));
+                    _maximumInputValueScript = value;
                     OnRefChanged(nameof(MaximumInputValue), oldValue, value, isGenerated: true, isTemplated: false, (refName, old, newValue) => { _maximumInputValueRef = refName; MarkPropDirty("MaximumInputValueRef"); });
                 }
             }
@@ -637,6 +640,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(SumInputValue)))
                 {
                     MarkPropDirty(nameof(SumInputValue));
+                    _sumInputValueScript = value;
                     OnRefChanged(nameof(SumInputValue), oldValue, value, isGenerated: true, isTemplated: false, (refName, old, newValue) => { _sumInputValueRef = refName; MarkPropDirty("SumInputValueRef"); });
                 }
             }
@@ -859,6 +863,22 @@ namespace FenvaVan.Blazor.Controls
             if (IsPropDirty(nameof(ValueCollection)))
             {
                 ser.AddArrayProp("valueCollection", _valueCollection);
+            }
+            if (IsPropDirty("ValueRef"))
+            {
+                ser.AddStringProp("valueRef", _valueRef);
+            }
+            if (IsPropDirty("MinimumInputValueRef"))
+            {
+                ser.AddStringProp("minimumInputValueRef", _minimumInputValueRef);
+            }
+            if (IsPropDirty("MaximumInputValueRef"))
+            {
+                ser.AddStringProp("maximumInputValueRef", _maximumInputValueRef);
+            }
+            if (IsPropDirty("SumInputValueRef"))
+            {
+                ser.AddStringProp("sumInputValueRef", _sumInputValueRef);
             }
             // This string key must match the one passed to MarkPropDirty in the event callbacks
             // above. If they differ, the reference is never sent.
