@@ -86,6 +86,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || (!IsPropDirty("Value")))
                 {
                     MarkPropDirty("Value");
+                    _valueScript = value;
                     OnRefChanged("Value", oldValue, value, true, false, delegate(string refName, object old, object newValue)
                     {
                         _valueRef = refName;
