@@ -130,6 +130,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty(nameof(Operand1)))
                 {
                     MarkPropDirty(nameof(Operand1));
+                    _operand1Script = value;
                     OnRefChanged(nameof(Operand1), old, value, true, false, (refName, old, newValue) =>
                     {
                         _operand1Ref = refName;
@@ -178,6 +179,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty(nameof(Operand2)))
                 {
                     MarkPropDirty(nameof(Operand2));
+                    _operand2Script = value;
                     OnRefChanged(nameof(Operand2), old, value, true, false, (refName, old, newValue) =>
                     {
                         _operand2Ref = refName;
