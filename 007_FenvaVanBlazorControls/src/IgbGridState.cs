@@ -14,7 +14,7 @@ namespace FenvaVan.Blazor.Controls
     /// grid state object by method name. The string array of feature names limits which parts of
     /// the state are read or applied.
     /// </summary>
-    public  class IgbGridState : IgbGridStateBaseDirective
+    public  class IgbGridState : IgbGridStateBaseDirective, IDisposable
     {
 		public override string Type  => "WebGridState";
 
@@ -44,8 +44,8 @@ namespace FenvaVan.Blazor.Controls
 
 		public void Dispose() 
 		{ 
-			if (GridBaseDirectiveParent != null) { ((IgbGridBaseDirective)GridBaseDirectiveParent).ContentStateComponents.Add(this); }
-			if (HierarchicalGridParent != null && GridBaseDirectiveParent == null) { ((IgbHierarchicalGrid)HierarchicalGridParent).ContentStateComponents.Add(this); }
+			if (GridBaseDirectiveParent != null) { ((IgbGridBaseDirective)GridBaseDirectiveParent).ContentStateComponents.Remove(this); }
+			if (HierarchicalGridParent != null && GridBaseDirectiveParent == null) { ((IgbHierarchicalGrid)HierarchicalGridParent).ContentStateComponents.Remove(this); }
 		} 
 		 
 		/// <summary>
