@@ -59,7 +59,7 @@ namespace FenvaVan.Blazor.Controls
 				_columns = value;
 				// Each non-null element becomes a child of this snapshot. Null entries are
 				// skipped.
-				foreach (IgbColumnState val in value)
+				foreach (IgbColumnState val in value ?? Array.Empty<IgbColumnState>())
 				{
 					if (val != null) { AttachChild(val); }
 				}
