@@ -227,6 +227,7 @@ namespace FenvaVan.Blazor.Controls
 		        // in the fourth OnRefChanged argument.
 		        if (__IgcDefaultValue != value || !IsPropDirty("RowSelection")) {
 		            MarkPropDirty("RowSelection");
+		_rowSelectionScript = value;
 		OnRefChanged("RowSelection", __IgcDefaultValue, value, true, false, (refName, old, newValue) => {
 		    _rowSelectionRef = refName;
 		    MarkPropDirty("RowSelectionRef");
