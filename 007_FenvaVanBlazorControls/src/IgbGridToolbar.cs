@@ -162,11 +162,11 @@ namespace FenvaVan.Blazor.Controls
         public void Dispose()
         {
             if (GridBaseDirectiveParent != null)
-                ((IgbGridBaseDirective)GridBaseDirectiveParent).ContentToolbar.Add(this);
+                ((IgbGridBaseDirective)GridBaseDirectiveParent).ContentToolbar.Remove(this);
             if (RowIslandParent != null && GridBaseDirectiveParent == null)
-                ((IgbRowIsland)RowIslandParent).ContentToolbar.Add(this);
+                ((IgbRowIsland)RowIslandParent).ContentToolbar.Remove(this);
             if (HierarchicalGridParent != null && RowIslandParent == null)
-                ((IgbHierarchicalGrid)HierarchicalGridParent).ContentToolbar.Add(this);
+                ((IgbHierarchicalGrid)HierarchicalGridParent).ContentToolbar.Remove(this);
         }
 
         /// <inheritdoc/>
