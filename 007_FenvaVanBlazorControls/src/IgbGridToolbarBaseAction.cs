@@ -43,7 +43,7 @@ namespace FenvaVan.Blazor.Controls
         public void Dispose()
         {
             if (GridToolbarActionsParent != null)
-                ((IgbGridToolbarActions)GridToolbarActionsParent).ContentActions.Add(this);
+                ((IgbGridToolbarActions)GridToolbarActionsParent).ContentActions.Remove(this);
         }
 
         /// <inheritdoc/>
