@@ -42,7 +42,7 @@ namespace FenvaVan.Blazor.Controls
         public void Dispose()
         {
             if (GridToolbarParent != null)
-                ((IgbGridToolbar)GridToolbarParent).ContentTools.Add(this);
+                ((IgbGridToolbar)GridToolbarParent).ContentTools.Remove(this);
         }
 
         /// <inheritdoc/>
