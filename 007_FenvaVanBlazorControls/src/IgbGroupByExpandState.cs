@@ -50,7 +50,7 @@ namespace FenvaVan.Blazor.Controls
                 _hierarchy = value;
                 // Each non-null key is attached as a child, and null entries are skipped. This
                 // runs on every set, even when the same array is assigned again.
-                foreach (var item in value)
+                foreach (var item in value ?? Array.Empty<IgbGroupByKey>())
                 {
                     if (item != null) 
                     {
