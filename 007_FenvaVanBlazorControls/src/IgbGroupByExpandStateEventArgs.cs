@@ -33,7 +33,7 @@ namespace FenvaVan.Blazor.Controls
                 _detail = value;
                 // Every non-null state in the new array is attached as a child, and null entries
                 // are skipped.
-                foreach (var item in value)
+                foreach (var item in value ?? Array.Empty<IgbGroupByExpandState>())
                 {
                     if (item != null) 
                     {
