@@ -103,6 +103,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("Records"))
                 {
                     MarkPropDirty("Records");
+                    _recordsScript = value;
                     this.OnRefChanged("Records", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _recordsRef = refName;
@@ -160,7 +161,7 @@ namespace FenvaVan.Blazor.Controls
                     MarkPropDirty("Groups");
                 }
                 _groups = value;
-                foreach (var item in value)
+                foreach (var item in value ?? Array.Empty<IgbGroupByRecord>())
                 {
                     if (item != null) 
                     {
