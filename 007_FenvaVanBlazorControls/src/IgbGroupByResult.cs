@@ -62,6 +62,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("Data"))
                 {
                     MarkPropDirty("Data");
+                    _dataScript = value;
                     this.OnRefChanged("Data", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _dataRef = refName;
@@ -85,7 +86,7 @@ namespace FenvaVan.Blazor.Controls
                 _metadata = value;
                 // Each non-null record is attached as a child, and null entries are skipped. This
                 // runs on every set, even when the same array is assigned again.
-                foreach (var item in value)
+                foreach (var item in value ?? Array.Empty<IgbGroupByRecord>())
                 {
                     if (item != null) 
                     {
