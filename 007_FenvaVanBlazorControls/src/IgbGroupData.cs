@@ -90,6 +90,8 @@ namespace FenvaVan.Blazor.Controls
                 {
                     this.MarkPropDirty("GroupValue");
                     
+                    this._groupValueScript = value;
+                    
                     this.OnRefChanged("GroupValue", oldValue, value, true, false, 
                         (refName, old, newValue) => { 
                             _groupValueRef = refName;
