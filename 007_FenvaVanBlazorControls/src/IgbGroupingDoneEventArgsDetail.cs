@@ -44,7 +44,7 @@ namespace FenvaVan.Blazor.Controls
                 this._expressions = value;
                 // Each non-null element becomes a child of this object; null entries are skipped
                 // but stay in the array.
-                foreach (var item in value) {
+                foreach (var item in value ?? Array.Empty<IgbSortingExpression>()) {
                     if (item != null) {
                         AttachChild(item);
                     }
@@ -65,7 +65,7 @@ namespace FenvaVan.Blazor.Controls
                     this.MarkPropDirty("GroupedColumns");
                 }
                 this._groupedColumns = value;
-                foreach (var item in value) {
+                foreach (var item in value ?? Array.Empty<IgbColumn>()) {
                     if (item != null) {
                         AttachChild(item);
                     }
@@ -86,7 +86,7 @@ namespace FenvaVan.Blazor.Controls
                     this.MarkPropDirty("UngroupedColumns");
                 }
                 this._ungroupedColumns = value;
-                foreach (var item in value) {
+                foreach (var item in value ?? Array.Empty<IgbColumn>()) {
                     if (item != null) {
                         AttachChild(item);
                     }
