@@ -40,7 +40,7 @@ namespace FenvaVan.Blazor.Controls
                 }
                 this._detail = value;
                 // Non-null elements are attached as children; null entries are skipped.
-                foreach (var item in value) {
+                foreach (var item in value ?? Array.Empty<IgbGroupingExpression>()) {
                     if (item != null) {
                         AttachChild(item);
                     }
