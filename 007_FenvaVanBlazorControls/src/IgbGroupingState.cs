@@ -47,7 +47,7 @@ namespace FenvaVan.Blazor.Controls
                 }
                 this._expressions = value;
                 // Non-null elements are attached as children; null entries are skipped.
-                foreach (var item in value) {
+                foreach (var item in value ?? Array.Empty<IgbGroupingExpression>()) {
                     if (item != null) {
                         AttachChild(item);
                     }
@@ -68,7 +68,7 @@ namespace FenvaVan.Blazor.Controls
                     this.MarkPropDirty("Expansion");
                 }
                 this._expansion = value;
-                foreach (var item in value) {
+                foreach (var item in value ?? Array.Empty<IgbGroupByExpandState>()) {
                     if (item != null) {
                         AttachChild(item);
                     }
