@@ -362,6 +362,8 @@ namespace FenvaVan.Blazor.Controls
                     MarkPropDirty("WebWorkerInstance");
 
 
+                    this._webWorkerInstanceScript = value;
+
                     OnRefChanged("WebWorkerInstance", oldValue, value, true, false, (refName, old, newValue) => {
                         this._webWorkerInstanceRef = refName;
                         this.MarkPropDirty("WebWorkerInstanceRef");
@@ -432,6 +434,7 @@ namespace FenvaVan.Blazor.Controls
             if (IsPropDirty("UseLogarithmicScale")) { ser.AddBooleanProp("useLogarithmicScale", this._useLogarithmicScale); }
             if (IsPropDirty("UseWebWorkers")) { ser.AddBooleanProp("useWebWorkers", this._useWebWorkers); }
             if (IsPropDirty("WebWorkerScriptPath")) { ser.AddStringProp("webWorkerScriptPath", this._webWorkerScriptPath); }
+            if (IsPropDirty("WebWorkerInstanceRef")) { ser.AddStringProp("webWorkerInstanceRef", this._webWorkerInstanceRef); }
         }
 
     }
