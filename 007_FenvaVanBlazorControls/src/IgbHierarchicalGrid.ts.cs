@@ -180,6 +180,8 @@ namespace FenvaVan.Blazor.Controls
                     MarkPropDirty("Data");
 
 
+                    this._dataScript = value;
+
                     OnRefChanged("Data", (object)oldValue, (object)value, true, false, (refName, old, newValue) => {
                         this._dataRef = refName;
                         this.MarkPropDirty("DataRef");
