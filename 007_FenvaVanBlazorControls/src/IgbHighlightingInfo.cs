@@ -191,6 +191,7 @@ public class IgbHighlightingInfo : BaseRendererElement
 			if (oldVal != value || !IsPropDirty("Context"))
 			{
 				MarkPropDirty("Context");
+				_contextScript = value;
 				OnRefChanged("Context", oldVal, value, true, false, (refName, old, newValue) =>
 				{
 					_contextRef = refName;
