@@ -66,6 +66,7 @@ namespace FenvaVan.Blazor.Controls
                 if ((oldVal != value || !(IsPropDirty("XAxis"))))
                 {
                     this.MarkPropDirty("XAxis");
+                    this._xAxisScript = value;
                     OnRefChanged("XAxis", oldVal, value, true, true, (string refName, object old, object newValue) =>
                     {
                         this._xAxisRef = refName;
@@ -129,6 +130,7 @@ namespace FenvaVan.Blazor.Controls
                 if ((oldVal != value || !(IsPropDirty("YAxis"))))
                 {
                     this.MarkPropDirty("YAxis");
+                    this._yAxisScript = value;
                     // This feeds the same yAxisRef as YAxis, with the value passed as a script
                     // reference.
                     OnRefChanged("YAxis", oldVal, value, true, true, (string refName, object old, object newValue) =>
