@@ -101,6 +101,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("TargetSeries"))
                 {
                     MarkPropDirty("TargetSeries");
+                    _targetSeriesScript = value;
                     OnRefChanged("TargetSeries", oldValue, value, true, true, (refName, old, newValue) => { _targetSeriesRef = refName; MarkPropDirty("TargetSeriesRef"); });
                 }
             }
