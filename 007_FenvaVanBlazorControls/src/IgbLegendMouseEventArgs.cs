@@ -64,6 +64,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("OriginalSource"))
                 {
                     MarkPropDirty("OriginalSource");
+                    this._originalSourceScript = value;
                     // Passes true where the OriginalSource setter passes false. The reference
                     // callback is the same.
                     OnRefChanged("OriginalSource", old, value, true, false, (refName, old, newValue) => { this._originalSourceRef = refName; MarkPropDirty("OriginalSourceRef");  });
