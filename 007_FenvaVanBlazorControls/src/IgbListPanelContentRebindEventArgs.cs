@@ -62,6 +62,7 @@ namespace FenvaVan.Blazor.Controls
                 // true argument is the only difference in the OnRefChanged call.
                 if(_rowObjectScript != value || !this.IsPropDirty("RowObject")) {
                     this.MarkPropDirty("RowObject");
+                    _rowObjectScript = value;
                     OnRefChanged("RowObject", old, value, true, false, (refName, old, newValue ) => { _rowObjectRef = refName; MarkPropDirty("RowObjectRef"); });
                 }
             }
