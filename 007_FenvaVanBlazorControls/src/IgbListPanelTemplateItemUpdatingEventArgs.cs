@@ -86,6 +86,7 @@ namespace FenvaVan.Blazor.Controls
                 // overwrite each other's ref name.
                 if (oldValue != newValue || !IsPropDirty("Content")) {
                     this.MarkPropDirty("Content");
+                    this._contentScript = value;
                     this.OnRefChanged(
                         "Content", oldValue, newValue,
                         true, false,
