@@ -78,6 +78,7 @@ namespace FenvaVan.Blazor.Controls
                 // overwrite each other's ref name.
                 if (oldValue != newValue || !IsPropDirty("DataItem")) {
                     this.MarkPropDirty("DataItem");
+                    this._dataItemScript = value;
                     this.OnRefChanged(
                         "DataItem", oldValue, newValue,
                         true, false,
