@@ -59,6 +59,7 @@ namespace FenvaVan.Blazor.Controls
                 // as the fourth argument. Setting either one replaces the other's ref name.
                 if (oldValue != newValue || !IsPropDirty("DataSource")) {
                     this.MarkPropDirty("DataSource");
+                    this._dataSourceScript = value;
                     this.OnRefChanged(
                         "DataSource", oldValue, newValue,
                         true, false,
