@@ -68,6 +68,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("Value"))
                 {
                     MarkPropDirty("Value");
+                    _valueScript = value;
                     OnRefChanged("Value", oldValue, value, isScript: true, false, (refName, old, newValue) => { _valueRef = refName; MarkPropDirty("ValueRef"); });
                 }
 
@@ -96,8 +97,8 @@ namespace FenvaVan.Blazor.Controls
         {
             base.ToEventJson(control, args);
 
-            // double.ToString() uses the current culture's number format.
-            if (IsPropDirty("Position")) { args["position"] = _position.ToString(); }
+            // The position is formatted with the invariant culture's number format.
+            if (IsPropDirty("Position")) { args["position"] = _position.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             if (IsPropDirty("Value")) { args["value"] = ObjectToParam(_value); }
         }
 
