@@ -77,9 +77,9 @@ namespace FenvaVan.Blazor.Controls
         {
             base.ToEventJson(control, args);
 
-            // The value is sent as a current-culture string, and the thumb as a converted
+            // The value is sent as an invariant-culture string, and the thumb as a converted
             // parameter object.
-            if (IsPropDirty("Value")) { args["value"] = _value.ToString(); }
+            if (IsPropDirty("Value")) { args["value"] = _value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             if (IsPropDirty("Thumb")) { args["thumb"] = ObjectToParam(_thumb); }
         }
 
