@@ -54,8 +54,8 @@ namespace FenvaVan.Blazor.Controls
         {
             base.ToEventJson(control, args);
 
-            // Sent as a string formatted with the current culture.
-            if (IsPropDirty("Value")) { args["value"] = _value.ToString(); }
+            // Sent as a string formatted with the invariant culture.
+            if (IsPropDirty("Value")) { args["value"] = _value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         }
 
         protected internal override void FromEventJson(BaseRendererControl control, Dictionary<string, object> args)
