@@ -162,6 +162,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("FormatOverride"))
                 {
                    MarkPropDirty("FormatOverride");
+                   _formatOverrideScript = value;
                    OnRefChanged("FormatOverride", old, value, true, false, (refName, old, newValue) => { _formatOverrideRef = refName; MarkPropDirty("FormatOverrideRef"); });
                 }
             }
