@@ -166,6 +166,7 @@ public  class  IgbOperationFilterExpression : IgbFilterExpression
             if (__oldValue != value  || !this.IsPropDirty("Value"))
             {
                 this.MarkPropDirty("Value");
+                this._valueScript = value;
                 this.OnRefChanged("Value", __oldValue, value, true, false, (refName, old, newValue) =>
                 { this._valueRef = refName; this.MarkPropDirty("ValueRef"); }
                 );
