@@ -89,6 +89,7 @@ public  class  IgbOthersCategoryContext : BaseRendererElement
             if (__oldValue != value  || !this.IsPropDirty("Items"))
             {
                 this.MarkPropDirty("Items");
+                this._itemsScript = value;
                 this.OnRefChanged("Items", __oldValue, value, true, false, (refName, old, newValue) =>
                 { this._itemsRef = refName; this.MarkPropDirty("ItemsRef"); }
                 );
