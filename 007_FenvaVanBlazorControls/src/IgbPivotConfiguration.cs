@@ -94,9 +94,9 @@ public class IgbPivotConfiguration : BaseRendererElement {
                 MarkPropDirty("Rows");
             }
             _rows = value;
-            // value must be non-null, since it is enumerated unconditionally. Null elements are
+            // A null value clears the array. Null elements are
             // skipped and the rest are attached as children.
-            foreach (var item in value) {
+            foreach (var item in value ?? Array.Empty<IgbPivotDimension>()) {
                 if (item != null) {
                     AttachChild(item);
                 }
@@ -118,8 +118,8 @@ public class IgbPivotConfiguration : BaseRendererElement {
                 MarkPropDirty("Columns");
             }
             _columns = value;
-            // Same rule as Rows: the array must be non-null, and null entries are skipped.
-            foreach (var item in value) {
+            // Same rule as Rows: a null array clears it, and null entries are skipped.
+            foreach (var item in value ?? Array.Empty<IgbPivotDimension>()) {
                 if (item != null) {
                     AttachChild(item);
                 }
@@ -142,8 +142,8 @@ public class IgbPivotConfiguration : BaseRendererElement {
                 MarkPropDirty("Values");
             }
             _values = value;
-            // Same rule as Rows: the array must be non-null, and null entries are skipped.
-            foreach (var item in value) {
+            // Same rule as Rows: a null array clears it, and null entries are skipped.
+            foreach (var item in value ?? Array.Empty<IgbPivotValue>()) {
                 if (item != null) {
                     AttachChild(item);
                 }
@@ -166,8 +166,8 @@ public class IgbPivotConfiguration : BaseRendererElement {
                 MarkPropDirty("Filters");
             }
             _filters = value;
-            // Same rule as Rows: the array must be non-null, and null entries are skipped.
-            foreach (var item in value) {
+            // Same rule as Rows: a null array clears it, and null entries are skipped.
+            foreach (var item in value ?? Array.Empty<IgbPivotDimension>()) {
                 if (item != null) {
                     AttachChild(item);
                 }
