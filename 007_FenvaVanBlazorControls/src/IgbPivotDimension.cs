@@ -262,11 +262,12 @@ namespace FenvaVan.Blazor.Controls
             // rather than the script text.
             set 
             {
-                OnRefChanged("MemberFunction", null, value, true, false, (refName, oldValue, newValue) =>
+                OnRefChanged("MemberFunction", _memberFunctionScript, value, true, false, (refName, oldValue, newValue) =>
                 {
                     _memberFunctionRef = refName;
                     MarkPropDirty("MemberFunctionRef");
                 });
+                _memberFunctionScript = value;
             }
         }
 
