@@ -257,11 +257,12 @@ namespace FenvaVan.Blazor.Controls
             // MemberFunctionRef. SerializeCore then sends that name, not the script.
             set 
             {
-                OnRefChanged("MemberFunction", null, value, true, false, (refName, oldValue, newValue) =>
+                OnRefChanged("MemberFunction", _memberFunctionScript, value, true, false, (refName, oldValue, newValue) =>
                 {
                     _memberFunctionRef = refName;
                     MarkPropDirty("MemberFunctionRef");
                 });
+                _memberFunctionScript = value;
             }
         }
 
