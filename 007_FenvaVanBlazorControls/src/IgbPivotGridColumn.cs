@@ -54,9 +54,9 @@ namespace FenvaVan.Blazor.Controls
                 if(this._dimensions != value || !IsPropDirty("Dimensions")) { this.MarkPropDirty("Dimensions"); }
 
                 this._dimensions = value;
-                // The value must not be null because it is enumerated. Null entries are skipped,
+                // A null value attaches nothing. Null entries are skipped,
                 // and each non-null dimension is attached as a child of this column.
-                foreach (var item in value) { if (item != null) { this.AttachChild(item); } }
+                if (value != null) { foreach (var item in value) { if (item != null) { this.AttachChild(item); } } }
             }
         }
         
