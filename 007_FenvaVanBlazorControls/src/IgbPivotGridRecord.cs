@@ -74,6 +74,7 @@ namespace FenvaVan.Blazor.Controls
                 var oldValue = this._recordsScript;
                 if(oldValue != value || !IsPropDirty("Records")) {     
                     this.MarkPropDirty("Records");
+                    _recordsScript = value;
                     // The script text is handed to OnRefChanged with its previous value for
                     // comparison.
                     OnRefChanged("Records", oldValue, value, true, false, (refName, old, newValue) => 
