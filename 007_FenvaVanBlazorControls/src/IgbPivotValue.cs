@@ -98,10 +98,11 @@ namespace FenvaVan.Blazor.Controls
             {
                 if (this._aggregateList != value || !IsPropDirty("AggregateList")) { this.MarkPropDirty("AggregateList"); }
 
+                if (this._aggregateList != null) { foreach (var old in this._aggregateList) { if (old != null) { this.DetachChild(old); } } }
                 this._aggregateList = value;
-                // The value must not be null because it is enumerated. Null entries are skipped,
+                // A null value attaches nothing. Null entries are skipped,
                 // and each non-null aggregator is attached as a child.
-                foreach (var item in value) { if (item != null) { this.AttachChild(item); } }
+                if (value != null) { foreach (var item in value) { if (item != null) { this.AttachChild(item); } } }
             }
         }
 
