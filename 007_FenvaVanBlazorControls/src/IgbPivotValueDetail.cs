@@ -250,12 +250,13 @@ namespace FenvaVan.Blazor.Controls
                 // The script goes to OnRefChanged. Its callback stores the resulting ref name and
                 // marks FormatterRef dirty, so serialization sends "formatterRef" rather than the
                 // script text.
-                OnRefChanged("Formatter", null, value, true, false, 
+                OnRefChanged("Formatter", this._formatterScript, value, true, false, 
                     ( refName,  oldValue,  newValue) =>
                     {
                         this._formatterRef = refName;
                         MarkPropDirty("FormatterRef");
                     });
+                this._formatterScript = value;
             }
         }
 
