@@ -79,6 +79,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("Context"))
                 {
         MarkPropDirty("Context");
+                    this._contextScript = value;
                         OnRefChanged("Context", old, value, true, false, (string refName, object old, object newValue) => {
                 _contextRef = refName;
                     MarkPropDirty("ContextRef");
