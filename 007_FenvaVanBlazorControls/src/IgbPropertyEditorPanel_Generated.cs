@@ -19,9 +19,9 @@ namespace FenvaVan.Blazor.Controls
             {
                 if (this._contentProperties == null)
                 {
-                    // This is created on first read and registered under the name "Series". It
-                    // feeds the properties adapter as content.
-                    this._contentProperties = new IgbPropertyEditorPropertyDescriptionCollection(this, "Series");
+                    // This is created on first read and registered under the name "Properties", as
+                    // ActualProperties is. It feeds the properties adapter as content.
+                    this._contentProperties = new IgbPropertyEditorPropertyDescriptionCollection(this, "Properties");
                 }
                 return this._contentProperties;
             }
