@@ -54,6 +54,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("Target"))
                 {
         MarkPropDirty("Target");
+                    this._targetScript = value;
                         OnRefChanged("Target", old, value, true, false, (string refName, object old, object newValue) => {
                 _targetRef = refName;
                     MarkPropDirty("TargetRef");
@@ -101,6 +102,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("Value"))
                 {
         MarkPropDirty("Value");
+                    this._valueScript = value;
                         OnRefChanged("Value", old, value, true, false, (string refName, object old, object newValue) => {
                 _valueRef = refName;
                     MarkPropDirty("ValueRef");
