@@ -72,6 +72,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("OldValue"))
                 {
         MarkPropDirty("OldValue");
+                        this._oldValueScript = value;
                         OnRefChanged("OldValue", old, value, true, false, (string refName, object old, object newValue) => {
                 _oldValueRef = refName;
                     MarkPropDirty("OldValueRef");
@@ -118,6 +119,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("NewValue"))
                 {
         MarkPropDirty("NewValue");
+                        this._newValueScript = value;
                         OnRefChanged("NewValue", old, value, true, false, (string refName, object old, object newValue) => {
                 _newValueRef = refName;
                     MarkPropDirty("NewValueRef");
