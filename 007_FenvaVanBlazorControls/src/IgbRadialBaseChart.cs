@@ -2219,6 +2219,14 @@ namespace FenvaVan.Blazor.Controls
             {
                 ser.AddStringProp("valueAxisTitleTextStyle", _valueAxisTitleTextStyle);
             }
+            if (IsPropDirty("AngleAxisLabelRef"))
+            {
+                ser.AddStringProp("angleAxisLabelRef", _angleAxisLabelRef);
+            }
+            if (IsPropDirty("ValueAxisLabelRef"))
+            {
+                ser.AddStringProp("valueAxisLabelRef", _valueAxisLabelRef);
+            }
             if (IsPropDirty("AngleAxisMajorStroke"))
             {
                 ser.AddStringProp("angleAxisMajorStroke", _angleAxisMajorStroke);
