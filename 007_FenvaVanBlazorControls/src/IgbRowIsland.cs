@@ -202,11 +202,11 @@ public IgbRowIsland()
     {
         if(RowIslandParent != null)
         {
-            ((IgbRowIsland)RowIslandParent).ContentChildLayoutList.Add(this);
+            ((IgbRowIsland)RowIslandParent).ContentChildLayoutList.Remove(this);
         }
         if(HierarchicalGridParent != null && RowIslandParent == null)
         {
-            ((IgbHierarchicalGrid)HierarchicalGridParent).ContentChildLayoutList.Add(this);
+            ((IgbHierarchicalGrid)HierarchicalGridParent).ContentChildLayoutList.Remove(this);
         }
 
     }
