@@ -58,6 +58,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("MatchInfoCache"))
                 {
                     MarkPropDirty("MatchInfoCache");
+                    _matchInfoCacheScript = value;
                     OnRefChanged("MatchInfoCache", oldValue, value, true, false, (refName, old, newValue) => { _matchInfoCacheRef = refName; MarkPropDirty("MatchInfoCacheRef"); });
                 }
             }
