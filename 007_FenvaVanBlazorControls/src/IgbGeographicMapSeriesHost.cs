@@ -42,7 +42,6 @@ namespace FenvaVan.Blazor.Controls
         }
         #endregion
         #region CoercionMethods
-        string _coercionMethodsRef;
         object _coercionMethods;
         string _coercionMethodsScript;
         /// <summary>

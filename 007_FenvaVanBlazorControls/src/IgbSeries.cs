@@ -2270,7 +2270,7 @@ namespace FenvaVan.Blazor.Controls
 			}
 		}
 
-		private string _coercionMethodsRef;
+		protected string _coercionMethodsRef;
 		private object _coercionMethods;
 		private string _coercionMethodsScript;
 
@@ -2280,8 +2280,8 @@ namespace FenvaVan.Blazor.Controls
 		[Parameter]
 		public virtual object CoercionMethods
 		{
-			// Virtual, so a derived series can replace both the storage and the ref handling of
-			// the coercion methods. The base form sends only _coercionMethodsRef.
+			// Virtual, so a derived series can replace the storage and the ref handling of the
+			// coercion methods. Both forms set the shared _coercionMethodsRef, which SerializeCore sends.
 			set
 			{
 				var old = _coercionMethods;
@@ -2314,6 +2314,7 @@ namespace FenvaVan.Blazor.Controls
 				if (old != value || !IsPropDirty("CoercionMethods"))
 				{
 					MarkPropDirty("CoercionMethods");
+					_coercionMethodsScript = value;
 					OnRefChanged("CoercionMethods", old, value, true, false, (string refName, object old, object newValue) =>
 					{
 						_coercionMethodsRef = refName;
@@ -3260,6 +3261,7 @@ namespace FenvaVan.Blazor.Controls
 				var __val = this._autoCalloutValueLabelFormatSpecifiers;
 				ser.AddCollectionProp<IgbFormatSpecifier>("autoCalloutValueLabelFormatSpecifiers", __val); }
 			if (IsPropDirty("MouseOverEnabled")) { ser.AddBooleanProp("mouseOverEnabled", this._mouseOverEnabled); }
+			if (IsPropDirty("CoercionMethodsRef")) { ser.AddStringProp("coercionMethodsRef", this._coercionMethodsRef); }
 			if (IsPropDirty("ExpectFunctions")) { ser.AddBooleanProp("expectFunctions", this._expectFunctions); }
 			if (IsPropDirty("HitTestMode")) { ser.AddEnumProp("hitTestMode", this._hitTestMode); }
 			if (IsPropDirty("ActualHitTestMode")) { ser.AddEnumProp("actualHitTestMode", this._actualHitTestMode); }
