@@ -98,6 +98,7 @@ public class IgbSeriesLayerPropertyOverlay : BaseRendererElement {
             // two is assigned last decides the ref.
             if (_old_Value != value || !IsPropDirty("Value")) {
                 MarkPropDirty("Value");
+                _valueScript = value;
                 // Passed with the fourth flag set, unlike Value, because the argument here is a
                 // script name rather than an object.
                 OnRefChanged("Value", _old_Value, value, true, false, (refName, _, __) => { 
@@ -225,6 +226,7 @@ public class IgbSeriesLayerPropertyOverlay : BaseRendererElement {
         if(IsPropDirty("IsAlwaysApplied")) ser.AddBooleanProp("isAlwaysApplied", this._isAlwaysApplied);
         if(IsPropDirty("PropertyName")) ser.AddStringProp("propertyName", this._propertyName);
         if(IsPropDirty("CurrentValuePropertyName")) ser.AddStringProp("currentValuePropertyName", this._currentValuePropertyName);
+        if(IsPropDirty("ValueRef")) ser.AddStringProp("valueRef", this._valueRef);
         if(IsPropDirty("PropertyUpdatedRef")) ser.AddStringProp("propertyUpdatedRef", this._propertyUpdatedRef);
         if(IsPropDirty("ValueResolvingRef")) ser.AddStringProp("valueResolvingRef", this._valueResolvingRef);
     }
