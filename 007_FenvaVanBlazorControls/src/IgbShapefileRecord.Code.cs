@@ -67,6 +67,8 @@ namespace FenvaVan.Blazor.Controls
                 {
                     MarkPropDirty("FieldValues");
                 
+                    _fieldValuesScript = value;
+                
                     OnRefChanged("FieldValues", oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _fieldValuesRef = refName;
