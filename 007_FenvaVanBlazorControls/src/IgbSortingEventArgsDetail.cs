@@ -39,7 +39,7 @@ namespace FenvaVan.Blazor.Controls
                 }
 
                 _sortingExpressions = value;
-                IgbSortingExpression[] array = value;
+                IgbSortingExpression[] array = value ?? new IgbSortingExpression[0];
                 // Each non-null element becomes a child of this element. Null entries are skipped.
                 foreach (IgbSortingExpression child in array)
                 {
@@ -63,7 +63,7 @@ namespace FenvaVan.Blazor.Controls
                 }
 
                 _groupingExpressions = value;
-                IgbGroupingExpression[] array = value;
+                IgbGroupingExpression[] array = value ?? new IgbGroupingExpression[0];
                 foreach (IgbGroupingExpression child in array)
                 {
                     if (child != null)
