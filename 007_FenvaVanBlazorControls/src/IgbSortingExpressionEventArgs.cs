@@ -33,7 +33,7 @@ namespace FenvaVan.Blazor.Controls
                 IgbSortingExpression[] array = value;
                 // Non-null entries are attached as children. Nulls are skipped and stay in the
                 // array.
-                foreach (IgbSortingExpression child in array)
+                foreach (IgbSortingExpression child in array ?? new IgbSortingExpression[0])
                 {
                     if (child != null)
                     {
