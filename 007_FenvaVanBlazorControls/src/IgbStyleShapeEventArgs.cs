@@ -60,6 +60,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("Item"))
                 {
                     MarkPropDirty("Item");
+                    _itemScript = value;
                     OnRefChanged("Item", oldValue, value, true, false,
                         (refName, old, newValue) =>
                         {
