@@ -89,6 +89,7 @@ namespace FenvaVan.Blazor.Controls
 				if (old_value != value || !IsPropDirty("SummaryValue"))
 				{
 					MarkPropDirty("SummaryValue");
+					_summaryValueScript = value;
 					OnRefChanged("SummaryValue", old_value, value, true, false,
 						(string refName, object old, object newValue) =>
 						{
@@ -176,6 +177,10 @@ namespace FenvaVan.Blazor.Controls
 			if (IsPropDirty("SummaryName"))
 			{
 				ser.AddStringProp("summaryName", _summaryName);
+			}
+			if (IsPropDirty("SummaryValueRef"))
+			{
+				ser.AddStringProp("summaryValueRef", _summaryValueRef);
 			}
 			if (IsPropDirty("SummaryOperand"))
 			{
