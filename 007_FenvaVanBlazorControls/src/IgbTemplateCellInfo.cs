@@ -68,6 +68,7 @@ set
     if (oldValue != value || !IsPropDirty("Value"))
     {
         MarkPropDirty("Value");
+        _valueScript = value;
         OnRefChanged("Value", oldValue, value, true, false, (refName, old, newValue) => { _valueRef = refName; MarkPropDirty("ValueRef"); });
     }
 }
