@@ -66,6 +66,7 @@ namespace FenvaVan.Blazor.Controls
                 if (__oldValue != value || !IsPropDirty("DataSource"))
                 {
                     MarkPropDirty("DataSource");
+                    _dataSourceScript = value;
                     OnRefChanged("DataSource", __oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _dataSourceRef = refName;
