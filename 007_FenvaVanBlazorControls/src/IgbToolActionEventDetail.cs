@@ -180,6 +180,7 @@ private DateTime _dateTimeValue = DateTime.MinValue;
                 if (__oldValue != value || !IsPropDirty("UntypedValue"))
                 {
                     MarkPropDirty("UntypedValue");
+                    _untypedValueScript = value;
                     OnRefChanged("UntypedValue", __oldValue, value, true, false, (refName, old, newValue) =>
                     {
                         _untypedValueRef = refName;
