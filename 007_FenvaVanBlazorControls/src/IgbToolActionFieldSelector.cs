@@ -89,6 +89,7 @@ namespace FenvaVan.Blazor.Controls
                     // passes false. Both callbacks write the same _dataSourceRef, so the setter
                     // that ran last decides the ref that is sent.
                     MarkPropDirty("DataSource");
+                    this._dataSourceScript = value;
 { OnRefChanged("DataSource", oldValue, value, true, false, (string refName, object old, object newValue) => { this._dataSourceRef = refName; MarkPropDirty("DataSourceRef"); }); }
                 }
             }
@@ -130,6 +131,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("LegendTarget"))
                 {
                     MarkPropDirty("LegendTarget");
+                    this._legendTargetScript = value;
 { OnRefChanged("LegendTarget", oldValue, value, true, false, (string refName, object old, object newValue) => { this._legendTargetRef = refName; MarkPropDirty("LegendTargetRef"); }); }
                 }
             }
