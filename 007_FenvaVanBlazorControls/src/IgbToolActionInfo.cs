@@ -700,6 +700,11 @@ namespace FenvaVan.Blazor.Controls
                 {
                     ser.AddStringProp("commandArgument", _commandArgument);
                 }
+
+                if (IsPropDirty("CommandArgumentValueRef"))
+                {
+                    ser.AddStringProp("commandArgumentValueRef", _commandArgumentValueRef);
+                }
                         
                 // Doubles go to AddNumberProp as stored, with no rounding or clamping here.
                 if (IsPropDirty("PaddingLeft"))
