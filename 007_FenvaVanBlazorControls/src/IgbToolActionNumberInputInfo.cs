@@ -55,9 +55,9 @@ namespace FenvaVan.Blazor.Controls
             base.ToEventJson(control, args);
                 if (IsPropDirty("Value"))
                 {
-                    // Sent as a current-culture string, so 2.5 becomes "2,5" under a comma-decimal
-                    // culture. It is read back below with ReturnToDouble.
-                    args["value"] = _value.ToString();
+                    // Sent as an invariant-culture string, so 2.5 becomes "2.5" under any culture.
+                    // It is read back below with ReturnToDouble.
+                    args["value"] = _value.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                     }
 
