@@ -76,7 +76,7 @@ namespace FenvaVan.Blazor.Controls
                 args["commandId"] = _commandId; 
             }
             if (IsPropDirty("ArgumentsList")) {
-                args["argumentsList"] = ObjectArrayToParam(_argumentsList.ToArray());
+                args["argumentsList"] = _argumentsList == null ? (object)null : ObjectArrayToParam(_argumentsList.ToArray());
             }
         }
 
