@@ -98,6 +98,7 @@ namespace FenvaVan.Blazor.Controls
                 if (ov != value || !IsPropDirty("OldValue"))
                 {
                     MarkPropDirty("OldValue");
+                    _oldValueScript = value;
                     
                     OnRefChanged("OldValue", ov, value, true,false, (refName,old,newValue) => {        
                         _oldValueRef = refName;
@@ -152,6 +153,7 @@ namespace FenvaVan.Blazor.Controls
                 if (ov != value || !IsPropDirty("NewValue"))
                 {
                     MarkPropDirty("NewValue");
+                    _newValueScript = value;
                     
                     OnRefChanged("NewValue", ov, value, true,false, (refName,old,newValue) => {        
                         _newValueRef = refName;
