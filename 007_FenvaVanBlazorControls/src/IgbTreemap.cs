@@ -1682,6 +1682,7 @@ namespace FenvaVan.Blazor.Controls
 			   if (oldValue != value || IsPropDirty("FocusItem") == false)
 		       {
 				   this.MarkPropDirty("FocusItem");
+				   this._focusItemScript = value;
 				   this.OnRefChanged("FocusItem", oldValue, value, true, false, (refName, old, newValue) => Action_FocusItem(refName, old, newValue));
 			   }
 			}
@@ -2585,6 +2586,9 @@ namespace FenvaVan.Blazor.Controls
 		    }
 			if (this.IsPropDirty("HighlightingFadeOpacity")) {
 				ser.AddNumberProp("highlightingFadeOpacity", this._highlightingFadeOpacity);
+		    }
+			if (this.IsPropDirty("FocusItemRef")) {
+				ser.AddStringProp("focusItemRef", this._focusItemRef);
 		    }
 			// These callback refs hold either a ref name from the "event:::" marker or a script,
 			// or null after the callback was cleared. The null is written too.
