@@ -97,6 +97,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("CustomValue"))
                 {
                     MarkPropDirty("CustomValue");
+                    _customValueScript = value;
                     OnRefChanged(
                         "CustomValue",
                         oldValue,
