@@ -104,6 +104,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldVal != value || !IsPropDirty("CustomValue")) {
                     MarkPropDirty("CustomValue");
                     
+                    this._customValueScript = value;
                     OnRefChanged("CustomValue", oldVal, value, true, false, (refName, old, newValue) =>
                     {
                         _customValueRef = refName;
@@ -155,6 +156,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldVal != value || !IsPropDirty("Item")) {
                     MarkPropDirty("Item");
                     
+                    this._itemScript = value;
                     OnRefChanged("Item", oldVal, value, true, false, (refName, old, newValue) =>
                     {
                         _itemRef = refName;
@@ -206,6 +208,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldVal != value || !IsPropDirty("ParentItem")) {
                     MarkPropDirty("ParentItem");
                     
+                    this._parentItemScript = value;
                     OnRefChanged("ParentItem", oldVal, value, true, false, (refName, old, newValue) =>
                     {
                         _parentItemRef = refName;
