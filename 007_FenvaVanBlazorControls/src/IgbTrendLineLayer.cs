@@ -122,6 +122,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty(nameof(ActualTargetSeries)))
                 {
                     MarkPropDirty(nameof(ActualTargetSeries));
+                    _actualTargetSeriesScript = value;
                     OnRefChanged(nameof(ActualTargetSeries), oldValue, value, true, true, (refName, old, newValue) =>
                     {
                         _actualTargetSeriesRef = refName;
