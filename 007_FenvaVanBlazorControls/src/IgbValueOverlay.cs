@@ -849,10 +849,13 @@ namespace FenvaVan.Blazor.Controls
 
         protected override void EnsureModulesLoaded()
         {
-            // The annotation module is registered only when the value overlay module has not
-            // already been requested on IgBlazor.
+            // The value overlay and annotation modules are registered only when the value overlay
+            // module has not already been requested on IgBlazor.
             if (!IgbValueOverlayModule.IsLoadRequested(IgBlazor))
+            {
+                IgbValueOverlayModule.Register(IgBlazor);
                 IgbDataChartAnnotationModule.Register(IgBlazor);
+            }
         }
 
         /// <summary>
