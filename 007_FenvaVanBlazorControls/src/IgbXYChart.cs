@@ -263,6 +263,7 @@ public IgbXYChart()
                 if (oldValue != value || !IsPropDirty("XAxisFormatLabel"))
                 {
                     MarkPropDirty("XAxisFormatLabel");
+                    _xAxisFormatLabelScript = value;
                     // This is the same call as in XAxisFormatLabel, on the same property name, but
                     // with true as the fourth argument. Both feed the one ref field through the
                     // callback.
@@ -305,6 +306,7 @@ public IgbXYChart()
                 if (oldValue != value || !IsPropDirty("YAxisFormatLabel"))
                 {
                     MarkPropDirty("YAxisFormatLabel");
+                    _yAxisFormatLabelScript = value;
                     OnRefChanged("YAxisFormatLabel", oldValue, value, true, false,
                         (refName, old, newValue) => {
                             _yAxisFormatLabelRef = refName;
@@ -698,6 +700,7 @@ public IgbXYChart()
                 if (oldValue != value || !IsPropDirty("XAxisLabel"))
                 {
                     MarkPropDirty("XAxisLabel");
+                    _xAxisLabelScript = value;
                     OnRefChanged("XAxisLabel", oldValue, value, true, false,
                         (refName, old, newValue) => {
                             _xAxisLabelRef = refName;
@@ -742,6 +745,7 @@ public IgbXYChart()
                 if (oldValue != value || !IsPropDirty("YAxisLabel"))
                 {
                     MarkPropDirty("YAxisLabel");
+                    _yAxisLabelScript = value;
                     OnRefChanged("YAxisLabel", oldValue, value, true, false,
                         (refName, old, newValue) => {
                             _yAxisLabelRef = refName;
@@ -1632,6 +1636,16 @@ public IgbXYChart()
             if (IsPropDirty("YAxisFormatLabelRef"))
             {
                 ser.AddStringProp("yAxisFormatLabelRef", _yAxisFormatLabelRef);
+            }
+
+            if (IsPropDirty("XAxisLabelRef"))
+            {
+                ser.AddStringProp("xAxisLabelRef", _xAxisLabelRef);
+            }
+
+            if (IsPropDirty("YAxisLabelRef"))
+            {
+                ser.AddStringProp("yAxisLabelRef", _yAxisLabelRef);
             }
 
             if (IsPropDirty("XAxisLabelLeftMargin"))
