@@ -70,6 +70,7 @@ namespace FenvaVan.Blazor.Controls
                 if (oldValue != value || !IsPropDirty("Value"))
                 {
                     MarkPropDirty("Value");
+                    _valueScript = value;
                         OnRefChanged("Value", oldValue, value, true, false, (refName, old, newValue) =>
                         {
                             _valueRef = refName;
@@ -111,7 +112,7 @@ namespace FenvaVan.Blazor.Controls
             base.ToEventJson(control, args);
 
             if(IsPropDirty("Position"))
-                args["position"] = _position.ToString();
+                args["position"] = _position.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if(IsPropDirty("Value"))
                 args["value"] = ObjectToParam(_value);
         }
