@@ -397,6 +397,7 @@ namespace FenvaVan.Blazor.Controls
                 if (old != value || !IsPropDirty("ResolvedValue"))
                 {
                     MarkPropDirty("ResolvedValue");
+                    _resolvedValueScript = value;
                     OnRefChanged("ResolvedValue", old, value, true, false, (refName, old, newValue) => {
                         this._resolvedValueRef = refName;
                         this.MarkPropDirty("ResolvedValueRef");
