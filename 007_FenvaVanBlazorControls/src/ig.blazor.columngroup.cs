@@ -209,6 +209,7 @@ namespace FenvaVan.Blazor.Controls
                 if(oldValue != value || !IsPropDirty("CollapsibleIndicatorTemplate"))
                 {
                     MarkPropDirty("CollapsibleIndicatorTemplate");
+                    _collapsibleIndicatorTemplateScript = value;
                     OnRefChanged("CollapsibleIndicatorTemplate", oldValue, value, true, false, (refName,old,newValue) => {
                         _collapsibleIndicatorTemplateRef = refName;MarkPropDirty("CollapsibleIndicatorTemplateRef");});
                 }
