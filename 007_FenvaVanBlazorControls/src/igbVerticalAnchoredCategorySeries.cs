@@ -69,6 +69,7 @@ namespace FenvaVan.Blazor.Controls
                 if (v != value || !this.IsPropDirty("XAxis"))
                 {
                     this.MarkPropDirty("XAxis");
+                    this._xAxisScript = value;
                     this.OnRefChanged("XAxis", v, value, true, true, (refName, old, newValue) => {
                         this._xAxisRef = refName;
                         this.MarkPropDirty("XAxisRef");
@@ -135,6 +136,7 @@ namespace FenvaVan.Blazor.Controls
                 if (v != value || !this.IsPropDirty("YAxis"))
                 {
                     this.MarkPropDirty("YAxis");
+                    this._yAxisScript = value;
                     this.OnRefChanged("YAxis", v, value, true, true, (refName, old, newValue) => {
                         this._yAxisRef = refName;
                         this.MarkPropDirty("YAxisRef");
