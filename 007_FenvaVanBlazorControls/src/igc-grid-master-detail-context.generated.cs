@@ -127,9 +127,9 @@ namespace FenvaVan.Blazor.Controls
             }
             if (this.IsPropDirty("Index"))
             {
-                // Here Index is sent as text, so 3 becomes "3". SerializeCore writes it as a
-                // number instead.
-                args["index"] = this._index.ToString();
+                // Here Index is sent as invariant-culture text, so 3 becomes "3". SerializeCore
+                // writes it as a number instead.
+                args["index"] = this._index.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
