@@ -463,7 +463,7 @@ namespace FenvaVan.Blazor.Controls
 			get { return _dataSourceScript; }
 			set {
 				var old = _dataSourceScript;
-				if (old != value || !IsPropDirty("DataSource")) {MarkPropDirty("DataSource"); OnRefChanged("DataSource", old, value, true, false, ((string refName, object old, object newValue) => { _dataSourceRef = refName; MarkPropDirty("DataSourceRef"); }));}
+				if (old != value || !IsPropDirty("DataSource")) {MarkPropDirty("DataSource"); _dataSourceScript = value; OnRefChanged("DataSource", old, value, true, false, ((string refName, object old, object newValue) => { _dataSourceRef = refName; MarkPropDirty("DataSourceRef"); }));}
 			}
 		}
 
