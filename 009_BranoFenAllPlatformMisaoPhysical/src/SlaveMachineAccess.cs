@@ -874,6 +874,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
             this.timePacketSend = DateTime.Now;
 
             //期待するデータを受けられないとき、内部でタイマを開始されてもよいように、先に開始する
+            this.timeoutTimer.Dispose();
             this.timeoutTimer = new Timer(this.timeoutEventHandler, null, this.packetSendNow.Timeout.Value, Timeout.Infinite);
 
             //受信待機の状態にする
@@ -1057,8 +1058,9 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
             if (this.enableCommunicationControl)
             {
                 //送信して受信を待つ状態以外で受けるデータは破棄する
-                if ((StatusCommunicationControl.Waiting == this.statusCommunicationControl) ||
-                    (StatusCommunicationControl.Receiving == this.statusCommunicationControl))
+                if ((this.packetSendNow != null) &&
+                    ((StatusCommunicationControl.Waiting == this.statusCommunicationControl) ||
+                    (StatusCommunicationControl.Receiving == this.statusCommunicationControl)))
                 {
                     //データ受信中（データ送信中は実行されないが受信中に次の送信はできてしまうので注意）
                     this.statusCommunicationControl = StatusCommunicationControl.Analyzing;
@@ -1180,6 +1182,14 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
                 {
                     //受信バッファをクリアし、使者死後で遅れて受信したデータに混ざらないようにする
                     this.communicationProfile.ClearResponseBuffer();
+
+                    //応答を受けたので、タイムアウトは発生させない
+                    this.timeoutTimer.Dispose();
+
+                    lock (this.objectLockSendPacket)
+                    {
+                        this.packetSendNow = null;
+                    }
 
                     //ログメッセージを発行する
                     try
