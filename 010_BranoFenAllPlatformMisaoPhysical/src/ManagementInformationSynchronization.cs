@@ -170,7 +170,7 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
       {
         periodSynchronizationUsing = 0;
       }
-      else if (period == 0)
+      else if (period == 0 || period > periodSynchronizationUsingBefore)
       {
         ushort periodSynchronizationCandidate = 65535;
         foreach (ushort value in dictionaryPeriodSynchronization.Values)
