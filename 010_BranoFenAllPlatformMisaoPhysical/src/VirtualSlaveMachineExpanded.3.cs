@@ -530,11 +530,11 @@ public partial class VirtualSlaveMachineExpanded : VirtualSlaveMachine, IDisposa
             // the second field is parsed as the baud rate, so a setting without that field throws
             // here before anything is sent.
             int baud = int.Parse(modbus.SettingCommunication.Split(Resource_ptvll.StringComma.ToCharArray()[0])[1]);
-            // Integer division truncates before the "* 2 * 1000" step, so the timeout is in whole
-            // seconds scaled to milliseconds. Example: 2 channels, 10 records, 9600 baud gives (10
-            // + 80) * 10 = 900, 900 / 9600 = 0, so the timeout is 0 and only the margin on the
-            // next line remains.
-            int timeout = (((10 + (countChannel * maximum * 4)) * 10) / baud) * 2 * 1000;
+            // The bit count is scaled by "* 2 * 1000" before dividing by the baud rate, so the
+            // timeout is in milliseconds. Example: 2 channels, 10 records, 9600 baud gives (10
+            // + 80) * 10 = 900, 900 * 2 * 1000 / 9600 = 187, so the timeout is 187 plus the
+            // margin on the next line.
+            int timeout = (((10 + (countChannel * maximum * 4)) * 10) * 2 * 1000) / baud;
             // The margin is always added, so the RTU timeout is never shorter than
             // TimeoutMarginValueSerialCommunication even when the computed part truncates to zero.
             settingsSendPacketModbus.Timeout = timeout + TimeoutMarginValueSerialCommunication;
