@@ -248,17 +248,18 @@ namespace SelControllerLibrary.Ctrl.Function
             {
 
                 // 指定単位グループ番号が監視中の場合は開始前と同様なので成功扱いとする
-                if (m_subFuncAxisMonitor.ContainsKey(tgtAxisGrpNo))
+                if (m_subFuncAxisMonitor.ContainsKey(tgtAxisGrpNo)
+                    && m_subFuncAxisMonitor[tgtAxisGrpNo].IsMonitoring)
                 {
-                    // The entry is added before Start and kept even when Start returns false, so a
-                    // later call finds it and returns true without starting. Entries left by the
-                    // one-shot methods count too, and this dictionary is shared with
-                    // StartMonitorGrpAxis.
+                    // Only an entry that is already monitoring counts as started. Entries left by a
+                    // failed Start or by the one-shot methods are replaced below, and this
+                    // dictionary is shared with StartMonitorGrpAxis.
                     result = true;
                 }
                 // 監視を実質開始。成否を戻り値とする
                 else
                 {
+                    m_subFuncAxisMonitor.Remove(tgtAxisGrpNo);
                     // The cast keeps the low 8 bits of PtnValidLogicAxis, one bit for each of axes
                     // 1 to 8.
                     m_subFuncAxisMonitor.Add(
@@ -401,8 +402,9 @@ namespace SelControllerLibrary.Ctrl.Function
         public void StartMonitorAllAxes(int interval)
         {
 
-            // A new instance is made on each call, and any earlier instance is replaced without
-            // Stop or detaching. The -= on the fresh instance removes nothing.
+            // A new instance is made on each call, and any earlier instance is stopped and
+            // detached first. The -= on the fresh instance removes nothing.
+            this.StopMonitorAllAxes();
             m_SubFunctionAllAxesMonitor 
                 = new SubFunctionAllAxesMonitor(m_ioCommunication, m_infoSelCtrl.InfoControllerCom);
             // 念の為、通知イベントをデタッチ
@@ -1324,12 +1326,12 @@ namespace SelControllerLibrary.Ctrl.Function
 
                             // 番号移動中は特別な処理
                             // 操作対象軸がすべて使用中でなくなったら、次座標に移動する
-                            if (m_isMovingNextPosition)
+                            if (m_isMovingNextPosition && tgtAxisGrpNo == m_tgtAxisGrpNo)
                             {
                                 // A position move counts as finished once no target axis reports
                                 // IsUsingServoAxis in this reply, and an axis missing from the
-                                // dictionary counts as finished. Any monitored group's reply
-                                // reaches this check, because m_tgtAxisGrpNo is not compared here.
+                                // dictionary counts as finished. Only a reply for the group being
+                                // moved reaches this check.
                                 bool isCompletedPerformPosMov = true;
                                 for (int i0 = 0; i0 < m_OperatingParamAxis.TgtAxisNo.Count; i0++)
                                 {
@@ -1433,10 +1435,9 @@ namespace SelControllerLibrary.Ctrl.Function
 
                         }
                     }
-                    // Unlike the other monitor cases, this breaks instead of returning. Control
-                    // therefore continues into the operation-reply switch below with the current
-                    // ExecutingTask.
-                    break;
+                    // Like the other monitor cases, this returns without reaching the
+                    // operation-reply switch below.
+                    return;
 
                 case NameCmd.InqSrvAddDat:
                     {
