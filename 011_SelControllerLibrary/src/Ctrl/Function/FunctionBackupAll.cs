@@ -1731,6 +1731,10 @@ namespace SelControllerLibrary.Ctrl.Function
                         inqNext.SlaveAddress = noAxisPhyModbus;
                         inqNext.AddressRegisterInqTop = (UInt16)(toLastAdr + 1);
                         inqNext.QntRegisterInq = (UInt16)(_addressModbusIdCategoryLast - inqNext.AddressRegisterInqTop + 1);
+                        if (inqNext.QntRegisterInq > 123)
+                        {
+                            inqNext.QntRegisterInq = 123;
+                        }
                     }
                     else
                     {
