@@ -49,7 +49,12 @@ namespace SelControllerLibrary.Ctrl.Function
             m_ioTextFile = new IOFileText();
 
             // コマンド受信の受け取りを登録する
-            m_ioCommunication.Received_Command += Received_Command;
+            // The subscription holds this instance weakly so it can still be collected and finalized.
+            var weakSelf = new WeakReference<FunctionBase<TTypeTask>>(this);
+            m_ioCommunication.Received_Command += (s, e) =>
+            {
+                if (weakSelf.TryGetTarget(out var self)) self.Received_Command(s, e);
+            };
         }
 
         /// <summary>
@@ -57,8 +62,8 @@ namespace SelControllerLibrary.Ctrl.Function
         /// </summary>
         ~FunctionBase()
         {
-            // The handler is removed before disconnecting, so replies arriving during shutdown are
-            // no longer routed to this instance.
+            // Replies arriving after this instance is collected are no longer routed to it, because
+            // the subscription only holds a weak reference.
             m_ioCommunication.Received_Command -= Received_Command;
 
             // Releasing this feature also closes the shared controller connection for any other
