@@ -2542,6 +2542,8 @@ namespace SelControllerLibrary.Ctrl.Function
 
                     if (noAxis2 <= 16)
                     {
+                        size = (ushort)(infoControllerCom.ModbusRegister[noAxis2][1]
+                                    * infoControllerCom.ModbusRegister[noAxis2][2]);
                         InfoInqRegisterModbus param = new InfoInqRegisterModbus();
                         param.SlaveAddress = noAxis2;
                         param.AddressRegisterInqTop = 8;
@@ -2688,7 +2690,7 @@ namespace SelControllerLibrary.Ctrl.Function
                         if (this.m_categoryModbusInq == 0)
                         {
                             // IDカテゴリの情報の取得が終わっているため、次の軸を確認する
-                            noAxis2 = (byte)(noAxis + 1);
+                            noAxis2 = (byte)(noAxis2 + 1);
                             for (; noAxis2 <= 16; noAxis2++)
                             {
                                 if ((infoControllerCom.GetPtnAxisModbusAll() & 1 << noAxis2 - 1) != 0)
