@@ -619,7 +619,7 @@ namespace SelControllerLibrary.Ctrl.Function
                         int index = unconvertedData.IndexOf('.');
                         // The factor comes from the string's layout, so "1.50" becomes 150 while
                         // "1.5" becomes 15. Trailing zeros therefore change the value sent.
-                        changeValue = (long)(convertedDecimal * (decimal)Math.Pow(10, unconvertedData.Length - index - 1));
+                        changeValue = (long)(convertedDecimal * (decimal)Math.Pow(10, index < 0 ? 0 : unconvertedData.Length - index - 1));
                     }
                     if (changeValue == null)
                     {
