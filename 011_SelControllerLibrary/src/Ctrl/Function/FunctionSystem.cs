@@ -506,6 +506,15 @@ namespace SelControllerLibrary.Ctrl.Function
             // フラッシュROMの書き込み実行中の場合
             if (m_executingWriteFROMCmd == NameCmd.WrtFROM)
             {
+                // 監視が停止している場合、完了を確認できないので失敗を通知する
+                if (m_subFuncSystemMonitor.IsMonitoring == false)
+                {
+                    m_isStartMonitorWriteFROM = false;
+                    ExecutingTask = TaskSystem.Idle;
+                    Notice_CommandResult?.Invoke(this, new NoticeCommandResultEventArgs(false, IDFunction.System, NameCmd.WrtFROM, MSG_INFO_MONITOR_NULL));
+                    return;
+                }
+
                 // The write is treated as finished only once a status has arrived since the
                 // command was acknowledged and that status no longer reports a write or erase in
                 // progress. Until then the timer re-arms itself every 50 ms, with no upper bound
