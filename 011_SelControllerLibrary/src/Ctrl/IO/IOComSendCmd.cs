@@ -161,6 +161,7 @@ namespace SelControllerLibrary.Ctrl.IO
                 m_isEnableTimerSendCmd = true;
                 m_sendInterval = interval;
                 m_waitResTime = waitResTime;
+                ret = true;
             }
             return ret;
         }
@@ -341,12 +342,17 @@ namespace SelControllerLibrary.Ctrl.IO
                 }
                 catch
                 {
-                    // Any exception during a send leaves the command as the current one. For a
+                    // Any exception during a send leaves a command that expects a reply as the
+                    // current one, and one that expects none is dropped. For a
                     // command that expects a reply, restarting the wait timer hands it to
                     // Timeout_WaitRes, which then either schedules a resend or reports it.
                     if (m_CurrentSendCmd != null && m_CurrentSendCmd.IsWaitRes)
                     {
                         m_timerWaitRes.Change(m_waitResTime, -1);
+                    }
+                    else
+                    {
+                        m_CurrentSendCmd = null;
                     }
                 }
                 // The send timer is one-shot and is re-armed only here, at the end of each tick.
@@ -362,46 +368,53 @@ namespace SelControllerLibrary.Ctrl.IO
         /// </summary>
         private void Timeout_WaitRes(object sender)
         {
-            // The timer is disabled first so this one-shot callback does not fire again until a
-            // send restarts it.
-            m_timerWaitRes.Change(-1, -1);
-            // The reply was already taken by PullInfoWaitResCmd, or the thread was stopped.
-            if (m_CurrentSendCmd == null)
+            // The command is taken under the lock and its timeout is reported after the lock is
+            // released: the report's handlers send through IOCommunication's lock, which the
+            // receive side holds while it takes this one.
+            InfoSendCmd timedOutCmd = null;
+            lock (m_objectLockCommand)
             {
-                return;
-            }
-            // A software reset is reported on its first timeout and is never resent, whatever
-            // m_maxNumRetrySend is.
-            if (m_CurrentSendCmd.CmdName == NameCmd.SoftwareReset)
-            {
-                Noticed_TimeoutWaitRes?.Invoke(this, new EventArges.NoticedTimeoutWaitResEventArgs(m_CurrentSendCmd));
+                // The timer is disabled first so this one-shot callback does not fire again until a
+                // send restarts it.
+                m_timerWaitRes.Change(-1, -1);
+                // The reply was already taken by PullInfoWaitResCmd, or the thread was stopped.
+                if (m_CurrentSendCmd == null)
+                {
+                    return;
+                }
+                // A software reset is reported on its first timeout and is never resent, whatever
+                // m_maxNumRetrySend is.
+                if (m_CurrentSendCmd.CmdName == NameCmd.SoftwareReset)
+                {
+                    timedOutCmd = m_CurrentSendCmd;
+                }
+                // SetFncCtl1 issued for IDFunction.Communication is likewise reported on the first
+                // timeout without any resend. The same command under another function ID goes through
+                // the normal retry count.
+                else if (m_CurrentSendCmd.FunctionID == IDFunction.Communication && m_CurrentSendCmd.CmdName == NameCmd.SetFncCtl1)
+                {
+                    timedOutCmd = m_CurrentSendCmd;
+                }
+                // Only commands that reach this test are retried. Each resend in ThreadSendCmd raises
+                // m_countRetrySend by one. With m_maxNumRetrySend = 3, the command goes out once plus
+                // three resends and is reported on the fourth timeout. With 0, it is reported on the
+                // first timeout with no resend.
+                else if (m_countRetrySend >= m_maxNumRetrySend)
+                {
+                    timedOutCmd = m_CurrentSendCmd;
+                }
+                else
+                {
+                    // Nothing is sent from the timeout callback. The next send tick sees this flag,
+                    // resends the current command, increments the retry count and restarts the wait timer.
+                    // A retry therefore goes out up to one send interval, plus the post-receive wait,
+                    // after the timeout.
+                    m_RetrySend = true;
+                    return;
+                }
                 m_CurrentSendCmd = null;
-                return;
             }
-            // SetFncCtl1 issued for IDFunction.Communication is likewise reported on the first
-            // timeout without any resend. The same command under another function ID goes through
-            // the normal retry count.
-            if (m_CurrentSendCmd.FunctionID == IDFunction.Communication && m_CurrentSendCmd.CmdName == NameCmd.SetFncCtl1)
-            {
-                Noticed_TimeoutWaitRes?.Invoke(this, new EventArges.NoticedTimeoutWaitResEventArgs(m_CurrentSendCmd));
-                m_CurrentSendCmd = null;
-                return;
-            }
-            // Only commands that reach this test are retried. Each resend in ThreadSendCmd raises
-            // m_countRetrySend by one. With m_maxNumRetrySend = 3, the command goes out once plus
-            // three resends and is reported on the fourth timeout. With 0, it is reported on the
-            // first timeout with no resend.
-            if (m_countRetrySend >= m_maxNumRetrySend)
-            {
-                Noticed_TimeoutWaitRes?.Invoke(this, new EventArges.NoticedTimeoutWaitResEventArgs(m_CurrentSendCmd));
-                m_CurrentSendCmd = null;
-                return;
-            }
-            // Nothing is sent from the timeout callback. The next send tick sees this flag,
-            // resends the current command, increments the retry count and restarts the wait timer.
-            // A retry therefore goes out up to one send interval, plus the post-receive wait,
-            // after the timeout.
-            m_RetrySend = true;
+            Noticed_TimeoutWaitRes?.Invoke(this, new EventArges.NoticedTimeoutWaitResEventArgs(timedOutCmd));
         }
 
         /// <summary>
@@ -1354,7 +1367,7 @@ namespace SelControllerLibrary.Ctrl.IO
                 Acc = (ushort)(paramAxisCtrl.Acc * 100m),
                 Dcl = (ushort)(paramAxisCtrl.Dcl * 100m),
                 TypCrd = paramAxisCtrl.TypCrd,
-                TypMov = paramAxisCtrl.TypCrd,
+                TypMov = paramAxisCtrl.TypMov,
                 Inch = (uint)(paramAxisCtrl.Inch * 1000m),
                 TypCrdMov = paramAxisCtrl.TypCrdMov,
                 Posture = paramAxisCtrl.Posture,
