@@ -389,12 +389,12 @@ namespace SelControllerLibrary.Ctrl.IO
                     calcSum &= 0xff;
 
                     //チェックサム取得
-                    ulong checkSum = Convert.ToUInt64(Encoding.ASCII.GetString(new byte[2] {
+                    bool isHexSum = ulong.TryParse(Encoding.ASCII.GetString(new byte[2] {
                         (byte)recvCmd[recvCmd.Count - COMMAND_CHECK_SUM_UPPER_OFFSET],
-                        (byte)recvCmd[recvCmd.Count - COMMAND_CHECK_SUM_LOWER_OFFSET] }), 16);
+                        (byte)recvCmd[recvCmd.Count - COMMAND_CHECK_SUM_LOWER_OFFSET] }), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out ulong checkSum);
 
                     //チェックサムが同じであれば処理を行う //及び データ内容が正常であれば読み込みを行う
-                    if (calcSum == checkSum && IsValidCmndData(recvCmd.ToArray()) == true)
+                    if (isHexSum && calcSum == checkSum && IsValidCmndData(recvCmd.ToArray()) == true)
                     {
                         // The pending command is taken off only after the checksum and content
                         // both match, so an unrelated or corrupt frame leaves it waiting for its
