@@ -464,7 +464,8 @@ namespace SelControllerLibrary.Ctrl.SubFunction
                                         {
                                             for (m_noAxisLogicMonitor = 1; m_noAxisLogicMonitor <= 8; m_noAxisLogicMonitor++)
                                             {
-                                                if ((m_infoController.InfoAxisGrp[m_noGroupAxisMonitor].PtnValidLogicAxis & 1 << m_noAxisLogicMonitor - 1) != 0
+                                                if (m_infoController.InfoAxisGrp.ContainsKey(m_noGroupAxisMonitor)
+                                                    && (m_infoController.InfoAxisGrp[m_noGroupAxisMonitor].PtnValidLogicAxis & 1 << m_noAxisLogicMonitor - 1) != 0
                                                     && (m_infoController.InfoAxisGrp[m_noGroupAxisMonitor].infoAxes[m_noAxisLogicMonitor - 1].NoAxisModbus > 0))
                                                 {
                                                     isRegisterGroupValid = true;
@@ -552,7 +553,8 @@ namespace SelControllerLibrary.Ctrl.SubFunction
                                             {
                                                 for (m_noAxisLogicMonitor = 1; m_noAxisLogicMonitor <= 8; m_noAxisLogicMonitor++)
                                                 {
-                                                    if ((m_infoController.InfoAxisGrp[m_noGroupAxisMonitor].PtnValidLogicAxis & 1 << m_noAxisLogicMonitor - 1) != 0
+                                                    if (m_infoController.InfoAxisGrp.ContainsKey(m_noGroupAxisMonitor)
+                                                        && (m_infoController.InfoAxisGrp[m_noGroupAxisMonitor].PtnValidLogicAxis & 1 << m_noAxisLogicMonitor - 1) != 0
                                                         && (m_infoController.InfoAxisGrp[m_noGroupAxisMonitor].infoAxes[m_noAxisLogicMonitor - 1].NoAxisModbus > 0))
                                                     {
                                                         isRegisterGroupValid = true;
