@@ -81,7 +81,7 @@ namespace SelControllerLibrary.Ctrl.SubFunction {
             }
             // This is a one-off send that leaves the timer and the flags alone. A failed send is
             // reported through the event, and the result is still true.
-            if(!this.m_ioCommunication.SendCmd(this.m_parameter1, this.m_parameter2, this.m_typeController, true,  this.m_functionID, this.m_cmdName)){
+            if(!this.m_ioCommunication.SendCmd(this.m_parameter1, this.m_parameter2, type, true,  this.m_functionID, this.m_cmdName)){
                 this.Noticed_MonitorSendFailure?.Invoke(this, new EventArgs());
             }
             return true;
@@ -131,7 +131,7 @@ namespace SelControllerLibrary.Ctrl.SubFunction {
                 }
                 switch(e.InfoReceivedCmd.CmdName){
                     case NameCmd.InqStatAxisUnitAxis:
-                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() != typeof(KeyValuePair<byte, Dictionary<int, InfoAxisStatus>>)) || (this.m_parameter1.GetType() == typeof(byte)))){
+                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() == typeof(KeyValuePair<byte, Dictionary<int, InfoAxisStatus>>)) && (this.m_parameter1.GetType() == typeof(byte)))){
                             KeyValuePair<byte, Dictionary<int, InfoAxisStatus>> recvData = (KeyValuePair<byte, Dictionary<int, InfoAxisStatus>>)e.InfoReceivedCmd.RecvData;
                             byte parameter1Value = 0;
                             parameter1Value = (byte)(object)this.m_parameter1;
@@ -144,7 +144,7 @@ namespace SelControllerLibrary.Ctrl.SubFunction {
                         }
                         break;
                         case NameCmd.InqSrvAddDat:
-                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() != typeof(KeyValuePair<byte, Dictionary<int, InfoServoAddData>>)) || (this.m_parameter1.GetType() == typeof(byte)))){
+                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() == typeof(KeyValuePair<byte, Dictionary<int, InfoServoAddData>>)) && (this.m_parameter1.GetType() == typeof(byte)))){
                             KeyValuePair<byte, Dictionary<int, InfoServoAddData>> recvData = (KeyValuePair<byte, Dictionary<int, InfoServoAddData>>)e.InfoReceivedCmd.RecvData;
                             byte parameter1Value = 0;
                             parameter1Value = (byte)(object)this.m_parameter1;
@@ -154,7 +154,7 @@ namespace SelControllerLibrary.Ctrl.SubFunction {
                         }
                         break;
                     case NameCmd.InqInfoMntActAllAxesMonitor:
-                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() != typeof(KeyValuePair<byte, Dictionary<int, InfoDataMaintenance>>)) || (this.m_parameter1.GetType() == typeof(InfoInqMaintenance)))){
+                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() == typeof(KeyValuePair<byte, Dictionary<int, InfoDataMaintenance>>)) && (this.m_parameter1.GetType() == typeof(InfoInqMaintenance)))){
                             KeyValuePair<byte, Dictionary<int, InfoDataMaintenance>> recvData = (KeyValuePair<byte, Dictionary<int, InfoDataMaintenance>>)e.InfoReceivedCmd.RecvData;
                             byte parameter1Value = 0;
                             // For maintenance inquiries the reply key is matched against the axis
@@ -166,7 +166,7 @@ namespace SelControllerLibrary.Ctrl.SubFunction {
                         }
                         break;
                     case NameCmd.InqTotalMileageRsel:
-                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() == typeof(uint[])) || (this.m_parameter1.GetType() == typeof(byte)))){
+                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() == typeof(uint[])) && (this.m_parameter1.GetType() == typeof(byte)))){
                             uint[] recvData = (uint[])e.InfoReceivedCmd.RecvData;
                             byte parameter1Value = 0;
                             parameter1Value = (byte)(object)this.m_parameter1;
@@ -178,7 +178,7 @@ namespace SelControllerLibrary.Ctrl.SubFunction {
                         }
                         break;
                     case NameCmd.InqStatAxisSpecCrdUnitGrpAxis:
-                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() != typeof(KeyValuePair<byte, InfoAxisStatus[]>)) || (this.m_parameter1.GetType() == typeof(byte)))){
+                        if(this.m_parameter1 != null && ((e.InfoReceivedCmd.RecvData.GetType() == typeof(KeyValuePair<byte, InfoAxisStatus[]>)) && (this.m_parameter1.GetType() == typeof(byte)))){
                             KeyValuePair<byte, InfoAxisStatus[]> recvData = (KeyValuePair<byte, InfoAxisStatus[]>)e.InfoReceivedCmd.RecvData;
                             byte parameter1Value = 0;
                             parameter1Value = (byte)(object)this.m_parameter1;
