@@ -714,7 +714,7 @@ namespace SelControllerLibrary.IO.File
             bool functionRet = false;
             // The comparison is case-sensitive and without the dot: 'pos.rspt' passes, 'pos.RSPT'
             // does not.
-            string pathExtension = Path.GetExtension(filePath).Substring(1);
+            string pathExtension = Path.GetExtension(filePath).TrimStart('.');
 
             switch (type)
             {
