@@ -232,7 +232,7 @@ namespace BranoFen.Windows.ElephantGui
                 global::TeachingSoftware.Properties.ResourceApplicationControl.CommandStart);
 
             // A reply with five fields or fewer leaves the result at Ng.
-            if (messageGeted.Length > 4)
+            if (messageGeted.Length > 5)
             {
                 if (messageGeted[4] == global::TeachingSoftware.Properties.ResourceApplicationControl.OptionFalse)
                 {
