@@ -206,7 +206,8 @@ namespace BranoFen.Windows.ElephantGui
             // Only an OptionFalse flag with the MonitorOff code counts as stopped.
             if (messageGeted.Length > 4)
             {
-                if (messageGeted[4] == global::TeachingSoftware.Properties.ResourceApplicationControl.OptionFalse)
+                if (messageGeted.Length > 5 &&
+                    messageGeted[4] == global::TeachingSoftware.Properties.ResourceApplicationControl.OptionFalse)
                 {
                     if (messageGeted[5] == CommandErrorMonitorOff.ToString(
                         global::TeachingSoftware.Properties.ResourceNotLanguage.StringFormatHexadecimal))
