@@ -715,7 +715,7 @@ namespace BranoFen.Windows.ElephantGui
                 out var analyzeMethodList ) )
             {
                 // 振り分けるメソッドが見つかったらメソッドを呼び出す
-                foreach ( ApplicationControlGui.AnalyzeErrorMessage analyzeMethod in analyzeMethodList )
+                foreach ( ApplicationControlGui.AnalyzeErrorMessage analyzeMethod in new List<ApplicationControlGui.AnalyzeErrorMessage>( analyzeMethodList ) )
                 {
                     analyzeMethod.Invoke( InformationMessageBasic );
                 }
@@ -762,7 +762,7 @@ namespace BranoFen.Windows.ElephantGui
                 out var analyzeMethodList ) )
             {
                 // 振り分けるメソッドが見つかったらメソッドを呼び出す
-                foreach ( ApplicationControlGui.AnalyzeQuestionMessage analyzeMethod in analyzeMethodList )
+                foreach ( ApplicationControlGui.AnalyzeQuestionMessage analyzeMethod in new List<ApplicationControlGui.AnalyzeQuestionMessage>( analyzeMethodList ) )
                 {
                     analyzeMethod.Invoke( informationMessageQuestion );
                 }
