@@ -215,7 +215,7 @@ namespace BranoFen.Windows.ElephantGui
 
             // 電源ユニットの気にすべき停止応答(51225:一時停止中(終了処理中）)（51224:プログラム実行中）
             // 注：他系統の停止応答は気にしない
-            if ( retMessage.Length > 4 && retMessage[ 4 ] == ResourceApplicationControl.OptionFalse )
+            if ( retMessage.Length > 5 && retMessage[ 4 ] == ResourceApplicationControl.OptionFalse )
             {
                 // The expected code is formatted into the reply's hex form and compared as text.
                 // 51225 gives Ok and 51224 gives NonSupport.
