@@ -222,7 +222,7 @@ namespace BranoFen.Windows.ElephantGui
 
             // マネージャの気にすべき停止応答(51225:一時停止中)（51224:プログラム実行中）
             // 注：他系統の停止応答は気にしない
-            if ( retMessage.Length > 4 && retMessage[ 4 ] == ResourceApplicationControl.OptionFalse )
+            if ( retMessage.Length > 5 && retMessage[ 4 ] == ResourceApplicationControl.OptionFalse )
             {
                 // Compared as formatted hex text. 51225 gives Ok and 51224 gives NonSupport.
                 if ( retMessage[ 5 ] == (51225).ToString(
