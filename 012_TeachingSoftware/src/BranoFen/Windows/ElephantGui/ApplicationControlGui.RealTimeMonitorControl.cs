@@ -125,6 +125,7 @@ namespace BranoFen.Windows.ElephantGui
         internal override MonitorStartCheckResult CheckMonitorStart( ushort? idTarget )
         {
             bool isJudgeSuccess = false;
+            string[] getCheckStatus = null;
             MonitorStartCheckResult monitorStartCheckResult = MonitorStartCheckResult.Ng;
 
             // 1,起動判定(送信＞受信)
@@ -148,7 +149,7 @@ namespace BranoFen.Windows.ElephantGui
                 else
                 {
                     // 起動判定が失敗した場合は、2,参照判定(送信＞受信) をする
-                    string[] getCheckStatus = ApplicationControlGui.SendRequestMessage(
+                    getCheckStatus = ApplicationControlGui.SendRequestMessage(
                         ActuatorMonitor.MessageCheckRealtimeStatus ,
                         idTarget ,
                         GetIdSequence() ,
@@ -170,13 +171,28 @@ namespace BranoFen.Windows.ElephantGui
                 try
                 {
                     // Field 5 is read as a hex code. If it is missing or invalid, the code falls
-                    // to a value that is not 51224, which gives Ng.
+                    // to a value that is not 51224, which gives Ng unless the reference reply
+                    // holds 51224.
                     retCode = Convert.ToUInt16(
                         retMessage[ 5 ] , 16 );
                 }
                 catch ( Exception e )
                 {
                     retCode = 52519; // IGNORED
+                }
+                if ( retCode != 51224 && getCheckStatus != null )
+                {
+                    try
+                    {
+                        if ( Convert.ToUInt16( getCheckStatus[ 5 ] , 16 ) == 51224 )
+                        {
+                            retCode = 51224;
+                        }
+                    }
+                    catch ( Exception )
+                    {
+                        // IGNORED
+                    }
                 }
                 // 他、処理実行中の応答コードかどうかを判定をする
                 switch ( retCode ) // 起動、参照判定の戻りが処理実行中の場合はNonSupportとして返す
