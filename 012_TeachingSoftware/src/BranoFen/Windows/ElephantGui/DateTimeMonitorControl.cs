@@ -203,7 +203,7 @@ namespace BranoFen.Windows.ElephantGui
                 global::TeachingSoftware.Properties.ResourceApplicationControl.CommandStart);
 
             // A short reply, or a flag other than OptionFalse, leaves the result at Ng.
-            if (messageGeted.Length > 4)
+            if (messageGeted.Length > 5)
             {
                 if (messageGeted[4] == global::TeachingSoftware.Properties.ResourceApplicationControl.OptionFalse)
                 {
