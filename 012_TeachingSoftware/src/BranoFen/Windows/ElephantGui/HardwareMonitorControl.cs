@@ -146,7 +146,7 @@ namespace BranoFen.Windows.ElephantGui
             // 開始中なのかを判断する。
             /* --------------------- */
             if (sendMessage.Length > IndexIsFinished)
-                if (sendMessage[IndexIsFinished] == ResourceApplicationControl.OptionFalse)
+                if (sendMessage[IndexIsFinished] == ResourceApplicationControl.OptionFalse && sendMessage.Length > IndexErrorCode)
                     if (sendMessage[IndexErrorCode] == ErrCodeAlreadyAtState.ToString(ResourceNotLanguage.StringFormatHexadecimal))
                         temp = MonitorStartCheckResult.Ok;
                     else if (sendMessage[IndexErrorCode] == ErrCodeCommand.ToString(ResourceNotLanguage.StringFormatHexadecimal))
