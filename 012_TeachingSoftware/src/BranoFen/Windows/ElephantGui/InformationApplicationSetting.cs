@@ -1450,6 +1450,7 @@ namespace BranoFen.Windows.ElephantGui
             dataSettingComma.Append(this.m_sizeWindow.Height);
             sendData.Append(this.ConnectSettingData(dataSettingComma.ToString()));
 
+            sendData.Append(this.ConnectSettingData(""));
             //サイドメニューの幅
             sendData.Append(this.ConnectSettingData(this.m_widthSideMenu.ToString()));
             //ソフトウェアの設定(安全回路の状態)
