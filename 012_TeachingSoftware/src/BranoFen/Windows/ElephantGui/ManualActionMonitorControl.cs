@@ -137,7 +137,7 @@ namespace BranoFen.Windows.ElephantGui
             /* --------------------- */
             // 開始中なのかを判断する。
             /* --------------------- */
-            if (sendMessage.Length > IndexIsFinished)
+            if (sendMessage.Length > IndexErrorCode)
                 if (sendMessage[IndexIsFinished] == ResourceApplicationControl.OptionFalse)
                     if (sendMessage[IndexErrorCode] == ErrCodeAlreadyAtState.ToString(ResourceNotLanguage.StringFormatHexadecimal))
                         temp = MonitorStartCheckResult.Ok;
