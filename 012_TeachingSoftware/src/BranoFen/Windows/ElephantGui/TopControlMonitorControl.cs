@@ -172,7 +172,7 @@ namespace BranoFen.Windows.ElephantGui
 
             // A stop counts as confirmed only when the start status reads false, so a true flag or
             // a short reply leaves the result at Ng.
-            if ( ( 4 < messageResponse.Length) && ( TeachingSoftware.Properties.ResourceApplicationControl.OptionFalse == messageResponse[4])) {
+            if ( ( 5 < messageResponse.Length) && ( TeachingSoftware.Properties.ResourceApplicationControl.OptionFalse == messageResponse[4])) {
 
                // The code is compared as formatted hex text against index 5 rather than parsed, so
                // the result depends on the reply using the same hex format; an illegal-operation
