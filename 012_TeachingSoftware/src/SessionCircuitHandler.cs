@@ -163,11 +163,10 @@ public class SessionCircuitHandler : CircuitHandler
                 {
                     foreach (var infocon in Services._40_FunctionCommunication.TypeSel.ConnectionManagerSel.Instance.GetInfoConnectedControllerAll())
                     {
-                        // This reassigns controlSel, so the per-controller stop below then acts on
-                        // the last controller enumerated, not necessarily this session's
-                        // controller.
-                        controlSel = Services._00_FunctionBasicApplication.SelCtrlManager.Instance.GetControlSel(infocon.IpAddressController);
-                        controlSel?.FuncAxisOpe.StopMonitorAllAxes();
+                        // A separate variable is used so the per-controller stop below still acts
+                        // on this session's controller.
+                        SelControllerLibrary.Ctrl.ControlSelManager controlSelConnected = Services._00_FunctionBasicApplication.SelCtrlManager.Instance.GetControlSel(infocon.IpAddressController);
+                        controlSelConnected?.FuncAxisOpe.StopMonitorAllAxes();
                     }
                 }
             }
