@@ -1029,7 +1029,7 @@ namespace TeachingSoftware.CALLANO_Expand.AlarmInfoControl
             {
                 // 結果通知
                 OnReceivedResultGetAlarmDataMachineList(
-                    true, informationMessageError.IdTarget.Value,
+                    false, informationMessageError.IdTarget.Value,
                     new Data._90_AlarmInfoControl.TypeCon.ReceivedDataGetAlarmDataMachineList(new List<Data._90_AlarmInfoControl.TypeCon.AlarmInformation>()));
 
             }
