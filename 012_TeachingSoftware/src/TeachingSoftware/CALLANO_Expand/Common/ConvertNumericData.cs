@@ -396,9 +396,9 @@ internal static class ConvertNumericData
             if (!string.IsNullOrEmpty(presentCulture.NumberFormat.NumberGroupSeparator))
             {
                 // When the culture has a group separator, this path parses with AllowThousands
-                // alone, so a decimal point or sign in the text makes it fail and return
+                // and a leading sign, so a decimal point in the text makes it fail and return
                 // long.MinValue.
-                return long.Parse(baseString, NumberStyles.AllowThousands);
+                return long.Parse(baseString, NumberStyles.AllowThousands | NumberStyles.AllowLeadingSign);
             }
 
             // Reached only when the culture has an empty group separator, as with the command and
