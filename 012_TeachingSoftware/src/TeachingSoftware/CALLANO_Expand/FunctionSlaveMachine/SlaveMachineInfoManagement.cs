@@ -583,8 +583,8 @@ namespace TeachingSoftware.CALLANO_Expand.FunctionSlaveMachine
                     string[] sentMessage2 = ApplicationControlGui.SendRequestMessage(BranoFen.Windows.ElephantGui.SlaveMachineControl.MessageGetAxisNameData,
                                     informationSlaveMachine.IdTarget, ApplicationControlGui.GetIdSequence(), null);
 
-                    receivedMessage = BranoFen.Windows.ElephantGui.ApplicationControlGui.JudgeExchangeMessage(sentMessage, TeachingSoftware.Properties.ResourceApplicationControl.ResponseChecked,
-                                    TeachingSoftware.Properties.ResourceApplicationControl.ResponseName, TeachingSoftware.Properties.ResourceApplicationControl.ResponseStatus);
+                    receivedMessage = BranoFen.Windows.ElephantGui.ApplicationControlGui.JudgeExchangeMessage(sentMessage2, TeachingSoftware.Properties.ResourceApplicationControl.ResponseGot,
+                                    TeachingSoftware.Properties.ResourceApplicationControl.ResponseName, TeachingSoftware.Properties.ResourceApplicationControl.ResponseData);
 
                     if (receivedMessage != null)
                     {
