@@ -51,7 +51,7 @@ namespace TeachingSoftware.CALLANO_Expand.FunctionSupport
             this.IdTargetControlDatas[idTarget].ErrorMessageCallProcess = ResourceJapanese.MessageFailedGetSupportData;
 
             // 返却値
-            bool response = true;
+            bool response = false;
 
             // サポートを作る
             string infoSupportName = BranoFen.Windows.ElephantGui.ApplicationControlGui.ConvertTextTopLower(typeSupport.ToString());
