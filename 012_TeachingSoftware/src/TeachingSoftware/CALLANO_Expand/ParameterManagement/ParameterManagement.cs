@@ -483,7 +483,9 @@ namespace TeachingSoftware.CALLANO_Expand.ParameterManagement
                         // must match a TypeFormatData name exactly.
                         attributeItem.TypeFormat = (TypeFormatData)Enum.Parse(typeof(TypeFormatData), typeDataText);
 
-                        if (attributeItem.TypeFormat == TypeFormatData.Decimal)
+                        if (attributeItem.TypeFormat == TypeFormatData.Decimal
+                            || attributeItem.TypeFormat == TypeFormatData.Hexadecimal
+                            || attributeItem.TypeFormat == TypeFormatData.Binary)
                         {
                             string minValue = string.Empty;
                             string maxValue = string.Empty;
