@@ -741,7 +741,8 @@ namespace TeachingSoftware.CALLANO_Expand.PositionDataControl
                 {
                     if (!string.IsNullOrEmpty(record))
                     {
-                        executed = record.Split(Properties.ResourceNotLanguage.Comma)[this.GetColumnIndex(TypeItemPositionData.Number, attribute.AttributeItemPositions)];
+                        // Received records carry every column, so the index counts all attributes.
+                        executed = record.Split(Properties.ResourceNotLanguage.Comma)[attribute.AttributeItemPositions.FindIndex(x => x.TypeItem == TypeItemPositionData.Number)];
                         break;
                     }
                 }
