@@ -42,6 +42,7 @@ public class AttributeItemPosition
         {
             TypeItem = TypeItem,
             TypeFormat = TypeFormat,
+            CanTransfer = CanTransfer,
             CanWrite = CanWrite,
             MaximumLength = MaximumLength,
             IsSign = IsSign,
