@@ -39,7 +39,7 @@ namespace TeachingSoftware.Data._44_FunctionMonitor.TypeSel
                     // The field is assigned before the event is raised, so handlers that read the
                     // property back get the new value.
                     _currentPosition = value;
-                    OnPropertyChanged(nameof(_currentPosition));
+                    OnPropertyChanged(nameof(CurrentPosition));
                 }
             }
         }
@@ -55,7 +55,7 @@ namespace TeachingSoftware.Data._44_FunctionMonitor.TypeSel
                 if(_errCodeAxis != value)
                 {
                     _errCodeAxis = value;
-                    OnPropertyChanged(nameof(_errCodeAxis));
+                    OnPropertyChanged(nameof(ErrCodeAxis));
                 }
             }
         }
@@ -76,7 +76,7 @@ namespace TeachingSoftware.Data._44_FunctionMonitor.TypeSel
                 if (_isUsingServoAxis != value)
                 {
                     _isUsingServoAxis = value;
-                    OnPropertyChanged(nameof(_isUsingServoAxis));
+                    OnPropertyChanged(nameof(IsUsingServoAxis));
                 }
             }
         }
@@ -112,7 +112,7 @@ namespace TeachingSoftware.Data._44_FunctionMonitor.TypeSel
                 if (_isServoOn != value)
                 {
                     _isServoOn = value;
-                    OnPropertyChanged(nameof(_isServoOn));
+                    OnPropertyChanged(nameof(IsServoOn));
                 }
             }
         }
@@ -480,7 +480,7 @@ namespace TeachingSoftware.Data._44_FunctionMonitor.TypeSel
                 if (_infoError != value)
                 {
                     _infoError = value;
-                    OnPropertyChanged(nameof(_infoError));
+                    OnPropertyChanged(nameof(InfoError));
                 }
             }
         }
