@@ -275,9 +275,8 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
             }
 
             // Any unknown symbols are grouped into a single Rsv entry with an empty value, however
-            // many there are. If Rsv itself was already present, this Add throws on the duplicate
-            // key.
-            if (isContainedUnknownSymbol)
+            // many there are. If Rsv itself was already present, its entry is kept as it is.
+            if (isContainedUnknownSymbol && !m_dictionaryDisplayDataAlarmOccurredInformation.ContainsKey(m_dictionaryNameAlarmOccurredInformation[ResourceNotLanguage.DataOccurredAlarmSymbolRsv]))
             {
                 m_dictionaryDisplayDataAlarmOccurredInformation.Add(m_dictionaryNameAlarmOccurredInformation[ResourceNotLanguage.DataOccurredAlarmSymbolRsv], string.Empty);
             }
