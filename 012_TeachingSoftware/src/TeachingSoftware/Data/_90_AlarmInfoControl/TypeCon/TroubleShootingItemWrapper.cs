@@ -57,8 +57,8 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
             }
             // The candidates are tried in order: the name as given, then the last underscore
             // turned into a hyphen, then "_J" inserted before the last underscore, then "_J"
-            // inserted and that same position turned into a hyphen. For example, A_B becomes A-B,
-            // then A_J_B, then A_J-B.
+            // inserted and the original underscore turned into a hyphen. For example, A_B becomes
+            // A-B, then A_J_B, then A_J-B.
             if (File.Exists(imagesPath + "/" + pngPath + ".png"))
             {
                 // Jreのpngファイルがある場合
@@ -102,8 +102,8 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
                     {
                         // _Jで結合したパターンも見つからなかったので両方をと-に置き換えるパターンを確認。
 
-                        src = pngPath.LastIndexOf('_');
-                        // The index src still points at the original underscore in the new string,
+                        src = imgPathPlus.LastIndexOf('_');
+                        // The index src points at the original underscore in the new string,
                         // which follows the inserted "_J". So A_J_B becomes A_J-B.
                         StringBuilder sb = new StringBuilder(imgPathPlus);
                         sb[src] = '-';
