@@ -99,8 +99,8 @@ public partial class AccountManagementHome
     /// </summary>
     private async void ScrollToUnderOptionFormSection()
     {
-        // This method is async void, so OnAfterRenderAsync does not await it and any exception
-        // here escapes the render pipeline.
+        // This method is async void, so OnAfterRenderAsync does not await it; browser interop
+        // failures are therefore handled here.
         await _semaphore.WaitAsync();
         try
         {
@@ -113,6 +113,10 @@ public partial class AccountManagementHome
                 // The id must match the div id "underOptionFormSection" in the markup.
                 await JS.InvokeVoidAsync("scrollToElement", "underOptionFormSection");
             };
+        }
+        catch (Exception ex) when (ex is JSException or JSDisconnectedException or OperationCanceledException)
+        {
+            // The scroll is cosmetic; a failed or cancelled browser call is ignored.
         }
         finally
         {
