@@ -286,6 +286,9 @@ namespace TeachingSoftware.Pages._01_FunctionAuthentication.Authentication
             // _toast is set by the reference capture in BuildRenderTree. The toast is rendered on
             // every pass, and this method runs only from a form submit, so the first render has
             // already filled it.
+            // Render first so the toast receives the new message as its parameter.
+            StateHasChanged();
+            await Task.Yield();
             await _toast!.ShowAsync();
             return;
         }
