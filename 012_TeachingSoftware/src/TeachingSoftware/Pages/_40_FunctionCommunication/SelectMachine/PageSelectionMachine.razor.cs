@@ -774,6 +774,7 @@ public partial class PageSelectionMachine
             }
             else
             {
+                _isSelecting = false;
                 _errorMessage = ResourceJapanese.MessageFailedConnectConnectionRoute;
 
                 await ShowAlert(_errorMessage);
@@ -1080,7 +1081,8 @@ public partial class PageSelectionMachine
         LayoutService.MessageBox.ChildContent = builder =>
         {
             builder.OpenComponent<ContentMessageParameterCorrection>(0);
-            builder.AddContent(1, content);
+            builder.AddAttribute(1, nameof(ContentMessageParameterCorrection.Text), content.Text);
+            builder.AddAttribute(2, nameof(ContentMessageParameterCorrection.IdTargets), content.IdTargets);
             builder.CloseComponent();
         };
         LayoutService.MessageBox.ButtonType = ButtonType.YesNo;
@@ -1101,6 +1103,8 @@ public partial class PageSelectionMachine
     {
         // Both answers here reuse the safety-circuit setter, so they record IsSafetyCircuit and
         // continue the selection flow.
+        LayoutService.MessageBox.OnClickButtonYes -= OnClickButtonYesEnabledEnableFunction;
+        LayoutService.MessageBox.OnClickButtonNo -= OnClickButtonNoEnabledEnableFunction;
         SetIsSafetyCircuit(true);
     }
 
@@ -1111,6 +1115,8 @@ public partial class PageSelectionMachine
     /// <param name="e">イベント情報</param>
     private void OnClickButtonNoEnabledEnableFunction(object? sender, EventArgs e)
     {
+        LayoutService.MessageBox.OnClickButtonYes -= OnClickButtonYesEnabledEnableFunction;
+        LayoutService.MessageBox.OnClickButtonNo -= OnClickButtonNoEnabledEnableFunction;
         SetIsSafetyCircuit(false);
     }
 
