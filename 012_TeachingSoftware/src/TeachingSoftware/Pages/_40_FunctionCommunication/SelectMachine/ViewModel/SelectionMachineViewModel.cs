@@ -565,9 +565,9 @@ namespace TeachingSoftware.Pages._40_FunctionCommunication.SelectMachine.ViewMod
         /// <summary>
         /// 更新完了時の処理
         /// </summary>
-        private void OnCompletedUpdate()
+        private async void OnCompletedUpdate()
         {
-            ReadFileKeywordSetting().ConfigureAwait(true);
+            await ReadFileKeywordSetting().ConfigureAwait(true);
 
             SetDataGridSelectionMachines();
 
