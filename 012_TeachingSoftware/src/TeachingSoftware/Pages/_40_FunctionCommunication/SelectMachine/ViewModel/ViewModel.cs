@@ -93,10 +93,11 @@ public class ConnectionMachineViewModel : IDisposable
     /// </summary>
     private void Initialize()
     {
-        // Dispose runs first so the Elapsed handler is detached before it is attached again.
+        // The Elapsed handler is detached first so that it is not attached again on top of itself.
         // Without this, each restart would add another handler and every tick would update the
-        // data several times. It also stops the timer before the fresh start below.
-        Dispose();
+        // data several times. The timer is also stopped before the fresh start below.
+        _timerUpdateData.Elapsed -= _timerUpdateData_Elapsed;
+        _timerUpdateData.Stop();
         //進捗初期化
         Progress = 0;
         //DataGridのデータソース初期化
