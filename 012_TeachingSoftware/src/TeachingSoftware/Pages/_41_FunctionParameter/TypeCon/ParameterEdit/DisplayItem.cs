@@ -61,10 +61,9 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit
 					break;
 
 				case InputType.Select:
-					// int.Parse throws on an empty or non-integer value, unlike the Text branch; a
-					// key that was filtered out by the limits yields an empty string.
-					var key = int.Parse(Value);
-					if(ListSelection.ContainsKey(key))
+					// An empty or non-integer value yields an empty string, as does a key that was
+					// filtered out by the limits.
+					if(int.TryParse(Value, out int key) && ListSelection.ContainsKey(key))
 					{
 						displayText = ListSelection[key];
 					}
@@ -86,6 +85,7 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit
 			// Only select-type rows get choices; calling this for any other type leaves
 			// ListSelection unchanged.
 			if(ItemAttribute.InputType != InputType.Select) { return; }
+			ListSelection.Clear();
 
 			// The EC series has its own numbering; unlisted EC numbers return with no choices and
 			// never fall through to the general table below.
