@@ -269,14 +269,16 @@ namespace TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList
                 if (!UserParameterDataStore.IsRegisteredLocationChanged)
 				{
 					UserParameterDataStore.IsRegisteredLocationChanged = true;
+
+                    var js = JS;
+                    // Each navigation resets the JS swipe detection.
+                    Navigation.LocationChanged += async (sender, e) => 
+                    {
+                        await js.InvokeVoidAsync("resetSwipeDetection");
+                    };
                 }
 
                 await JS.InvokeVoidAsync("initializeSwipeDetection", "swipeArea", "OnSwipeDetected", DotNetObjectReference.Create(this));
-                // Each navigation resets the JS swipe detection.
-                Navigation.LocationChanged += async (sender, e) => 
-                {
-					await JS.InvokeVoidAsync("resetSwipeDetection");
-				};
 
 				// If this session uses the controller, the page is online. Otherwise the offline
 				// target is used. If neither applies, _idTargetFunc stays 0 and _isOffline stays
