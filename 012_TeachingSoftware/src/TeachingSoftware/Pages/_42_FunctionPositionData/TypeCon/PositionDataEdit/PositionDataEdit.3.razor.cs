@@ -51,6 +51,9 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 }
                 catch
                 {
+                    _isActuatorMoving = false;
+                    _workingPopup?.ShowPopup(ResourceJapanese.MessageFailurMovePosition);
+                    _workingPopup?.SetStatus(false, false, ResourceJapanese.MessageFailurMovePosition);
                     return;
                 }
                 // The continuous flag is set before the call so the same value is passed to
@@ -84,6 +87,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             }
 
             object[]? selectedRows = await _grid.GetCurrentSelectedRowsAsync();
+            selectedRows ??= [];
             // The first selected row wins, as long as its text parses as a number.
             if (selectedRows.Length >= 1)
             {
