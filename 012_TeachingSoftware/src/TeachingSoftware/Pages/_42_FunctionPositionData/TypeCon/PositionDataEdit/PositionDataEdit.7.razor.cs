@@ -108,7 +108,8 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                     }
 
                     // A Newton force unit is shown in newtons only on EC controllers; other
-                    // controllers show percent. Every non-Newton unit type falls back to newtons.
+                    // controllers show percent. A percent unit type is shown in percent; every
+                    // other unit type falls back to newtons.
                     if (this._typeUnitForce == TypeUnitForce.Newton)
                     {
                         if (this._isEc)
@@ -121,6 +122,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                             this.UseUnitNewton = false;
                             this._unitString = ResourceNotLanguage.UnitPercentWithoutParenthese;
                         }
+                    }
+                    else if (this._typeUnitForce == TypeUnitForce.Percent)
+                    {
+                        this.UseUnitNewton = false;
+                        this._unitString = ResourceNotLanguage.UnitPercentWithoutParenthese;
                     }
                     else
                     {
