@@ -151,7 +151,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                     )
                     {
                         // DataPositionLineから直接値を設定
-                        PositionData[targetRowIndex] = new ItemPositionDisplay(UseUnitNewton, InfoDataPosition.DataPosition.ListData[0].ListItemData, InfoDataPosition) { Number = dispData.Number };
+                        PositionData[targetRowIndex] = new ItemPositionDisplay(UseUnitNewton, InfoDataPosition.DataPosition.ListData[targetRowIndex].ListItemData, InfoDataPosition) { Number = dispData.Number };
                         NotifyUpdateRow(targetRowIndex);
                         UpdatePushingEditableStateRow(targetRowIndex);
 
@@ -292,7 +292,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                         {
                             // 選択定義による動的判定
 
-                            if (ary[InvalidValueIndex] == string.Empty)
+                            if (InvalidValueIndex < ary.Length && ary[InvalidValueIndex] == string.Empty)
                             {
                                 ary[j] = "0.01";
                             }
@@ -1108,8 +1108,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 }
                 catch
                 {
-                    // When no position can be resolved, the method returns with _isActuatorMoving
-                    // still true.
+                    // When no position can be resolved, the moving state is cleared and the failure
+                    // is shown.
+                    _isActuatorMoving = false;
+                    _workingPopup?.ShowPopup(ResourceJapanese.MessageFailurMovePosition);
+                    _workingPopup?.SetStatus(false, false, ResourceJapanese.MessageFailurMovePosition);
                     return;
                 }
                 _isContinuous = false;
