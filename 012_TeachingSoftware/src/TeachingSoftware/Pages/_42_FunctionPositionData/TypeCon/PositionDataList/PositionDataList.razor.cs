@@ -92,6 +92,8 @@ public partial class PositionDataList : MonitorPageBase, IDisposable
 
     private string _defaultContentHash = string.Empty;
 
+    private EventHandler<LocationChangedEventArgs>? _locationChangedHandler;
+
     private string PageTitle => _pageRoute.Name;
 
     [Parameter]
@@ -184,10 +186,11 @@ public partial class PositionDataList : MonitorPageBase, IDisposable
                 await JS.InvokeVoidAsync("initializeSwipeDetection", "swipeArea", "OnSwipeDetected", DotNetObjectReference.Create(this));
 
                 // ページ遷移時にタッチ動作をリセットする処理を追加
-                Navigation.LocationChanged += async (_, _) =>
+                _locationChangedHandler = async (_, _) =>
                 {
                     await JS.InvokeVoidAsync("resetSwipeDetection");
                 };
+                Navigation.LocationChanged += _locationChangedHandler;
 
                 if (_workingPopup != null)
                 {
@@ -221,7 +224,7 @@ public partial class PositionDataList : MonitorPageBase, IDisposable
                 }
                 else
                 {
-                    this.Navigation.NavigateTo($"/{PageRouteProvider.GetPageRoute(Enumeration.PageId.CON_INCHING_JOG).Route}/{IpAddress}/{_addressSlave}", false, false);
+                    this.Navigation.NavigateTo($"/{PageRouteProvider.GetPageRoute(Enumeration.PageId.CON_INCHING_JOG).Route}/{IpAddress}/{_addressSlave:X2}", false, false);
                 }
             }
             SetStatusLoading(false);
@@ -586,6 +589,11 @@ public partial class PositionDataList : MonitorPageBase, IDisposable
 
     public override void Dispose()
     {
+        if (_locationChangedHandler != null)
+        {
+            Navigation.LocationChanged -= _locationChangedHandler;
+            _locationChangedHandler = null;
+        }
         base.Dispose();
     }
 
