@@ -352,14 +352,16 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataEd
             {
                 decimal? dVal = null;
 
-                // An unparsable value or an axis beyond the array stores null, so bad input clears
-                // the cell. An index at or beyond Axis.Length still reaches the indexed store
-                // below.
+                // An unparsable value stores null, so bad input clears the cell. An index at or
+                // beyond Axis.Length stores nothing.
                 if (axisNumber < SrcPositionData.Axis.Length && decimal.TryParse(value, out decimal num))
                 {
                     dVal = num;
                 }
-                SrcPositionData.Axis[axisNumber] = dVal;
+                if (axisNumber < SrcPositionData.Axis.Length)
+                {
+                    SrcPositionData.Axis[axisNumber] = dVal;
+                }
             }
             #endregion
 
