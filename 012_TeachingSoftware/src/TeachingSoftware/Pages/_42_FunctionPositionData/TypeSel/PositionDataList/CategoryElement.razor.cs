@@ -49,7 +49,7 @@ public class CategoryElement : ComponentBase
 		builder.OpenElement(2, "select");
 		// SelectedValue only sets the initial selection; a choice the user makes is not written
 		// back here, so the parent must pass the new value in.
-		builder.AddAttribute(3, "Value", SelectedValue);
+		builder.AddAttribute(3, "value", SelectedValue);
 		builder.AddAttribute(4, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, OnSelectChanged));
 		// Every option reuses sequences 5 to 7; duplicate values in Values give options that
 		// cannot be told apart in the change event.
