@@ -188,11 +188,11 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataLi
 				return;
 			}
 
-			// 有効状態ではなかったら、停止ボタンのイベント以外は無視する(停止のみ受け付ける)
-			if((!_canActuatorControl) && (buttonId != STOP_BUTTON_ID))
+			// 有効状態ではなかったら、停止ボタンのイベントと押下中のボタンを離したとき以外は無視する
+			if((!_canActuatorControl) && (buttonId != STOP_BUTTON_ID) && (isPushing || (buttonId != _pushingButtonId)))
 			{
-				// With control off only stop is handled, so stop still reaches the actuator even
-				// when moving is not allowed.
+				// With control off only stop and the release of the held button are handled, so stop
+				// still reaches the actuator even when moving is not allowed.
 				return;
 			}
 
