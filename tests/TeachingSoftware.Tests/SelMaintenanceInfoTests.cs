@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Net;
 using ControllerSimulator.Sel;
 using SelControllerLibrary.Data;
@@ -81,6 +82,26 @@ public class SelMaintenanceInfoTests : IDisposable
         WaitFor(NameCmd.InitInfoMnt);
         Assert.Equal(0u, ReadTotalMovementCount());
         Assert.False(_simulator.State.MaintenanceMemoryError);
+    }
+
+    /// <summary>A value as the page takes it with a group separator ("1,000") is set as that number, not scaled by the
+    /// length of the text.</summary>
+    [Fact]
+    public void MaintenanceInfo_ValueWithAGroupSeparatorIsSetAsItsNumber()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        try
+        {
+            Assert.True(_maintenance.SetInfoMntAct(1, 1, "1,000", "TotalMovementCount").Result);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+        WaitFor(NameCmd.SetInfoMntAct);
+
+        Assert.Equal(1000u, _simulator.State.Groups[1].Axes[0].Maintenance[1]);
     }
 
     /// <summary>
