@@ -70,4 +70,26 @@ public class SelInchingJogTests : IDisposable
         Assert.Equal(stopped, axis.Position);
         service.StopMonitor();
     }
+
+    /// <summary>The move type an operation is given (CP, as the position edit page sends its choice) reaches the
+    /// controller's operating conditions beside the coordinate type.</summary>
+    [Fact]
+    public void Inching_SendsItsMoveTypeInTheOperatingConditions()
+    {
+        _simulator.State.Groups[1].Axes[0].ServoOn = true;
+        var service = new ControlTestOperationActuatorService { TargetGrpAxisNo = 1 };
+        service.SetControlSel(_manager);
+        var operated = new TaskCompletionSource<NoticeOperateAxisResultEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+        _manager.FuncAxisOpe.RegistEventNoticeOperateAxisResult((_, e) => operated.TrySetResult(e));
+        Assert.True(service.StartMonitor());
+        Assert.True(Until(() => service.StatusInfoAxis.TryGetValue(1, out InfoAxisStatus s) && s.IsServoOn), "no axis status");
+
+        var inching = new ParameterAxisCtrl { TgtAxisNo = [1], Vel = 100, Acc = 0.3m, Dcl = 0.3m, Inch = 0.5m, IsPlus = true, TypCrd = 0, TypMov = 1 };
+        Assert.True(service.OperateJogInching(inching));
+        Assert.True(operated.Task.Wait(Wait), "no operation result");
+
+        SelOperatingConditions opCnd = _simulator.State.Groups[1].OpCnd;
+        Assert.Equal((0u, 1u), (opCnd.TypCrd, opCnd.TypMov));
+        service.StopMonitor();
+    }
 }
