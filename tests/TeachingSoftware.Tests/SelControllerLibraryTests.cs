@@ -174,6 +174,22 @@ public class SelControllerLibraryTests : IDisposable
         }
     }
 
+    /// <summary>A flash ROM write whose status monitor is stopped while it waits for the controller (as a closing
+    /// session stops it) ends with a failure instead of waiting for ever.</summary>
+    [Fact]
+    public void FlashRomWrite_EndsWhenItsStatusMonitorIsStopped()
+    {
+        Assert.True(Connect().Result);
+        var written = new TaskCompletionSource<NoticeCommandResultEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+        _manager.FuncSystem.RegistEventNoticeCommandResult((_, e) => { if (e.NameCmd == NameCmd.WrtFROM) written.TrySetResult(e); });
+
+        Assert.True(_manager.FuncSystem.WriteFROM(false, false, true, true));
+        _manager.FuncSystem.StopMonitor();
+
+        Assert.True(written.Task.Wait(Wait), "the write never ended");
+        Assert.False(written.Task.Result.Result);
+    }
+
     [Fact]
     public void MonitorRelated_ReadsFlagsAndIntegerVariables()
     {
