@@ -95,4 +95,25 @@ public class TestInfoDataPositionSel : IDisposable
         service.EditPositionLine(new PositionData(3, [9m, null]));  // a new edit drops what could be redone
         Assert.False(service.IsCanRedo);
     }
+
+    /// <summary>A position file chosen without an extension is refused with the library's message, not an exception.</summary>
+    [Fact]
+    public void ReadFile_WithoutAnExtension_IsRefusedWithAMessage()
+    {
+        string folder = Directory.CreateTempSubdirectory("selposition").FullName;
+        try
+        {
+            string file = Path.Combine(folder, "positions");
+            File.WriteAllText(file, string.Empty);
+            var service = new InfoDataPositionService();
+            service.SetControlSel(_manager);
+            byte axisGrpNo = 0;
+
+            Assert.NotEqual(string.Empty, service.ReadFileDataPosition(file, false, ref axisGrpNo));
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
 }
