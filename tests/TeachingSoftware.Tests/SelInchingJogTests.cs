@@ -1,9 +1,12 @@
 using System.Diagnostics;
 using System.Net;
+using Bunit;
 using ControllerSimulator.Sel;
+using Microsoft.AspNetCore.Components.Web;
 using SelControllerLibrary.Ctrl;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.EventArges;
+using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataList;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeSel;
 
 namespace TeachingSoftware.Tests;
@@ -91,5 +94,26 @@ public class SelInchingJogTests : IDisposable
         SelOperatingConditions opCnd = _simulator.State.Groups[1].OpCnd;
         Assert.Equal((0u, 1u), (opCnd.TypCrd, opCnd.TypMov));
         service.StopMonitor();
+    }
+
+    [Fact]
+    public async Task AMoveButtonReleasedAfterTheServoWentOffStillReachesThePage()
+    {
+        // The page's buttons: (+) is held, the servo goes off, then (+) is released; the page gets the release
+        // (its jog halt) and the other direction is enabled again.
+        using var context = new BunitContext();
+        var front = new List<bool>();
+        var area = context.Render<InchingJogControlArea>(p => p
+            .Add(a => a.OnMoveFrontButtonClicked, pushing => { front.Add(pushing); return Task.CompletedTask; }));
+        area.Instance.SetControlActive(true);
+        area.Render(_ => { });
+        await area.FindAll("button")[2].TouchStartAsync(new TouchEventArgs());
+        area.Instance.SetControlActive(false);
+        await area.FindAll("button")[2].TouchEndAsync(new TouchEventArgs());
+
+        Assert.Equal([true, false], front);
+        area.Instance.SetControlActive(true);
+        area.Render(_ => { });
+        Assert.False(area.FindAll("button")[0].HasAttribute("disabled"));
     }
 }
