@@ -263,4 +263,27 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Same(root, layout.FindByName("root"));
         Assert.Same(content, layout.FindByName("monitor"));
     }
+
+    [Fact]
+    public void PivotDimensionsAndValuesClearedToNullAreSentAsCleared()
+    {
+        var configuration = new IgbPivotConfiguration
+        {
+            Rows = new[] { new IgbPivotDimension { MemberName = "Axis" } },
+            Values = new[] { new IgbPivotValue { Member = "Speed" } },
+        };
+        configuration.Rows = null;
+        configuration.Columns = null;
+        configuration.Values = null;
+        configuration.Filters = null;
+        var column = new IgbPivotGridColumn { Dimensions = null };
+        var value = new IgbPivotValue { AggregateList = new[] { new IgbPivotAggregator() } };
+        value.AggregateList = null;
+
+        var sent = JsonDocument.Parse(RendererSerializer.ToJson(configuration)).RootElement;
+        Assert.Equal(JsonValueKind.Null, sent.GetProperty("rows").ValueKind);
+        Assert.Equal(JsonValueKind.Null, sent.GetProperty("values").ValueKind);
+        Assert.Null(column.Dimensions);
+        Assert.Null(value.AggregateList);
+    }
 }
