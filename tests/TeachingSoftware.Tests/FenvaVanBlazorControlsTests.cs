@@ -286,4 +286,16 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Null(column.Dimensions);
         Assert.Null(value.AggregateList);
     }
+
+    [Fact]
+    public void LabelTemplatesAndAWorkerSetByScriptReachTheBrowserByTheirNames()
+    {
+        var chart = new IgbRadialBaseChart { AngleAxisLabelScript = "angleLabel", ValueAxisLabelScript = "valueLabel" };
+        var tiles = new IgbHeatTileGenerator { WebWorkerInstanceScript = "heatWorker" };
+
+        var sent = JsonDocument.Parse(RendererSerializer.ToJson(chart)).RootElement;
+        Assert.Equal("angleLabel", sent.GetProperty("angleAxisLabelRef").GetString());
+        Assert.Equal("valueLabel", sent.GetProperty("valueAxisLabelRef").GetString());
+        Assert.Equal("heatWorker", JsonDocument.Parse(RendererSerializer.ToJson(tiles)).RootElement.GetProperty("webWorkerInstanceRef").GetString());
+    }
 }
