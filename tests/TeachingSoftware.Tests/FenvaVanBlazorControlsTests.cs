@@ -298,4 +298,22 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Equal("valueLabel", sent.GetProperty("valueAxisLabelRef").GetString());
         Assert.Equal("heatWorker", JsonDocument.Parse(RendererSerializer.ToJson(tiles)).RootElement.GetProperty("webWorkerInstanceRef").GetString());
     }
+
+    [Fact]
+    public void APropertyEditorPanelSendsItsDescriptionsAgainWhenOneInItsMarkupChanges()
+    {
+        RenderFragment Description(string label) => b =>
+        {
+            b.OpenComponent<IgbPropertyEditorPropertyDescription>(0);
+            b.AddAttribute(1, nameof(IgbPropertyEditorPropertyDescription.PropertyPath), "Speed");
+            b.AddAttribute(2, nameof(IgbPropertyEditorPropertyDescription.Label), label);
+            b.CloseComponent();
+        };
+        var panel = _ctx.Render<IgbPropertyEditorPanel>(p => p.AddChildContent(Description("Speed")));
+        Assert.Equal("Speed", LastPayload().GetProperty("props").GetProperty("properties")[0].GetProperty("label").GetString());
+
+        panel.Render(p => p.AddChildContent(Description("Speed (mm/s)")));
+
+        Assert.Equal("Speed (mm/s)", LastPayload().GetProperty("props").GetProperty("properties")[0].GetProperty("label").GetString());
+    }
 }
