@@ -316,4 +316,16 @@ public class FenvaVanBlazorControlsTests : IDisposable
 
         Assert.Equal("Speed (mm/s)", LastPayload().GetProperty("props").GetProperty("properties")[0].GetProperty("label").GetString());
     }
+
+    [Fact]
+    public void ARowIslandTakenOffThePageLeavesItsGridsChildLayouts()
+    {
+        var grid = _ctx.Render<IgbHierarchicalGrid>(p => p
+            .AddChildContent<IgbRowIsland>(i => i.Add(r => r.ChildDataKey, "Axes")));
+        Assert.Single(grid.Instance.ContentChildLayoutList);
+
+        grid.Render(p => p.AddChildContent(""));
+
+        Assert.Empty(grid.Instance.ContentChildLayoutList);
+    }
 }
