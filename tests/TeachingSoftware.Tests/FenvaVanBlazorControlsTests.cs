@@ -328,4 +328,17 @@ public class FenvaVanBlazorControlsTests : IDisposable
 
         Assert.Empty(grid.Instance.ContentChildLayoutList);
     }
+
+    [Fact]
+    public void AChartsAxisLabelScriptsAreKeptAndSentByTheirNames()
+    {
+        var chart = _ctx.Render<IgbCategoryChart>(p => p
+            .Add(c => c.XAxisLabelScript, "axisLabelX")
+            .Add(c => c.YAxisLabelScript, "axisLabelY"));
+
+        Assert.Equal("axisLabelX", chart.Instance.XAxisLabelScript);
+        var props = LastPayload().GetProperty("props");
+        Assert.Equal("axisLabelX", props.GetProperty("xAxisLabelRef").GetString());
+        Assert.Equal("axisLabelY", props.GetProperty("yAxisLabelRef").GetString());
+    }
 }
