@@ -7,6 +7,7 @@ using TeachingSoftware.Services;
 using TeachingSoftware.Data._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Services._90_AlarmInfoControl.TypeCon;
 using TeachingSoftware.Services._81_FunctionSoftwareReset.TypeCon;
+using TeachingSoftware.Services._76_FunctionCommon;
 
 namespace TeachingSoftware.Tests;
 
@@ -64,6 +65,23 @@ public sealed class AlarmListConTests : IDisposable
             await Task.Delay(200);
         }
         Assert.Equal((ushort)0, device.GetRegister(0x0400));
+    }
+
+    [Fact]
+    public async Task ASupportQueryTheControllerGivesNoAnswerToIsNotTakenAsSupport()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        var automaticConnection = factory.Services.GetRequiredService<AutomaticConnectionService>();
+        for (int wait = 0; wait < 240 && !automaticConnection.IsCompletedConnecting; wait++)
+        {
+            await Task.Delay(500);
+        }
+        ushort idTarget = ConnectionManager.Instance.GetInfoConnection("127.0.0.2", 1)!.IdTargetFunc;
+
+        // The alarm detail's controller settings ask whether the actuator has the UM encoder; the functions layer
+        // answers that query for the simulated controller with an error, which is no support.
+        var support = factory.Services.GetRequiredService<CallanoSupervisionManager>().SupportInfoMonitorManagement;
+        Assert.False(support.GetInfoSupport(idTarget, BranoFen.AllPlatform.Misao.FunctionsLayerLibrary.ObjectSupport.elctrAbsEncodeQfPiezoGyro));
     }
 
     [Fact]
