@@ -341,4 +341,39 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Equal("axisLabelX", props.GetProperty("xAxisLabelRef").GetString());
         Assert.Equal("axisLabelY", props.GetProperty("yAxisLabelRef").GetString());
     }
+
+    [Fact]
+    public void AToolbarAndAStateTakenOutOfAGridLeaveItsLists()
+    {
+        var grid = _ctx.Render<IgbGrid>(p => p
+            .Add(g => g.Data, new List<Row> { new Row { Name = "axis1", Value = 10 } })
+            .AddChildContent(b =>
+            {
+                b.OpenComponent<IgbGridToolbar>(0);
+                b.CloseComponent();
+                b.OpenComponent<IgbGridState>(1);
+                b.CloseComponent();
+            }));
+        Assert.Single(grid.Instance.ActualToolbar);
+        Assert.Single(grid.Instance.ActualStateComponents);
+
+        grid.Render(p => p.AddChildContent(b => { }));
+
+        Assert.Empty(grid.Instance.ActualToolbar);
+        Assert.Empty(grid.Instance.ActualStateComponents);
+    }
+
+    [Fact]
+    public void FunnelLabelFormattersAndConditionalStyleValuesAreSentByTheirRefs()
+    {
+        var funnel = new IgbFunnelChart { FormatInnerLabelScript = "innerLabel", FormatOuterLabelScript = "outerLabel" };
+        var style = new IgbGridConditionalStyleProperty { ValueScript = "styleValue", MinimumInputValue = 5 };
+
+        var sentFunnel = JsonDocument.Parse(RendererSerializer.ToJson(funnel)).RootElement;
+        Assert.Equal("innerLabel", sentFunnel.GetProperty("formatInnerLabelRef").GetString());
+        Assert.Equal("outerLabel", sentFunnel.GetProperty("formatOuterLabelRef").GetString());
+        var sentStyle = JsonDocument.Parse(RendererSerializer.ToJson(style)).RootElement;
+        Assert.Equal("styleValue", sentStyle.GetProperty("valueRef").GetString());
+        Assert.Equal(style.Name + "/MinimumInputValue", sentStyle.GetProperty("minimumInputValueRef").GetString());
+    }
 }
