@@ -42,7 +42,6 @@ namespace FenvaVan.Blazor.Controls
         }
         #endregion
         #region CoercionMethods
-        string _coercionMethodsRef;
         object _coercionMethods;
         string _coercionMethodsScript;
         /// <summary>
@@ -91,6 +90,7 @@ namespace FenvaVan.Blazor.Controls
                 string oldValue = _coercionMethodsScript;
                 if (oldValue != value || !IsPropDirty("CoercionMethods")) {
                     MarkPropDirty("CoercionMethods");
+                    _coercionMethodsScript = value;
                     bool isCode = true;
                     OnRefChanged<string>(
                         nameof(CoercionMethods),

@@ -263,4 +263,117 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Same(root, layout.FindByName("root"));
         Assert.Same(content, layout.FindByName("monitor"));
     }
+
+    [Fact]
+    public void PivotDimensionsAndValuesClearedToNullAreSentAsCleared()
+    {
+        var configuration = new IgbPivotConfiguration
+        {
+            Rows = new[] { new IgbPivotDimension { MemberName = "Axis" } },
+            Values = new[] { new IgbPivotValue { Member = "Speed" } },
+        };
+        configuration.Rows = null;
+        configuration.Columns = null;
+        configuration.Values = null;
+        configuration.Filters = null;
+        var column = new IgbPivotGridColumn { Dimensions = null };
+        var value = new IgbPivotValue { AggregateList = new[] { new IgbPivotAggregator() } };
+        value.AggregateList = null;
+
+        var sent = JsonDocument.Parse(RendererSerializer.ToJson(configuration)).RootElement;
+        Assert.Equal(JsonValueKind.Null, sent.GetProperty("rows").ValueKind);
+        Assert.Equal(JsonValueKind.Null, sent.GetProperty("values").ValueKind);
+        Assert.Null(column.Dimensions);
+        Assert.Null(value.AggregateList);
+    }
+
+    [Fact]
+    public void LabelTemplatesAndAWorkerSetByScriptReachTheBrowserByTheirNames()
+    {
+        var chart = new IgbRadialBaseChart { AngleAxisLabelScript = "angleLabel", ValueAxisLabelScript = "valueLabel" };
+        var tiles = new IgbHeatTileGenerator { WebWorkerInstanceScript = "heatWorker" };
+
+        var sent = JsonDocument.Parse(RendererSerializer.ToJson(chart)).RootElement;
+        Assert.Equal("angleLabel", sent.GetProperty("angleAxisLabelRef").GetString());
+        Assert.Equal("valueLabel", sent.GetProperty("valueAxisLabelRef").GetString());
+        Assert.Equal("heatWorker", JsonDocument.Parse(RendererSerializer.ToJson(tiles)).RootElement.GetProperty("webWorkerInstanceRef").GetString());
+    }
+
+    [Fact]
+    public void APropertyEditorPanelSendsItsDescriptionsAgainWhenOneInItsMarkupChanges()
+    {
+        RenderFragment Description(string label) => b =>
+        {
+            b.OpenComponent<IgbPropertyEditorPropertyDescription>(0);
+            b.AddAttribute(1, nameof(IgbPropertyEditorPropertyDescription.PropertyPath), "Speed");
+            b.AddAttribute(2, nameof(IgbPropertyEditorPropertyDescription.Label), label);
+            b.CloseComponent();
+        };
+        var panel = _ctx.Render<IgbPropertyEditorPanel>(p => p.AddChildContent(Description("Speed")));
+        Assert.Equal("Speed", LastPayload().GetProperty("props").GetProperty("properties")[0].GetProperty("label").GetString());
+
+        panel.Render(p => p.AddChildContent(Description("Speed (mm/s)")));
+
+        Assert.Equal("Speed (mm/s)", LastPayload().GetProperty("props").GetProperty("properties")[0].GetProperty("label").GetString());
+    }
+
+    [Fact]
+    public void ARowIslandTakenOffThePageLeavesItsGridsChildLayouts()
+    {
+        var grid = _ctx.Render<IgbHierarchicalGrid>(p => p
+            .AddChildContent<IgbRowIsland>(i => i.Add(r => r.ChildDataKey, "Axes")));
+        Assert.Single(grid.Instance.ContentChildLayoutList);
+
+        grid.Render(p => p.AddChildContent(""));
+
+        Assert.Empty(grid.Instance.ContentChildLayoutList);
+    }
+
+    [Fact]
+    public void AChartsAxisLabelScriptsAreKeptAndSentByTheirNames()
+    {
+        var chart = _ctx.Render<IgbCategoryChart>(p => p
+            .Add(c => c.XAxisLabelScript, "axisLabelX")
+            .Add(c => c.YAxisLabelScript, "axisLabelY"));
+
+        Assert.Equal("axisLabelX", chart.Instance.XAxisLabelScript);
+        var props = LastPayload().GetProperty("props");
+        Assert.Equal("axisLabelX", props.GetProperty("xAxisLabelRef").GetString());
+        Assert.Equal("axisLabelY", props.GetProperty("yAxisLabelRef").GetString());
+    }
+
+    [Fact]
+    public void AToolbarAndAStateTakenOutOfAGridLeaveItsLists()
+    {
+        var grid = _ctx.Render<IgbGrid>(p => p
+            .Add(g => g.Data, new List<Row> { new Row { Name = "axis1", Value = 10 } })
+            .AddChildContent(b =>
+            {
+                b.OpenComponent<IgbGridToolbar>(0);
+                b.CloseComponent();
+                b.OpenComponent<IgbGridState>(1);
+                b.CloseComponent();
+            }));
+        Assert.Single(grid.Instance.ActualToolbar);
+        Assert.Single(grid.Instance.ActualStateComponents);
+
+        grid.Render(p => p.AddChildContent(b => { }));
+
+        Assert.Empty(grid.Instance.ActualToolbar);
+        Assert.Empty(grid.Instance.ActualStateComponents);
+    }
+
+    [Fact]
+    public void FunnelLabelFormattersAndConditionalStyleValuesAreSentByTheirRefs()
+    {
+        var funnel = new IgbFunnelChart { FormatInnerLabelScript = "innerLabel", FormatOuterLabelScript = "outerLabel" };
+        var style = new IgbGridConditionalStyleProperty { ValueScript = "styleValue", MinimumInputValue = 5 };
+
+        var sentFunnel = JsonDocument.Parse(RendererSerializer.ToJson(funnel)).RootElement;
+        Assert.Equal("innerLabel", sentFunnel.GetProperty("formatInnerLabelRef").GetString());
+        Assert.Equal("outerLabel", sentFunnel.GetProperty("formatOuterLabelRef").GetString());
+        var sentStyle = JsonDocument.Parse(RendererSerializer.ToJson(style)).RootElement;
+        Assert.Equal("styleValue", sentStyle.GetProperty("valueRef").GetString());
+        Assert.Equal(style.Name + "/MinimumInputValue", sentStyle.GetProperty("minimumInputValueRef").GetString());
+    }
 }

@@ -1,9 +1,12 @@
 using System.Diagnostics;
 using System.Net;
+using Bunit;
 using ControllerSimulator.Sel;
+using Microsoft.AspNetCore.Components.Web;
 using SelControllerLibrary.Ctrl;
 using SelControllerLibrary.Data;
 using SelControllerLibrary.EventArges;
+using TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataList;
 using TeachingSoftware.Services._42_FunctionPositionData.TypeSel;
 
 namespace TeachingSoftware.Tests;
@@ -69,5 +72,48 @@ public class SelInchingJogTests : IDisposable
         axis.Settle();
         Assert.Equal(stopped, axis.Position);
         service.StopMonitor();
+    }
+
+    /// <summary>The move type an operation is given (CP, as the position edit page sends its choice) reaches the
+    /// controller's operating conditions beside the coordinate type.</summary>
+    [Fact]
+    public void Inching_SendsItsMoveTypeInTheOperatingConditions()
+    {
+        _simulator.State.Groups[1].Axes[0].ServoOn = true;
+        var service = new ControlTestOperationActuatorService { TargetGrpAxisNo = 1 };
+        service.SetControlSel(_manager);
+        var operated = new TaskCompletionSource<NoticeOperateAxisResultEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+        _manager.FuncAxisOpe.RegistEventNoticeOperateAxisResult((_, e) => operated.TrySetResult(e));
+        Assert.True(service.StartMonitor());
+        Assert.True(Until(() => service.StatusInfoAxis.TryGetValue(1, out InfoAxisStatus s) && s.IsServoOn), "no axis status");
+
+        var inching = new ParameterAxisCtrl { TgtAxisNo = [1], Vel = 100, Acc = 0.3m, Dcl = 0.3m, Inch = 0.5m, IsPlus = true, TypCrd = 0, TypMov = 1 };
+        Assert.True(service.OperateJogInching(inching));
+        Assert.True(operated.Task.Wait(Wait), "no operation result");
+
+        SelOperatingConditions opCnd = _simulator.State.Groups[1].OpCnd;
+        Assert.Equal((0u, 1u), (opCnd.TypCrd, opCnd.TypMov));
+        service.StopMonitor();
+    }
+
+    [Fact]
+    public async Task AMoveButtonReleasedAfterTheServoWentOffStillReachesThePage()
+    {
+        // The page's buttons: (+) is held, the servo goes off, then (+) is released; the page gets the release
+        // (its jog halt) and the other direction is enabled again.
+        using var context = new BunitContext();
+        var front = new List<bool>();
+        var area = context.Render<InchingJogControlArea>(p => p
+            .Add(a => a.OnMoveFrontButtonClicked, pushing => { front.Add(pushing); return Task.CompletedTask; }));
+        area.Instance.SetControlActive(true);
+        area.Render(_ => { });
+        await area.FindAll("button")[2].TouchStartAsync(new TouchEventArgs());
+        area.Instance.SetControlActive(false);
+        await area.FindAll("button")[2].TouchEndAsync(new TouchEventArgs());
+
+        Assert.Equal([true, false], front);
+        area.Instance.SetControlActive(true);
+        area.Render(_ => { });
+        Assert.False(area.FindAll("button")[0].HasAttribute("disabled"));
     }
 }
