@@ -26,6 +26,11 @@ namespace SelControllerLibrary.Ctrl.Function
         protected InfoCtrl m_infoSelCtrl;
 
         /// <summary>
+        /// The handler subscribed to the communication object's replies, holding this instance weakly
+        /// </summary>
+        private readonly EventHandler<ReceivedCommandEventArgs> m_receivedCommandWeak;
+
+        /// <summary>
         /// 現在、実行しているタスク情報（列挙子）
         /// </summary>
         public TTypeTask? ExecutingTask { get; set; }
@@ -51,10 +56,11 @@ namespace SelControllerLibrary.Ctrl.Function
             // コマンド受信の受け取りを登録する
             // The subscription holds this instance weakly so it can still be collected and finalized.
             var weakSelf = new WeakReference<FunctionBase<TTypeTask>>(this);
-            m_ioCommunication.Received_Command += (s, e) =>
+            m_receivedCommandWeak = (s, e) =>
             {
                 if (weakSelf.TryGetTarget(out var self)) self.Received_Command(s, e);
             };
+            m_ioCommunication.Received_Command += m_receivedCommandWeak;
         }
 
         /// <summary>
@@ -62,9 +68,8 @@ namespace SelControllerLibrary.Ctrl.Function
         /// </summary>
         ~FunctionBase()
         {
-            // Replies arriving after this instance is collected are no longer routed to it, because
-            // the subscription only holds a weak reference.
-            m_ioCommunication.Received_Command -= Received_Command;
+            // The weak subscription is removed, so it no longer stays on the communication object.
+            m_ioCommunication.Received_Command -= m_receivedCommandWeak;
 
             // Releasing this feature also closes the shared controller connection for any other
             // user of the same communication object.
