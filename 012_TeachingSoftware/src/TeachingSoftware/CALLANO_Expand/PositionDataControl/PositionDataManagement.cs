@@ -772,39 +772,6 @@ namespace TeachingSoftware.CALLANO_Expand.PositionDataControl
             return listDataPosition;
         }
 
-        /// <summary>
-        /// get column index
-        /// </summary>
-        /// <param name="typeItemPositionData">Type item position data</param>
-        /// <param name="attributeItemPositions">List of item attribute positoin</param>
-        /// <returns>column index. if it is not found, return -1</returns>
-        private int GetColumnIndex(
-            TypeItemPositionData typeItemPositionData,
-            List<AttributeItemPosition> attributeItemPositions)
-        {
-            int columnIndex = -1;
-            int index = 0;
-            for (int i = 0; i < attributeItemPositions.Count; i++)
-            {
-                // Non-writable attributes are skipped in the count, so the index matches lines
-                // that carry only writable columns, such as those built by
-                // ConvertDataPositionToMessageEc and GetSettingPositionData. Example: with Number
-                // read-only, Position writable and Speed writable, Speed gives 1 and Number gives
-                // -1.
-                if (attributeItemPositions[i].CanWrite)
-                {
-                    if (attributeItemPositions[i].TypeItem == typeItemPositionData)
-                    {
-                        columnIndex = index;
-                        break;
-                    }
-                    index++;
-                }
-            }
-            // -1 when the item is absent or not writable.
-            return columnIndex;
-        }
-
         #endregion // Common
 
         /// <summary>
