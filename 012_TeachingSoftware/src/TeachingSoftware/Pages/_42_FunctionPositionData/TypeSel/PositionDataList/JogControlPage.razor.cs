@@ -241,6 +241,10 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataLi
         /// </summary>
         public void Dispose()
         {
+            InfoConnectionService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
+            DataPositionService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
+            PositionMenuController.OnMoveSelPositionDataPage -= OnMoveSelPositionDataPage;
+
             if (SelCurrentOperatingService.ParamAxisCtrls.ContainsKey(_axisGrpNo))
             {
                 SelCurrentOperatingService.ParamAxisCtrls[_axisGrpNo].Vel = _paramAxisOperation.Vel;
