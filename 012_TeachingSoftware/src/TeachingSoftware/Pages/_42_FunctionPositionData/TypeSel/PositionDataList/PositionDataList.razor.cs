@@ -283,8 +283,7 @@ public class PositionDataList : ComponentBase, IDisposable
         // A file name in the query means the data comes from a file and not from a live
         // controller. This flag controls the title and how Discard restores data.
         isFileRead = !string.IsNullOrEmpty(FileNameFromUrlQuery);
-        // The same handler is attached to both services. RejectEvent detaches it only from
-        // InfoDataPosition.
+        // The same handler is attached to both services. RejectEvent detaches it from both.
         InfoConnectionService.ReceivedResultAsyncProcess += ReceivedResultAsyncProcess;
         InfoDataPosition.ReceivedResultAsyncProcess += ReceivedResultAsyncProcess;
 
@@ -308,10 +307,7 @@ public class PositionDataList : ComponentBase, IDisposable
             await JS.InvokeVoidAsync("initializeSwipeDetection", "swipeArea", "OnSwipeDetected", DotNetObjectReference.Create(this));
             // Swipe detection is reset on every location change so the script does not keep
             // sending swipes for a page that is no longer shown.
-            Navi.LocationChanged += async (sender, e) =>
-            {
-                await JS.InvokeVoidAsync("resetSwipeDetection");
-            };
+            Navi.LocationChanged += OnLocationChangedResetSwipe;
             PositionMenuController.UpdatedSelPositionData += UpdatedSelPositionData;
             PositionMenuController.OnMoveSelPositionDataPage += OnMoveSelPositionDataPage;
             // The working popup reference exists only after the first render; the OK handler is
@@ -554,9 +550,18 @@ public class PositionDataList : ComponentBase, IDisposable
         StateHasChanged();
     }
 
+    /// <summary> 画面遷移時にスワイプ検出をリセットする </summary>
+    private async void OnLocationChangedResetSwipe(object? sender, LocationChangedEventArgs e)
+    {
+        await JS.InvokeVoidAsync("resetSwipeDetection");
+    }
+
     /// <summary> 画面を閉じるとき </summary>
     public void Dispose()
     {
+        Navi.LocationChanged -= OnLocationChangedResetSwipe;
+        PositionMenuController.UpdatedSelPositionData -= UpdatedSelPositionData;
+        PositionMenuController.OnMoveSelPositionDataPage -= OnMoveSelPositionDataPage;
         // The transfer result handler stays attached while unsaved changes remain, unless the user
         // is moving to another position data page, so a transfer started while leaving can still
         // report progress and results after the page is disposed.
@@ -573,6 +578,7 @@ public class PositionDataList : ComponentBase, IDisposable
     private void RejectEvent()
     {
         InfoDataPosition.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
+        InfoConnectionService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
     }
 
     /// <summary>
@@ -607,6 +613,7 @@ public class PositionDataList : ComponentBase, IDisposable
                         {
                             InvokeAsync(async () =>
                                 await _pageTransitionLock.SetIsNavigationAllowed(true));
+                            _workingPopupMessage = MSG_POSITION_TRANSRATE_SUCCESSFUL;
                             UpdateWorkStatus(e.Result, MSG_POSITION_TRANSRATE_SUCCESSFUL, string.Empty);
                         }
                         else
@@ -975,8 +982,8 @@ public class PositionDataList : ComponentBase, IDisposable
     private void OnWorkingPopupOkButtonClicked()
     {
         _workingPopup?.HidePopup();
-        // This branch compares against _workingPopupMessage, which only holds progress text; the
-        // success text goes to UpdateWorkStatus, so the flash ROM prompt depends on what this
+        // This branch compares against _workingPopupMessage, which holds progress text and the
+        // success text once a transfer finishes, so the flash ROM prompt depends on what this
         // field holds at that moment.
         if (_workingPopupMessage == MSG_POSITION_TRANSRATE_SUCCESSFUL && _isExitPosition)
         {
