@@ -296,7 +296,10 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 				m_maxNumberData = Math.Max(m_splitStringDataInput.Length, m_splitStringDataOutput.Length);
 			}
 
-			GetDisplayList(true);
+			if (!m_isCloseFormLoadProcessing)
+			{
+				GetDisplayList(true);
+			}
 
 			// An unset (default) connection status disables the forced output button.
 			if (_connectionManager.GetInfoController(idSlave).StatusConnect == default(StatusConnection))
@@ -759,7 +762,10 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 			// reads them.
 			lock (this)
 			{
-				GetDisplayList(m_IsDisplayName);
+				if (!m_isCloseFormLoadProcessing)
+				{
+					GetDisplayList(m_IsDisplayName);
+				}
 			}
 
 			System.Text.StringBuilder sb = new();
