@@ -83,6 +83,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
             if (firstRender)
             {
                 // Function.
+                OnStartMainMonitor();
                 _timer = new System.Timers.Timer(100) { AutoReset = false, Enabled = false };
                 _timer.Elapsed += new ElapsedEventHandler(timerMonitor_Tick);
                 _timer.Start();
