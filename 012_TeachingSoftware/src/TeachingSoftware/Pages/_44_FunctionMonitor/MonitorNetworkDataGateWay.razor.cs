@@ -533,7 +533,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                         }
 
                         // マスタ→ゲートウェイのアドレス
-                        item.AddressMasterToGateway = ResourceNotLanguage.Plus + (m_DisplayItems.Count + Convert.ToInt32(m_listInputData[indexInCategory][2], Settings.NumberConvertBaseHex) + countWords).ToString(ResourceNotLanguage.Hexa2);
+                        item.AddressMasterToGateway = ResourceNotLanguage.Plus + (m_DisplayItems.Count + Convert.ToInt32(m_listInputData[indexInCategory][2], Settings.NumberConvertBaseHex)).ToString(ResourceNotLanguage.Hexa2);
 
                         // 表示形式に合わせて入力データを設定
                         if (displayTypeSelected == "2")
@@ -556,6 +556,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
             lock (this)
             {
                 bool bIsSetDisplayValiable = false;
+                int rowCountOutput = 0;
                 for (int indexInCategory = 0; indexInCategory < m_listOutputData.Count; indexInCategory++)
                 {
                     string nameTarget = GetResourceName(m_listOutputData[indexInCategory][0]);
@@ -566,10 +567,11 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                     }
 
                     // 照合するアドレス
-                    string valueOutputDataAddress = ResourceNotLanguage.Plus + (indexInCategory + Convert.ToInt32(m_listOutputData[indexInCategory][2], Settings.NumberConvertBaseHex)).ToString(ResourceNotLanguage.Hexa2);
+                    string valueOutputDataAddress = ResourceNotLanguage.Plus + (rowCountOutput + Convert.ToInt32(m_listOutputData[indexInCategory][2], Settings.NumberConvertBaseHex)).ToString(ResourceNotLanguage.Hexa2);
 
                     // Address size in words
                     int addressSizeForOutput = (m_listOutputData[indexInCategory][3].Length / Settings.WordStringLength);
+                    rowCountOutput += addressSizeForOutput;
 
                     // Output values held by that address
                     string[] valueOutputDataWords = new string[addressSizeForOutput];
@@ -593,9 +595,9 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                                 int newIdx = DisplayItemsIndex + i;
                                 if (newIdx >= m_DisplayItems.Count) break;
 
-                                // This address adds both newIdx and i, so the displayed output
-                                // address can differ from the input address it matched.
-                                m_DisplayItems[newIdx].AddressGatewayToMaster = ResourceNotLanguage.Plus + (newIdx + Convert.ToInt32(m_listOutputData[indexInCategory][2], Settings.NumberConvertBaseHex) + i).ToString(ResourceNotLanguage.Hexa2);
+                                // The output address follows the row index, like the input
+                                // address it matched.
+                                m_DisplayItems[newIdx].AddressGatewayToMaster = ResourceNotLanguage.Plus + (newIdx + Convert.ToInt32(m_listOutputData[indexInCategory][2], Settings.NumberConvertBaseHex)).ToString(ResourceNotLanguage.Hexa2);
 
                                 // 表示形式に合わせて出力データを設定
                                 if (displayTypeSelected == "2")
@@ -1345,12 +1347,15 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
             if (listInputData.Count > 0)
             {
                 string nameTarget = string.Empty;
+                int rowCount = 0;
                 for (int i = 0; i < listInputData.Count; i++)
                 {
                     nameTarget = Properties.ResourceNotLanguage.NetworkDataName + Enum.GetNames(typeof(TypeDataNetwork)).ToList().Find(
                             name => name.ToLower() == listInputData[i][0].ToLower());
                     // ワード数
                     int addressSize = (listInputData[i][3].Length / Settings.WordStringLength);
+                    int rowStart = rowCount;
+                    rowCount += addressSize;
 
                     string[] valueInputDataWords2 = new string[addressSize];
                     for (int j = 0; j < addressSize; j++)
@@ -1363,11 +1368,11 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
                     for (int j = 0; j < addressSize; j++)
                     {
                         // 表示データから現在のテキストを取得
-                        var newIdx = i + j;
+                        var newIdx = rowStart + j;
                         // The bounds check stops notifications that carry more words than the
                         // table has rows.
                         if(newIdx >= m_DisplayItems.Count) break; // エラー防止
-                        var item = m_DisplayItems[i + j];
+                        var item = m_DisplayItems[newIdx];
                         if(bIsIn) { labelText = item.DataMasterToGateway; }
                         else { labelText = item.DataGatewayToMaster; }
 
