@@ -27,9 +27,10 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor.Servo.Components
 
         /// <summary>
         /// Raw text from the input. It is overwritten from Value only when the formatted Value
-        /// differs, so a parent re-render does not discard text the user is typing.
+        /// changes, so a parent re-render does not discard text the user is typing.
         /// </summary>
         string _inputValue = string.Empty;
+        string _lastFormattedValue = string.Empty;
         string? Error { get; set; } = null;
 
 
@@ -63,8 +64,9 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor.Servo.Components
         {
             var newInputValue = FormatForInput(Value);
 
-            if(newInputValue != _inputValue)
+            if(newInputValue != _lastFormattedValue)
             {
+                _lastFormattedValue = newInputValue;
                 _inputValue = newInputValue;
                 // A new Value from the parent counts as valid and clears any previous invalid
                 // report.
