@@ -186,8 +186,8 @@ public partial class FlagMonitor : ComponentBase, IAsyncDisposable
                 _semaphoreSlim.Dispose();
             }
         }
-        await JSRuntime.InvokeVoidAsync(JS_BOLD_TARGET_METHOD, -1);
         _ctrlSelManager?.FuncMonitor.RejectEventControllerMonitorRelatedResult(ReceivedResultAsyncProcess);
+        await JSRuntime.InvokeVoidAsync(JS_BOLD_TARGET_METHOD, -1);
         await Task.CompletedTask;
     }
 
@@ -264,6 +264,7 @@ public partial class FlagMonitor : ComponentBase, IAsyncDisposable
             }
 
             // 非同期データ取得ループを開始
+            _cts?.Cancel();
             _cts = new CancellationTokenSource();
             CancellationToken token = _cts.Token;
             await Task.Run(async () => await GetGridData(token), token);
@@ -351,10 +352,10 @@ public partial class FlagMonitor : ComponentBase, IAsyncDisposable
             {
                 await _taskStatusService.GetTaskStatus(1, 16);
                 // ReceivedResultAsyncProcess sets this flag when the task status (InqStatTsk) arrives. Without
-                // that reply this loop does not end.
+                // that reply this loop ends only when the polling is cancelled.
                 while (!_isInqTskStatEnded)
                 {
-                    await Task.Delay(10);
+                    await Task.Delay(10, token);
                 }
 
                 _isExecPrg = _infoControllerCom.InfoTaskStatus.Values.Any(tsk => tsk.RunningProgramNo == prgNo);
@@ -369,7 +370,7 @@ public partial class FlagMonitor : ComponentBase, IAsyncDisposable
             // Flag変数データの取得
             while (!_isInqFlgStatEnded)
             {
-                await Task.Delay(50);
+                await Task.Delay(50, token);
             }
 
             await InvokeAsync(() =>
