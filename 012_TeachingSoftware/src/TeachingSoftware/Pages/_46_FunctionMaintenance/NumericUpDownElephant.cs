@@ -346,7 +346,17 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
                         if (Hexadecimal)
                         {
                             // 16進数文字が"0x"から始めないとエラーになるので、他の対応を行う
-                            work = Convert.ToDecimal(Convert.ToInt64(textSource, Configuration.Configs.Settings.Hexadecimal));
+                            long parsed = Convert.ToInt64(textSource, Configuration.Configs.Settings.Hexadecimal);
+                            // Signed types read text that fits their width as two's complement.
+                            if (m_typeHexadecimalNumber == TypeHexadecimalNumber.SignedWord && parsed > short.MaxValue && parsed <= ushort.MaxValue)
+                            {
+                                parsed -= 0x10000L;
+                            }
+                            else if (m_typeHexadecimalNumber == TypeHexadecimalNumber.SignedDoubleWord && parsed > int.MaxValue && parsed <= uint.MaxValue)
+                            {
+                                parsed -= 0x100000000L;
+                            }
+                            work = Convert.ToDecimal(parsed);
                         }
                         else
                         {
@@ -557,9 +567,9 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
                         var culutureForCommand = CALLANO_Expand.Common.ConvertNumericData.GetCultureInfoForCommand();
                         string strFormat = ThousandsSeparator ? ResourceNotLanguage.FormatNumericThousandsSeparator : ResourceNotLanguage.FormatNumericNotThousandsSeparator;
                         // The format string is the prefix plus DecimalPlaces, e.g. prefix + "2"
-                        // for two places. The command culture is used only for the digit count,
-                        // while the value itself is formatted with the current culture.
-                        ret = valueSource.ToString(strFormat + DecimalPlaces.ToString(culutureForCommand));
+                        // for two places. The command culture is used for both the digit count
+                        // and the value.
+                        ret = valueSource.ToString(strFormat + DecimalPlaces.ToString(culutureForCommand), culutureForCommand);
                     }
                     else
                     {
