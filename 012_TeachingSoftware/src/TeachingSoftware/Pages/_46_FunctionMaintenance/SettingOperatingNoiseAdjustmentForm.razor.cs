@@ -759,7 +759,10 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
                 // This returns null for a cell without a symbol.
                 Range inputRange = GetInputRange(symbolSystemParameter);
 
-                tempRangeList.Add(inputRange);
+                if (inputRange != null)
+                {
+                    tempRangeList.Add(inputRange);
+                }
             }
 
             RefreshDisplayInputRange(tempRangeList);
