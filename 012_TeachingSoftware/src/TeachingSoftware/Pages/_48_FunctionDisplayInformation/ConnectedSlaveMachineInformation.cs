@@ -624,12 +624,11 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
                         if (infoController.InformationConnectedUnits != string.Empty) {
                             // One column is filled for each slot up to the maximum count taken
                             // over all gateways. Any row that carries fewer comma-separated
-                            // entries than that maximum goes past the end of the split array and
-                            // throws.
+                            // entries than that maximum leaves the remaining slots empty.
                             String[] stringArrayInformationConnectedUnits = infoController.InformationConnectedUnits.Split(Settings.SplitterComma);
 
                             for (int iConnectedUnits = 0; iConnectedUnits < m_maxCountInformationConnectedUnits; iConnectedUnits++) {
-                                itemValue2["c" + (Enum.GetNames(typeof(SlaveMachineControllerInformationColumn)).Length + iConnectedUnits).ToString()] = stringArrayInformationConnectedUnits[iConnectedUnits];
+                                itemValue2["c" + (Enum.GetNames(typeof(SlaveMachineControllerInformationColumn)).Length + iConnectedUnits).ToString()] = iConnectedUnits < stringArrayInformationConnectedUnits.Length ? stringArrayInformationConnectedUnits[iConnectedUnits] : String.Empty;
 
                             }
                         }
@@ -784,6 +783,12 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
 
             }
             _applicationControlGui.RemoveAnalysisMethod(informationMessageNormal.IdSequence);
+            _ = InvokeAsync(() => {
+                UpdateActuatorTabGrid();
+                RemoveTabPage();
+                dataGridViewActuator?.NotifyClearItems(this.mActuatorItemList);
+                StateHasChanged();
+            });
         }
         #endregion
         #region public デリゲート
