@@ -88,13 +88,17 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
 					// FirstOrDefault returns key 0 when nothing is ticked, so checkedTargetId is
 					// only meaningful together with hasChecked; a real target with id 0 would
 					// otherwise look selected.
+					foreach (var staleId in _itemSelections.Keys.Where(id => !SelectTargetList.ContainsKey(id)).ToList())
+					{
+						_itemSelections.Remove(staleId);
+					}
 					ushort checkedTargetId = _itemSelections.FirstOrDefault(x => x.Value).Key;
 					var hasChecked = _itemSelections.Any(x => x.Value);
 					foreach (var (targetId, selectTarget) in SelectTargetList)
 					{
 						// Selections are seeded lazily during rendering, so a target added to
 						// SelectTargetList later still gets an entry; entries for removed targets
-						// are never dropped and can still count as ticked.
+						// are dropped above before the tick is read.
 						if (!_itemSelections.ContainsKey(targetId))
 						{
 							_itemSelections.Add(targetId, false);
