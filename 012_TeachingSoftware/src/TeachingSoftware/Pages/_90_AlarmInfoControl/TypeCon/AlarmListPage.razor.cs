@@ -72,6 +72,7 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
         private bool _isDriveRecorderSupport = false;
         private bool _isConnect = false;
         private object _lockSave = new object();
+        private CancellationTokenSource? _connectingCts;
         private readonly List<string> _accordionExpandedIndexes = new();
         private const string TEMP_DIR_NAME = "temp";
         private Dictionary<int, string> _infoSelectionPage = new Dictionary<int, string>();
@@ -139,6 +140,7 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
 
             // An offline target takes precedence over the route parameters. In that case no
             // connection watcher is started and IdTargets is left unchanged.
+            _connectingCts?.Cancel();
             if (ApplicationControlOffline.IdTargetOffline != null)
             {
                 _idTarget = ApplicationControlOffline.IdTargetOffline.Value;
@@ -154,7 +156,9 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
                     _isOffline = false;
 
                     // コントローラーと接続中か監視
-                    _ = Task.Run(() => IsConnecting(_ipAddressController, _addressSlave, _idTarget));
+                    _connectingCts = new CancellationTokenSource();
+                    CancellationToken token = _connectingCts.Token;
+                    _ = Task.Run(() => IsConnecting(_ipAddressController, _addressSlave, _idTarget, token));
                     // The monitor base is left watching exactly one target, the controller this
                     // page shows.
                     IdTargets.Clear();
@@ -215,11 +219,11 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
         ///     コントローラーが接続かを判定する
         /// </summary>
 		/// <remarks>要求元な_ipAddressController、　slaveAddress、_idTarget</remarks>
-        private async void IsConnecting(string controllerIpAddress, byte slaveAddress, ushort idTarget)
+        private async void IsConnecting(string controllerIpAddress, byte slaveAddress, ushort idTarget, CancellationToken token)
         {
             // The flag only says whether the controller is still listed by ConnectionManager. Any
             // exception from the lookup counts as disconnected.
-            while (true)
+            while (!token.IsCancellationRequested)
             {
                 await Task.Delay(TimeSpan.FromSeconds(1));
                 try
@@ -300,6 +304,7 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
         /// </summary>
         public override void Dispose()
         {
+            _connectingCts?.Cancel();
             _workingPopup.OnOkButtonPushed -= OnWorkingPopupOkButtonClicked;
             _workingPopup.OnCancelButtonPushed -= OnWorkingPopupCancelButtonClicked;
             _contextMenu.OnDetailClickedEvent -= ContextMenuOnDetailClicked;
