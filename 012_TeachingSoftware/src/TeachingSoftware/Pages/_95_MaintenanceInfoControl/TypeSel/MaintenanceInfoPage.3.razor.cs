@@ -18,9 +18,9 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
     {
         private async void ReceivedResultAsyncProcess(object? sender, ReceivedResultAsyncProcessEventArgs e)
         {
-            // Failed results are dropped here, so the WriteFROM case only ever passes true to
-            // UpdateWorkStatus and the failure message is never chosen on this path.
-            if (!e.Result)
+            // Failed results of other processes are dropped here. WriteFROM and software reset
+            // results are handled below whether they succeed or fail.
+            if (!e.Result && e.NameProcess != NameAsyncProcess.WriteFROM && e.NameProcess != NameAsyncProcess.ExecuteSoftwareReset)
                 return;
 
             switch (e.NameProcess)
@@ -32,6 +32,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     // disabled.
                     _isUnderAllDisable = false;
                     UpdateDisableButton();
+                    if (!e.Result)
+                        break;
                     if (_completeMaintenanceInfoAREGA)
                     {
                         // The flag is cleared before the popup is awaited, so a second reset
