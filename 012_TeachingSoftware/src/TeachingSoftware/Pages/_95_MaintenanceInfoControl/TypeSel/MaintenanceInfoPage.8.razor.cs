@@ -149,6 +149,10 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     {
                         _selectAxisGroup = 2;
                     }
+                    else if (_infoAxisGrp[0] != null && _infoAxisGrp[0].PtnValidLogicAxis < 1 && _infoAxisGrp[1] != null && _infoAxisGrp[1].PtnValidLogicAxis >= 1)
+                    {
+                        _selectAxisGroup = 2;
+                    }
 
                     // Check is available display maintenance information
                     if (_infoControllerCom != null && _ctrlSelmanager != null)
