@@ -278,33 +278,33 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._C0_FunctionTuning
 			if (values != null)
 			{
 				// 指示種別取得
-				_ = Enum.TryParse(result[(int)IndexGetActuatorData.TypeOrdered], true, out typeOrdered);
+				_ = Enum.TryParse(values[(int)IndexGetActuatorData.TypeOrdered], true, out typeOrdered);
 
 				// 型式取得
-				model = result[(int)IndexGetActuatorData.Model];
+				model = values[(int)IndexGetActuatorData.Model];
 
 				//種別取得
-				_ = Enum.TryParse(result[(int)IndexGetActuatorData.Type], true, out typeMotion);
+				_ = Enum.TryParse(values[(int)IndexGetActuatorData.Type], true, out typeMotion);
 
 				// リード取得
-				double? valueLead = GettingDataItemConvertMessage.GetValueDouble(result[(int)IndexGetActuatorData.Lead]);
+				double? valueLead = GettingDataItemConvertMessage.GetValueDouble(values[(int)IndexGetActuatorData.Lead]);
 				if (valueLead != null)
 				{
 					lead = (double)valueLead;
 				}
 
 				// ストローク取得
-				double? valueStroke = GettingDataItemConvertMessage.GetValueDouble(result[(int)IndexGetActuatorData.Stroke]);
+				double? valueStroke = GettingDataItemConvertMessage.GetValueDouble(values[(int)IndexGetActuatorData.Stroke]);
 				if (valueStroke != null)
 				{
 					stroke = (double)valueStroke;
 				}
 
 				// 設置方向取得
-				_ = Enum.TryParse(result[(int)IndexGetActuatorData.TypeDirInstall], true, out typeDirInstall);
+				_ = Enum.TryParse(values[(int)IndexGetActuatorData.TypeDirInstall], true, out typeDirInstall);
 
 				// 負荷質量群取得
-				string[] valueLoadTransports = result[(int)IndexGetActuatorData.LoadTransports].Split(ResourceNotLanguage.Comma);
+				string[] valueLoadTransports = values[(int)IndexGetActuatorData.LoadTransports].Split(ResourceNotLanguage.Comma);
 				// Masses that do not parse are dropped, so the list can be shorter than the number
 				// of comma-separated fields in the reply.
 				foreach (string valueLoadTransport in valueLoadTransports)
