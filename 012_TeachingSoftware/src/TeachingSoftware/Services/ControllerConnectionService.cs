@@ -252,8 +252,14 @@ namespace TeachingSoftware.Services
                     }
                 }
 
-                _conInfoConnectionService.ConnectController(idTargetRoute.Value, searchResultData.IpAddress, slaveAddresses);
+                if (_conInfoConnectionService.ConnectController(idTargetRoute.Value, searchResultData.IpAddress, slaveAddresses))
+                {
+                    return;
+                }
             }
+
+            // 通信確立を開始できなかった場合は次の対象へ進む
+            FinishedConnect();
         }
 
         /// <summary>
@@ -262,7 +268,11 @@ namespace TeachingSoftware.Services
         /// <param name="searchResultData">Ipアドレス、ポート番号</param>
         private void ConnectSel(TeachingSoftware.Data._40_FunctionCommunication.TypeSel.ControllerSearchResultData searchResultData)
         {
-            _selInfoConnectionService.ConnectController(searchResultData.IpAddress, searchResultData.PortNumber);
+            if (!_selInfoConnectionService.ConnectController(searchResultData.IpAddress, searchResultData.PortNumber))
+            {
+                // 通信確立を開始できなかった場合は次の対象へ進む
+                FinishedConnect();
+            }
         }
 
         /// <summary>
@@ -271,7 +281,7 @@ namespace TeachingSoftware.Services
         public void Disconnect()
         {
             DisconnectCon();
-            DisconnectSel().ConfigureAwait(true);
+            Task.Run(() => DisconnectSel()).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -554,6 +564,18 @@ namespace TeachingSoftware.Services
                     {
                         CompletedConnectionPersistence();
                     }
+                }
+            }
+            else
+            {
+                _targetConnectionRestorationCon.Remove(ipAddress);
+                if (0 < _targetConnectionRestorationCon.Count)
+                {
+                    ConnectConRestoration(_targetConnectionRestorationCon.First().Key, _targetConnectionRestorationCon.First().Value);
+                }
+                else
+                {
+                    CompletedConnectionPersistence();
                 }
             }
 
