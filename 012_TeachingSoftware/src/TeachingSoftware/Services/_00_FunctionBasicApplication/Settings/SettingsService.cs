@@ -41,11 +41,23 @@ namespace TeachingSoftware.Services._00_FunctionBasicApplication.Settings
             _defaultMonitorPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FolderNameMonitor);
             _currentSettings = new ApplicationSettings();
                 
-            // Neither task is awaited, so load and mount may still be running, or may have failed
-            // silently, when the constructor returns.
-            LoadSettingsAsync().ConfigureAwait(true);
-            // Runs against the still-default settings unless loading finished synchronously first.
-            Mount(_currentSettings).ConfigureAwait(true);
+            // Load runs up to its first yield before the constructor returns, and mount waits for
+            // it; failures are written to the console.
+            _ = LoadAndMountAsync();
+
+            async Task LoadAndMountAsync()
+            {
+                try
+                {
+                    await LoadSettingsAsync();
+                    // Runs against the loaded settings once loading has finished.
+                    await Mount(_currentSettings);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine($"設定フォルダーのマウントに失敗しました: {ex.Message}");
+                }
+            }
         }
 
         public Task<ApplicationSettings> GetSettingsAsync()
@@ -71,6 +83,15 @@ namespace TeachingSoftware.Services._00_FunctionBasicApplication.Settings
             catch (Exception ex)
             {
                 Console.WriteLine($"設定ファイルの保存に失敗しました: {ex.Message}");
+                try
+                {
+                    // 稼働中の設定フォルダーを再マウント
+                    await Mount(_currentSettings);
+                }
+                catch (Exception exMount)
+                {
+                    Console.WriteLine($"設定フォルダーのマウントに失敗しました: {exMount.Message}");
+                }
                 throw;
             }
         }
