@@ -54,10 +54,13 @@ public class AuthenticationStateManager
 
         if (_sessions.TryAdd(sessionId, authenticatedSession))
         {
-            // The reverse entry is written only after the session is stored; the check above and
-            // this write are separate steps, so two simultaneous logins for one user are not
-            // blocked against each other.
-            _userToSession[user.UserId] = sessionId;
+            // The reverse entry is written only after the session is stored; if another login for
+            // the same user claimed it first, this session is dropped again and the login refused.
+            if (!_userToSession.TryAdd(user.UserId, sessionId))
+            {
+                _sessions.TryRemove(sessionId, out _);
+                return null;
+            }
 
             // イベント
             OnCreatedSession?.Invoke(this, new ChangedSessionEventArgs(user.UserId));
