@@ -398,9 +398,11 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.Background
         {
             bool? stateDriveStop = null;
             // Returns null when both inputs are unknown, true when either reports a stop, and
-            // false never: a known but inactive state also stays null.
+            // false when a known state reports no stop.
             if (stopFunctionStatus.IsStateStoSs1 != null || stopFunctionStatus.IsStateSs2 != null)
             {
+                stateDriveStop = false;
+
                 if (stopFunctionStatus.IsStateStoSs1 == true)
                 {
                     stateDriveStop = true;
