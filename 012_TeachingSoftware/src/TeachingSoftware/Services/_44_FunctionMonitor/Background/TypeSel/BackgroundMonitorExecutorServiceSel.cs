@@ -83,6 +83,7 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.Background.TypeSel
                 ctrlSelManager.FuncAxisOpe.RejectEventNoticeInfoServoAddData(Notice_InfoServoAddData);
                 ctrlSelManager.FuncAxisOpe.RejectEventNoticeInfoDataMaintenance(Notice_InfoDataMaintenance);
                 ctrlSelManager.FuncAxisOpe.RejectEventNoticeTotalMileageRsel(Notice_TotalMileageRsel);
+                ctrlSelManager.FuncAxisOpe.RejectEventNoticeInfoEcAxisMonitor(Notice_InfoEcAxisMonitor);
 
             }
             // Raised on every call, including stops made from failure branches inside the stage
