@@ -293,11 +293,12 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.Servo
 
         private static ImmutableArray<PeakValue> ParsePeakValues(string[] result, ImmutableArray<ChannelSetting> channelSettings)
         {
-            // Empty strings are removed before indexing, so i counts only non-empty entries and
-            // pairs with channelSettings[i]. There must be at least as many channel settings as
-            // non-empty entries.
-            var items = result.Where(v => v.IsNotEmpty()).Select((v, i) =>
+            // Empty strings are skipped but keep their position, so i is the original entry index
+            // and pairs with channelSettings[i]. There must be at least as many channel settings
+            // as entries up to the last non-empty one.
+            var items = result.WithIndex().Where(p => p.Value.IsNotEmpty()).Select(p => p.Index).Select(i =>
             {
+                var v = result[i];
                 var valueType = channelSettings[i].Data.GetValueType();
                 // Each comma entry is one sample and each semicolon part is one axis value.
                 // double.Parse uses the current culture and throws on text it cannot parse.
@@ -785,10 +786,11 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.Servo
                 maskHex,
                 valueHex2,
             };
+            var responseTask = WaitAsyncResponse(sequenceId, targetId);
             var request = await SendRequestMessageAsync(ActuatorMonitor.MessageSetBufferingTrigger, targetId, sequenceId, string.Join(",", triggerAttributes));
-            // The acknowledgement is awaited on the same sequence id after the synchronous send
-            // returns.
-            await WaitAsyncResponse(sequenceId, targetId);
+            // The acknowledgement waiter is registered on the same sequence id before the send, and
+            // is awaited after the synchronous send returns.
+            await responseTask;
         }
 
         /// <summary>
@@ -812,8 +814,8 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.Servo
         public async Task<bool> CheckBufferingDataTriggerTime(ushort targetId, DateTime triggerDate)
         {
             var sequenceId = applicationControlService.ApplicationControlGui.GetIdSequence();
-            // In a custom format string, "/" is replaced by the current culture's date separator.
-            var result = await SendRequestMessageAsync(ActuatorMonitor.MessageCheckBufferingData, targetId, sequenceId, "triggerTime", triggerDate.ToString("yyyy/MM/dd HH:mm:ss"));
+            // The invariant culture keeps "/" as the date separator in the custom format string.
+            var result = await SendRequestMessageAsync(ActuatorMonitor.MessageCheckBufferingData, targetId, sequenceId, "triggerTime", triggerDate.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture));
             // A result of "0" in field 3 means the value was accepted. Any other code gives false.
             var check0 = result[3] == "0";
             return check0;
