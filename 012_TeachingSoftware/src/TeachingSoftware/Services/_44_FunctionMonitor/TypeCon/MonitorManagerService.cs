@@ -263,10 +263,10 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.TypeCon
 
                 foreach (var idTarget in idTargetsToStart)
                 {
-                    // The target is marked running before the actual start call. If StartMonitor
-                    // throws, the target stays marked as running.
-                    monitor.AddRunningTarget(idTarget);
+                    // The target is marked running only after the actual start call succeeds. If
+                    // StartMonitor throws, the target is not marked and a later request retries it.
                     StartMonitor(monitorId, idTarget);
+                    monitor.AddRunningTarget(idTarget);
                 }
             }
             else
