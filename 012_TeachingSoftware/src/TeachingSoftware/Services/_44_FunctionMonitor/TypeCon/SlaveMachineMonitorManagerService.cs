@@ -691,12 +691,14 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.TypeCon
                 && _receivedLoadcellMonitorIdTargets.IsEmpty)
             {
                 StopTimeoutTimer();
+                RemoveEventHandler();
                 RemoveMonitorEventHandler();
                 _monitorManagerService.ReleaseMonitorsAsync(ResourceNotLanguage.TaskIdBackgroundMonitorGw, RequestSource.Background, _clientId);
                 _monitorManagerService.ReleaseMonitorsAsync(ResourceNotLanguage.TaskIdBackgroundMonitorController, RequestSource.Background, _clientId);
                 _monitorManagerService.ReleaseMonitorsAsync(ResourceNotLanguage.TaskIdBackgroundMonitorControllerServoPress, RequestSource.Background, _clientId);
                 // Clearing this flag lets a later Start pass its guard.
                 Interlocked.Exchange(ref _isGettingAlarmList, 0);
+                Interlocked.Exchange(ref _isMonitoring, 0);
                 if (isIssuedEvent) OnAborted?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -720,7 +722,8 @@ namespace TeachingSoftware.Services._44_FunctionMonitor.TypeCon
                         _monitorManagerService.ReleaseMonitorsAsync(ResourceNotLanguage.TaskIdBackgroundMonitorGw, RequestSource.Background, _clientId);
 
                         // 2つ目のモニターはリアルタイムモニター、アクチュエーターステータスモニター、メンテナンス情報モニター
-                        if (0 < _receivedRealtimeMonitorIdTargets.Count && 0 < _receivedActuatorStatusMonitorIdTargets.Count && 0 < _receivedMaintenanceMonitorIdTargets.Count)
+                        if ((0 < _receivedRealtimeMonitorIdTargets.Count && 0 < _receivedActuatorStatusMonitorIdTargets.Count && 0 < _receivedMaintenanceMonitorIdTargets.Count)
+                            || (_receivedRealtimeMonitorIdTargets.IsEmpty && _receivedActuatorStatusMonitorIdTargets.IsEmpty && _receivedMaintenanceMonitorIdTargets.IsEmpty))
                         {
                             if (_receivedRealtimeMonitorIdTargets.All(a => a.Value))
                             {
