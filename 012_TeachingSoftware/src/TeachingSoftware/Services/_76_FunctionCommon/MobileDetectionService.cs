@@ -47,8 +47,8 @@ namespace TeachingSoftware.Services._76_FunctionCommon
         /// </summary>
         public MobileDetectionService(IJSRuntime js)
         {
-            // InitializeService checks _isInitialized but never sets it, so IsDetectCompleted
-            // stays false and each call runs detection again and raises OnDetected again.
+            // InitializeService sets _isInitialized once detection ends, so IsDetectCompleted
+            // becomes true and later calls skip detection and do not raise OnDetected again.
             _js = js;
         }
         /// <summary>
@@ -64,6 +64,7 @@ namespace TeachingSoftware.Services._76_FunctionCommon
 
             // 結果を格納
             IsMobile = isMobile;
+            _isInitialized = true;
 
             // 判定完了後のアクションを実行
             OnDetected?.Invoke();
