@@ -63,7 +63,16 @@ namespace TeachingSoftware.Services._76_FunctionCommon.Page
             if (RequestEditingState == null) return;
 
             // Invoking a multicast Func returns only the last subscriber's result.
-            var isEdit = await RequestEditingState();
+            bool isEdit;
+            try
+            {
+                isEdit = await RequestEditingState();
+            }
+            catch (Exception e)
+            {
+                _logger.LogError(e, "RequestEditingState: Failed");
+                return;
+            }
 
             if (isEdit != IsDirty)
             {
