@@ -593,6 +593,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
                     curControllerAlarmData.IsSupportedDateTime = revData[1] == ResourceApplicationControl.OptionTrue;
                     curControllerAlarmData.SymbolsAlarmOccurredInformation = revData[2].Split(',').ToList();
                     curControllerAlarmData.ListAlarmDataMessageModeFile = revData.Skip(3).ToList();
+                    curControllerAlarmData.ListPathDriveRecorderModeFile.Clear();
                     foreach (var iterarmData in curControllerAlarmData.ListAlarmDataMessageModeFile)
                     {
                         var iedatas = iterarmData.Split(',');
@@ -1378,7 +1379,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
                     // CodeAlarm is nullable, so this is a lifted comparison. A change is detected
                     // only when the monitored code differs from the last code stored for this
                     // target.
-                    if (curControllerMonitorData.AlarmMonitorData.CodeAlarm != _occuredAlarms[e.IdTarget])
+                    if (curControllerMonitorData.AlarmMonitorData.CodeAlarm.HasValue && curControllerMonitorData.AlarmMonitorData.CodeAlarm != _occuredAlarms[e.IdTarget])
                     {
                         // The three header slots mirror a controller response ($response, $alarm,
                         // $data). The alarm code goes at index 3, where InformationMessageError
@@ -1903,7 +1904,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
                     }
                 }
 
-                foreach (var iteCol in resColumns)
+                foreach (var iteCol in resColumns ?? new string[] { })
                 {
                     var revCol = GetTypeMonitoringData(iteCol);
                     string res;
