@@ -538,13 +538,17 @@ namespace TeachingSoftware.Services._99_FunctionBackup
                 bool result = _parameterManagement.TransferUserParameterOffline(idTargetFile, idTargetMachine, GetListIdCategorySystemParameter(idTargetMachine), param);
                 if (result)
                 {
-                    // This waits until ReceivedResultTransferUserParameter reports a completed
-                    // result through NoticedProgressBackup. If TransferUserParameterOffline
-                    // returns false, the wait is skipped and the route is still released in
-                    // finally.
-                    while (_isCompleted == false)
+                    // This waits until ReceivedResultTransferUserParameter reports a result
+                    // through NoticedProgressBackup, or an alarm or error ends the run. If
+                    // TransferUserParameterOffline returns false, the wait is skipped and the
+                    // route is still released in finally.
+                    while (_isCompleted == false && _isRunning == true)
                     {
                         await Task.Delay(100);
+                    }
+                    if (_isCompleted == false)
+                    {
+                        throw new Exception("リストア処理に失敗しました(転送の失敗)");
                     }
                 }
             }
@@ -640,6 +644,10 @@ namespace TeachingSoftware.Services._99_FunctionBackup
             // controller progress path.
             BackupProgressConEventArgs args = new BackupProgressConEventArgs(e.IdTarget, e.RateProgress, e.Result);
             NoticedProgressBackup(sender, args);
+            if (e.Result == false)
+            {
+                _isRunning = false;
+            }
         }
 
         private void OnNoticeProgressBackup(BackupProgressConEventArgs e)
