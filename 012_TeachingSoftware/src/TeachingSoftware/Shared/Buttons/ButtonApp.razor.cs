@@ -263,10 +263,10 @@ public class ButtonApp : RenderControlComponentBase
 	/// <param name="e"></param>
 	private async Task OnPointerDownHandler(PointerEventArgs e)
 	{
-		// Events whose Buttons value is exactly 1 (the primary button alone pressed) are not
-		// forwarded; every other state is passed to the caller, including 0, where no button is
-		// held.
-		if (e.Buttons != 1)
+		// Only events whose Buttons value is exactly 1 (the primary button alone pressed) are
+		// forwarded to the caller; every other state, including 0, where no button is held, is
+		// ignored.
+		if (e.Buttons == 1)
 		{
 			if (OnPointerDown.HasDelegate) await OnPointerDown.InvokeAsync(e);
 		}
