@@ -28,6 +28,8 @@ public class InputMultiLine<TValue> : IgbInput
 
     private string ValidationMessage { get; set; } = string.Empty;
 
+    private bool conversionFailed;
+
     protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
     {
         // The text is reloaded from the bound field on every render, so changes made to that field
@@ -71,7 +73,7 @@ public class InputMultiLine<TValue> : IgbInput
         // If the text cannot be converted to TValue, nothing is written and the message stays as
         // it is.
         var value = this.StringTo<TValue>(valueString);
-        if (value != null)
+        if (value != null && !conversionFailed)
         {
             var str = value.ToString();
             if (!string.IsNullOrEmpty(str))
@@ -92,6 +94,7 @@ public class InputMultiLine<TValue> : IgbInput
     private T? StringTo<T>(string? source)
     {
         // Null input gives default right away; an empty string still goes through the conversion.
+        conversionFailed = false;
         if (source == default) return default;
         var type = typeof(T);
 
@@ -104,7 +107,7 @@ public class InputMultiLine<TValue> : IgbInput
             return result;
         }
         catch (Exception)
-        { }
+        { conversionFailed = true; }
         return default;
     }
 }
