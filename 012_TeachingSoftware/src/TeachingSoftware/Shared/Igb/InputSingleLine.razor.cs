@@ -37,6 +37,11 @@ public class InputSingleLine<TValue> : FenvaVan.Blazor.Controls.IgbInput
 	private string _inputValue = string.Empty;
 
 	/// <summary>
+	/// Message of the last failed conversion in StringTo, or null if it succeeded.
+	/// </summary>
+	private string? _conversionError;
+
+	/// <summary>
 	/// Input value.
 	/// </summary>
 	private string InputValue
@@ -65,6 +70,7 @@ public class InputSingleLine<TValue> : FenvaVan.Blazor.Controls.IgbInput
 			}
 			else
 			{
+				var previousValue = Value;
 				// Update string.
 				_inputValue = value;
 				// Value is set before conversion so that, if conversion fails, the validated text
@@ -98,7 +104,16 @@ public class InputSingleLine<TValue> : FenvaVan.Blazor.Controls.IgbInput
 				}
 				else
 				{
-					if (targetValue != null)
+					if (_conversionError != null && targetValue != null)
+					{
+						// A value type that could not be converted comes back as its default;
+						// keep the previous value and show the conversion error instead.
+						OnValidateCompletedAction?.Invoke(false);
+						Value = previousValue;
+						_inputValue = previousValue;
+						ValidationMessage = _conversionError;
+					}
+					else if (targetValue != null)
 					{
 						var convertValue = targetValue.ToString();
 
@@ -127,6 +142,7 @@ public class InputSingleLine<TValue> : FenvaVan.Blazor.Controls.IgbInput
 	{
 		// Any conversion failure, including an invalid format or an overflow, returns default(T)
 		// instead of throwing; for value types this is 0, not null.
+		_conversionError = null;
 		if (source == null) return default;
 
 		var genericType = typeof(T);
@@ -139,8 +155,9 @@ public class InputSingleLine<TValue> : FenvaVan.Blazor.Controls.IgbInput
 
 			return (T)convertItem;
 		}
-		catch (Exception)
+		catch (Exception ex)
 		{
+			_conversionError = ex.Message;
 			return default;
 		}
 	}
