@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Properties;
@@ -57,7 +58,9 @@ namespace TeachingSoftware.Shared.Input.TextInput.Validator
 			string pattern = GetIntValidationRegex();
 
 			// データが変換不可能か
-			if (!int.TryParse(value, out var result) || !Regex.IsMatch(value, pattern))
+			if (_hexFlag
+				? !int.TryParse(value, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out _)
+				: (!int.TryParse(value, out _) || !Regex.IsMatch(value, pattern)))
 			{
 				validationMessage = ResourceJapanese.ValidatorMessageInvalidValue;
 				return false;
