@@ -14,7 +14,7 @@ using TeachingSoftware.Shared.Routing.Enumeration;
 
 namespace TeachingSoftware.Shared.Layout
 {
-	public abstract class CommonComponentBase : LayoutComponentBase
+	public abstract class CommonComponentBase : LayoutComponentBase, IDisposable
 	{
 		[Inject]
 		protected NavigationManager Navigation { get; set; } = null!;
@@ -65,6 +65,14 @@ namespace TeachingSoftware.Shared.Layout
 			AuthenticationStateManager.OnRemovedForceSession += AuthenticationStateManager_OnRemovedForceSession;
 			AuthenticationStateManager.OnChangedSessionSetting -= AuthenticationStateManager_OnChangedSessionSetting;
 			AuthenticationStateManager.OnChangedSessionSetting += AuthenticationStateManager_OnChangedSessionSetting;
+		}
+
+		public virtual void Dispose()
+		{
+			AuthenticationStateManager.OnCreatedSession -= AuthenticationStateManager_OnCreatedSession;
+			AuthenticationStateManager.OnRemovedSession -= AuthenticationStateManager_OnRemovedSession;
+			AuthenticationStateManager.OnRemovedForceSession -= AuthenticationStateManager_OnRemovedForceSession;
+			AuthenticationStateManager.OnChangedSessionSetting -= AuthenticationStateManager_OnChangedSessionSetting;
 		}
 
 		protected override async Task OnAfterRenderAsync(bool firstRender)
