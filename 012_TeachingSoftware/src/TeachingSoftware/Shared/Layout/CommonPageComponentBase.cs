@@ -57,7 +57,7 @@ namespace TeachingSoftware.Shared.Layout
 
 			Navigation.LocationChanged += OnLocationChanged;
 
-			// This subscription is not removed in Dispose.
+			// This subscription is removed in Dispose.
 			AuthorizationService.OnUpdated += AuthorizationService_OnUpdated;
 		}
 
@@ -198,15 +198,18 @@ namespace TeachingSoftware.Shared.Layout
 			await base.OnRemovedSession(userId);
 		}
 
-        public virtual void Dispose()
+        public override void Dispose()
         {
-			// Makes Dispose idempotent, so the event handler is unsubscribed only once.
+			// Makes Dispose idempotent, so the event handlers are unsubscribed only once.
 			if (_disposed)
 			{
 				return;
 			}
 
 			Navigation.LocationChanged -= OnLocationChanged;
+			AuthorizationService.OnUpdated -= AuthorizationService_OnUpdated;
+			_registration?.Dispose();
+			base.Dispose();
 
 			_disposed = true;
 			GC.SuppressFinalize(this);
