@@ -76,11 +76,12 @@ namespace TeachingSoftware.Shared.Layout
 		}
 
 		/// <summary>
-		/// Stops monitoring only; the event unsubscription happens in Dispose.
+		/// Stops monitoring, then runs Dispose for the event unsubscription.
 		/// </summary>
 		public virtual async ValueTask DisposeAsync()
         {
 			await StopMonitor();
+			Dispose();
 		}
 	}
 }
