@@ -143,6 +143,11 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
         /// </summary>
         private string _ipAddressFromConnectPage = string.Empty;
 
+        /// <summary>
+        /// 遷移前通知ハンドラの登録
+        /// </summary>
+        private IDisposable _locationChangingRegistration;
+
         #endregion
 
         #region ● COSTRUCTOR ●
@@ -761,7 +766,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             {
                 var infoAxisGrpTarget = this.ConnectionServiceSel.GetInfoAxisGrp(_ipAddressFromConnectPage, this.DialogInputRange.SelectedAxisGrp);
                 // A transfer from a file stops when the device reports a group axis type other
-                // than the enum default.
+                // than the enum default, LINEAR, the only axis configuration a position file holds.
                 if ((infoAxisGrpTarget != null) && (infoAxisGrpTarget.TypeAxis != default(TypeAxisSel)))
                 {
                     this.UpdateWorkStatus(false, string.Empty, ResourceJapanese.MessageAlarmWritePositionDiffrenceTypeSel);
@@ -833,8 +838,9 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
             // Remove comes before register so repeated SetMenuAsync calls do not stack duplicate
             // handlers on the popups and dialogs.
             this.RemoveEvents();
-            // This handler is registered on every SetMenuAsync call.
-            this.NavigationManager.RegisterLocationChangingHandler(this.LocationChangingHandler);
+            // This handler is registered on every SetMenuAsync call, in place of the previous one.
+            this._locationChangingRegistration?.Dispose();
+            this._locationChangingRegistration = this.NavigationManager.RegisterLocationChangingHandler(this.LocationChangingHandler);
 
             if (this.IsPositionPage(this.NavigationManager.Uri))
             {
@@ -1544,11 +1550,9 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
                 // ここでファイル名のみ再度テキスト入力ポップアップ
                 this.MainLayoutService.TextInputTitle = ResourceJapanese.InputNameOfFile;
                 this.MainLayoutService.TextInputName = ResourceJapanese.NameOfFile;
-                // Path.GetExtension returns the extension with its leading dot; Remove(1, 1) drops
-                // the first character after that dot. For example, ".xyz" becomes ".yz" and the
-                // string here becomes "..yz". If the name has no extension, the result is empty
-                // and Remove throws.
-                this.MainLayoutService.TextInputEndStr = "." + Path.GetExtension(currentFileName).Remove(1, 1);
+                // Path.GetExtension returns the extension with its leading dot, or an empty string
+                // if the name has no extension.
+                this.MainLayoutService.TextInputEndStr = Path.GetExtension(currentFileName);
                 this.IsVisibleTextInputPopup = true;
                 var taskTextInputCompletionSource = new TaskCompletionSource<string>();
                 // Same one-shot pattern as the info popup, for the file name input.
@@ -1569,8 +1573,8 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
                 }
                 // The temporary name is a dashless lower-case GUID, so parallel saves do not
                 // collide in the Temp folder.
-                var tempFileName = Guid.NewGuid().ToString().ToLower().Replace("-", null) + "." + Path.GetExtension(currentFileName).Remove(1, 1);
-                var saveFileName = newFileName + "." + Path.GetExtension(currentFileName).Remove(1, 1);
+                var tempFileName = Guid.NewGuid().ToString().ToLower().Replace("-", null) + Path.GetExtension(currentFileName);
+                var saveFileName = newFileName + Path.GetExtension(currentFileName);
                 var tempPath = Path.Combine(ResourceNotLanguage.Temp, tempFileName);
                 infoSaveFilePositionData.Comment = fileComment;
                 isSaveResult = this.DataPositionServiceSel.SaveFileDataPosition(
@@ -2154,8 +2158,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
                         this.DisplayCheckUpdateMessage();
 
                         var isFinishedQuestion = false;
-                        // Waits only when a question was shown; otherwise _isExecuteDataPosition
-                        // keeps whatever value it already had.
+                        // Waits only when a question was shown; otherwise the update proceeds.
                         while (!isFinishedQuestion)
                         {
                             if (this.WorkingPopup != null)
@@ -2168,6 +2171,10 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
                             }
                             await Task.Delay(1);
                         }
+                    }
+                    else
+                    {
+                        this._isExecuteDataPosition = true;
                     }
 
                     // 更新実行
