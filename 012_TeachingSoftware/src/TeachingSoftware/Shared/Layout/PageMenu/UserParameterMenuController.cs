@@ -156,13 +156,17 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
         }
 
         /// <summary>
-        /// The software reset handlers are added in RegisterEvents but are not removed here.
+        /// Removes every handler added in RegisterEvents.
         /// </summary>
         private void RemoveEvents()
         {
             WorkingPopup.OnOkButtonPushed -= OnWorkingPopupOkButtonClicked;
             WorkingPopup.OnYesButtonPushed -= OnWorkingPopupYesButtonClicked;
             WorkingPopup.OnNoButtonPushed -= OnWorkingPopupNoButtonClicked;
+
+            SoftwareResetComponent.ReceivedResultPrepareSoftwareReset -= PrepareSoftwareReset;
+            SoftwareResetComponent.ReceivedQuestionSoftwareReset -= ReceivedQuestionExecuteSoftwareReset;
+            SoftwareResetComponent.ReceivedResultCompleteSoftwareReset -= ReceivedCompleteSoftwareReset;
 
             UserParameterService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
         }
@@ -431,8 +435,7 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
                         DisplayItem displayItem = _pageController.DisplayItems[11];
                         if (userParameter[11].Value == "6" && displayItem.Value != userParameter[11].Value)
                         {
-                            // The answer to this warning is not checked again afterwards, so the
-                            // transfer goes on once the question is closed.
+                            // The transfer goes on only if the user answers Yes to this warning.
                             WorkingPopup?.SwitchMessageWorkingToQuestion(ResourceJapanese.WarningCustomizeIo);
                             isFinishedQuestion = false;
                             while (isFinishedQuestion is false)
@@ -447,6 +450,11 @@ namespace TeachingSoftware.Shared.Layout.PageMenu
                                 }
                                 await Task.Delay(1);
                             }
+                            if (_isExecuteParameter is false)
+                            {
+                                return;
+                            }
+                            _isExecuteParameter = false;
                         }
                         else
                         {
