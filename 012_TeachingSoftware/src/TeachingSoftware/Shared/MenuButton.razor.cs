@@ -92,10 +92,10 @@ namespace TeachingSoftware.Shared
             builder.AddMarkupContent(10, StyleSheet);
         }
 
-        private void OnClicked()
+        private Task OnClicked()
         {
             // A null handler makes the click do nothing.
-            OnButtonClicked?.Invoke();
+            return OnButtonClicked?.Invoke() ?? Task.CompletedTask;
         }
     }
 }
