@@ -140,13 +140,17 @@ namespace TeachingSoftware.Shared.Popup
         {
             // このコードを追加しないと、ホーム画面に遷移した際に、あけを行うターゲットが設定されているのにもかかわらず、
             // ポップアップに選択状態が反映された状態で表示されない場合があるため、このコードを追加。
-            if (IsMaintenanceInfoAValid)
+            if (IsMaintenanceInfoAValid
+                && !(IsMaintenanceInfoAValidListDict.TryGetValue(InitializationData.SelectedAxisGroup, out var current) && current.Contains(InitializationData.SelectedAxis)))
             {
                 // Dictionary key order is insertion order in practice, so the first key here is
-                // the same group the markup marks as selected. This runs on every parameter set,
-                // so any group or axis the user picked is reset to the first entry whenever the
-                // parent re-renders with IsMaintenanceInfoAValid true.
-                InitializationData.SelectedAxisGroup = IsMaintenanceInfoAValidListDict.Keys.FirstOrDefault();
+                // the same group the markup marks as selected. This runs only when the current
+                // group and axis are not in the dictionary, so a valid choice the user made is
+                // kept when the parent re-renders; a listed group keeps its place.
+                if (current == null)
+                {
+                    InitializationData.SelectedAxisGroup = IsMaintenanceInfoAValidListDict.Keys.FirstOrDefault();
+                }
                 // If the dictionary is empty, the group falls back to 0 (the default int key), and
                 // a missing or empty axis list gives axis 0. So both dropdowns can show nothing
                 // while the model holds 0.
