@@ -29,6 +29,7 @@ namespace TeachingSoftware.Shared.Popup {
 		[Parameter]
 		public string StatusMessage { get; set; } = ResourceJapanese.Processing;
 		private string _messageBase = string.Empty;
+		private int _questionCount = 0;
 
 		/// <summary>
 		/// These are plain properties rather than parameters, so the caller must assign them on the
@@ -141,7 +142,15 @@ namespace TeachingSoftware.Shared.Popup {
 
 			// The caller's handler runs before the question state is cleared, so it still sees
 			// IsQuestion as true and the question text in StatusMessage.
+			int questionCount = _questionCount;
+			string messageBase = _messageBase;
 			this.OnYesButtonPushed?.Invoke();
+
+			if(questionCount != _questionCount) {
+				_messageBase = messageBase;
+				InvokeAsync(StateHasChanged);
+				return;
+			}
 
 			IsQuestion = false;
 			// Restores the message saved by SwitchMessageWorkingToQuestion; if no question was
@@ -154,7 +163,15 @@ namespace TeachingSoftware.Shared.Popup {
 		private void OnNoButtonPushEventHandler( MouseEventArgs e ) {
 			if(!IsQuestion) { return; }
 
+			int questionCount = _questionCount;
+			string messageBase = _messageBase;
 			this.OnNoButtonPushed?.Invoke();
+
+			if(questionCount != _questionCount) {
+				_messageBase = messageBase;
+				InvokeAsync(StateHasChanged);
+				return;
+			}
 
 			IsQuestion = false;
 			StatusMessage = _messageBase;
@@ -227,6 +244,7 @@ namespace TeachingSoftware.Shared.Popup {
 			}
 
 			IsQuestion = true;
+			_questionCount++;
 
 			InvokeAsync(StateHasChanged);
 		}
