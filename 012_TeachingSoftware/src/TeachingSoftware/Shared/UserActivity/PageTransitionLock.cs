@@ -47,7 +47,7 @@ namespace TeachingSoftware.Shared.UserActivity
             if (firstRender)
             {
                 // The reference is handed to JavaScript so it can call OnNavigatePrevented; it is
-                // created once here and never disposed in this class.
+                // created once here and disposed when the component is disposed.
                 DotNetHelper = DotNetObjectReference.Create(this);
                 // The module is imported for its side effects only; the returned module reference
                 // is discarded, and the following call is made on the global JS object rather than
@@ -132,6 +132,13 @@ namespace TeachingSoftware.Shared.UserActivity
             // Once leaving is approved, both the C# flag and the JavaScript flag are cleared so
             // that the new page does not prompt again.
             await SetIsNavigationAllowed(true);
+        }
+
+        public override void Dispose()
+        {
+            DotNetHelper?.Dispose();
+            DotNetHelper = null;
+            base.Dispose();
         }
     }
 }
