@@ -17,9 +17,15 @@ namespace TeachingSoftwareLibrary.Logger
     public class AppLogger
     {
         /// <summary>
-        /// Serilogインスタンス
+        /// Serilogインスタンス（Initializeで差し替えた後のLog.Loggerを書き込みごとに使う）
         /// </summary>
-        private readonly ILogger logger;
+        private ILogger logger => Serilog.Log.ForContext(func, file_name);
+
+        /// <summary>
+        /// ForContextに渡すプロパティ名と値
+        /// </summary>
+        private readonly string func;
+        private readonly string file_name;
 
         /// <summary>
         /// コンストラクタ
@@ -31,7 +37,8 @@ namespace TeachingSoftwareLibrary.Logger
             // The property name and value are attached to every event from this instance;
             // LogService passes "Feature", which the Map sink in Initialize uses to pick the file,
             // so "error" lands in error_*.log.
-            logger = Serilog.Log.ForContext(func, file_name);
+            this.func = func;
+            this.file_name = file_name;
         }
 
         #region Verbose
@@ -174,10 +181,10 @@ namespace TeachingSoftwareLibrary.Logger
         /// <param name="ex">Exception</param>
         private void Write(LogEventLevel level, string msg, Exception ex)
         {
-            // Called straight from Write, like GetAdditionalString is, so that the frame depth
-            // matches; calling it one level shallower would name a method inside this class
+            // Goes through GetAdditionalString, like the other Write, so that the frame depth
+            // matches; calling GetCallerString one level shallower would name a different frame
             // instead of the caller.
-            string str = GetCallerString() + " " + msg;
+            string str = GetAdditionalString(msg, string.Empty, null);
 
             switch (level)
             {
@@ -216,8 +223,8 @@ namespace TeachingSoftwareLibrary.Logger
         private string GetAdditionalString(string msg, string user, IPAddress? ip)
         {
             // Frame depth from here: 0 is GetCallerString, 1 is this method, 2 is Write, 3 is the
-            // public overload such as Error. So the class and method named are those of the public
-            // overload that was called.
+            // public overload such as Error, 4 is the code that called it. So the class and method
+            // named are those of the caller of the public overload.
             string head = GetCallerString();
 
             string str;
@@ -252,7 +259,7 @@ namespace TeachingSoftwareLibrary.Logger
 
             // 呼び出し元が存在しない場合は、どうにもならない。
             // 「Error.NotClass.NotMethod」と表示してその旨をログ出力する。
-            StackFrame sf = new(3);
+            StackFrame sf = new(4);
             // GetMethod is null when the stack is shallower than the requested frame, for example
             // if a call path is inlined or shortened.
             if (sf.GetMethod() != null)

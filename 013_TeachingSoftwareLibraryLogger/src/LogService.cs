@@ -12,7 +12,7 @@ namespace TeachingSoftwareLibrary.Logger
 {
     /// <summary>
     /// Static holder for the per-feature loggers and the periodic resource logging. The loggers
-    /// take Serilog.Log at construction time, before Initialize replaces Log.Logger.
+    /// take Serilog.Log at each write, so they write through the logger that Initialize sets.
     /// </summary>
     public class LogService
     {
