@@ -403,9 +403,10 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             _isGetInfoMntCompleted = true;
             // Switching to the axis-group tab always resets the distance unit to kilometers.
             _selectedDistanceUnit = "kilometer";
-            // Group 1 is preferred when its info exists; otherwise group 2 is shown. Both the bit
-            // pattern and the axis list below are read from the chosen group.
-            if (_infoAxisGrp?[0] != null)
+            // Group 1 is preferred when its info exists and has a valid axis, or group 2 has none;
+            // otherwise group 2 is shown. Both the bit pattern and the axis list below are read
+            // from the chosen group.
+            if (_infoAxisGrp?[0] != null && (_infoAxisGrp[0].PtnValidLogicAxis >= 1 || !(_infoAxisGrp[1]?.PtnValidLogicAxis >= 1)))
             {
                 _selectAxisGroup = 1;
             }
