@@ -1,6 +1,10 @@
 using BranoFen.AllPlatform.Misao.ApplicationControlLayer;
 using BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer;
 using BranoFen.Windows.Misao.PhysicalTargetAccessLayer;
+using OffBrdTuneDll;
+using TeachingSoftware.Data._44_FunctionMonitor;
+using TeachingSoftware.Services._00_FunctionBasicApplication;
+using TeachingSoftware.Services._76_FunctionCommon;
 
 namespace TeachingSoftware.Tests;
 
@@ -48,6 +52,31 @@ public sealed class TuningVibrationTests : IDisposable
         Assert.Equal("1700;96600;1700;100000", result[10]);
         // The cycle time is the move and its settling in the actuator's servo loop.
         Assert.Equal("1135", result[3]);
+    }
+
+    [Fact]
+    public void TheTuningManagementReadsBackTheActuatorDataSet()
+    {
+        // 012's tuning management, as the alarm detail uses it, on a file target of its own application control.
+        var manager = new CallanoSupervisionManager(new ControllerMonitorDataManager());
+        var offline = new ApplicationControlOfflineService(manager);
+        const ushort idTarget = 0x8002;
+        Assert.True(offline.ReserveRouteOffline(idTarget));
+        try
+        {
+            var tuning = manager.TuningManagement;
+            Assert.True(tuning.InitializeActuatorDataCategoryMoter(idTarget, CategoryMotor.Ac200V, false, []));
+            Assert.True(tuning.SetActuatorData(idTarget, TypeOrdered.Normal, "TEST-ACT-10", 10, 300, TypeDirInstall.Horizontal, [2, 0, 0, 0]));
+
+            var data = tuning.GetActuatorData(idTarget);
+            Assert.Equal("TEST-ACT-10", data.ModelActuator);
+            Assert.Equal(10, data.Lead);
+            Assert.Equal(300, data.Stroke);
+        }
+        finally
+        {
+            offline.ReleaseRoute(idTarget);
+        }
     }
 
     [Fact]
