@@ -39,7 +39,8 @@ namespace TeachingSoftware.Tests;
 /// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
 /// parameter item through the display-data selection to the edit page, its reconnect, alarm reset and SEL error reset,
 /// the top bar's selected-machine and home buttons, the software reset's completion popup, the Con status monitor's
-/// alarm popup, the SEL port monitor's symbol box, the SEL maintenance page's questions.
+/// alarm popup, the I/O monitor of a controller that refuses its allocation, the SEL port monitor's symbol box, the
+/// SEL maintenance page's questions.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -244,6 +245,19 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
             app.Device.SetRegister(ControllerModbusDevice.AddressAlarmPresent, 0);
             app.Device.SetRegister(ControllerModbusDevice.AddressAlarmList, 0);
         }
+    }
+
+    [Fact]
+    public async Task IoMonitorWhoseAllocationTheControllerRefusesShowsItsPageAndTakesTheDisplayMethodChoice()
+    {
+        ushort idTarget = ConnectionManager.Instance.GetIdTargetFunc(ConnectedApp.AddressCon, 1);
+        // The simulated controller has no I/O: its allocation queries are answered with an error.
+        var monitor = tab.Render<MonitorIoForm>(p => p.Add(m => m.TargetId, idTarget.ToString()));
+        monitor.WaitForAssertion(() => Assert.Contains("SIM", monitor.Find("h3").TextContent), Wait);
+
+        // The short symbols: the lists stay empty, and the page goes on.
+        await monitor.Find("select").ChangeAsync(new ChangeEventArgs { Value = "1" });
+        Assert.Empty(monitor.FindAll("span[idindex]"));
     }
 
     [Fact]
