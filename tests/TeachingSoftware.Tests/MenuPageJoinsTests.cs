@@ -14,6 +14,7 @@ using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList;
 using TeachingSoftware.Pages._44_FunctionMonitor;
+using TeachingSoftware.Pages._44_FunctionMonitor.AllAxis;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel;
@@ -39,8 +40,8 @@ namespace TeachingSoftware.Tests;
 /// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
 /// parameter item through the display-data selection to the edit page, its reconnect, alarm reset and SEL error reset,
 /// the top bar's selected-machine and home buttons, the software reset's completion popup, the Con status monitor's
-/// alarm popup, the I/O monitor of a controller that refuses its allocation, the SEL port monitor's symbol box, the
-/// SEL maintenance page's questions.
+/// alarm popup, the I/O monitor of a controller that refuses its allocation, leaving the all-axis monitor, the SEL
+/// port monitor's symbol box, the SEL maintenance page's questions.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -258,6 +259,18 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         // The short symbols: the lists stay empty, and the page goes on.
         await monitor.Find("select").ChangeAsync(new ChangeEventArgs { Value = "1" });
         Assert.Empty(monitor.FindAll("span[idindex]"));
+    }
+
+    [Fact]
+    public async Task LeavingTheAllAxisMonitorHidesTheLayoutsFilterButtonAgain()
+    {
+        var layout = tab.Services.GetRequiredService<MainLayoutService>();
+        var monitor = tab.Render<PageAllAxisMonitor>();
+        monitor.WaitForAssertion(() => Assert.True(layout.IsShowButtonFilter), Wait);
+
+        // The page ends as a navigation away ends it; the layout stays.
+        await tab.DisposeComponentsAsync();
+        Assert.False(layout.IsShowButtonFilter);
     }
 
     [Fact]
