@@ -639,10 +639,8 @@ namespace TeachingSoftware.Pages._76_FunctionCommon
                                 SelCurrentOperatingService.NameFile.Add(_selectedFilePath, Path.GetFileName(_temporaryFilePath));
                             }
                             InfoDataPositionSel.DataPosition = positionDatas;
-                            // Remove(1, 1) drops the character at index 1 of the extension, so
-                            // ".xyz" becomes ".yz". The extension must have at least two
-                            // characters or this throws.
-                            string format = Path.GetExtension(_selectedFilePath).Remove(1, 1);
+                            // The extension without its leading dot, e.g. "rspt", as the lookup takes it.
+                            string format = Path.GetExtension(_selectedFilePath).TrimStart('.');
                             SelCurrentOperatingService.TypeControllerFile = SelControllerLibrary.Ctrl.SubFunction.SubFuctionCommon.GetTypeControllerFromPositionFileExtension(format);
                         }
                     }
