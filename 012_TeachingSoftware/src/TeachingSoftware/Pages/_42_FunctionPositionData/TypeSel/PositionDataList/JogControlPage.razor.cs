@@ -518,6 +518,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataLi
                                     await _pageTransitionLock!.SetIsNavigationAllowed(true);
                                 });
 
+                                _workingPopupMessage = MSG_POSITION_TRANSRATE_SUCCESSFUL;
                                 UpdateWorkStatus(e.Result, MSG_POSITION_TRANSRATE_SUCCESSFUL, String.Empty);
                             }
                             else if (_workingPopup != null)
