@@ -41,7 +41,7 @@ namespace TeachingSoftware.Tests;
 /// parameter item through the display-data selection to the edit page, its reconnect, alarm reset and SEL error reset,
 /// the top bar's selected-machine and home buttons, the software reset's completion popup, the Con status monitor's
 /// alarm popup, the I/O monitor of a controller that refuses its allocation, leaving the all-axis monitor, the SEL
-/// port monitor's symbol box, the SEL maintenance page's questions.
+/// port monitor's symbol box, the SEL maintenance page's questions and clear popup, the layout's transfer target popup.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -353,6 +353,36 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         page.WaitForAssertion(() => Assert.Contains("\"propertyName\":\"TotalMovementCount\",\"currentValue\":\"777\"",
             JsonSerializer.Serialize(page.FindComponents<IgbGrid>().Select(g => g.Instance.Data))), Wait);
         app.SelState.MaintenanceMemoryError = false;
+    }
+
+    [Fact]
+    public async Task TransferTargetPopupShownAgainWithoutTheTickedTargetLetsAnotherBeTickedAndSendsThat()
+    {
+        ushort? sent = null;
+        var targets = new Dictionary<ushort, (bool enabled, ushort id, string name)> { [1] = (true, 1, "Axis 0"), [2] = (true, 2, "Axis 1") };
+        var popup = tab.Render<TransferTargetSelectPopup>(p => p.Add(c => c.IsVisible, true).Add(c => c.SelectTargetList, targets)
+            .Add(c => c.OnButtonClicked, id => sent = id));
+        await popup.InvokeAsync(() => popup.FindAll(".checkbox-text-container")[0].Click());
+
+        // Shown again for the next transfer, the first target no longer offered.
+        popup.Render(p => p.Add(c => c.SelectTargetList, new Dictionary<ushort, (bool enabled, ushort id, string name)> { [2] = targets[2] })
+            .Add(c => c.OnButtonClicked, id => sent = id));
+        await popup.InvokeAsync(() => popup.Find(".checkbox-text-container").Click());
+        await popup.InvokeAsync(() => popup.FindAll(".transfer-target-button")[1].Click());
+        Assert.Equal((ushort)2, sent);
+    }
+
+    [Fact]
+    public async Task SelMaintenanceClearPopupKeepsTheAxisGroupAndAxisPickedWhenThePageRendersAgain()
+    {
+        var popup = tab.Render<ConfirmInfoInitPopup>(p => p.Add(c => c.Visible, true).Add(c => c.IsMaintenanceInfoAValid, true)
+            .Add(c => c.IsMaintenanceInfoAValidListDict, new Dictionary<int, List<int>> { [1] = [1, 2], [2] = [1, 2] }));
+        await popup.InvokeAsync(() => popup.Find("select.axis-group-dropdown").Change("2"));
+        await popup.InvokeAsync(() => popup.Find("select.axis-dropdown").Change("2"));
+
+        // The maintenance page renders again (its polling does) while the popup is open.
+        popup.Render(p => p.Add(c => c.IsMaintenanceInfoAValidListDict, new Dictionary<int, List<int>> { [1] = [1, 2], [2] = [1, 2] }));
+        Assert.Equal((2, 2), (popup.Instance.InitializationData.SelectedAxisGroup, popup.Instance.InitializationData.SelectedAxis));
     }
 
     /// <summary>Clicks an item of the side menu's connection category once the tab's session and connections enable it.</summary>
