@@ -888,7 +888,8 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
             return macAddress;
         }
 
-        public void Dispose() {
+        public override void Dispose() {
+            base.Dispose();
         }
 
         #region メンバ変数
