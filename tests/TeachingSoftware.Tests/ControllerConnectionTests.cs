@@ -59,4 +59,32 @@ public sealed class ControllerConnectionTests : IDisposable
         controllerConnection.Disconnect();
         Assert.Equal(0, manager.ConnectionCount);
     }
+
+    [Fact]
+    public async Task ConnectGoesOnPastAFoundControllerThatNoLongerAnswers()
+    {
+        using var factory = new WebApplicationFactory<Program>();
+        var automaticConnection = factory.Services.GetRequiredService<AutomaticConnectionService>();
+        var controllerConnection = factory.Services.GetRequiredService<ControllerConnectionService>();
+        var searchData = factory.Services.GetRequiredService<ControllerSearchDataManager>();
+        for (int wait = 0; wait < 240 && !automaticConnection.IsCompletedConnecting; wait++)
+        {
+            await Task.Delay(500);
+        }
+        Assert.True(automaticConnection.IsCompletedConnecting);
+        var found = searchData.ConControllerSearchResultDatas.Single(c => c.IpAddress == IpAddressSimulator);
+        controllerConnection.Disconnect();
+
+        // A controller found by the search but switched off since then comes before the simulator.
+        searchData.Clear();
+        searchData.RegisterSearchResult("127.0.0.7", found.InformationSlaveMachines);
+        searchData.RegisterSearchResult(IpAddressSimulator, found.InformationSlaveMachines);
+        var connected = new TaskCompletionSource();
+        controllerConnection.Connected += (_, _) => connected.TrySetResult();
+        controllerConnection.Connect();
+
+        Assert.Same(connected.Task, await Task.WhenAny(connected.Task, Task.Delay(TimeSpan.FromSeconds(60))));
+        Assert.NotNull(ConnectionManager.Instance.GetInfoConnection(IpAddressSimulator, 1));
+        controllerConnection.Disconnect();
+    }
 }
