@@ -241,6 +241,10 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataLi
         /// </summary>
         public void Dispose()
         {
+            InfoConnectionService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
+            DataPositionService.ReceivedResultAsyncProcess -= ReceivedResultAsyncProcess;
+            PositionMenuController.OnMoveSelPositionDataPage -= OnMoveSelPositionDataPage;
+
             if (SelCurrentOperatingService.ParamAxisCtrls.ContainsKey(_axisGrpNo))
             {
                 SelCurrentOperatingService.ParamAxisCtrls[_axisGrpNo].Vel = _paramAxisOperation.Vel;
@@ -514,6 +518,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeSel.PositionDataLi
                                     await _pageTransitionLock!.SetIsNavigationAllowed(true);
                                 });
 
+                                _workingPopupMessage = MSG_POSITION_TRANSRATE_SUCCESSFUL;
                                 UpdateWorkStatus(e.Result, MSG_POSITION_TRANSRATE_SUCCESSFUL, String.Empty);
                             }
                             else if (_workingPopup != null)
