@@ -546,29 +546,14 @@ namespace TeachingSoftware.Services
                 idTargetRoute = _applicationControlService.ReserveRouteOnline();
             }
 
-            // 接続要求の予約に成功していれば通信確立を開始する。
-            if (idTargetRoute.HasValue)
-            {
-                if (_targetConnectionRestorationCon.ContainsKey(ipAddress))
-                {
-                    _targetConnectionRestorationCon.Remove(ipAddress);
-                }
-
-                if (!_conInfoConnectionService.ConnectController(idTargetRoute.Value, ipAddress, slaveAddresses))
-                {
-                    if (0 < _targetConnectionRestorationCon.Count)
-                    {
-                        ConnectConRestoration(_targetConnectionRestorationCon.First().Key, _targetConnectionRestorationCon.First().Value);
-                    }
-                    else
-                    {
-                        CompletedConnectionPersistence();
-                    }
-                }
-            }
-            else
+            if (_targetConnectionRestorationCon.ContainsKey(ipAddress))
             {
                 _targetConnectionRestorationCon.Remove(ipAddress);
+            }
+
+            // 接続要求の予約に成功していれば通信確立を開始する。予約か開始に失敗すれば次の対象へ進む。
+            if (!idTargetRoute.HasValue || !_conInfoConnectionService.ConnectController(idTargetRoute.Value, ipAddress, slaveAddresses))
+            {
                 if (0 < _targetConnectionRestorationCon.Count)
                 {
                     ConnectConRestoration(_targetConnectionRestorationCon.First().Key, _targetConnectionRestorationCon.First().Value);
