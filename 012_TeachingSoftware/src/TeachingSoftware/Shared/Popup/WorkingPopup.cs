@@ -136,6 +136,14 @@ namespace TeachingSoftware.Shared.Popup {
 		}
 
 		private void OnYesButtonPushEventHandler( MouseEventArgs e ) {
+			AnswerQuestion(this.OnYesButtonPushed);
+		}
+
+		private void OnNoButtonPushEventHandler( MouseEventArgs e ) {
+			AnswerQuestion(this.OnNoButtonPushed);
+		}
+
+		private void AnswerQuestion( Action? onAnswered ) {
 			// Ignores a Yes or No that arrives after the question was already answered, so the
 			// callback fires at most once per question.
 			if(!IsQuestion) { return; }
@@ -144,7 +152,7 @@ namespace TeachingSoftware.Shared.Popup {
 			// IsQuestion as true and the question text in StatusMessage.
 			int questionCount = _questionCount;
 			string messageBase = _messageBase;
-			this.OnYesButtonPushed?.Invoke();
+			onAnswered?.Invoke();
 
 			if(questionCount != _questionCount) {
 				_messageBase = messageBase;
@@ -155,25 +163,6 @@ namespace TeachingSoftware.Shared.Popup {
 			IsQuestion = false;
 			// Restores the message saved by SwitchMessageWorkingToQuestion; if no question was
 			// ever asked, this is an empty string.
-			StatusMessage = _messageBase;
-
-			InvokeAsync(StateHasChanged);
-		}
-
-		private void OnNoButtonPushEventHandler( MouseEventArgs e ) {
-			if(!IsQuestion) { return; }
-
-			int questionCount = _questionCount;
-			string messageBase = _messageBase;
-			this.OnNoButtonPushed?.Invoke();
-
-			if(questionCount != _questionCount) {
-				_messageBase = messageBase;
-				InvokeAsync(StateHasChanged);
-				return;
-			}
-
-			IsQuestion = false;
 			StatusMessage = _messageBase;
 
 			InvokeAsync(StateHasChanged);
