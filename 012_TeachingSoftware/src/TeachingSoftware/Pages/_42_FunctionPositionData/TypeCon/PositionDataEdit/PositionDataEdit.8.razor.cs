@@ -826,15 +826,6 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
             }
         }
 
-        /// <summary>
-        /// Blazor は IAsyncDisposable のページでは DisposeAsync だけを呼ぶので、監視を止めたあと Dispose も行う
-        /// </summary>
-        public override async ValueTask DisposeAsync()
-        {
-            await base.DisposeAsync();
-            Dispose();
-        }
-
         public override void Dispose()
         {
             // 中止したページはイベントを登録していない
