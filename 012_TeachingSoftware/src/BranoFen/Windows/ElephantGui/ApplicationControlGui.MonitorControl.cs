@@ -781,6 +781,21 @@ namespace BranoFen.Windows.ElephantGui
             return m_applicationControlGui.GetIdSequence();
         }
 
+        /// <summary>
+        /// 応答のフィールド5(16進数)が処理実行中(51224)かどうか。欠けているか読めない場合はfalse
+        /// </summary>
+        protected static bool IsCodeProcessRunning( string[] message )
+        {
+            try
+            {
+                return Convert.ToUInt16( message[ 5 ] , 16 ) == 51224;
+            }
+            catch ( Exception )
+            {
+                return false;
+            }
+        }
+
         #endregion
 
 

@@ -171,19 +171,9 @@ namespace BranoFen.Windows.ElephantGui
                 {
                     retCode = 52519; // IGNORED
                 }
-                if ( retCode != 51224 && getCheckStatus != null )
+                if ( retCode != 51224 && getCheckStatus != null && IsCodeProcessRunning( getCheckStatus ) )
                 {
-                    try
-                    {
-                        if ( Convert.ToUInt16( getCheckStatus[ 5 ] , 16 ) == 51224 )
-                        {
-                            retCode = 51224;
-                        }
-                    }
-                    catch ( Exception )
-                    {
-                        // IGNORED
-                    }
+                    retCode = 51224;
                 }
                 // 他、処理実行中の応答コードかどうかを判定をする
                 switch ( retCode ) // 起動、参照判定の戻りが処理実行中の場合はNonSupportとして返す
