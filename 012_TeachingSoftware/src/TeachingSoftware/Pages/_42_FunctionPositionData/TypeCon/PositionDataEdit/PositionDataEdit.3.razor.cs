@@ -51,9 +51,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 }
                 catch
                 {
-                    _isActuatorMoving = false;
-                    _workingPopup?.ShowPopup(ResourceJapanese.MessageFailurMovePosition);
-                    _workingPopup?.SetStatus(false, false, ResourceJapanese.MessageFailurMovePosition);
+                    ShowFailureMovePosition();
                     return;
                 }
                 // The continuous flag is set before the call so the same value is passed to
@@ -68,11 +66,20 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 {
                     // On failure the moving flag is cleared and the popup shows the message with a
                     // failed, non-busy status.
-                    _isActuatorMoving = false;
-                    _workingPopup?.ShowPopup(ResourceJapanese.MessageFailurMovePosition);
-                    _workingPopup?.SetStatus(false, false, ResourceJapanese.MessageFailurMovePosition);
+                    ShowFailureMovePosition();
                 }
             }
+        }
+
+        /// <summary>
+        /// Clears the moving state and shows the move failure in the working popup, with a failed,
+        /// non-busy status.
+        /// </summary>
+        private void ShowFailureMovePosition()
+        {
+            _isActuatorMoving = false;
+            _workingPopup?.ShowPopup(ResourceJapanese.MessageFailurMovePosition);
+            _workingPopup?.SetStatus(false, false, ResourceJapanese.MessageFailurMovePosition);
         }
 
         /// <summary>

@@ -1110,9 +1110,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 {
                     // When no position can be resolved, the moving state is cleared and the failure
                     // is shown.
-                    _isActuatorMoving = false;
-                    _workingPopup?.ShowPopup(ResourceJapanese.MessageFailurMovePosition);
-                    _workingPopup?.SetStatus(false, false, ResourceJapanese.MessageFailurMovePosition);
+                    ShowFailureMovePosition();
                     return;
                 }
                 _isContinuous = false;
@@ -1125,9 +1123,7 @@ namespace TeachingSoftware.Pages._42_FunctionPositionData.TypeCon.PositionDataEd
                 }
                 else
                 {
-                    _isActuatorMoving = false;
-                    _workingPopup?.ShowPopup(ResourceJapanese.MessageFailurMovePosition);
-                    _workingPopup?.SetStatus(false, false, ResourceJapanese.MessageFailurMovePosition);
+                    ShowFailureMovePosition();
                 }
             }
         }
