@@ -218,7 +218,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         SequenceNo0ErrorCheck = 0,
         SequenceNotWorking = 1,
     }
-    /// <summary>User parameter numbers the controller-driver read names; the transfer side (FunctionParameterControl.12) writes them as 139, 5 and 166.</summary>
+    /// <summary>User parameter numbers the controller-driver read names; the transfer side (FunctionParameterControl.SystemParameterExchange) writes them as 139, 5 and 166.</summary>
     internal enum NumberParameterUser
     {
         HomeReturnOffset = 139,
