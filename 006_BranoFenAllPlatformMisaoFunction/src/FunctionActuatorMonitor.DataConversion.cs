@@ -24,7 +24,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			listValueRegister.Clear();
 			try
 			{
-				TypeSlaveMachine typeSlaveMachine = TypeSlaveMachine.ACT; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				TypeSlaveMachine typeSlaveMachine = TypeSlaveMachine.ACT;
 				// With no virtual slave, the slave type is taken from the file-mode attributes.
 				if (null == VirtualSlaveMachine)
 				{
@@ -36,13 +36,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				}
 				// Shift binds tighter than &, so this reads bit 0 of patternHomeReturn. When the
 				// bit is set, every signed value computed below is negated before it is formatted.
-				bool symbol = (patternHomeReturn << 0 & 1) == 1U; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-				if (TypeMonitoringData.CommonSensorOnlyPositionMonitoring == typeMonitoringData // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					|| TypeMonitoringData.TrolleySensorOnlyPositionMonitoring == typeMonitoringData // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					|| TypeMonitoringData.CurrentValuePositionHomeReturnCompletedCoordinateMonitor == typeMonitoringData // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					|| TypeMonitoringData.CurrentPositionMonitorSensor == typeMonitoringData // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					|| TypeMonitoringData.CurrentPositionMonitorOverall == typeMonitoringData // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					|| TypeMonitoringData.CommandPositionOutput == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				bool symbol = (patternHomeReturn << 0 & 1) == 1U;
+				if (TypeMonitoringData.CommonSensorOnlyPositionMonitoring == typeMonitoringData
+					|| TypeMonitoringData.TrolleySensorOnlyPositionMonitoring == typeMonitoringData
+					|| TypeMonitoringData.CurrentValuePositionHomeReturnCompletedCoordinateMonitor == typeMonitoringData
+					|| TypeMonitoringData.CurrentPositionMonitorSensor == typeMonitoringData
+					|| TypeMonitoringData.CurrentPositionMonitorOverall == typeMonitoringData
+					|| TypeMonitoringData.CommandPositionOutput == typeMonitoringData)
 				{
 					bool calculatedMm = true;
 					bool calculatedPulse = true;
@@ -50,11 +50,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					// joined by a semicolon.
 					if (string.Empty != unit)
 					{
-						if (Resource_fll.UnitMm == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						if (Resource_fll.UnitMm == unit)
 						{
 							calculatedPulse = false;
 						}
-						else if (Resource_fll.UnitPulse == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						else if (Resource_fll.UnitPulse == unit)
 						{
 							calculatedMm = false;
 						}
@@ -64,12 +64,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						// The cast reinterprets the unsigned register as a signed 32-bit value, so
 						// 0xFFFFFFFF becomes -1. This is how negative positions and speeds reach
 						// the formulas.
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						long valueCalculated = 0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						long valueCalculated = 0;
 						// A zero encoder pulse count yields 0 instead of dividing by zero.
-						if (0 == pulseEncoder) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						if (0 == pulseEncoder)
 						{
-							valueCalculated = 0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							valueCalculated = 0;
 						}
 						else
 						{
@@ -77,56 +77,56 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							// example, register 1000 times a lead factor of 600, divided by
 							// pulseEncoder 800, gives 750. Any fraction is lost before the decimal
 							// places are applied.
-							valueCalculated = (valueRegisterEach * GetLengthBallScrewLeadAdjustDigitsDecimalPlaces(numberDecimalPlaces)) / pulseEncoder; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							valueCalculated = (valueRegisterEach * GetLengthBallScrewLeadAdjustDigitsDecimalPlaces(numberDecimalPlaces)) / pulseEncoder;
 						}
 						valueCalculated = symbol ? -valueCalculated : valueCalculated;
 						if (calculatedMm && calculatedPulse)
 						{
 							// In the combined form the computed value comes first and the raw
 							// register value second, separated by a semicolon.
-							listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces) + Resource_fll.StringSemicolon + valueRegisterEach.ToString()); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+							listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces) + Resource_fll.StringSemicolon + valueRegisterEach.ToString());
 						}
-						else if (calculatedMm) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						else if (calculatedMm)
 						{
-							listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces));
 						}
-						else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						else
 						{
-							listValueRegister.Add(valueRegisterEach.ToString()); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+							listValueRegister.Add(valueRegisterEach.ToString());
 						}
 					}
 				}
-				else if (TypeMonitoringData.CurrentSpeedMonitor == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.CurrentSpeedMonitor == typeMonitoringData)
 				{
 					bool calculatedMm = true;
 					bool calculatedPulse = true;
 					if (string.Empty != unit)
 					{
-						if (Resource_fll.UnitSpeedMm == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						if (Resource_fll.UnitSpeedMm == unit)
 						{
 							calculatedPulse = false;
 						}
-						else if (Resource_fll.UnitSpeedPulse == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						else if (Resource_fll.UnitSpeedPulse == unit)
 						{
 							calculatedMm = false;
 						}
 					}
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						if (typeSlaveMachine == TypeSlaveMachine.RCP6 || typeSlaveMachine == TypeSlaveMachine.RCS6) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						if (typeSlaveMachine == TypeSlaveMachine.RCP6 || typeSlaveMachine == TypeSlaveMachine.RCS6)
 						{
-							double valueCalculated = 0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-							if (0 == pulseEncoder) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							double valueCalculated = 0;
+							if (0 == pulseEncoder)
 							{
-								valueCalculated = 0.0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+								valueCalculated = 0.0;
 							}
 							else
 							{
 								// The whole expression is evaluated in long before it is stored in
 								// the double, so the division already truncates. For example,
 								// register 50 × 60 × 1000 / pulseEncoder 3000 gives 1000.
-								valueCalculated = ((long)valueRegisterEach * 60 * 1000) / pulseEncoder; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+								valueCalculated = ((long)valueRegisterEach * 60 * 1000) / pulseEncoder;
 							}
 							// RCP6 keeps the home-return sign. RCS6 always shows the magnitude,
 							// whatever the sign bit says.
@@ -135,24 +135,24 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 						}
 						else
 						{
-							double valueCalculated = 0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-							double valueTransferCommand = 0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-							if (0 == pulseEncoder) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							double valueCalculated = 0;
+							double valueTransferCommand = 0;
+							if (0 == pulseEncoder)
 							{
-								valueCalculated = 0.0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+								valueCalculated = 0.0;
 							}
 							else
 							{
 								// The division is done in double here. The ×1000 scaling is
 								// applied, and the result is truncated by the long cast when
 								// formatted.
-								valueCalculated = ((double)valueRegisterEach * GetLengthBallScrewLeadAdjustDigitsDecimalPlaces(numberDecimalPlaces) / pulseEncoder) * 1000; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+								valueCalculated = ((double)valueRegisterEach * GetLengthBallScrewLeadAdjustDigitsDecimalPlaces(numberDecimalPlaces) / pulseEncoder) * 1000;
 							}
 							valueCalculated = symbol ? -valueCalculated : valueCalculated;
 							// The raw value is scaled by 1000 and carries the home-return sign. It
 							// is printed with the invariant culture so the text does not depend on
 							// the machine locale.
-							valueTransferCommand = (symbol ? -valueRegisterEach : valueRegisterEach) * 1000L; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							valueTransferCommand = (symbol ? -valueRegisterEach : valueRegisterEach) * 1000L;
 
 							if (calculatedMm && calculatedPulse)
 							{
@@ -160,41 +160,41 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 								// scaled raw value second.
 								listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces((long)valueCalculated, numberDecimalPlaces) + Resource_fll.StringSemicolon + valueTransferCommand.ToString(CultureInfo.InvariantCulture));
 							}
-							else if (calculatedMm) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							else if (calculatedMm)
 							{
 								listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces((long)valueCalculated, numberDecimalPlaces));
 							}
-							else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							else
 							{
 								listValueRegister.Add(valueTransferCommand.ToString(CultureInfo.InvariantCulture));
 							}
 						}
 					}
 				}
-				else if (TypeMonitoringData.LoaderTransferSpeed == typeMonitoringData || TypeMonitoringData.UnloaderTransferSpeed == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.LoaderTransferSpeed == typeMonitoringData || TypeMonitoringData.UnloaderTransferSpeed == typeMonitoringData)
 				{
 					bool calculatedMm = true;
 					bool calculatedPulse = true;
 					if (string.Empty != unit)
 					{
-						if (Resource_fll.UnitSpeedMm == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						if (Resource_fll.UnitSpeedMm == unit)
 						{
 							calculatedPulse = false;
 						}
-						else if (Resource_fll.UnitSpeedPulse == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						else if (Resource_fll.UnitSpeedPulse == unit)
 						{
 							calculatedMm = false;
 						}
 					}
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						if (typeSlaveMachine == TypeSlaveMachine.RCP6 || typeSlaveMachine == TypeSlaveMachine.RCS6) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						if (typeSlaveMachine == TypeSlaveMachine.RCP6 || typeSlaveMachine == TypeSlaveMachine.RCS6)
 						{
 							// The RCP6 and RCS6 conveyor speed is scaled by the rated motor speed
 							// over the buffering correction constant. It is shown with no decimal
 							// places.
-							long valueCalculated = (long)((valueRegisterEach * speedMotorRated) / ValueCorrectionCalculationSpeedConveyorControlMotorBuffering); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							long valueCalculated = (long)((valueRegisterEach * speedMotorRated) / ValueCorrectionCalculationSpeedConveyorControlMotorBuffering);
 							valueCalculated = typeSlaveMachine == TypeSlaveMachine.RCP6 ? (symbol ? -valueCalculated : valueCalculated) : Math.Abs(valueCalculated);
 							listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, 0));
 						}
@@ -203,140 +203,140 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 							// The extra 60 in the divisor converts the per-minute rated speed. The
 							// lead factor and the rated speed are widened to long before
 							// multiplying.
-							long valueCalculated = ((valueRegisterEach * (long)GetLengthBallScrewLeadAdjustDigitsDecimalPlaces(numberDecimalPlaces) * (long)speedMotorRated) / (60 * ValueCorrectionCalculationSpeedConveyorControlMotorBuffering)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							long valueCalculated = ((valueRegisterEach * (long)GetLengthBallScrewLeadAdjustDigitsDecimalPlaces(numberDecimalPlaces) * (long)speedMotorRated) / (60 * ValueCorrectionCalculationSpeedConveyorControlMotorBuffering));
 							valueCalculated = symbol ? -valueCalculated : valueCalculated;
 							// The pulse form uses the same formula with pulseEncoder in place of
 							// the lead factor.
-							long valueNotCalculated = ((valueRegisterEach * (long)pulseEncoder * (long)speedMotorRated) / (60 * ValueCorrectionCalculationSpeedConveyorControlMotorBuffering)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							long valueNotCalculated = ((valueRegisterEach * (long)pulseEncoder * (long)speedMotorRated) / (60 * ValueCorrectionCalculationSpeedConveyorControlMotorBuffering));
 							valueNotCalculated = symbol ? -valueNotCalculated : valueNotCalculated;
 
 							if (calculatedMm && calculatedPulse)
 							{
-								listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces) + Resource_fll.StringSemicolon + valueNotCalculated.ToString()); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+								listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces) + Resource_fll.StringSemicolon + valueNotCalculated.ToString());
 							}
-							else if (calculatedMm) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							else if (calculatedMm)
 							{
-								listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+								listValueRegister.Add(GetStringValueCalculatedDigitsDecimalPlaces(valueCalculated, numberDecimalPlaces));
 							}
-							else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							else
 							{
 								listValueRegister.Add(valueNotCalculated.ToString());
 							}
 						}
 					}
 				}
-				else if (TypeMonitoringData.CurrentCurrentMonitor == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.CommandCurrentOutput == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.FatigueRateMonitoring == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.CurrentFeedbackCurrentSensing == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.CurrentFixedForeignCurrentSensing == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.CurrentCurrentMonitor == typeMonitoringData ||
+					TypeMonitoringData.CommandCurrentOutput == typeMonitoringData ||
+					TypeMonitoringData.FatigueRateMonitoring == typeMonitoringData ||
+					TypeMonitoringData.CurrentFeedbackCurrentSensing == typeMonitoringData ||
+					TypeMonitoringData.CurrentFixedForeignCurrentSensing == typeMonitoringData)
 				{
 					bool calculatedMA = true;
 					bool calculatedPercent = true;
 					if (string.Empty != unit)
 					{
-						if (Resource_fll.UnitMA == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						if (Resource_fll.UnitMA == unit)
 						{
 							calculatedPercent = false;
 						}
-						else if (Resource_fll.UnitPercent == unit) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						else if (Resource_fll.UnitPercent == unit)
 						{
 							calculatedMA = false;
 						}
 					}
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						int valueCalculated = 0; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						int valueCalculated = 0;
 						// A zero rated current leaves the percentage at 0 instead of dividing.
-						if (0 != valueMotorRatedCurrent) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						if (0 != valueMotorRatedCurrent)
 						{
-							valueCalculated = (int)ConvertValueRealPercentage(valueRegisterEach, valueMotorRatedCurrent, true, PatternAdjustUnit.Round); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+							valueCalculated = (int)ConvertValueRealPercentage(valueRegisterEach, valueMotorRatedCurrent, true, PatternAdjustUnit.Round);
 						}
 						if (calculatedMA && calculatedPercent)
 						{
 							// For current items the raw mA value comes first and the percentage
 							// second, the reverse of the position and speed items.
-							listValueRegister.Add(valueRegisterEach.ToString() + Resource_fll.StringSemicolon + valueCalculated.ToString()); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+							listValueRegister.Add(valueRegisterEach.ToString() + Resource_fll.StringSemicolon + valueCalculated.ToString());
 						}
-						else if (calculatedMA) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						else if (calculatedMA)
 						{
-							listValueRegister.Add(valueRegisterEach.ToString()); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+							listValueRegister.Add(valueRegisterEach.ToString());
 						}
-						else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						else
 						{
-							listValueRegister.Add(valueCalculated.ToString()); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+							listValueRegister.Add(valueCalculated.ToString());
 						}
 					}
 				}
-				else if (TypeMonitoringData.PcbTemp == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.PcbTemp == typeMonitoringData)
 				{
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
+						int valueRegisterEach = (int)valueRegisterEach32;
 						// The PCB temperature is converted by the helper with the current number
 						// of decimal places.
 						listValueRegister.Add(GetValueTemperaturePcb(valueRegisterEach, numberDecimalPlaces));
 					}
 				}
-				else if (TypeMonitoringData.PcbTempError == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.PcbTempError == typeMonitoringData)
 				{
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
+						int valueRegisterEach = (int)valueRegisterEach32;
 						// The same rounding helper is used for every temperature-error item. Only
 						// its scale argument differs per item: 128 here, 8, 100 and 10 below.
-						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 128, this.numberDecimalPlaces)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 128, this.numberDecimalPlaces));
 					}
 				}
-				else if (TypeMonitoringData.MotorTempError == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.MotorTempError == typeMonitoringData)
 				{
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 8, this.numberDecimalPlaces)); // C24-39D-003正当化確定結果 (4) 定数として正当な意味が含まれるもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 8, this.numberDecimalPlaces));
 					}
 				}
-				else if (TypeMonitoringData.DriverTempError == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.DriverTempError == typeMonitoringData)
 				{
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 100, this.numberDecimalPlaces)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 100, this.numberDecimalPlaces));
 					}
 				}
-				else if (TypeMonitoringData.TemperatureRegenerativeDischargeResistor == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.TemperatureExternalRegenerativeDischargeResistor == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.TemperatureRegenerativeRegeneration == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.TemperatureExternalRegenerativeRegeneration == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.TemperatureRegenerativeDischargeResistor == typeMonitoringData ||
+					TypeMonitoringData.TemperatureExternalRegenerativeDischargeResistor == typeMonitoringData ||
+					TypeMonitoringData.TemperatureRegenerativeRegeneration == typeMonitoringData ||
+					TypeMonitoringData.TemperatureExternalRegenerativeRegeneration == typeMonitoringData)
 				{
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 10, this.numberDecimalPlaces)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						listValueRegister.Add(this.GetValueRoundDesignationDigitsDecimalPlaces(valueRegisterEach, 10, this.numberDecimalPlaces));
 					}
 				}
-				else if (TypeMonitoringData.ChargeRate == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.ChargeRate == typeMonitoringData)
 				{
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
-						listValueRegister.Add(valueRegisterEach.ToString()); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+						int valueRegisterEach = (int)valueRegisterEach32;
+						listValueRegister.Add(valueRegisterEach.ToString());
 					}
 				}
-				else if (TypeMonitoringData.OtherCurrentError == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.OverallError == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.OtherTempError == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.Model == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.OverheatModelOverheatState == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.Cmnd4OvropCurrentError == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.Cmnd4OvropCurrentIncludedError == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.Cmnd5OvropCurrentError == typeMonitoringData || // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					TypeMonitoringData.Cmnd5OvropCurrentIncludedError == typeMonitoringData) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else if (TypeMonitoringData.OtherCurrentError == typeMonitoringData ||
+					TypeMonitoringData.OverallError == typeMonitoringData ||
+					TypeMonitoringData.OtherTempError == typeMonitoringData ||
+					TypeMonitoringData.Model == typeMonitoringData ||
+					TypeMonitoringData.OverheatModelOverheatState == typeMonitoringData ||
+					TypeMonitoringData.Cmnd4OvropCurrentError == typeMonitoringData ||
+					TypeMonitoringData.Cmnd4OvropCurrentIncludedError == typeMonitoringData ||
+					TypeMonitoringData.Cmnd5OvropCurrentError == typeMonitoringData ||
+					TypeMonitoringData.Cmnd5OvropCurrentIncludedError == typeMonitoringData)
 				{
 					foreach (uint valueRegisterEach32 in valueRegister)
 					{
-						int valueRegisterEach = (int)valueRegisterEach32; // C24-39D-003 正当化確定結果   (7) 代入した値を参照していないもの
+						int valueRegisterEach = (int)valueRegisterEach32;
 						listValueRegister.Add(valueRegisterEach.ToString());
 					}
 				}
@@ -350,9 +350,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					}
 				}
 			}
-			catch (Exception ex) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			catch (Exception ex)
 			{
-				ex.GetType(); // C24-39D-003 正当化確定結果   (6) 意図不明（処理なし含む）
+				ex.GetType();
 			}
 			// The result holds one string per register value unless an exception stopped the loop
 			// early.
@@ -378,9 +378,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			listStateControl.Clear();
 			// When the driver-status request is answered, only the axes it reports are queried.
 			// Otherwise every connected axis is treated as controllable.
-			if (this.GetResultCheckStatusMessage(this.IdTarget, IdFunctionFunctionLayer.SlaveMachineControl.ToString(), idSequence, Resource_fll.MessageRequestDriverStatus, null, OffsetIndexGettingResultCheckStatusMessage.Detail1)) // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+			if (this.GetResultCheckStatusMessage(this.IdTarget, IdFunctionFunctionLayer.SlaveMachineControl.ToString(), idSequence, Resource_fll.MessageRequestDriverStatus, null, OffsetIndexGettingResultCheckStatusMessage.Detail1))
 			{
-				MessageExchangeEventArgs parameterSlaveMachineControl = new MessageExchangeEventArgs(this.IdTarget, IdFunctionFunctionLayer.SlaveMachineControl.ToString(), idSequence, Resource_fll.MessageRequestGet, Resource_fll.MessageRequestDriverStatus, Resource_fll.MessageRequestStatus); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+				MessageExchangeEventArgs parameterSlaveMachineControl = new MessageExchangeEventArgs(this.IdTarget, IdFunctionFunctionLayer.SlaveMachineControl.ToString(), idSequence, Resource_fll.MessageRequestGet, Resource_fll.MessageRequestDriverStatus, Resource_fll.MessageRequestStatus);
 				this.ExchangeMessageHasResponseCheck(this, parameterSlaveMachineControl, Resource_fll.MessageResponseGot);
 				// The answer sits one slot after the common header fields, as a comma-separated
 				// address list.
@@ -397,20 +397,20 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			{
 				// The hex text must match the format of the strings in both address lists.
 				// Otherwise Contains finds nothing and every axis is skipped.
-				string addressSlaveHexadecimal = addressSlave.ToString(Resource_fll.HexadecimalFormatString001); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				string addressSlaveHexadecimal = addressSlave.ToString(Resource_fll.HexadecimalFormatString001);
 				if (listAddressSlaveConnected.Contains(addressSlaveHexadecimal) && listStateControl.Contains(addressSlaveHexadecimal))
 				{
-					MessageExchangeEventArgs parameterActuatorMonitor = new MessageExchangeEventArgs(addressSlave, IdFunctionFunctionLayer.ActuatorMonitor.ToString(), idSequence, Resource_fll.MessageRequestGet, Resource_fll.MessageRequestRealtime, Resource_fll.MessageRequestStatus); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+					MessageExchangeEventArgs parameterActuatorMonitor = new MessageExchangeEventArgs(addressSlave, IdFunctionFunctionLayer.ActuatorMonitor.ToString(), idSequence, Resource_fll.MessageRequestGet, Resource_fll.MessageRequestRealtime, Resource_fll.MessageRequestStatus);
 					this.ExchangeMessageHasResponseCheck(this, parameterActuatorMonitor, Resource_fll.MessageResponseGot);
 					// Status and warning codes sit three slots after the common header. The rated
 					// current sits five slots after it.
-					string[] drive = this.SplitStringFirstSplitter(parameterActuatorMonitor.MessageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3], Resource_fll.StringComma); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-					if (drive[0] != string.Empty) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+					string[] drive = this.SplitStringFirstSplitter(parameterActuatorMonitor.MessageResponse[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3], Resource_fll.StringComma);
+					if (drive[0] != string.Empty)
 					{
 						// The highest numeric code across all axes wins, but the original text
 						// with its decimal point is what gets reported. int.Parse throws on text
 						// that is not numeric.
-						int valueCodeStatusEach = int.Parse(this.RemoveDecimalPoint(drive[0], 2)); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+						int valueCodeStatusEach = int.Parse(this.RemoveDecimalPoint(drive[0], 2));
 						if (valueCodeStatus < valueCodeStatusEach)
 						{
 							valueCodeStatus = valueCodeStatusEach;
@@ -419,7 +419,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 					}
 					// The warning code is optional. A response with only one field leaves the
 					// warning untouched.
-					if (1 < drive.Length && drive[1] != string.Empty) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+					if (1 < drive.Length && drive[1] != string.Empty)
 					{
 						int valueCodeWarningEach = int.Parse(drive[1]);
 						if (valueCodeWarningStatus < valueCodeWarningEach)
@@ -437,7 +437,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			}
 			// An empty string means no axis reported a status or a warning. Otherwise the result
 			// is "status,warning", and either half may be empty.
-			if (codeStatus != string.Empty || codeWarningStatus != string.Empty) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (codeStatus != string.Empty || codeWarningStatus != string.Empty)
 			{
 				responseDriverStatus = string.Join(Resource_fll.StringComma, codeStatus, codeWarningStatus);
 			}
@@ -462,72 +462,72 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
 			// With no rated current, every percentage is shown as 0 with one decimal place, and
 			// nothing is divided.
-			if (0 == this.valueMotorRatedCurrent) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (0 == this.valueMotorRatedCurrent)
 			{
-				valueCurrentCommand = this.GetStringValueCalculatedDigitsDecimalPlaces(0, 1); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-				valueCurrentCommandPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(0, 1); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				valueCurrentCommand = this.GetStringValueCalculatedDigitsDecimalPlaces(0, 1);
+				valueCurrentCommandPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(0, 1);
 				if (informationDataDriverStatus.ValueRippleCurrent != null)
 				{
-					valueRippleCurrentPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(0, 1); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+					valueRippleCurrentPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(0, 1);
 				}
 			}
 			else
 			{
 				// (int)(100 × 10^1) = 1000 is the scale passed, and the result is formatted with
 				// one decimal place.
-				valueCurrentCommand = this.GetStringValueCalculatedDigitsDecimalPlaces(this.ConvertValueRealPercentage(informationDataDriverStatus.ValueCurrentCommand, this.valueMotorRatedCurrent, (int)(100 * Math.Pow(10, 1)), 1, 0, true, PatternAdjustUnit.Round), 1); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				valueCurrentCommand = this.GetStringValueCalculatedDigitsDecimalPlaces(this.ConvertValueRealPercentage(informationDataDriverStatus.ValueCurrentCommand, this.valueMotorRatedCurrent, (int)(100 * Math.Pow(10, 1)), 1, 0, true, PatternAdjustUnit.Round), 1);
 				// This variable holds the feedback current percentage, which is shown beside the
 				// feedback value below.
-				valueCurrentCommandPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(this.ConvertValueRealPercentage(informationDataDriverStatus.ValueCurrentFeedback, this.valueMotorRatedCurrent, (int)(100 * Math.Pow(10, 1)), 1, 0, true, PatternAdjustUnit.Round), 1); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				valueCurrentCommandPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(this.ConvertValueRealPercentage(informationDataDriverStatus.ValueCurrentFeedback, this.valueMotorRatedCurrent, (int)(100 * Math.Pow(10, 1)), 1, 0, true, PatternAdjustUnit.Round), 1);
 				if (informationDataDriverStatus.ValueRippleCurrent != null)
 				{
 					// The ripple is derived from the command current, not from the feedback
 					// current.
 					valueRippleCurrent = this.GetValueRippleCurrent(informationDataDriverStatus.ValueRippleCurrent.Value, informationDataDriverStatus.ValueCurrentCommand);
-					valueRippleCurrentPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(this.ConvertValueRealPercentage(valueRippleCurrent, this.valueMotorRatedCurrent, (int)(100 * Math.Pow(10, 1)), 1, 0, true, PatternAdjustUnit.Round), 1); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+					valueRippleCurrentPercent = this.GetStringValueCalculatedDigitsDecimalPlaces(this.ConvertValueRealPercentage(valueRippleCurrent, this.valueMotorRatedCurrent, (int)(100 * Math.Pow(10, 1)), 1, 0, true, PatternAdjustUnit.Round), 1);
 				}
 			}
-			if (!string.IsNullOrEmpty(informationDataDriverStatus.SpeedCurrentMonitorPulse) || !string.IsNullOrEmpty(informationDataDriverStatus.SpeedCurrentMonitorAbsolute)) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (!string.IsNullOrEmpty(informationDataDriverStatus.SpeedCurrentMonitorPulse) || !string.IsNullOrEmpty(informationDataDriverStatus.SpeedCurrentMonitorAbsolute))
 			{
 				listRealtimeMonitorValue.Add(string.Join(Resource_fll.StringComma, informationDataDriverStatus.SpeedCurrentMonitor, informationDataDriverStatus.SpeedCurrentMonitorPulse));
 			}
-			else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			else
 			{
 				// Each entry has a fixed position in the list. An empty string keeps the slot so
 				// later positions do not shift.
 				listRealtimeMonitorValue.Add(string.Empty);
 			}
-			if (this.isCommandCurrentValueValid) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (this.isCommandCurrentValueValid)
 			{
-				listRealtimeMonitorValue.Add(Math.Abs(informationDataDriverStatus.ValueCurrentCommand) + Resource_fll.StringComma + valueCurrentCommand); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+				listRealtimeMonitorValue.Add(Math.Abs(informationDataDriverStatus.ValueCurrentCommand) + Resource_fll.StringComma + valueCurrentCommand);
 			}
-			else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-			{
-				listRealtimeMonitorValue.Add(string.Empty);
-			}
-			if (this.isFeedbackCurrentValid) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
-			{
-				listRealtimeMonitorValue.Add(Math.Abs(informationDataDriverStatus.ValueCurrentFeedback) + Resource_fll.StringComma + valueCurrentCommandPercent); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
-			}
-			else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			else
 			{
 				listRealtimeMonitorValue.Add(string.Empty);
 			}
-			if (informationDataDriverStatus.ValueRippleCurrent != null) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (this.isFeedbackCurrentValid)
 			{
-				listRealtimeMonitorValue.Add(valueRippleCurrent + Resource_fll.StringComma + valueRippleCurrentPercent); // C24-39D-003 正当化確定結果   (1) 定数としての必要性の有無が不明、かつ名称に意味がないもの
+				listRealtimeMonitorValue.Add(Math.Abs(informationDataDriverStatus.ValueCurrentFeedback) + Resource_fll.StringComma + valueCurrentCommandPercent);
 			}
-			else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			else
+			{
+				listRealtimeMonitorValue.Add(string.Empty);
+			}
+			if (informationDataDriverStatus.ValueRippleCurrent != null)
+			{
+				listRealtimeMonitorValue.Add(valueRippleCurrent + Resource_fll.StringComma + valueRippleCurrentPercent);
+			}
+			else
 			{
 				listRealtimeMonitorValue.Add(string.Empty);
 			}
 			// The deviation is always shown as a magnitude.
 			listRealtimeMonitorValue.Add(Math.Abs(informationDataDriverStatus.DeviationMonitor).ToString());
-			if (!string.IsNullOrEmpty(informationDataDriverStatus.PositionCurrentMonitor) || !string.IsNullOrEmpty(informationDataDriverStatus.PositionCurrentMonitorPulse)) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (!string.IsNullOrEmpty(informationDataDriverStatus.PositionCurrentMonitor) || !string.IsNullOrEmpty(informationDataDriverStatus.PositionCurrentMonitorPulse))
 			{
 				listRealtimeMonitorValue.Add(string.Join(Resource_fll.StringComma, informationDataDriverStatus.PositionCurrentMonitor, informationDataDriverStatus.PositionCurrentMonitorPulse));
 			}
-			else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			else
 			{
 				listRealtimeMonitorValue.Add(string.Empty);
 			}
@@ -537,19 +537,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			listRealtimeMonitorValue.Add(informationDataDriverStatus.EmerjencyStopCondition);
 			listRealtimeMonitorValue.Add(informationDataDriverStatus.MoterVoltageLowState);
 			listRealtimeMonitorValue.Add(informationDataDriverStatus.Positioning);
-			try // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			try
 			{
 				// Without safe torque off support, the stop-function slot is left empty but kept.
-				if (this.isSupportSafeTorqueOff) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				if (this.isSupportSafeTorqueOff)
 				{
 					listRealtimeMonitorValue.Add(informationDataDriverStatus.StatusStopFunction);
 				}
-				else // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				else
 				{
 					listRealtimeMonitorValue.Add(string.Empty);
 				}
 			}
-			catch (MessageTriggerProcessingException ex) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			catch (MessageTriggerProcessingException ex)
 			{
 				throw ex;
 			}
@@ -573,15 +573,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			// minus the ripple. For example, command -100 and ripple 30 give 70. Otherwise the
 			// result is command squared over four times the ripple. For example, command 100 and
 			// ripple 80 give 10000 / 320 = 31.
-			if (ValueRippleCurrent * 2 <= Math.Abs(ValueCurrentCommand)) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (ValueRippleCurrent * 2 <= Math.Abs(ValueCurrentCommand))
 			{
-				valueRippleCurrent = Math.Abs(ValueCurrentCommand) - ValueRippleCurrent; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				valueRippleCurrent = Math.Abs(ValueCurrentCommand) - ValueRippleCurrent;
 			}
-			else if (ValueRippleCurrent != 0) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			else if (ValueRippleCurrent != 0)
 			{
 				// Math.Pow returns a double, and it is cast to int before the integer division, so
 				// the quotient truncates.
-				valueRippleCurrent = (int)Math.Pow(Math.Abs(ValueCurrentCommand), 2) / (ValueRippleCurrent * 4); // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				valueRippleCurrent = (int)Math.Pow(Math.Abs(ValueCurrentCommand), 2) / (ValueRippleCurrent * 4);
 			}
 			return valueRippleCurrent;
 		}
@@ -612,17 +612,17 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				// present.
 				if (CodeSupport97000003 == informationSupportProcessing.Code)
 				{
-					bufferingPeriodMaximum = 1000; // 1000[ms] // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+					bufferingPeriodMaximum = 1000; // 1000[ms]
 					break;
 				}
 				else if (CodeSupport97000004 == informationSupportProcessing.Code)
 				{
-					bufferingPeriodMaximum = 60000; // 60000[ms] // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+					bufferingPeriodMaximum = 60000; // 60000[ms]
 					break;
 				}
 			}
 
-			if (bufferingPeriodMaximum == 0) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (bufferingPeriodMaximum == 0)
 			{
 				try
 				{
@@ -650,7 +650,6 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 		/// <exception cref="MessageTriggerProcessingException">例外メッセージ</exception>
 		private int GetParameterMaximumValueBufferingPeriod(string idSequence)
 		{
-			// C24-39D-003 正当化確定結果 (5) 責任コストに必要な引き数
 			MessageExchangeEventArgs parameterUser = new MessageExchangeEventArgs(this.IdTarget, IdFunctionFunctionLayer.ParameterControl.ToString(), idSequence, Resource_fll.MessageRequestGet, Resource_fll.MessageRequestParameter, Resource_fll.MessageRequestAttribute, Resource_fll.MessageRequestUser, 113.ToString());
 			this.ExchangeMessageHasResponseCheck(this, parameterUser, Resource_fll.MessageResponseGot);
 			int bufferingPeriodMaximum = 0;
@@ -666,7 +665,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 				{
 					this.IssueErrorFormatMessageImpropriety(parameterUser.IdTarget, parameterUser.IdFunction, this.IdTarget, this.IdFunction, parameterUser.MessageRequest);
 				}
-				if (NumberUserParameterConControllerDriver.MonitoringCycle == numberUserParameterConControllerDriver) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				if (NumberUserParameterConControllerDriver.MonitoringCycle == numberUserParameterConControllerDriver)
 				{
 					// Field 4 holds the input ranges separated by semicolons. The last range is
 					// taken, and its last bound after the range-join character is the maximum.
@@ -742,14 +741,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			{
 				// The drive recorder interval prefers the MNCY monitor register when it is
 				// present. It then falls back to the FDRC bits, and finally to user parameter 212.
-				Dictionary<string, ValueRegister[]> mncy = this.GetInformationsRegister(this.VirtualSlaveMachine, IdCategoryModbus.MonitorController, new string[] { Resource_fll.SymbolMncy }, targetProcessing); // C24-39D-003 正当化確定結果   (6) 意図不明（処理なし含む）
+				Dictionary<string, ValueRegister[]> mncy = this.GetInformationsRegister(this.VirtualSlaveMachine, IdCategoryModbus.MonitorController, new string[] { Resource_fll.SymbolMncy }, targetProcessing);
 				if (mncy.ContainsKey(Resource_fll.SymbolMncy))
 				{
 					return (int)mncy[Resource_fll.SymbolMncy][0].Value.Value;
 				}
 				// && binds tighter than ||. The FDRC bits are used for ACT of the E series, or for
 				// RCP6 of any series.
-				if (TypeSlaveMachine.ACT == this.VirtualSlaveMachine.TypeSlaveMachine && SeriesSlaveMachine.E == this.VirtualSlaveMachine.SeriesSlaveMachine || TypeSlaveMachine.RCP6 == this.VirtualSlaveMachine.TypeSlaveMachine) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				if (TypeSlaveMachine.ACT == this.VirtualSlaveMachine.TypeSlaveMachine && SeriesSlaveMachine.E == this.VirtualSlaveMachine.SeriesSlaveMachine || TypeSlaveMachine.RCP6 == this.VirtualSlaveMachine.TypeSlaveMachine)
 				{
 					// The FDRC parameter text is parsed as hexadecimal before the bit field is
 					// extracted.
@@ -780,17 +779,17 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 			int valueBufflingMonitoringMode = infoBufflingMonitoringMode.Value;
 			// The mode value maps to a channel count: 3 gives 2 channels, 1 gives 4 and 2 gives 8.
 			// Any other value throws with code 52000.
-			if (3 == valueBufflingMonitoringMode) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			if (3 == valueBufflingMonitoringMode)
 			{
-				countBufferingChannel = 2; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				countBufferingChannel = 2;
 			}
-			else if (1 == valueBufflingMonitoringMode) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			else if (1 == valueBufflingMonitoringMode)
 			{
-				countBufferingChannel = 4; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				countBufferingChannel = 4;
 			}
-			else if (2 == valueBufflingMonitoringMode) // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+			else if (2 == valueBufflingMonitoringMode)
 			{
-				countBufferingChannel = 8; // C24-39D-003 正当化確定結果   (4) 定数として正当な意味が含まれるもの
+				countBufferingChannel = 8;
 			}
 			else
 			{
