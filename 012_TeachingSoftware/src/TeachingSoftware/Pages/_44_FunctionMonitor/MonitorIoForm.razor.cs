@@ -211,7 +211,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
 			if (inputMessage != null)
 			{
-				string text = string.Empty;
+				string dataPatternPio = string.Empty;
 
 				foreach (string item in inputMessage)
 				{
@@ -221,15 +221,15 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 					// The last comma-separated part of that field becomes the PIO pattern label.
 					if (dataSplit[2] == ResourceNotLanguage.SystemParameterSymbolIOPN)
 					{
-						text = dataSplit[3];
+						dataPatternPio = dataSplit[3];
 
 						break;
 					}
 				}
 
-				if (!string.IsNullOrEmpty(text))
+				if (!string.IsNullOrEmpty(dataPatternPio))
 				{
-					string[] dataSplit2 = text.Split(Settings.SplitterComma);
+					string[] dataSplit2 = dataPatternPio.Split(Settings.SplitterComma);
 
 					m_PatternPio = dataSplit2.Last();
 				}
@@ -314,7 +314,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 			// field 3 selects input or output.
 			if (informationMessageNormal.Message[0] == ResponseNotice && informationMessageNormal.Message[1] == TargetIo && informationMessageNormal.Message[2] == TypeDataData)
 			{
-				ushort num = Convert.ToUInt16(informationMessageNormal.Message[5], Settings.NumberConvertBaseHex);
+				ushort dataIo = Convert.ToUInt16(informationMessageNormal.Message[5], Settings.NumberConvertBaseHex);
 
 				// Any value in field 3 other than input or output falls back to the input key.
 				var key = IoMonitorDataType.Input;
@@ -332,11 +332,11 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
 					if (m_dictionaryIoData.ContainsKey(key))
 					{
-						m_dictionaryIoData[key] = num;
+						m_dictionaryIoData[key] = dataIo;
 					}
 					else
 					{
-						m_dictionaryIoData.Add(key, num);
+						m_dictionaryIoData.Add(key, dataIo);
 					}
 				}
 			}
@@ -357,7 +357,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
 		private bool StartMonitor()
 		{
-			bool flag = true;
+			bool isStarted = true;
 
 			MonitorStartCheckResult monitorStartCheckResult = m_MonitorControl.CheckMonitorStart(_idTarget);
 
@@ -365,17 +365,17 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 			{
 				string[] message = m_MonitorControl.StartMonitor(_idTarget, AnalyzeNormalMessage, AnalyzeErrorMessage, AnalyzeQuestionMessage);
 
-				if (message != null && !m_MonitorControl.JudgeMonitorStartMessage(message) && flag)
+				if (message != null && !m_MonitorControl.JudgeMonitorStartMessage(message) && isStarted)
 				{
-					flag = false;
+					isStarted = false;
 				}
 			}
 			else if (monitorStartCheckResult == MonitorStartCheckResult.Ng)
 			{
-				flag = false;
+				isStarted = false;
 			}
 
-			return flag;
+			return isStarted;
 		}
 
 		private void StopMonitor()
@@ -434,23 +434,23 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 			{
 				ushort id = _idTarget;
 
-				string[] array = _applicationControlGui.SendRequestMessage(ModeAction.MessageGetActionData, id, _applicationControlGui.GetIdSequence(), new string[1]
+				string[] responseActionData = _applicationControlGui.SendRequestMessage(ModeAction.MessageGetActionData, id, _applicationControlGui.GetIdSequence(), new string[1]
 				{
 					OptionFalse
 				});
 
-				string[] array2 = ApplicationControlGui.JudgeExchangeMessage(array, ResponseGot, ResponseAction, ResponseData);
+				string[] dataJudged = ApplicationControlGui.JudgeExchangeMessage(responseActionData, ResponseGot, ResponseAction, ResponseData);
 
-				if (array2 != null)
+				if (dataJudged != null)
 				{
 					// The order of checks is manual mode first, then controller-side control, then
 					// every online axis idle, then the controller's IO check. Each failure shows
 					// its own alarm and stops there.
-					if (array[3] == OptionTrue)
+					if (responseActionData[3] == OptionTrue)
 					{
 						if (_applicationControlGui.mainformService.m_communicationDataManagement.InformationControlActuator == ModeControlActuator.MonitorMode)
 						{
-							bool flag = false;
+							bool isActiveAxisExist = false;
 							
 							List<InformationSlaveMachine> informationSlaveMachineList = MainFormService.GetAllSlaveMachines(_idTarget);
 
@@ -460,24 +460,24 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 								// marks an active axis and ends the loop.
 								if (item.StatusConnect == StatusConnection.OnLine)
 								{
-									string[] array3 = _applicationControlGui.SendRequestMessage(SingleActuatorControl.MessageGetActuatorStatus, id, _applicationControlGui.GetIdSequence());
+									string[] responseActuatorStatus = _applicationControlGui.SendRequestMessage(SingleActuatorControl.MessageGetActuatorStatus, id, _applicationControlGui.GetIdSequence());
 
-									array2 = ApplicationControlGui.JudgeExchangeMessage(array3, ResponseGot, ResponseActuator, ResponseStatus);
+									dataJudged = ApplicationControlGui.JudgeExchangeMessage(responseActuatorStatus, ResponseGot, ResponseActuator, ResponseStatus);
 
-									if (array2 != null && array3[3] != ApplicationControlGui.ConvertTextTopLower("Idle"))
+									if (dataJudged != null && responseActuatorStatus[3] != ApplicationControlGui.ConvertTextTopLower("Idle"))
 									{
-										flag = true;
+										isActiveAxisExist = true;
 
 										break;
 									}
 								}
 							}
 
-							if (!flag)
+							if (!isActiveAxisExist)
 							{
 								string idSequence = _applicationControlGui.GetIdSequence();
 
-								string[] array4 = _applicationControlGui.SendRequestMessage(TopControllerMonitor.MessageCheckIoStatus, id, idSequence, new string[2]
+								string[] responseIoStatus = _applicationControlGui.SendRequestMessage(TopControllerMonitor.MessageCheckIoStatus, id, idSequence, new string[2]
 								{
 									OptionSet,
 									OptionData
@@ -486,9 +486,9 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 								// The reply is accepted only when its first four fields echo the
 								// checked IO status for this set request. Field 4 then says
 								// whether the test may run.
-								if (array4[0] == ResponseChecked && array4[1] == ResponseIo && array4[2] == ResponseStatus && array4[3] == OptionSet)
+								if (responseIoStatus[0] == ResponseChecked && responseIoStatus[1] == ResponseIo && responseIoStatus[2] == ResponseStatus && responseIoStatus[3] == OptionSet)
 								{
-									if (array4[4] == OptionTrue)
+									if (responseIoStatus[4] == OptionTrue)
 									{
 										m_confirmDialog.Message = ResourceJapanese.ResourceManager.GetString("MessageForcedOutputTest");
 
@@ -511,13 +511,13 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 									}
 									else
 									{
-										_applicationControlGui.mainformService.m_AlarmInformationForm.DisplayAlarmInformation(id, Convert.ToUInt16(array4[5], Settings.Hexadecimal), 
+										_applicationControlGui.mainformService.m_AlarmInformationForm.DisplayAlarmInformation(id, Convert.ToUInt16(responseIoStatus[5], Settings.Hexadecimal), 
 											new string[0], ResourceJapanese.ResourceManager.GetString("MessageNotEnforceable"));
 									}
 								}
 								else
 								{
-									_applicationControlGui.mainformService.m_AlarmInformationForm.DisplayAlarmInformation(id, "TopControllerMonitor", idSequence, array4, ResourceJapanese.ResourceManager.GetString("MessageNotEnforceable"));
+									_applicationControlGui.mainformService.m_AlarmInformationForm.DisplayAlarmInformation(id, "TopControllerMonitor", idSequence, responseIoStatus, ResourceJapanese.ResourceManager.GetString("MessageNotEnforceable"));
 								}
 							}
 							else
@@ -540,13 +540,13 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
 		private void GetDisplayList(bool isName)
 		{
-			string text = string.Empty;
+			string nameSignal = string.Empty;
 
 			// Input state comes from the live word. Output state comes from the last value pushed
 			// to the display.
-			ushort num = m_dictionaryIoData[IoMonitorDataType.Input];
+			ushort dataIo = m_dictionaryIoData[IoMonitorDataType.Input];
 
-			ushort num2 = Settings.BitOne;
+			ushort bitOne = Settings.BitOne;
 
 			m_InList.Clear();
 
@@ -558,26 +558,26 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
 				m_InList.Add(item);
 
-				string text2 = m_splitStringDataInput[i];
+				string symbolInput = m_splitStringDataInput[i];
 
 				if (isName)
 				{
-					text = ApplicationControlGui.GetNameIoSymbol(text2, IoMonitorDataType.Input, m_controllerSeries, m_idKey, true);
+					nameSignal = ApplicationControlGui.GetNameIoSymbol(symbolInput, IoMonitorDataType.Input, m_controllerSeries, m_idKey, true);
 
-					// The row text is the index as two decimal digits plus either the full name or
+					// The row nameSignal is the index as two decimal digits plus either the full name or
 					// the short symbol, depending on isName.
-					m_InList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), text);
+					m_InList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), nameSignal);
 				}
 				else
 				{
-					text2 = ApplicationControlGui.ConvertIoSymbolDisplay(text2);
+					symbolInput = ApplicationControlGui.ConvertIoSymbolDisplay(symbolInput);
 
-					m_InList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), text2);
+					m_InList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), symbolInput);
 				}
 
 				// Bit i of the input word drives row i. Rows past bit 15 are always off, because a
 				// 16-bit word has no bit there.
-				if ((num & (num2 << i)) == 0)
+				if ((dataIo & (bitOne << i)) == 0)
 				{
 					m_InList[i].IsOn = false;
 				}
@@ -587,7 +587,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 				}
 			}
 
-			num = m_dictionaryIoDataDisplay[IoMonitorDataType.Output];
+			dataIo = m_dictionaryIoDataDisplay[IoMonitorDataType.Output];
 
 			for (int i = 0; i < m_splitStringDataOutput.Length; i++)
 			{
@@ -595,22 +595,22 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 
 				m_OutList.Add(item2);
 
-				string text3 = m_splitStringDataOutput[i];
+				string symbolOutput = m_splitStringDataOutput[i];
 
 				if (isName)
 				{
-					text = ApplicationControlGui.GetNameIoSymbol(text3, IoMonitorDataType.Output, m_controllerSeries, m_idKey, true);
+					nameSignal = ApplicationControlGui.GetNameIoSymbol(symbolOutput, IoMonitorDataType.Output, m_controllerSeries, m_idKey, true);
 
-					m_OutList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), text);
+					m_OutList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), nameSignal);
 				}
 				else
 				{
-					text3 = ApplicationControlGui.ConvertIoSymbolDisplay(text3);
+					symbolOutput = ApplicationControlGui.ConvertIoSymbolDisplay(symbolOutput);
 
-					m_OutList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), text3);
+					m_OutList[i].Text = string.Format(ResourceNotLanguage.SignalNumberFormat, i.ToString(ResourceNotLanguage.Decimal2), symbolOutput);
 				}
 
-				if ((num & (num2 << i)) == 0)
+				if ((dataIo & (bitOne << i)) == 0)
 				{
 					m_OutList[i].IsOn = false;
 				}
@@ -702,15 +702,15 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 					{
 						string outdata = string.Empty;
 
-						ushort num = Settings.BitOne;
+						ushort bitOne = Settings.BitOne;
 
-						int num2;
+						int indexBit;
 						// Builds a 16-character string with bit 0 first. For example, 0x0005 gives
 						// "1010000000000000". The page script reads character idindex of this
 						// string, so a signal's list position must match its bit number.
-						for (num2 = 0; num2 < 16; num2 = num2 + 1)
+						for (indexBit = 0; indexBit < 16; indexBit = indexBit + 1)
 						{
-							if ((m_dictionaryIoData[key] & (num << num2)) == 0)
+							if ((m_dictionaryIoData[key] & (bitOne << indexBit)) == 0)
 							{
 								outdata += ResourceNotLanguage.StringZero;
 							}
