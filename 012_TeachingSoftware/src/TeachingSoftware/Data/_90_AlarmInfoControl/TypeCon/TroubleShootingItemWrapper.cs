@@ -90,9 +90,9 @@ namespace TeachingSoftware.Data._90_AlarmInfoControl.TypeCon
                     }
 
                     // アンダースコアでハイフンで片側が置き換えられるパターンで見つからなかったので_Jで結合したパターンで確認。
-                    string temp1 = pngPath.Substring(0, src);
-                    string temp2 = pngPath.Substring(src);
-                    string imgPathPlus = temp1 + "_J" + temp2;
+                    string pngPathBeforeUnderscore = pngPath.Substring(0, src);
+                    string pngPathFromUnderscore = pngPath.Substring(src);
+                    string imgPathPlus = pngPathBeforeUnderscore + "_J" + pngPathFromUnderscore;
 
                     if (File.Exists(imagesPath + "/" + imgPathPlus + ".png"))
                     {

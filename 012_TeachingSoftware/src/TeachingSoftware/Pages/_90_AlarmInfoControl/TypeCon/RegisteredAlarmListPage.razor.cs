@@ -380,16 +380,16 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
 				for (int i = 0; i < short.MaxValue; i++)
 				{
 					// 32768以降のIdの中から、ユニークになるようにターゲットIdを探す。
-					ushort temp = (ushort)(32768 | i);
+					ushort idTargetOffline = (ushort)(32768 | i);
 
 					// 予約を行う。
-					bool reserve = ApplicationControlOffline.ReserveRouteOffline(temp);
+					bool reserve = ApplicationControlOffline.ReserveRouteOffline(idTargetOffline);
 
 					// 予約に成功したなら。
 					if (reserve)
 					{
 						// 予約済みのターゲットIDを保存して。
-						ApplicationControlOffline.IdTargetOffline = temp;
+						ApplicationControlOffline.IdTargetOffline = idTargetOffline;
 
 						// 終了する。
 						break;

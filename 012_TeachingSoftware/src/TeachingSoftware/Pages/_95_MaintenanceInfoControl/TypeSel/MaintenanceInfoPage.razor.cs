@@ -429,7 +429,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     }
                 }
             }
-            int temp = 1;
+            int numberAxis = 1;
             axisDisplayList = new List<byte>();
             // PtnValidLogicAxis is a bit pattern of the valid logical axes, and the cast reads it
             // as a single byte. Formatting it as an 8-character binary string puts the bit for
@@ -442,8 +442,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             // positions.
             foreach (var _ in _infoAxisGrp?[_selectAxisGroup - 1]?.infoAxes)
             {
-                int uE = temp;
-                temp++;
+                int uE = numberAxis;
+                numberAxis++;
                 if (thirdlistE[8 - uE] != '0')
                 {
                     axisDisplayList.Add((byte)uE);
@@ -497,7 +497,7 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     }
                 }
             }
-            int temp = 1;
+            int numberAxis = 1;
             axisDisplayList = new List<byte>();
             // This is the same bit-pattern decoding as in the axis-group tab handler. For example,
             // PtnValidLogicAxis 0x06 gives "00000110", which lists axes 2 and 3.
@@ -505,8 +505,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
             string thirdlistE = Convert.ToString(einizer, 2).PadLeft(8, '0');
             foreach (var _ in _infoAxisGrp?[_selectAxisGroup - 1]?.infoAxes)
             {
-                int uE = temp;
-                temp++;
+                int uE = numberAxis;
+                numberAxis++;
                 if (thirdlistE[8 - uE] != '0')
                 {
                     axisDisplayList.Add((byte)uE);
@@ -668,13 +668,13 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         var target1Slave = InfoConnectionService.GetInfoSlave(_ipAddressSelController, target1AxisLogic.NoUnit);
                         if (target1Slave != null)
                         {
-                            if (int.TryParse(inputValue, out var result))
+                            if (int.TryParse(inputValue, out var totalTravelDistance))
                             {
                                 // The controller takes the travel distance as an 8-digit hex
                                 // string. For example, 1000 becomes "3E8", which is padded to
                                 // "000003E8". A negative input formats as eight F-led digits in
                                 // two's complement, so no padding happens.
-                                var hexString = result.ToString("X");
+                                var hexString = totalTravelDistance.ToString("X");
                                 if (hexString.Length < 8)
                                 {
                                     hexString = new string(hexString.PadLeft(8, '0'));
@@ -772,9 +772,9 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             UpdateDisableButton();
                             return;
                         }
-                        if (int.TryParse(inputValue, out var result0))
+                        if (int.TryParse(inputValue, out var totalMovementCount))
                         {
-                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, result0);
+                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, totalMovementCount);
                             if (!_isOperationEnd)
                             {
                                 StartTimer(GetDisplayDataEvent);
@@ -815,9 +815,9 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             UpdateDisableButton();
                             return;
                         }
-                        if (int.TryParse(inputValue, out var result1))
+                        if (int.TryParse(inputValue, out var totalTravelDistanceGreaseRefill))
                         {
-                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, result1);
+                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, totalTravelDistanceGreaseRefill);
                             if (!_isOperationEnd)
                             {
                                 StartTimer(GetDisplayDataEvent);
@@ -855,9 +855,9 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                             UpdateDisableButton();
                             return;
                         }
-                        if (int.TryParse(inputValue, out var result2))
+                        if (int.TryParse(inputValue, out var totalTravelDistanceSetting))
                         {
-                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, result2);
+                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, totalTravelDistanceSetting);
                             if (!_isOperationEnd)
                             {
                                 StartTimer(GetDisplayDataEvent);
@@ -898,9 +898,9 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                         }
                         // The overload warning level is parsed as a byte, so only 0 to 255 is
                         // accepted. Anything else takes the failure path.
-                        if (byte.TryParse(inputValue, out var result3))
+                        if (byte.TryParse(inputValue, out var overloadWarningLevel))
                         {
-                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, result3);
+                            bool _isOperationEnd = await _maintenanceInfoService.SetPara(codeTypeController, axisGroup, axisModbis, address, overloadWarningLevel);
                             if (!_isOperationEnd)
                             {
                                 StartTimer(GetDisplayDataEvent);
@@ -948,8 +948,8 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                                 }
                                 break;
                         }
-                        var result4 = await _maintenanceInfoService.SetInfoMntAct(_selectAxisGroup, _selectAxis, inputValue, target.propertyName);
-                        if (!result4)
+                        var result = await _maintenanceInfoService.SetInfoMntAct(_selectAxisGroup, _selectAxis, inputValue, target.propertyName);
+                        if (!result)
                         {
                             StartTimer(GetDisplayDataEvent);
                             _isOperationEnded = true;

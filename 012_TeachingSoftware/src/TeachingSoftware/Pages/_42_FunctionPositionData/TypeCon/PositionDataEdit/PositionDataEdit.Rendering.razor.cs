@@ -856,11 +856,11 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 			{
 				options.OpenComponent<IgbSelectItem>(0);
 				options.AddComponentParameter(1, "Value", item);
-				options.AddComponentParameter(2, "ChildContent", (RenderFragment)(text =>
+				options.AddComponentParameter(2, "ChildContent", (RenderFragment)(itemContent =>
 				{
-					text.AddContent(0, item);
-					text.AddContent(1, " ");
-					text.AddContent(2, unit);
+					itemContent.AddContent(0, item);
+					itemContent.AddContent(1, " ");
+					itemContent.AddContent(2, unit);
 				}));
 				options.CloseComponent();
 			}
@@ -957,7 +957,7 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 					int value = rate;
 					options.OpenComponent<IgbSelectItem>(3);
 					options.AddComponentParameter(4, "Value", value.ToString());
-					options.AddComponentParameter(5, "ChildContent", (RenderFragment)(text => text.AddContent(0, value)));
+					options.AddComponentParameter(5, "ChildContent", (RenderFragment)(itemContent => itemContent.AddContent(0, value)));
 					options.CloseComponent();
 				}
 				options.CloseElement();
@@ -970,7 +970,7 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 			content.AddComponentParameter(16, "Disabled", !CanActuatorControl);
 			content.AddComponentParameter(17, "Checked", _isAutoMoveStep);
 			content.AddComponentParameter(18, "CheckedChanged", EventCallback.Factory.Create<bool>(this, (bool value) => _isAutoMoveStep = value));
-			content.AddComponentParameter(19, "ChildContent", (RenderFragment)(text => text.AddContent(0, ResourceJapanese.AutoIncrementNumberPositionData)));
+			content.AddComponentParameter(19, "ChildContent", (RenderFragment)(switchContent => switchContent.AddContent(0, ResourceJapanese.AutoIncrementNumberPositionData)));
 			content.CloseComponent();
 
 			content.OpenElement(20, "div");
