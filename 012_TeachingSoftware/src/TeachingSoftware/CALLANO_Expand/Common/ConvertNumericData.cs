@@ -68,9 +68,7 @@ internal static class ConvertNumericData
     {
         var presentCultune = GetCultureInfoForDisplayValue();
         // Callers must compare against decimal.MinValue to detect failure.
-        var value = ConvertStringToDecimal(baseString, presentCultune);
-
-        return value;
+        return ConvertStringToDecimal(baseString, presentCultune);
     }
 
     /// <summary>
@@ -87,9 +85,7 @@ internal static class ConvertNumericData
     {
         var presentCultune = GetCultureInfoForDisplayValue();
         // Callers must compare against long.MinValue to detect failure.
-        var value = ConvertStringToLong(baseString, presentCultune);
-
-        return value;
+        return ConvertStringToLong(baseString, presentCultune);
     }
 
     /// <summary>
@@ -130,9 +126,7 @@ internal static class ConvertNumericData
     public static decimal ConvertCommandToDecimal(string baseString)
     {
         var presentCultune = GetCultureInfoForCommand();
-        var value = ConvertStringToDecimal(baseString, presentCultune);
-
-        return value;
+        return ConvertStringToDecimal(baseString, presentCultune);
     }
 
     /// <summary>
@@ -169,9 +163,7 @@ internal static class ConvertNumericData
     public static long ConvertCommandToLong(string baseString)
     {
         var presentCultune = GetCultureInfoForCommand();
-        var value = ConvertStringToLong(baseString, presentCultune);
-
-        return value;
+        return ConvertStringToLong(baseString, presentCultune);
     }
 
     /// <summary>

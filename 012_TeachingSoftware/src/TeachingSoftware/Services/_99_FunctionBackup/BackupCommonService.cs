@@ -214,8 +214,8 @@ namespace TeachingSoftware.Services._99_FunctionBackup
                 // converts to ".a", the result is ".a", ".b".
                 var convertableExtensions = GetBackupFileExtensionsCon(idTarget, string.Empty, string.Empty, typeMethod, canWriteOnly);
                 var extSet = new HashSet<string>(extensions.Select(e => e.ExtensionWithDot));
-                convertableExtensions.RemoveAll(temp => extSet.Contains(temp.ExtensionWithDot));
-                convertableExtensions.RemoveAll(temp => temp.ListExtentionConvertableWithDot.Any(conv => extSet.Contains(conv)) == false);
+                convertableExtensions.RemoveAll(extension => extSet.Contains(extension.ExtensionWithDot));
+                convertableExtensions.RemoveAll(extension => extension.ListExtentionConvertableWithDot.Any(conv => extSet.Contains(conv)) == false);
                 extensions.AddRange(convertableExtensions);
             }
 
@@ -570,10 +570,10 @@ namespace TeachingSoftware.Services._99_FunctionBackup
                 // the result is empty.
                 foreach (string dynItem in dataSystem)
                 {
-                    string[] tmp = dynItem.Split(ResourceNotLanguage.Comma);
-                    if (idCategories.Contains(tmp[0]) == false)
+                    string[] dataSplit = dynItem.Split(ResourceNotLanguage.Comma);
+                    if (idCategories.Contains(dataSplit[0]) == false)
                     {
-                        idCategories.Add(tmp[0]);
+                        idCategories.Add(dataSplit[0]);
                     }
                 }
                 result = string.Join(ResourceNotLanguage.Comma, idCategories);
@@ -585,18 +585,16 @@ namespace TeachingSoftware.Services._99_FunctionBackup
         {
             // The start tasks are not awaited, so monitoring may not be running yet when this
             // method returns.
-            var tmp1 = _monitorManager.StartMonitorManuallyAsync("ActuatorStatus", idUser, new HashSet<ushort>() { idTarget!.Value });
-            var tmp2 = _monitorManager.StartMonitorManuallyAsync("Alarm", idUser, new HashSet<ushort>() { idTarget!.Value });
+            _ = _monitorManager.StartMonitorManuallyAsync("ActuatorStatus", idUser, new HashSet<ushort>() { idTarget!.Value });
+            _ = _monitorManager.StartMonitorManuallyAsync("Alarm", idUser, new HashSet<ushort>() { idTarget!.Value });
         }
 
         private void StopMonitor(string idUser, ushort? idTarget)
         {
             // Each stop is waited for synchronously, so the caller blocks until both the
             // actuator-status and alarm monitors have stopped for the target.
-            var tmp1 = _monitorManager.StopMonitorManuallyAsync("ActuatorStatus", idUser, new HashSet<ushort>() { idTarget!.Value });
-            tmp1.Wait();
-            var tmp2 = _monitorManager.StopMonitorManuallyAsync("Alarm", idUser, new HashSet<ushort>() { idTarget!.Value });
-            tmp2.Wait();
+            _monitorManager.StopMonitorManuallyAsync("ActuatorStatus", idUser, new HashSet<ushort>() { idTarget!.Value }).Wait();
+            _monitorManager.StopMonitorManuallyAsync("Alarm", idUser, new HashSet<ushort>() { idTarget!.Value }).Wait();
         }
 
         private void OnReceivedInfoAlarmFailed(object? sender, ReceivedInfoAlarmFailedEventArgs e)

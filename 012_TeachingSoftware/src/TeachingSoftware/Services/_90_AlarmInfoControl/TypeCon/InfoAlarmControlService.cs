@@ -676,8 +676,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
             }
             // Only the request result is returned here. The rows arrive later through
             // ReceivedInfoAlarmListGetResult.
-            var result = _alarmInfoManagement.GetAlarmDataController(idTarget);
-            return result;
+            return _alarmInfoManagement.GetAlarmDataController(idTarget);
         }
 
         /// <summary>
@@ -707,8 +706,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
         /// <returns>コントローラからアラーム情報取得 取得成功(true)	取得失敗(false)</returns>
         public bool CheckAlarmStatusDataTimeNeed(ushort idTarget, string txtDateTime)
         {
-            var result = _alarmInfoManagement.GetAlarmStatusDataTimeNeed(idTarget, txtDateTime);
-            return result;
+            return _alarmInfoManagement.GetAlarmStatusDataTimeNeed(idTarget, txtDateTime);
         }
 
         /// <summary>
@@ -718,8 +716,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
         /// <returns>受信結果／リセットの送信 送受信成功(true)	送受信異常(false)</returns>
         public bool ClearResetAlarm(ushort idTarget)
         {
-            var result = _alarmInfoManagement.ResetAlarm(idTarget);
-            return result;
+            return _alarmInfoManagement.ResetAlarm(idTarget);
         }
 
         /// <summary>
@@ -729,9 +726,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
         /// <returns>一括消去（受信結果）要求を送信結果</returns>
         public bool ClearAlarm(ushort idTarget)
         {
-            var result = _alarmInfoManagement.ClearAlarmList(idTarget);
-
-            return result;
+            return _alarmInfoManagement.ClearAlarmList(idTarget);
         }
 
         /// <summary>
@@ -755,9 +750,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
             }
             // The drive-recorder flag passed to the builders must match the manager call used:
             // true here, false in the None variant.
-            var result = _alarmInfoManagement.SaveAlarmListFileDriveRecorder(idTarget, list);
-
-            return result;
+            return _alarmInfoManagement.SaveAlarmListFileDriveRecorder(idTarget, list);
         }
 
         /// <summary>
@@ -777,9 +770,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
             {
                 list = SaveAlarmListFileCannotRead(idTarget, filePath, false);
             }
-            var result = _alarmInfoManagement.SaveAlarmListFileDriveRecorderNone(idTarget, list);
-
-            return result;
+            return _alarmInfoManagement.SaveAlarmListFileDriveRecorderNone(idTarget, list);
         }
 
         /// <summary>
@@ -896,8 +887,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
         /// <returns>スレイブ機器情報取得結果</returns>
         public string[] GetSlaveMachineData(ushort idTarget)
         {
-            var result = _slaveMachineInfoManagement.GetSlaveMachineData(idTarget);
-            return result;
+            return _slaveMachineInfoManagement.GetSlaveMachineData(idTarget);
         }
 
         /// <summary>
@@ -937,8 +927,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
         /// <returns>フィールドバスパラメータのリスト</returns>
         public List<SystemParameterInformation> GetParameterSystem(ushort idTarget)
         {
-            var result = _parameterManagement.GetParameterSystem(idTarget);
-            return result;
+            return _parameterManagement.GetParameterSystem(idTarget);
         }
 
         /// <summary>
@@ -1632,7 +1621,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
         private void UpdateGraphColumn(ControllerAlarmData controllerAlarmData)
         {
             var isSupportedDriveRecorders = new List<bool>();
-            var num = controllerAlarmData.AlarmListDisplayDatas.Count;
+            var countAlarmListDisplayData = controllerAlarmData.AlarmListDisplayDatas.Count;
             if (ApplicationControlGui.IsIdTargetOnLine(controllerAlarmData.IdTarget))
             {
                 DriveRecorderDataStatus? revDriveRecorder = null;
@@ -1642,7 +1631,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
                     // then read per row index.
                     var strDt = RestoreElapsedDate(controllerAlarmData.AlarmListDisplayDatas.First().OccurredDateTime, controllerAlarmData.IsSupportedDateTime);
                     revDriveRecorder = _applicationControlGui.GetDriveRecorderDataStatus(controllerAlarmData.IdTarget, false, strDt);
-                    for (int ii = isSupportedDriveRecorders.Count; ii < num; ii++)
+                    for (int ii = isSupportedDriveRecorders.Count; ii < countAlarmListDisplayData; ii++)
                     {
                         controllerAlarmData.AlarmListDisplayDatas[ii].IsSupportedGraph = revDriveRecorder.HasDriveRecorder(ii);
                         isSupportedDriveRecorders.Add(revDriveRecorder.HasDriveRecorder(ii));
@@ -1650,7 +1639,7 @@ namespace TeachingSoftware.Services._90_AlarmInfoControl.TypeCon
                 }
                 catch
                 {
-                    for (int ii = isSupportedDriveRecorders.Count; ii < num; ii++)
+                    for (int ii = isSupportedDriveRecorders.Count; ii < countAlarmListDisplayData; ii++)
                     {
                         controllerAlarmData.AlarmListDisplayDatas[ii].IsSupportedGraph = false;
                         isSupportedDriveRecorders.Add(false);
