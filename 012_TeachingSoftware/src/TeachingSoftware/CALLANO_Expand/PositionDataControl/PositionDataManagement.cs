@@ -733,7 +733,7 @@ namespace TeachingSoftware.CALLANO_Expand.PositionDataControl
             for (int i = 0; i < resultGotPositionData.Length; i++)
             {
                 // Get attirbute.
-                ReceivedDataGetPositionAttributeRecord attribute = this.GetAttirbutePositionRecordEc((ushort)idTarget, (DirectionMovement)i, resultGotPositionData);
+                ReceivedDataGetPositionAttributeRecord attribute = this.GetAttirbutePositionRecordEc(idTarget, (DirectionMovement)i, resultGotPositionData);
                 // Get position time by specifying position number
                 string[] arrayRecord = resultGotPositionData[i].Split(Properties.ResourceNotLanguage.Semicolon);
                 string executed = string.Empty;

@@ -429,24 +429,24 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     }
                 }
             }
-            int numberAxis = 1;
+            int numberAxisNext = 1;
             axisDisplayList = new List<byte>();
             // PtnValidLogicAxis is a bit pattern of the valid logical axes, and the cast reads it
             // as a single byte. Formatting it as an 8-character binary string puts the bit for
             // axis n at index 8-n. For example, 0x05 becomes "00000101", so axes 1 and 3 are
             // listed and axis 2 is not.
-            byte einizer = (byte)_infoAxisGrp?[_selectAxisGroup - 1]?.PtnValidLogicAxis;
-            string thirdlistE = Convert.ToString(einizer, 2).PadLeft(8, '0');
+            byte ptnValidLogicAxis = (byte)_infoAxisGrp?[_selectAxisGroup - 1]?.PtnValidLogicAxis;
+            string bitsValidLogicAxis = Convert.ToString(ptnValidLogicAxis, 2).PadLeft(8, '0');
             // Only the length of infoAxes matters here. Axis numbers run from 1 in list order and
             // are matched against the bit string, so each entry must map to one of the 8
             // positions.
             foreach (var _ in _infoAxisGrp?[_selectAxisGroup - 1]?.infoAxes)
             {
-                int uE = numberAxis;
-                numberAxis++;
-                if (thirdlistE[8 - uE] != '0')
+                int numberAxis = numberAxisNext;
+                numberAxisNext++;
+                if (bitsValidLogicAxis[8 - numberAxis] != '0')
                 {
-                    axisDisplayList.Add((byte)uE);
+                    axisDisplayList.Add((byte)numberAxis);
                 }
             }
             // On desktop, changing the group always resets the selection to the first valid axis
@@ -497,19 +497,19 @@ namespace TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel
                     }
                 }
             }
-            int numberAxis = 1;
+            int numberAxisNext = 1;
             axisDisplayList = new List<byte>();
             // This is the same bit-pattern decoding as in the axis-group tab handler. For example,
             // PtnValidLogicAxis 0x06 gives "00000110", which lists axes 2 and 3.
-            byte einizer = (byte)_infoAxisGrp?[_selectAxisGroup - 1]?.PtnValidLogicAxis;
-            string thirdlistE = Convert.ToString(einizer, 2).PadLeft(8, '0');
+            byte ptnValidLogicAxis = (byte)_infoAxisGrp?[_selectAxisGroup - 1]?.PtnValidLogicAxis;
+            string bitsValidLogicAxis = Convert.ToString(ptnValidLogicAxis, 2).PadLeft(8, '0');
             foreach (var _ in _infoAxisGrp?[_selectAxisGroup - 1]?.infoAxes)
             {
-                int uE = numberAxis;
-                numberAxis++;
-                if (thirdlistE[8 - uE] != '0')
+                int numberAxis = numberAxisNext;
+                numberAxisNext++;
+                if (bitsValidLogicAxis[8 - numberAxis] != '0')
                 {
-                    axisDisplayList.Add((byte)uE);
+                    axisDisplayList.Add((byte)numberAxis);
                 }
             }
             if (!MobileDetector.IsMobile)
