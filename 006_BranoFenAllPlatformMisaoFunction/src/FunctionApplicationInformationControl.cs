@@ -312,8 +312,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                     // If no stored entry matches both ids, the reply carries two empty strings
                     // rather than failing.
-                    string text = string.Empty;
-                    string text2 = string.Empty;
+                    string parametersStartupFunction = string.Empty;
+                    string parametersNormalFunction = string.Empty;
                     if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, global::FunctionsLayerLibrary.Properties.Resource_fll.MessageRequestGui))
                     {
                         foreach (InformationFunctionParameter informationFunctionParameter in informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter)
@@ -322,8 +322,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // the array are never returned.
                             if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option4, informationFunctionParameter.IdFunction) && CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option5, informationFunctionParameter.IdTargetProcessing))
                             {
-                                text = informationFunctionParameter.ParametersStartup;
-                                text2 = informationFunctionParameter.ParametersNormal;
+                                parametersStartupFunction = informationFunctionParameter.ParametersStartup;
+                                parametersNormalFunction = informationFunctionParameter.ParametersNormal;
                                 break;
                             }
                         }
@@ -334,8 +334,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option4, informationFunctionParameter2.IdFunction) && CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option5, informationFunctionParameter2.IdTargetProcessing))
                             {
-                                text = informationFunctionParameter2.ParametersStartup;
-                                text2 = informationFunctionParameter2.ParametersNormal;
+                                parametersStartupFunction = informationFunctionParameter2.ParametersStartup;
+                                parametersNormalFunction = informationFunctionParameter2.ParametersNormal;
                                 break;
                             }
                         }
@@ -345,8 +345,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                     }
 
-                    list.Add(text);
-                    list.Add(text2);
+                    list.Add(parametersStartupFunction);
+                    list.Add(parametersNormalFunction);
                 }
                 else
                 {
@@ -413,7 +413,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         /// </summary>
         private string[] ExecuteSetApplicationData(ushort? idTargetSource, string idFunctionSource, string idSequence, string[] messageRequest)
         {
-            string[] array = null;
+            string[] partsRoute = null;
             List<string> list = new List<string>();
             list.Clear();
             list.Add(global::FunctionsLayerLibrary.Properties.Resource_fll.MessageResponseSeted);
@@ -502,38 +502,38 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // Layout after the header (N = number of IndexMessageCommon names): N+3 is the
                     // function id, N+4 the target-processing id, N+5 a timestamp and N+6 the
                     // normal parameters. The fill check above requires fields up to Option7.
-                    string text = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3];
-                    string text2 = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 4];
-                    DateTime result = DateTime.Now;
+                    string idFunctionRequest = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 3];
+                    string idTargetProcessingRequest = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 4];
+                    DateTime timeUpdate = DateTime.Now;
                     // The timestamp is parsed with the current culture. If parsing fails, TryParse
-                    // leaves result as DateTime.MinValue, so such a request can only create a new
+                    // leaves timeUpdate as DateTime.MinValue, so such a request can only create a new
                     // key and never replace an existing one.
-                    if (!DateTime.TryParse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 5], out result))
+                    if (!DateTime.TryParse(messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 5], out timeUpdate))
                     {
                         IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                     }
 
-                    string text3 = string.Empty;
-                    text3 = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 6];
+                    string parametersNormalRequest = string.Empty;
+                    parametersNormalRequest = messageRequest[Enum.GetNames(typeof(IndexMessageCommon)).GetLength(0) + 6];
                     bool isChange = false;
                     // A write is accepted only when the id pair is new or its timestamp is
                     // strictly later than the stored one. Equal or older timestamps are ignored,
                     // so repeated or out-of-order requests do not overwrite newer values.
-                    if (!dictionaryTimeUpdateParameter[targetParameter].ContainsKey(text))
+                    if (!dictionaryTimeUpdateParameter[targetParameter].ContainsKey(idFunctionRequest))
                     {
-                        dictionaryTimeUpdateParameter[targetParameter].Add(text, new Dictionary<string, DateTime>());
-                        dictionaryTimeUpdateParameter[targetParameter][text].Clear();
-                        dictionaryTimeUpdateParameter[targetParameter][text].Add(text2, result);
+                        dictionaryTimeUpdateParameter[targetParameter].Add(idFunctionRequest, new Dictionary<string, DateTime>());
+                        dictionaryTimeUpdateParameter[targetParameter][idFunctionRequest].Clear();
+                        dictionaryTimeUpdateParameter[targetParameter][idFunctionRequest].Add(idTargetProcessingRequest, timeUpdate);
                         isChange = true;
                     }
-                    else if (!dictionaryTimeUpdateParameter[targetParameter][text].ContainsKey(text2))
+                    else if (!dictionaryTimeUpdateParameter[targetParameter][idFunctionRequest].ContainsKey(idTargetProcessingRequest))
                     {
-                        dictionaryTimeUpdateParameter[targetParameter][text].Add(text2, result);
+                        dictionaryTimeUpdateParameter[targetParameter][idFunctionRequest].Add(idTargetProcessingRequest, timeUpdate);
                         isChange = true;
                     }
-                    else if (dictionaryTimeUpdateParameter[targetParameter][text][text2] < result)
+                    else if (dictionaryTimeUpdateParameter[targetParameter][idFunctionRequest][idTargetProcessingRequest] < timeUpdate)
                     {
-                        dictionaryTimeUpdateParameter[targetParameter][text][text2] = result;
+                        dictionaryTimeUpdateParameter[targetParameter][idFunctionRequest][idTargetProcessingRequest] = timeUpdate;
                         isChange = true;
                     }
 
@@ -561,39 +561,39 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 {
                                 new InformationFunctionParameter
                                 {
-                                    IdFunction = text,
-                                    IdTargetProcessing = text2,
-                                    ParametersNormal = text3
+                                    IdFunction = idFunctionRequest,
+                                    IdTargetProcessing = idTargetProcessingRequest,
+                                    ParametersNormal = parametersNormalRequest
                                 }
                                 };
                             }
                             else
                             {
-                                bool flag = false;
+                                bool isFound = false;
                                 InformationFunctionParameter[] informationFunctionParameter = informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter;
                                 foreach (InformationFunctionParameter informationFunctionParameter2 in informationFunctionParameter)
                                 {
                                     // Ordinal string equality on both ids. Only the first matching
                                     // entry is updated, so duplicate pairs keep their old values.
-                                    if (text == informationFunctionParameter2.IdFunction && text2 == informationFunctionParameter2.IdTargetProcessing)
+                                    if (idFunctionRequest == informationFunctionParameter2.IdFunction && idTargetProcessingRequest == informationFunctionParameter2.IdTargetProcessing)
                                     {
-                                        informationFunctionParameter2.ParametersNormal = text3;
-                                        flag = true;
+                                        informationFunctionParameter2.ParametersNormal = parametersNormalRequest;
+                                        isFound = true;
                                         break;
                                     }
                                 }
 
                                 // Arrays cannot grow, so the entry is appended by copying into a
                                 // list and swapping in a new array.
-                                if (!flag)
+                                if (!isFound)
                                 {
                                     List<InformationFunctionParameter> list2 = new List<InformationFunctionParameter>();
                                     list2.AddRange(informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter);
                                     InformationFunctionParameter item = new InformationFunctionParameter
                                     {
-                                        IdFunction = text,
-                                        IdTargetProcessing = text2,
-                                        ParametersNormal = text3
+                                        IdFunction = idFunctionRequest,
+                                        IdTargetProcessing = idTargetProcessingRequest,
+                                        ParametersNormal = parametersNormalRequest
                                     };
                                     list2.Add(item);
                                     informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter = list2.ToArray();
@@ -609,35 +609,35 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 {
                                 new InformationFunctionParameter
                                 {
-                                    IdFunction = text,
-                                    IdTargetProcessing = text2,
-                                    ParametersNormal = text3
+                                    IdFunction = idFunctionRequest,
+                                    IdTargetProcessing = idTargetProcessingRequest,
+                                    ParametersNormal = parametersNormalRequest
                                 }
                                 };
                             }
                             else
                             {
-                                bool flag2 = false;
+                                bool isFound = false;
                                 InformationFunctionParameter[] informationFunctionParameter = informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter;
                                 foreach (InformationFunctionParameter informationFunctionParameter3 in informationFunctionParameter)
                                 {
-                                    if (text == informationFunctionParameter3.IdFunction && text2 == informationFunctionParameter3.IdTargetProcessing)
+                                    if (idFunctionRequest == informationFunctionParameter3.IdFunction && idTargetProcessingRequest == informationFunctionParameter3.IdTargetProcessing)
                                     {
-                                        informationFunctionParameter3.ParametersNormal = text3;
-                                        flag2 = true;
+                                        informationFunctionParameter3.ParametersNormal = parametersNormalRequest;
+                                        isFound = true;
                                         break;
                                     }
                                 }
 
-                                if (!flag2)
+                                if (!isFound)
                                 {
                                     List<InformationFunctionParameter> list3 = new List<InformationFunctionParameter>();
                                     list3.AddRange(informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter);
                                     InformationFunctionParameter item2 = new InformationFunctionParameter
                                     {
-                                        IdFunction = text,
-                                        IdTargetProcessing = text2,
-                                        ParametersNormal = text3
+                                        IdFunction = idFunctionRequest,
+                                        IdTargetProcessing = idTargetProcessingRequest,
+                                        ParametersNormal = parametersNormalRequest
                                     };
                                     list3.Add(item2);
                                     informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter = list3.ToArray();
@@ -670,21 +670,21 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // Only the first character of the resource separator string is used for
                     // splitting.
-                    array = messageRequest[j].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringComma.ToCharArray()[0]);
-                    if (array.GetLength(0) >= Enum.GetNames(typeof(IndexInformationRoute)).GetLength(0))
+                    partsRoute = messageRequest[j].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringComma.ToCharArray()[0]);
+                    if (partsRoute.GetLength(0) >= Enum.GetNames(typeof(IndexInformationRoute)).GetLength(0))
                     {
                         InformationRoute informationRoute = new InformationRoute();
-                        if (!Regex.IsMatch(array[0], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019) && !Regex.IsMatch(array[0], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternStringIpAddress))
+                        if (!Regex.IsMatch(partsRoute[0], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019) && !Regex.IsMatch(partsRoute[0], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternStringIpAddress))
                         {
                             IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                         }
 
-                        informationRoute.StatusRoute = array[0];
+                        informationRoute.StatusRoute = partsRoute[0];
                         list5.Clear();
-                        for (int k = 1; k < array.GetLength(0); k++)
+                        for (int k = 1; k < partsRoute.GetLength(0); k++)
                         {
-                            string[] array2 = array[k].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringSemicolon.ToCharArray()[0]);
-                            if (array2.GetLength(0) != Enum.GetNames(typeof(IndexInformationMachineConnected)).GetLength(0))
+                            string[] partsConnection = partsRoute[k].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringSemicolon.ToCharArray()[0]);
+                            if (partsConnection.GetLength(0) != Enum.GetNames(typeof(IndexInformationMachineConnected)).GetLength(0))
                             {
                                 IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                             }
@@ -693,29 +693,29 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // byte. A value from 220 to 222 inclusive skips the format checks
                             // below. Any other value must pass them. A non-hex value throws
                             // FormatException from this line.
-                            byte b = Convert.ToByte(Enumerable.First(array2[2].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringColon)), 16);
+                            byte b = Convert.ToByte(Enumerable.First(partsConnection[2].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringColon)), 16);
                             if (b < 220 || 222 < b)
                             {
                                 // These checks repeat the filter used when listing routes, so
                                 // devices accepted here will also be listed by Get.
-                                if (!Regex.IsMatch(array2[0], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString021) || !Regex.IsMatch(array2[2], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString021) || !Regex.IsMatch(array2[3], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString021) || !Regex.IsMatch(array2[4], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternStringHexadecimalLength04) || array2[5] == null)
+                                if (!Regex.IsMatch(partsConnection[0], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString021) || !Regex.IsMatch(partsConnection[2], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString021) || !Regex.IsMatch(partsConnection[3], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString021) || !Regex.IsMatch(partsConnection[4], global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternStringHexadecimalLength04) || partsConnection[5] == null)
                                 {
                                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                                 }
                             }
 
-                            // Indexing array2[6] needs exactly seven fields. A device with fewer
+                            // Indexing partsConnection[6] needs exactly seven fields. A device with fewer
                             // fields throws here unless processing already stopped at the count
                             // check above.
                             InformationConnection item = new InformationConnection
                             {
-                                AddressesSlave = array2[0],
-                                Name = array2[1],
-                                CodeSystem = array2[2],
-                                CodeUnit = array2[3],
-                                VersionApplication = array2[4],
-                                CodeSerial = array2[5],
-                                NameUser = array2[6]
+                                AddressesSlave = partsConnection[0],
+                                Name = partsConnection[1],
+                                CodeSystem = partsConnection[2],
+                                CodeUnit = partsConnection[3],
+                                VersionApplication = partsConnection[4],
+                                CodeSerial = partsConnection[5],
+                                NameUser = partsConnection[6]
                             };
                             list5.Add(item);
                         }
@@ -735,10 +735,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                 }
 
-                bool flag3 = false;
+                bool isPatternString019 = false;
                 if (Regex.IsMatch(list4[0].StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019))
                 {
-                    flag3 = true;
+                    isPatternString019 = true;
                 }
 
                 // Stored routes of the opposite kind are kept and appended after the new ones.
@@ -748,7 +748,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     InformationRoute[] informationRoute = informationApplication.InformationCommunication.InformationRoute;
                     foreach (InformationRoute informationRoute2 in informationRoute)
                     {
-                        if (Regex.IsMatch(informationRoute2.StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019) != flag3)
+                        if (Regex.IsMatch(informationRoute2.StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019) != isPatternString019)
                         {
                             list4.Add(informationRoute2);
                         }
@@ -891,7 +891,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             InformationFunctionParameter[] informationFunctionParameter2 = informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter;
                             foreach (InformationFunctionParameter informationFunctionParameter3 in informationFunctionParameter2)
                             {
-                                bool flag = false;
+                                bool isFound = false;
                                 foreach (InformationFunctionParameter current in list)
                                 {
                                     // A stored entry that matches a default pair fills only the
@@ -910,12 +910,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             current.ParametersNormal = informationFunctionParameter3.ParametersNormal;
                                         }
 
-                                        flag = true;
+                                        isFound = true;
                                         break;
                                     }
                                 }
 
-                                if (!flag)
+                                if (!isFound)
                                 {
                                     InformationFunctionParameter item2 = new InformationFunctionParameter
                                     {
