@@ -336,24 +336,24 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             //role: 項目毎にリストに格納
             foreach (TypeItemPositionData item in targetListTypeItemPositionData)
             {
-                string value = string.Empty;
-                string value2 = string.Empty;
-                string value3 = string.Empty;
-                string value4 = string.Empty;
+                string patternValid = string.Empty;
+                string patternValidCorrection = string.Empty;
+                string patternRecommendation = string.Empty;
+                string patternRecommendationCorrection = string.Empty;
 
                 // An item is reported only if both the base and correction entries define it.
                 // Items missing from either entry produce no row at all.
                 if (dictionaryDataPositionList[dataNumberPositionRegister].AttributeItemPositions.ContainsKey(item) && dictionaryDataPositionList[dataNumberPositionRegisterCorrection].AttributeItemPositions.ContainsKey(item))
                 {
                     //role: 上限値と下限値、小数有無情報を事前に定めたパターンに整形
-                    value = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegister].AttributeItemPositions[item]);
-                    value2 = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegisterCorrection].AttributeItemPositions[item]);
-                    // value3 and value4 stay empty when correction is off. The row still keeps its
+                    patternValid = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegister].AttributeItemPositions[item]);
+                    patternValidCorrection = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegisterCorrection].AttributeItemPositions[item]);
+                    // patternRecommendation and patternRecommendationCorrection stay empty when correction is off. The row still keeps its
                     // seven columns, so a consumer can rely on the column count.
                     if (isCorrection)
                     {
-                        value3 = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegister].AttributeItemPositions[item], true);
-                        value4 = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegisterCorrection].AttributeItemPositions[item], true);
+                        patternRecommendation = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegister].AttributeItemPositions[item], true);
+                        patternRecommendationCorrection = GetPatternValidValue(dictionaryDataPositionList[dataNumberPositionRegisterCorrection].AttributeItemPositions[item], true);
                     }
 
                     // The extra ranges are joined with a vertical bar after the normal value. The
@@ -373,17 +373,17 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         DataPosition blankDataPositionList2 = dictionaryDataPositionList[blanknumberPositionRegisterCorrection];
 
                         blank = GetPatternValidValue(blankDataPositionList.AttributeItemPositions[item]);
-                        value = string.Join(Properties.Resource_fll.StringVerticalVar, value, blank);
+                        patternValid = string.Join(Properties.Resource_fll.StringVerticalVar, patternValid, blank);
 
                         blank2 = GetPatternValidValue(blankDataPositionList2.AttributeItemPositions[item]);
-                        value2 = string.Join(Properties.Resource_fll.StringVerticalVar, value2, blank2);
+                        patternValidCorrection = string.Join(Properties.Resource_fll.StringVerticalVar, patternValidCorrection, blank2);
                         if (isCorrection)
                         {
                             blank3 = GetPatternValidValue(blankDataPositionList.AttributeItemPositions[item], true);
-                            value3 = string.Join(Properties.Resource_fll.StringVerticalVar, value3, blank3);
+                            patternRecommendation = string.Join(Properties.Resource_fll.StringVerticalVar, patternRecommendation, blank3);
 
                             blank4 = GetPatternValidValue(blankDataPositionList2.AttributeItemPositions[item], true);
-                            value4 = string.Join(Properties.Resource_fll.StringVerticalVar, value4, blank4);
+                            patternRecommendationCorrection = string.Join(Properties.Resource_fll.StringVerticalVar, patternRecommendationCorrection, blank4);
                         }
                     }
 
@@ -395,7 +395,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // The format type always comes from entry 260 whatever key was chosen.
                         // Entry 260 must therefore exist for every reported item.
                         listResponse.Add(string.Join(Properties.Resource_fll.StringComma, new string[]{ LowercaseFirstLetter(item.ToString()), ((int)dictionaryDataPositionList[260].AttributeItemPositions[item].TypeFormatData).ToString()
-                                                                                                      , Properties.Resource_fll.MessageRequestTrue, value, value2, value3, value4}));
+                                                                                                      , Properties.Resource_fll.MessageRequestTrue, patternValid, patternValidCorrection, patternRecommendation, patternRecommendationCorrection}));
                     }
                     else
                     {

@@ -455,16 +455,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // The positioning-width register is read as a signed
                                         // value, formatted as hexadecimal text and parsed back as
                                         // an unsigned number before it is converted.
-                                        String value = ConvertDataPositionDataRegisterNumeric(UInt32.Parse(value32Inp.ToString(Properties.Resource_fll.HexadecimalFormatString004), System.Globalization.NumberStyles.HexNumber), dictionaryAttributeItemPositionNew[TypeItemPositionData.WidthPositioning]);
+                                        String valueWidthPositioning = ConvertDataPositionDataRegisterNumeric(UInt32.Parse(value32Inp.ToString(Properties.Resource_fll.HexadecimalFormatString004), System.Globalization.NumberStyles.HexNumber), dictionaryAttributeItemPositionNew[TypeItemPositionData.WidthPositioning]);
                                         // A minus sign is put in front of the positioning width
                                         // only for a pushing entry with the direction flag clear,
                                         // and only while the controller is not in inching
                                         // operation.
                                         if (boolPush == 1 && boolDir == 0 && isOperationInching == false)
                                         {
-                                            value = Properties.Resource_fll.StringMinus + value;
+                                            valueWidthPositioning = Properties.Resource_fll.StringMinus + valueWidthPositioning;
                                         }
-                                        listInformationData[numberListInformationData].Add(value);
+                                        listInformationData[numberListInformationData].Add(valueWidthPositioning);
                                     }
                                     break;
                                 case TypeItemPositionData.ZonePlus:

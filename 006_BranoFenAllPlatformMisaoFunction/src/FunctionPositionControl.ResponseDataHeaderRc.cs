@@ -418,16 +418,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 GetDataOtherFunction(idSequence);
             }
 
-            string value;
+            string valueAtyp;
 
             // 駆動方式種類(ATYP)
-            value = 0.ToString(Properties.Resource_fll.HexadecimalFormatString004);
+            valueAtyp = 0.ToString(Properties.Resource_fll.HexadecimalFormatString004);
             // ATYP falls back to 0 when the connected slave does not report it.
             if (null != VirtualSlaveMachine)
             {
                 if (dictionarySystemParameter.ContainsKey(Properties.Resource_fll.SymbolAtyp))
                 {
-                    value = dictionarySystemParameter[Properties.Resource_fll.SymbolAtyp].ToString(Properties.Resource_fll.HexadecimalFormatString004);
+                    valueAtyp = dictionarySystemParameter[Properties.Resource_fll.SymbolAtyp].ToString(Properties.Resource_fll.HexadecimalFormatString004);
                 }
                 listDataHeader.Add(
                     string.Join(
@@ -437,7 +437,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             Properties.Resource_fll.StringSemicolon,
                             Properties.Resource_fll.SymbolAtyp,
                             Properties.Resource_fll.StringEqual,
-                            value
+                            valueAtyp
                         }));
             }
             else
@@ -448,14 +448,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // During command conversion with isUnitSystem set, 0x1000 replaces the 0
                     // default for ATYP.
                     uint valueAbsoluteMoment = 0x1000;
-                    value = valueAbsoluteMoment.ToString(Properties.Resource_fll.HexadecimalFormatString004);
+                    valueAtyp = valueAbsoluteMoment.ToString(Properties.Resource_fll.HexadecimalFormatString004);
                 }
                 listDataHeader.Add(
                     GetInformationHeaderFileRegister(
                         virtualSlaveMachineFunctionControlPosition,
                         IdCategoryModbus.Axis,
                         Properties.Resource_fll.SymbolAtyp,
-                        value));
+                        valueAtyp));
             }
 
             // プログラム制御フラグ(CTLF)
@@ -577,7 +577,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         virtualSlaveMachineFunctionControlPosition,
                         IdCategoryModbus.Axis,
                         Properties.Resource_fll.SymbolMxpp,
-                        value));
+                        valueAtyp));
             }
             else
             {
@@ -718,19 +718,19 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // A new file with Percent force units gets no FFRC line at all.
                 if (TypeUnitForce.Percent != typeUnitForce)
                 {
-                    uint value2 = 0;
+                    uint codeUnitForce = 0;
                     if (TypeUnitForce.Digit1Newton == typeUnitForce)
                     {
-                        value2 = 2;
+                        codeUnitForce = 2;
                     }
                     else
                     {
-                        value2 = 3;
+                        codeUnitForce = 3;
                     }
                     // The unit code goes in bits 24 and up: 2 for Digit1Newton, 3 for any other
                     // non-Percent unit. It is OR-ed into ValueFfrcNewFile, so for example a code
                     // of 3 adds 0x03000000.
-                    uint value3 = ValueFfrcNewFile | (value2 << 24);
+                    uint valueFfrc = ValueFfrcNewFile | (codeUnitForce << 24);
                     listDataHeader.Add(
                         string.Join(
                             string.Empty,
@@ -739,7 +739,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 Properties.Resource_fll.StringSemicolon,
                                 Properties.Resource_fll.SymbolFfrc,
                                 Properties.Resource_fll.StringEqual,
-                                value3.ToString(Properties.Resource_fll.HexadecimalFormatString004)
+                                valueFfrc.ToString(Properties.Resource_fll.HexadecimalFormatString004)
                             }));
                 }
             }
