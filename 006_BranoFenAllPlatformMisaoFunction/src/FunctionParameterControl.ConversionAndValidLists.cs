@@ -135,11 +135,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 				Dictionary<string,ValueRegister[]> registers = GetInformationsRegister(VirtualSlaveMachine, iDCategorySystemParameter, null, targetProcessing);
 				parameterSystem.Add((uint)iDCategorySystemParameter, new Dictionary<string, uint?[]>());
 				foreach (var name in registers.Keys) {
-					uint?[] value = new uint?[registers[name].GetLength(0) ];
+					uint?[] valuesRegister = new uint?[registers[name].GetLength(0) ];
 					for (int index = 0; index < registers[name].GetLength(0); index++) {
-						value[index] = registers[name][index].Value;
+						valuesRegister[index] = registers[name][index].Value;
 					}
-					parameterSystem[(uint)iDCategorySystemParameter].Add(name, value);
+					parameterSystem[(uint)iDCategorySystemParameter].Add(name, valuesRegister);
 				}
 			}
 			return parameterSystem;
@@ -194,8 +194,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 							case PatternConversionSystem.ValueSpecified:
 								// Option fields are parsed as hexadecimal without a prefix. Here
 								// the same constant is written to every index.
-								uint value = uint.Parse(informationConversionSystem.Option1, System.Globalization.NumberStyles.HexNumber);
-								result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = value;
+								uint valueSpecified = uint.Parse(informationConversionSystem.Option1, System.Globalization.NumberStyles.HexNumber);
+								result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = valueSpecified;
 								break;
 							// 他レジスタの値を引用
 							case PatternConversionSystem.ValueOtherRegister:
@@ -206,13 +206,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 							// 論理演算
 							case PatternConversionSystem.LogicalOperation:
 								if (parameterSource[idCategoryModbus].ContainsKey(informationConversionSystem.Symbol) && indexValue < parameterSource[idCategoryModbus][informationConversionSystem.Symbol].GetLength(0) && parameterSource[idCategoryModbus][informationConversionSystem.Symbol][indexValue] != null) {
-									uint value1 = (uint)parameterSource[idCategoryModbus][informationConversionSystem.Symbol][indexValue];
-									uint value2 = uint.Parse(informationConversionSystem.Option1, System.Globalization.NumberStyles.HexNumber);
-									uint value3 = uint.Parse(informationConversionSystem.Option2, System.Globalization.NumberStyles.HexNumber);
+									uint valueSource = (uint)parameterSource[idCategoryModbus][informationConversionSystem.Symbol][indexValue];
+									uint valueMask = uint.Parse(informationConversionSystem.Option1, System.Globalization.NumberStyles.HexNumber);
+									uint valueBitsForced = uint.Parse(informationConversionSystem.Option2, System.Globalization.NumberStyles.HexNumber);
 									// Keeps the bits selected by Option1, then forces on the bits
 									// in Option2. For example, 0x1234 with Option1 FF00 and
 									// Option2 0001 gives 0x1201.
-									result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = (value1 & value2) | value3;
+									result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = (valueSource & valueMask) | valueBitsForced;
 								}
 								break;
 							// 変換なし
@@ -221,8 +221,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 								// stored value all count as having no value. In that case the hex
 								// replacement from Option1 is used if it parses, and otherwise the
 								// slot stays null.
-								uint? value4 = GetSymbolValue(parameterSource[idCategoryModbus], informationConversionSystem.Symbol, indexValue);
-								if (value4 == null) {
+								uint? valueSymbol = GetSymbolValue(parameterSource[idCategoryModbus], informationConversionSystem.Symbol, indexValue);
+								if (valueSymbol == null) {
 									// 値を持っていない場合
 									if (!string.IsNullOrEmpty(informationConversionSystem.Option1)) {
 										// 置き換え値が設定されている場合
@@ -239,13 +239,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 							// 直接ハードコーディング
 							case PatternConversionSystem.HardCoding:
 								// 変換元からシンボルの値の取得
-								uint? value5 = GetSymbolValue(parameterSource[idCategoryModbus], informationConversionSystem.Symbol, indexValue);
+								uint? valueSymbolHardCoding = GetSymbolValue(parameterSource[idCategoryModbus], informationConversionSystem.Symbol, indexValue);
 								// シンボルの値が取れた場合
-								if (value5 != null) {
-									uint value6 = 0;
+								if (valueSymbolHardCoding != null) {
+									uint patternHardCoding = 0;
 									// パラメータ値変換 マスク無しで動作させるための条件
-									if (uint.TryParse(informationConversionSystem.Option1, out value6)) {
-										switch (value6) {
+									if (uint.TryParse(informationConversionSystem.Option1, out patternHardCoding)) {
+										switch (patternHardCoding) {
 										// 入出力エリア・バイト ワードスワッピング 解除 処理
 										case 1:
 											uint? mode = GetSymbolValue(parameterSource[idCategoryModbus], Resource_fll.SymbolNtyp, indexValue);
@@ -253,13 +253,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 											// of the same index is 6. Otherwise the value is
 											// copied unchanged.
 											if (mode == 6) {
-												value5 &= ValueMaskDisabledByteAndWordSwapping;
+												valueSymbolHardCoding &= ValueMaskDisabledByteAndWordSwapping;
 											}
-											result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = value5;
+											result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = valueSymbolHardCoding;
 											break;
 										// 入出力エリア・バイト ワードスワッピング 状態変化 処理
 										case 2:
-											result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = value5;
+											result[idCategoryModbus][informationConversionSystem.Symbol][indexValue ] = valueSymbolHardCoding;
 
 											// 変化対象のシンボルのデータ構造を取得
 											string symbolStateChange = Resource_fll.SymbolFpio;
@@ -270,11 +270,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 											uint? valueSymbolStateChange = GetSymbolValue(parameterSource[idCategoryModbus], symbolStateChange, indexValue);
 											if (valueSymbolStateChange != null) {
 												// バイトスワップビットを有効
-												if (value5 == 1 || value5 == 2) {
+												if (valueSymbolHardCoding == 1 || valueSymbolHardCoding == 2) {
 													valueSymbolStateChange |= ValueMaskEnabledByteAndWordSwapping;
 												}
 												// バイト/ワード スワップビットを無効
-												else if (value5 == 3) {
+												else if (valueSymbolHardCoding == 3) {
 													valueSymbolStateChange &= ValueMaskDisabledByteAndWordSwapping;
 												}
 												result[idCategoryModbus][symbolStateChange][indexValue ] = valueSymbolStateChange;
@@ -285,7 +285,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary {
 											// Clears bits 24 to 26, which is the minimum-unit
 											// field, before it is refilled below. For example,
 											// 0x07001234 becomes 0x00001234.
-											uint valueConversion = (uint)(value5 & 0xF8FFFFFF);
+											uint valueConversion = (uint)(valueSymbolHardCoding & 0xF8FFFFFF);
 											// 強制押し付 最小単位
 											string symbolFprs = Resource_fll.SymbolFprs;
 											// 強制押し付 カテゴリ番号

@@ -25,7 +25,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             ret.Clear();
 
             string symbol = string.Empty;
-            uint value = 0U;
+            uint valueRegister = 0U;
             int numberList = 0;
             List<string> listSymbolBit = new List<string>();
             listSymbolBit.Clear();
@@ -37,13 +37,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     List<string> listBit = new List<string>();
                     listBit.Clear();
-                    value = 0;
+                    valueRegister = 0;
                     numberList = 0;
                     symbol = this.GetInformationSymbolControllerDriver(id, listBit);
                     // Parameters whose format is Unused produce no register entry in this method.
                     if (TypeFormatData.Unused != this.informationAttributeParameterUser[id].TypeFormatData)
                     {
-                        value = this.ConvertDataTransferParameterUserNumeric(informationParameterUser[id], this.informationAttributeParameterUser[id]);
+                        valueRegister = this.ConvertDataTransferParameterUserNumeric(informationParameterUser[id], this.informationAttributeParameterUser[id]);
                         if (Enum.IsDefined(typeof(SymbolRegisterParameterUserControllerDriver), id))
                         {
                             if (1 == id || 2 == id)
@@ -55,7 +55,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // The user's 0/1 for id 5 is turned into the register value by
                                 // adjusting the current register by one step. See
                                 // GetPatternHomeReturn.
-                                value = this.GetPatternHomeReturn(symbol, 0, informationsRegister, value);
+                                valueRegister = this.GetPatternHomeReturn(symbol, 0, informationsRegister, valueRegister);
                             }
                             else if (166 == id)
                             {
@@ -63,7 +63,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // and 10..12. The current device value of Mtyp decides what is
                                 // written.
                                 uint systemParameterValue = this.GetSystemParameterRegister(ResourceFunctionsLayerLib.SymbolMtyp, 0, informationsRegister);
-                                if (1 == value)
+                                if (1 == valueRegister)
                                 {
                                     if (systemParameterValue >= 0 && systemParameterValue <= 2)
                                     {
@@ -72,7 +72,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // for 166 itself to 50. If Mtyp is already in ret, Add
                                         // throws and the catch drops id 166 entirely.
                                         ret.Add(ResourceFunctionsLayerLib.SymbolMtyp, new uint?[] { systemParameterValue + 10 });
-                                        value = 50;
+                                        valueRegister = 50;
                                     }
                                     else
                                     {
@@ -121,7 +121,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     // Two's-complement negation of the magnitude. A value of 5 is
                                     // stored as 0xFFFFFFFB, so the register sees -5 when the
                                     // home-return direction (id 5) is non-zero.
-                                    value = (uint)(-1 * (int)value);
+                                    valueRegister = (uint)(-1 * (int)valueRegister);
                                 }
                             }
                             else if (Enum.IsDefined(typeof(NumberParameterUserConvertCodePercentageControllerDriver), id))
@@ -130,7 +130,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // division. For example, 50 becomes 50 * 255 / 100 = 127, because
                                 // 127.5 truncates. Values above about 16.8 million would overflow
                                 // the multiplication before the division.
-                                value = value * 255 / 100;
+                                valueRegister = valueRegister * 255 / 100;
                             }
                             else if (Enum.IsDefined(typeof(NumberParameterUserConvertCodeBaudrateControllerDriver), id))
                             {
@@ -138,7 +138,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // joined with the numeric value, then parsed case-insensitively.
                                 // If no member has that name, Enum.Parse throws, and the catch
                                 // below drops only this id.
-                                value = (uint)(Baudrate)Enum.Parse(typeof(Baudrate), (ResourceFunctionsLayerLib.StringBaudrate + value).ToString(), true);
+                                valueRegister = (uint)(Baudrate)Enum.Parse(typeof(Baudrate), (ResourceFunctionsLayerLib.StringBaudrate + valueRegister).ToString(), true);
                             }
                         }
                         else if (Enum.IsDefined(typeof(SymbolRegisterParameterUserControllerDriverSetList1), id))
@@ -152,9 +152,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // In these two-bit fields, the user choice 2 is encoded as bit
                                 // pattern 3 (binary 11). The values 0 and 1 pass through
                                 // unchanged. The comparison is done on the decimal strings.
-                                if (2.ToString() == value.ToString())
+                                if (2.ToString() == valueRegister.ToString())
                                 {
-                                    value = 3;
+                                    valueRegister = 3;
                                 }
                             }
 
@@ -168,7 +168,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 temporaryValue = ret[symbol][0].Value;
                             }
 
-                            value = this.SetRegisterValueSystemParameterBit(temporaryValue, symbol, listBit, value);
+                            valueRegister = this.SetRegisterValueSystemParameterBit(temporaryValue, symbol, listBit, valueRegister);
                         }
 
                         // List-type symbols hold one slot per list index. Index 1 needs an array
@@ -181,16 +181,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             else if (ret[symbol].GetLength(0) <= numberList)
                             {
-                                uint?[] array = new uint?[numberList + 1];
+                                uint?[] valuesExtended = new uint?[numberList + 1];
                                 for (int i = 0; i < ret[symbol].GetLength(0); i++)
                                 {
-                                    array[i] = ret[symbol][i];
+                                    valuesExtended[i] = ret[symbol][i];
                                 }
 
-                                ret[symbol] = array;
+                                ret[symbol] = valuesExtended;
                             }
 
-                            ret[symbol][numberList] = value;
+                            ret[symbol][numberList] = valueRegister;
                         }
                         else
                         {
@@ -199,11 +199,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // merged the previous value through temporaryValue.
                             if (ret.ContainsKey(symbol))
                             {
-                                ret[symbol] = new uint?[] { value };
+                                ret[symbol] = new uint?[] { valueRegister };
                             }
                             else
                             {
-                                ret.Add(symbol, new uint?[] { value });
+                                ret.Add(symbol, new uint?[] { valueRegister });
                             }
                         }
                     }
@@ -262,7 +262,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             ret.Clear();
 
             string symbol = string.Empty;
-            uint value = 0U;
+            uint valueRegister = 0U;
             List<string> listSymbolBit = new List<string>();
             listSymbolBit.Clear();
             foreach (ushort id in informationParameterUser.Keys)
@@ -271,18 +271,18 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     List<string> listBit = new List<string>();
                     listBit.Clear();
-                    value = 0;
+                    valueRegister = 0;
                     symbol = this.GetInformationSymbolRoboPump(id, listBit);
                     if (TypeFormatData.Unused != this.informationAttributeParameterUser[id].TypeFormatData)
                     {
-                        value = this.ConvertDataTransferParameterUserNumeric(informationParameterUser[id], this.informationAttributeParameterUser[id]);
+                        valueRegister = this.ConvertDataTransferParameterUserNumeric(informationParameterUser[id], this.informationAttributeParameterUser[id]);
                         if (Enum.IsDefined(typeof(SymbolRegisterParameterUserRoboPump), id))
                         {
                             // Baud-rate ids are mapped by enum name in the same way as for
                             // controller drivers. An unknown name is dropped by the catch below.
                             if (Enum.IsDefined(typeof(NumberParameterUserConvertCodeBaudrateRoboPump), id))
                             {
-                                value = (uint)(Baudrate)Enum.Parse(typeof(Baudrate), (ResourceFunctionsLayerLib.StringBaudrate + value).ToString(), true);
+                                valueRegister = (uint)(Baudrate)Enum.Parse(typeof(Baudrate), (ResourceFunctionsLayerLib.StringBaudrate + valueRegister).ToString(), true);
                             }
                         }
                         else
@@ -293,7 +293,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 temporaryValue = ret[symbol][0].Value;
                             }
 
-                            value = this.SetRegisterValueSystemParameterBit(temporaryValue, symbol, listBit, value);
+                            valueRegister = this.SetRegisterValueSystemParameterBit(temporaryValue, symbol, listBit, valueRegister);
                         }
                     }
 
@@ -302,11 +302,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // earlier value unless it took the bit-merge path above.
                     if (ret.ContainsKey(symbol))
                     {
-                        ret[symbol] = new uint?[] { value };
+                        ret[symbol] = new uint?[] { valueRegister };
                     }
                     else
                     {
-                        ret.Add(symbol, new uint?[] { value });
+                        ret.Add(symbol, new uint?[] { valueRegister });
                     }
                 }
                 catch
@@ -332,7 +332,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             ret.Clear();
 
             string symbol = string.Empty;
-            uint value = 0U;
+            uint valueRegister = 0U;
             int numberList = 0;
             List<string> listSymbolBit = new List<string>();
             listSymbolBit.Clear();
@@ -498,7 +498,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     List<string> listBit = new List<string>();
                     listBit.Clear();
-                    value = 0;
+                    valueRegister = 0;
                     numberList = 0;
                     int numberListNew = 0;
                     // listBit is filled by the symbol lookup with the bit-field names this id
@@ -506,10 +506,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     symbol = this.GetInformationSymbolGateway(id, isUsingOldGateway, listBit);
                     if (TypeFormatData.Unused != this.informationAttributeParameterUser[id].TypeFormatData)
                     {
-                        value = this.ConvertDataTransferParameterUserNumeric(informationParameterUser[id], this.informationAttributeParameterUser[id]);
+                        valueRegister = this.ConvertDataTransferParameterUserNumeric(informationParameterUser[id], this.informationAttributeParameterUser[id]);
                         if (Enum.IsDefined(typeof(NumberParameterUserConvertCodeBaudrateGateway), id))
                         {
-                            value = (uint)(Baudrate)Enum.Parse(typeof(Baudrate), ResourceFunctionsLayerLib.StringBaudrate + value, true);
+                            valueRegister = (uint)(Baudrate)Enum.Parse(typeof(Baudrate), ResourceFunctionsLayerLib.StringBaudrate + valueRegister, true);
                         }
                         else if (Enum.IsDefined(typeof(SymbolRegisterParameterUserGatewayUsingLowWordHighByte), id))
                         {
@@ -519,11 +519,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // existing low byte is kept. For example, an existing 0x12AB with
                                 // value 0x34 gives 0x34AB. The base is the value built so far, or
                                 // else the device register.
-                                value = ((ret[symbol][0].Value & 255) | (value << 8));
+                                valueRegister = ((ret[symbol][0].Value & 255) | (valueRegister << 8));
                             }
                             else
                             {
-                                value = ((registerGateway[symbol][0].Value.Value & 255) | (value << 8));
+                                valueRegister = ((registerGateway[symbol][0].Value.Value & 255) | (valueRegister << 8));
                             }
                         }
                         else if (Enum.IsDefined(typeof(SymbolRegisterParameterUserGatewayUsingLowWordLowByte), id))
@@ -533,11 +533,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // The value goes into the low byte, and the existing high byte is
                                 // kept. For example, an existing 0x12AB with value 0x05 gives
                                 // 0x1205. A value above 255 would overlap the kept byte.
-                                value = (ret[symbol][0].Value & 65280) | value;
+                                valueRegister = (ret[symbol][0].Value & 65280) | valueRegister;
                             }
                             else
                             {
-                                value = (registerGateway[symbol][0].Value.Value & 65280) | value;
+                                valueRegister = (registerGateway[symbol][0].Value.Value & 65280) | valueRegister;
                             }
                         }
                         else if (Enum.IsDefined(typeof(SymbolRegisterSettingModeOperationAxis), id))
@@ -548,11 +548,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // bits, and bit 15 (0x8000) is preserved from the value built so
                                 // far or from the device. That bit is owned by the
                                 // reserved/front-filling flag handled in the next branch.
-                                value = ((value & ValueModeActioNone) | ((ushort)ret[symbol][0] & 32768U));
+                                valueRegister = ((valueRegister & ValueModeActioNone) | ((ushort)ret[symbol][0] & 32768U));
                             }
                             else if (null != registerAxisCotrol)
                             {
-                                value = ((value & ValueModeActioNone) | ((ushort)registerAxisCotrol[symbol][0].Value & 32768U));
+                                valueRegister = ((valueRegister & ValueModeActioNone) | ((ushort)registerAxisCotrol[symbol][0].Value & 32768U));
                             }
 
                             // On legacy gateways, the same value is also mirrored to a per-station
@@ -572,14 +572,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // The mode bits come from the value built so far or from the device.
                             // This is the counterpart of the mode branch above, so mode and flag
                             // can be edited in either order.
-                            value = value << CountValueNoiseAdjustment;
+                            valueRegister = valueRegister << CountValueNoiseAdjustment;
                             if (ret.ContainsKey(symbol))
                             {
-                                value = ((value & 32768) | ((ushort)ret[symbol][0] & ValueModeActioNone));
+                                valueRegister = ((valueRegister & 32768) | ((ushort)ret[symbol][0] & ValueModeActioNone));
                             }
                             else if (null != registerAxisCotrol)
                             {
-                                value = ((value & 32768) | ((ushort)registerAxisCotrol[symbol][0].Value & ValueModeActioNone));
+                                valueRegister = ((valueRegister & 32768) | ((ushort)registerAxisCotrol[symbol][0].Value & ValueModeActioNone));
                             }
 
                             if (isUsingOldGateway)
@@ -601,13 +601,13 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         {
                             // Any non-zero choice for id 19 is written as the single
                             // ParameterMultidropAllowed code, and 0 stays 0.
-                            if (value == 0)
+                            if (valueRegister == 0)
                             {
-                                value = 0;
+                                valueRegister = 0;
                             }
                             else
                             {
-                                value = ParameterMultidropAllowed;
+                                valueRegister = ParameterMultidropAllowed;
                             }
                         }
                         else if (23 == id)
@@ -620,11 +620,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 string symbolSlo2 = ResourceFunctionsLayerLib.SymbolFinx;
                                 if (ret.ContainsKey(symbolSlo2))
                                 {
-                                    ret[symbolSlo2] = new uint?[] { value - 1 };
+                                    ret[symbolSlo2] = new uint?[] { valueRegister - 1 };
                                 }
                                 else
                                 {
-                                    ret.Add(symbolSlo2, new uint?[] { value - 1 });
+                                    ret.Add(symbolSlo2, new uint?[] { valueRegister - 1 });
                                 }
                             }
                         }
@@ -637,7 +637,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if ((!isUsingOldGateway || informationSequenceParamControl.StatusProcessingSource != StatusProcessingSource.ParameterSave)
                             && (valueModbusNodeId == 65424 || valueModbusNodeId == 65425))
                             {
-                                value = uint.Parse(value.ToString(), System.Globalization.NumberStyles.HexNumber);
+                                valueRegister = uint.Parse(valueRegister.ToString(), System.Globalization.NumberStyles.HexNumber);
                             }
                         }
                         else if (!Enum.IsDefined(typeof(SymbolRegisterParameterUserGateway), id))
@@ -646,12 +646,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // the bit merge.
                             if (6 == id)
                             {
-                                value = value + 1;
+                                valueRegister = valueRegister + 1;
                             }
 
                             if (44 == id)
                             {
-                                value = value - 1;
+                                valueRegister = valueRegister - 1;
                             }
 
                             uint? temporaryValue = null;
@@ -660,7 +660,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 temporaryValue = ret[symbol][0].Value;
                             }
 
-                            value = this.SetRegisterValueSystemParameterBit(temporaryValue, symbol, listBit, value);
+                            valueRegister = this.SetRegisterValueSystemParameterBit(temporaryValue, symbol, listBit, valueRegister);
                         }
 
                         // Legacy per-station mirror of axis mode and flag values, using the index
@@ -672,11 +672,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 string symbolAdd = Enum.GetNames(typeof(SymbolRegisterTypeStatusStationModuleBusOldCategory))[numberListNew].ToUpper();
                                 if (ret.ContainsKey(symbolAdd))
                                 {
-                                    ret[symbolAdd] = new uint?[] { value };
+                                    ret[symbolAdd] = new uint?[] { valueRegister };
                                 }
                                 else
                                 {
-                                    ret.Add(symbolAdd, new uint?[] { value });
+                                    ret.Add(symbolAdd, new uint?[] { valueRegister });
                                 }
                             }
                         }
@@ -689,26 +689,26 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             }
                             else if (ret[symbol].GetLength(0) <= numberList)
                             {
-                                uint?[] array = new uint?[numberList + 1];
+                                uint?[] valuesExtended = new uint?[numberList + 1];
                                 for (int i = 0; i < ret[symbol].GetLength(0); i++)
                                 {
-                                    array[i] = ret[symbol][i];
+                                    valuesExtended[i] = ret[symbol][i];
                                 }
 
-                                ret[symbol] = array;
+                                ret[symbol] = valuesExtended;
                             }
 
-                            ret[symbol][numberList] = value;
+                            ret[symbol][numberList] = valueRegister;
                         }
                         else
                         {
                             if (ret.ContainsKey(symbol))
                             {
-                                ret[symbol] = new uint?[] { value };
+                                ret[symbol] = new uint?[] { valueRegister };
                             }
                             else
                             {
-                                ret.Add(symbol, new uint?[] { value });
+                                ret.Add(symbol, new uint?[] { valueRegister });
                             }
                         }
                     }

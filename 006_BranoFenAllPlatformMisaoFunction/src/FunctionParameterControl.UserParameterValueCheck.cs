@@ -87,20 +87,20 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 if (informationsParameterUser.ContainsKey(parameterOperateAxis1[number]))
                 {
-                    var value = ConvertDataTransferParameterUserNumeric(
+                    var valueModeOperation = ConvertDataTransferParameterUserNumeric(
                         informationsParameterUser[parameterOperateAxis1[number]],
                         informationAttributeParameterUser[parameterOperateAxis1[number]]);
                     if (!isHaveParameterSimulReturnControl && informationsParameterUser.ContainsKey(parameterOperateAxis2[number])
                         && informationAttributeParameterUser.ContainsKey(parameterOperateAxis2[number]))
                     {
-                        var value2 = ConvertDataTransferParameterUserNumeric(
+                        var valueOperateAxis2 = ConvertDataTransferParameterUserNumeric(
                             informationsParameterUser[parameterOperateAxis2[number]],
                             informationAttributeParameterUser[parameterOperateAxis2[number]]);
                         // Packs the second operation value above bit 15 of the first. For example,
                         // axis values 3 and 2 combine to 3 | (2 << 15) = 0x10003. This only
                         // happens when the simultaneous-return parameter set is absent, because in
                         // that case the second numbers act as plain mode values.
-                        value |= (value2 << CountValueNoiseAdjustment);
+                        valueModeOperation |= (valueOperateAxis2 << CountValueNoiseAdjustment);
                     }
                     else if (isSimulRecoveryCtrl && informationsParameterUser.ContainsKey(parameterAxisFrontFill[number])
                         && informationAttributeParameterUser.ContainsKey(parameterAxisFrontFill[number])
@@ -116,7 +116,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     // is stored as 0x01010003. Only axes whose first operation parameter is
                     // present get an entry, which means list positions need not match axis
                     // numbers.
-                    listModeOperationValue.Add(ValueCorrectionTypeNetwork | value);
+                    listModeOperationValue.Add(ValueCorrectionTypeNetwork | valueModeOperation);
                 }
             }
 
@@ -199,7 +199,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 listValueRegister.Clear();
                                 for (var number = 0; number < parameterRegisters[(IdCategoryModbus)category][name].GetLength(0); number++)
                                 {
-                                    var value = parameterRegisters[(IdCategoryModbus)category][name][number].Value;
+                                    var valueRegister = parameterRegisters[(IdCategoryModbus)category][name][number].Value;
                                     // When the file holds fewer values than the register has
                                     // words, the remaining words keep their current values. Extra
                                     // file values are dropped.
@@ -207,7 +207,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     {
                                         // A null file entry is copied over the current value as it
                                         // stands; it does not fall back to the existing value.
-                                        value = information.InformationParameterSystemOther[category][name][number];
+                                        valueRegister = information.InformationParameterSystemOther[category][name][number];
                                     }
                                     listValueRegister.Add(new InformationRegisterParameterFile(
                                         parameterRegisters[(IdCategoryModbus)category][name][number].Address,
@@ -215,7 +215,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         parameterRegisters[(IdCategoryModbus)category][name][number].CanWrite,
                                         parameterRegisters[(IdCategoryModbus)category][name][number].SizeDataWord,
                                         parameterRegisters[(IdCategoryModbus)category][name][number].Symbol,
-                                        value
+                                        valueRegister
                                         ));
                                 }
                                 // The array is rebuilt so that the address, attribute bits,
@@ -369,16 +369,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         // SSB-DA-S1-3の場合、16以上に変更できないように制限する
                         if (numberParameterUser == 12 && valueUserParameter.ContainsKey(9))
                         {
-                            int value = 0;
+                            int valueParameter12 = 0;
                             // Only a nonzero value for parameter 12 is limited, and only when
                             // parameter 9 equals 3 or 4. A value of 0 always passes this series
                             // check.
-                            if (int.TryParse(valueUserParameter[numberParameterUser], out value) && value != 0)
+                            if (int.TryParse(valueUserParameter[numberParameterUser], out valueParameter12) && valueParameter12 != 0)
                             {
-                                int value2 = 0;
-                                if (int.TryParse(valueUserParameter[9], out value2))
+                                int valueParameter9 = 0;
+                                if (int.TryParse(valueUserParameter[9], out valueParameter9))
                                 {
-                                    if (value2 == 3 || value2 == 4)
+                                    if (valueParameter9 == 3 || valueParameter9 == 4)
                                     {
                                         var resultCheck = new InformationResultCheckParameteruser();
                                         resultCheck.UpdateResultCheck(CodeResultCheckParameterUser.OutOfEffectiveRange, String.Empty);
