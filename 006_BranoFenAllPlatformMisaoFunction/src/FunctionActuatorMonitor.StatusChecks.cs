@@ -560,11 +560,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     result.Details);
             }
 
-            // value1 is the entered value, value2 the allowed minimum and value3 the allowed
+            // valueInput is the entered value, valueMinimum the allowed minimum and valueMaximum the allowed
             // maximum, all unsigned.
-            var value1 = 0U;
-            var value2 = 0U;
-            var value3 = 0U;
+            var valueInput = 0U;
+            var valueMinimum = 0U;
+            var valueMaximum = 0U;
             var underMinimum = false;
 
             /// 型式判定
@@ -572,7 +572,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // A period must parse as an unsigned integer. A negative or non-numeric text is a
                 // format error.
-                if (uint.TryParse(data, out value1) == false)
+                if (uint.TryParse(data, out valueInput) == false)
                 {
                     checkResult = CodeBufferingMonitorParameterCheckResult.MessageFormat;
                 }
@@ -580,8 +580,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     // A period has a minimum of 1. Zero is rejected as under the minimum, while a
                     // maximum of M allows 1..M.
-                    value2 = 1;
-                    value3 = (uint)this.GetBufferingPeriodMaximum(idSequence);
+                    valueMinimum = 1;
+                    valueMaximum = (uint)this.GetBufferingPeriodMaximum(idSequence);
                 }
             }
             else if (Properties.Resource_fll.MessageRequestTriggerTime == typeData)
@@ -595,29 +595,29 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
                 else
                 {
-                    value2 = 0;
+                    valueMinimum = 0;
                     // The maximum is the span from the stored minimum to the trigger data maximum.
                     // For example, a minimum of 10:00:00 and a maximum of 10:00:05 give 5000.
-                    value3 = (uint)(this.GetDateTimeTriggerDataMaximum(idSequence) - this.dateTimeTriggerDataMinimum).TotalMilliseconds;
+                    valueMaximum = (uint)(this.GetDateTimeTriggerDataMaximum(idSequence) - this.dateTimeTriggerDataMinimum).TotalMilliseconds;
                     // The entered time becomes its offset from the same minimum. With a minimum of
                     // 10:00:00, an entry of 10:00:02.5 gives 2500, which lies in 0..5000.
                     var offset = (time - this.dateTimeTriggerDataMinimum).TotalMilliseconds;
                     underMinimum = offset < 0;
-                    value1 = underMinimum ? 0U : (uint)offset;
+                    valueInput = underMinimum ? 0U : (uint)offset;
                 }
             }
             else if (Properties.Resource_fll.MessageRequestCountRecord == typeData)
             {
                 // The record count before the trigger must be an unsigned integer. Zero is allowed
                 // because the minimum is 0.
-                if (uint.TryParse(data, out value1) == false)
+                if (uint.TryParse(data, out valueInput) == false)
                 {
                     checkResult = CodeBufferingMonitorParameterCheckResult.MessageFormat;
                 }
                 else
                 {
-                    value2 = 0;
-                    value3 = (uint)this.GetCountRecordBeforeTriggerMaximum(idSequence);
+                    valueMinimum = 0;
+                    valueMaximum = (uint)this.GetCountRecordBeforeTriggerMaximum(idSequence);
                 }
             }
             else
@@ -631,12 +631,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 // The minimum is tested before the maximum, so only one range error is ever
                 // reported.
-                if (value1 < value2 || underMinimum)
+                if (valueInput < valueMinimum || underMinimum)
                 {
                     checkResult = CodeBufferingMonitorParameterCheckResult.UnderMinimum;
                     errorApplication = ErrorApplication.UnderValueMinimum;
                 }
-                else if (value3 < value1)
+                else if (valueMaximum < valueInput)
                 {
                     checkResult = CodeBufferingMonitorParameterCheckResult.OverMaximum;
                     errorApplication = ErrorApplication.OverValueMaximum;
@@ -654,7 +654,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     messageDetails.Add(data);
                     // The allowed range is reported as the minimum and maximum joined by the
                     // resource separator, for example 1 and 100 for a period.
-                    messageDetails.Add(value2 + Properties.Resource_fll.StringInputRangeJoin + value3);
+                    messageDetails.Add(valueMinimum + Properties.Resource_fll.StringInputRangeJoin + valueMaximum);
                 }
             }
             else

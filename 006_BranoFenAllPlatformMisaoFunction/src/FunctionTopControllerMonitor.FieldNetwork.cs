@@ -478,7 +478,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             }
 
 
-            uint value = 0;
+            uint valueAfterConvert = 0;
             uint? valueFprs = null;
 
             foreach (AttributeDataNetwork attribute in attributeDataNetwork)
@@ -563,12 +563,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // データワード数を確認します
                 if (attribute.CountWord == 2)
                 {
-                    ushort value1 = (ushort)(registerValueFieldBus[symbolFieldBusRegister[attribute.OffsetRegister].ToString()][0].Value.Value);
-                    ushort value2 = (ushort)(registerValueFieldBus[symbolFieldBusRegister[attribute.OffsetRegister + 1].ToString()][0].Value.Value);
+                    ushort valueRegisterFirst = (ushort)(registerValueFieldBus[symbolFieldBusRegister[attribute.OffsetRegister].ToString()][0].Value.Value);
+                    ushort valueRegisterSecond = (ushort)(registerValueFieldBus[symbolFieldBusRegister[attribute.OffsetRegister + 1].ToString()][0].Value.Value);
                     // The raw column always shows the registers as read, first register in the
-                    // high half; only value below is reordered. Example: registers 0x1234 and
+                    // high half; only valueAfterConvert below is reordered. Example: registers 0x1234 and
                     // 0x5678 give raw 0x12345678.
-                    valueBeforeConvert = ((uint)value1) << 16 | value2;
+                    valueBeforeConvert = ((uint)valueRegisterFirst) << 16 | valueRegisterSecond;
                     formatStr = Properties.Resource_fll.HexadecimalFormatString004;
 
                     if (formatFieldBusInputOutput == FormatFieldBusInputOutput.ValidSwapByte ||
@@ -576,8 +576,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         // Byte swap inside each word. Example: 0x1234 becomes 0x3412 and 0x5678
                         // becomes 0x7856.
-                        value1 = (ushort)(((value1 >> 8) & 0xFF) | ((value1 & 0xFF) << 8));
-                        value2 = (ushort)(((value2 >> 8) & 0xFF) | ((value2 & 0xFF) << 8));
+                        valueRegisterFirst = (ushort)(((valueRegisterFirst >> 8) & 0xFF) | ((valueRegisterFirst & 0xFF) << 8));
+                        valueRegisterSecond = (ushort)(((valueRegisterSecond >> 8) & 0xFF) | ((valueRegisterSecond & 0xFF) << 8));
                     }
 
                     if (formatFieldBusInputOutput == FormatFieldBusInputOutput.ValidSwapWord ||
@@ -585,11 +585,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         // Word swap puts the second register in the high half. With both swaps,
                         // 0x1234 and 0x5678 become 0x78563412; with word swap alone, 0x56781234.
-                        value = (((uint)value2) << 16) | value1;
+                        valueAfterConvert = (((uint)valueRegisterSecond) << 16) | valueRegisterFirst;
                     }
                     else
                     {
-                        value = (((uint)value1) << 16) | value2;
+                        valueAfterConvert = (((uint)valueRegisterFirst) << 16) | valueRegisterSecond;
                     }
                 }
                 else
@@ -601,11 +601,11 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         formatFieldBusInputOutput == FormatFieldBusInputOutput.ValidSwapByteWord)
                     {
                         // バイトスワップ
-                        value = (ushort)(((valueBeforeConvert >> 8) & 0xFF) | ((valueBeforeConvert & 0xFF) << 8));
+                        valueAfterConvert = (ushort)(((valueBeforeConvert >> 8) & 0xFF) | ((valueBeforeConvert & 0xFF) << 8));
                     }
                     else
                     {
-                        value = valueBeforeConvert;
+                        valueAfterConvert = valueBeforeConvert;
                     }
                 }
 
@@ -618,7 +618,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         informationSequence,
                         idSequence,
                         attribute,
-                        value,
+                        valueAfterConvert,
                         valueFprs,
                         isInput
                     )
@@ -1112,12 +1112,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
         int GetDigitDecimalPlaceZoneLoad(uint valueFprs)
         {
 
-            int[] array = new int[4];
+            int[] tableDigitDecimalPlace = new int[4];
 
-            array[0] = 2;
-            array[1] = 1;
-            array[2] = 0;
-            array[3] = -1;
+            tableDigitDecimalPlace[0] = 2;
+            tableDigitDecimalPlace[1] = 1;
+            tableDigitDecimalPlace[2] = 0;
+            tableDigitDecimalPlace[3] = -1;
 
 
             // FPRSデジット数
@@ -1134,9 +1134,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
             // Only the lowest two bits are requested, so indexes 0 to 3 give 2, 1, 0 and -1
             // decimal places; anything out of range falls back to 0.
-            if (valueFprsDigitNumber < array.GetLength(0))
+            if (valueFprsDigitNumber < tableDigitDecimalPlace.GetLength(0))
             {
-                digitDecimalPlaceFprs = array[valueFprsDigitNumber];
+                digitDecimalPlaceFprs = tableDigitDecimalPlace[valueFprsDigitNumber];
             }
 
 

@@ -144,9 +144,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                             string[] symbolOrderGain = GetSymbolCorrespondSetGain(idSequence, (byte)dataRecordAdjusted.DataGainShipped.NoGain);
 
-                            if ((OffBrdTuneDll.CategoryMotor)OffBrdTuneDll.CategoryMotor.Inverted == offBrdTuneDll.CategoryMotor
-                                || (OffBrdTuneDll.CategoryMotor)OffBrdTuneDll.CategoryMotor.ExtremeInverted == offBrdTuneDll.CategoryMotor
-                                || (OffBrdTuneDll.CategoryMotor)OffBrdTuneDll.CategoryMotor.High == offBrdTuneDll.CategoryMotor)
+                            if (OffBrdTuneDll.CategoryMotor.Inverted == offBrdTuneDll.CategoryMotor
+                                || OffBrdTuneDll.CategoryMotor.ExtremeInverted == offBrdTuneDll.CategoryMotor
+                                || OffBrdTuneDll.CategoryMotor.High == offBrdTuneDll.CategoryMotor)
                             {
                                 if (!mappingListDeviceAcutuator.ContainsKey(Resource_fll.SymbolEpls))
                                 {
@@ -218,12 +218,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                             if (mappingListDeviceAcutuator.ContainsKey(Resource_fll.SymbolStn1))
                             {
-                                uint value1 = (uint)(((ushort)dataRecordAdjusted.DataTypeActuator.NoAttributeDataLead) << 16
+                                uint valueStn1 = (uint)(((ushort)dataRecordAdjusted.DataTypeActuator.NoAttributeDataLead) << 16
                                      | ((ushort)dataRecordAdjusted.DataTypeActuator.NoAttributeDataActuator));
 
-                                uint value2 = mappingListDeviceAcutuator[Resource_fll.SymbolStn2];
+                                uint valueStn2 = mappingListDeviceAcutuator[Resource_fll.SymbolStn2];
 
-                                value2 = (uint)((value2 & ((ulong)0xFFFF_FFFF_FFFF_0000)) | (ushort)dataRecordAdjusted.DataTypeActuator.LengthStroke);
+                                valueStn2 = (uint)((valueStn2 & ((ulong)0xFFFF_FFFF_FFFF_0000)) | (ushort)dataRecordAdjusted.DataTypeActuator.LengthStroke);
 
                                 int noBitMapEnableServo = 0;
 
@@ -287,15 +287,15 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             0.ToString()+Resource_fll.StringInputRangeJoin+3.ToString() });
                                 }
 
-                                if ((OffBrdTuneDll.CategoryMotor)OffBrdTuneDll.CategoryMotor.Inverted == offBrdTuneDll.CategoryMotor
-                                || (OffBrdTuneDll.CategoryMotor)OffBrdTuneDll.CategoryMotor.ExtremeInverted == offBrdTuneDll.CategoryMotor
-                                || (OffBrdTuneDll.CategoryMotor)OffBrdTuneDll.CategoryMotor.High == offBrdTuneDll.CategoryMotor)
+                                if (OffBrdTuneDll.CategoryMotor.Inverted == offBrdTuneDll.CategoryMotor
+                                || OffBrdTuneDll.CategoryMotor.ExtremeInverted == offBrdTuneDll.CategoryMotor
+                                || OffBrdTuneDll.CategoryMotor.High == offBrdTuneDll.CategoryMotor)
                                 {
-                                    value2 |= (uint)(0x01 << noBitMapEnableServo);
+                                    valueStn2 |= (uint)(0x01 << noBitMapEnableServo);
                                 }
                                 else
                                 {
-                                    value2 &= (uint)(0xFFFF_FFFF ^ (0x01 << noBitMapEnableServo));
+                                    valueStn2 &= (uint)(0xFFFF_FFFF ^ (0x01 << noBitMapEnableServo));
                                 }
 
                                 int directionMovingReal = 0;
@@ -319,27 +319,27 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                 if ((ushort)OffBrdTuneDll.TypeOrdered.Rotate == dataRecordAdjusted.DataTypeActuator.NoTypeOrderd)
                                 {
-                                    value2 |= (uint)(0x01 << directionMovingReal);
+                                    valueStn2 |= (uint)(0x01 << directionMovingReal);
                                 }
                                 else
                                 {
-                                    value2 &= (uint)(0xFFFF_FFFF ^ (0x01 << directionMovingReal));
+                                    valueStn2 &= (uint)(0xFFFF_FFFF ^ (0x01 << directionMovingReal));
                                 }
 
-                                if ((OffBrdTuneDll.TypeDirInstall)OffBrdTuneDll.TypeDirInstall.Normal == offBrdTuneDll.TypeDirInstall)
+                                if (OffBrdTuneDll.TypeDirInstall.Normal == offBrdTuneDll.TypeDirInstall)
                                 {
-                                    value2 |= (uint)(0x01 << directionMovingAttribute);
+                                    valueStn2 |= (uint)(0x01 << directionMovingAttribute);
                                 }
                                 else
                                 {
-                                    value2 &= (uint)(0xFFFF_FFFF ^ (0x01 << directionMovingAttribute));
+                                    valueStn2 &= (uint)(0xFFFF_FFFF ^ (0x01 << directionMovingAttribute));
                                 }
 
                                 dictionaryActuatorDataValue[IdCategoryModbus.Axis].Add(
-                                      Resource_fll.SymbolStn1, value1);
+                                      Resource_fll.SymbolStn1, valueStn1);
 
                                 dictionaryActuatorDataValue[IdCategoryModbus.Axis].Add(
-                                    Resource_fll.SymbolStn2, value2);
+                                    Resource_fll.SymbolStn2, valueStn2);
 
                                 dictionaryActuatorDataValue[IdCategoryModbus.Axis].Add(
                                     Resource_fll.SymbolCld + dataRecordAdjusted.DataGainShipped.NoGain.ToString(),
