@@ -22,13 +22,13 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
                 {
                     lock (managementInformationRead.InformationRegisterUpdateEstimated)
                     {
-                        uint value = 0;
+                        uint valueRegister = 0;
                         // The index is advanced inside the body, by a register's word count when
                         // the address is expected or by one otherwise, so addressStart and index
                         // move forward together.
                         for (int index = 0; index < dataReceived.GetLength(0);)
                         {
-                            value = 0;
+                            valueRegister = 0;
                             // Only addresses that were asked for are decoded; any other word
                             // raises the ExceptionOccurred event and is skipped one word at a
                             // time.
@@ -47,9 +47,9 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
                                         // with a shift of 16, words 0x0001 then 0x0002 give
                                         // 0x00010002. A uint holds only two such words, and
                                         // anything more pushes the oldest out.
-                                        value = (value << SizeMinimumCommunication) | (ushort)(dataReceived[index] & 0xFFFF);
+                                        valueRegister = (valueRegister << SizeMinimumCommunication) | (ushort)(dataReceived[index] & 0xFFFF);
                                     }
-                                    dictionaryInformationRegister[addressStart].SetValue(value);
+                                    dictionaryInformationRegister[addressStart].SetValue(valueRegister);
                                     managementInformationRead.InformationRegisterUpdate.Add(dictionaryInformationRegister[addressStart]);
                                     addressStart += dictionaryInformationRegister[addressStart].SizeDataWord;
                                 }
@@ -60,13 +60,13 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
                                     // attribute is built from the expected size to keep the
                                     // decoded value.
                                     ushort sizeDataWord = managementInformationRead.InformationRegisterUpdateEstimated[addressStart].SizeDataWord;
-                                    InformationRegister value2 = new InformationRegister(new AttributeRegisterUndefined(sizeDataWord), sizeDataWord, 0, addressStart);
-                                    for (; index < indexSave + value2.SizeDataWord; index++)
+                                    InformationRegister informationRegisterPlaceholder = new InformationRegister(new AttributeRegisterUndefined(sizeDataWord), sizeDataWord, 0, addressStart);
+                                    for (; index < indexSave + informationRegisterPlaceholder.SizeDataWord; index++)
                                     {
-                                        value = (value << SizeMinimumCommunication) | (ushort)(dataReceived[index] & 0xFFFF);
+                                        valueRegister = (valueRegister << SizeMinimumCommunication) | (ushort)(dataReceived[index] & 0xFFFF);
                                     }
-                                    value2.SetValue(value);
-                                    managementInformationRead.InformationRegisterUpdate.Add(value2);
+                                    informationRegisterPlaceholder.SetValue(valueRegister);
+                                    managementInformationRead.InformationRegisterUpdate.Add(informationRegisterPlaceholder);
                                     // Uses the expected size rather than the placeholder's own, so
                                     // the next address comes from what was requested.
                                     addressStart += sizeDataWord;
@@ -437,9 +437,9 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetVirtualizationLayer
                     // Only the low 16 bits of each register's first value are used, high byte
                     // first, giving two Shift_JIS bytes per register in the order of
                     // listSymbolRegister; symbols that are missing are skipped.
-                    uint value = (uint)valuesRegister[symbolRegister][0].Value;
-                    listCodeText.Add((byte)((value >> 8) & 0xFF));
-                    listCodeText.Add((byte)(value & 0xFF));
+                    uint valueRegister = (uint)valuesRegister[symbolRegister][0].Value;
+                    listCodeText.Add((byte)((valueRegister >> 8) & 0xFF));
+                    listCodeText.Add((byte)(valueRegister & 0xFF));
                 }
             }
             try
