@@ -354,10 +354,10 @@ namespace SelControllerLibrary.Ctrl.Function
 
                         //レジスタアクセスライブラリにポジション情報を設定
                         //SetInfoPnt_IFReg()は0以外で失敗
-                        int result = -1;
+                        int resultSetInfoPnt = -1;
                         try
                         {
-                            result = ImportRegAccessLib.SetInfoPnt_IFReg(noGrpAxis, ptr);
+                            resultSetInfoPnt = ImportRegAccessLib.SetInfoPnt_IFReg(noGrpAxis, ptr);
                         }
                         finally
                         {
@@ -366,7 +366,7 @@ namespace SelControllerLibrary.Ctrl.Function
                         // A nonzero result means the library call failed. The rest of the position
                         // and position comment phases are then skipped and the chain goes on to
                         // the parameter count request.
-                        if (result != 0)
+                        if (resultSetInfoPnt != 0)
                         {
                             return await InquireMaxQntParameter();
                         }
@@ -388,11 +388,11 @@ namespace SelControllerLibrary.Ctrl.Function
                 }
             }
 
-            bool result2 = false;
+            bool result = false;
 
             if (isExistPosition)
             {
-                result2 = await InquirePositionData();
+                result = await InquirePositionData();
             }
             else
             {
@@ -401,10 +401,10 @@ namespace SelControllerLibrary.Ctrl.Function
                 NoticeBackupResultEventArgs eventargs = new NoticeBackupResultEventArgs(false, 42, this.m_infoSelCtrl.IPAddressController.ToString(), this.m_infoSelCtrl.PortNo, string.Empty);
                 this.Notice_BackupResult?.Invoke(this, eventargs);
                 _noGrpAxisInq = 1;
-                result2 = await InitInquirePositionComment();
+                result = await InitInquirePositionComment();
             }
 
-            return result2;
+            return result;
         }
 
         /// <summary>

@@ -29,14 +29,13 @@ namespace SelControllerLibrary.Ctrl.IO
             // and the variable data from word 3. Take stops at the end of the array, so a count
             // larger than the data that follows yields a shorter VariablesData instead of
             // throwing.
-            InfoVariablesString result = new InfoVariablesString()
+            return new InfoVariablesString()
             {
                 ProgramNo = (byte)data[0],
                 NoStrVarTop = data[1],
                 ReceivedVariablesCount = data[2],
                 VariablesData = data.Skip(3).Take((int)data[2]).ToArray()
             };
-            return result;
         }
 
         /// <summary>
@@ -57,9 +56,9 @@ namespace SelControllerLibrary.Ctrl.IO
                     // Layout is word 0 motor number, word 1 axis count, then for each axis its ID,
                     // an item count, and type/value pairs.
                     var axisId = (int)data[index++];
-                    var num = (int)data[index++];
+                    var countItem = (int)data[index++];
                     var svAddData = new ServoAdditionalData();
-                    for (int j = 0; j < num; j++)
+                    for (int j = 0; j < countItem; j++)
                     {
                         var type = (ServoAdditionalDataType)data[index++];
                         switch (type)
@@ -120,7 +119,7 @@ namespace SelControllerLibrary.Ctrl.IO
                 // 2, for example word 14 for the second unit.
                 for (int i = 0; i < (int)data[1]; i++)
                 {
-                    var data1 = new InfoPowerUnit()
+                    var infoPowerUnit = new InfoPowerUnit()
                     {
                         ConnectionStatus = data[i * 12 + 2],
                         OutputVoltage = (double)data[i * 12 + 3] / 10.0,
@@ -135,7 +134,7 @@ namespace SelControllerLibrary.Ctrl.IO
                         PowerSupplyStatus = data[i * 12 + 12],
                         TotalPowerOnTime = TimeSpan.FromSeconds((double)data[i * 12 + 13]),
                     };
-                    lstInfo.Add(data1);
+                    lstInfo.Add(infoPowerUnit);
                 }
             }
 
@@ -904,10 +903,10 @@ namespace SelControllerLibrary.Ctrl.IO
                 // Word 1 is the first coordinate number and word 2 the count. Each coordinate is 8
                 // signed words from word 3, so 11 words cover one entry.
                 var noCoordInq = (Int16)data[1];
-                var noCoordInq2 = (Int16)data[2];
+                var qntCoordInq = (Int16)data[2];
                 var index = 3;
 
-                for (Int16 i = 0; i < noCoordInq2; ++i)
+                for (Int16 i = 0; i < qntCoordInq; ++i)
                 {
                     var coord = new int[8];
                     var noCoord = (Int16)(noCoordInq + i);
@@ -935,10 +934,10 @@ namespace SelControllerLibrary.Ctrl.IO
             {
                 result = new Dictionary<Int16, CheckAreaIntfr>();
                 var noCheckAreaIntfrInq = (Int16)data[1];
-                var noCheckAreaIntfrInq2 = (Int16)data[2];
+                var qntCheckAreaIntfrInq = (Int16)data[2];
                 var index = 3;
 
-                for (Int16 i = 0; i < noCheckAreaIntfrInq2; ++i)
+                for (Int16 i = 0; i < qntCheckAreaIntfrInq; ++i)
                 {
                     var chkArea = new CheckAreaIntfr();
                     var noMem = (Int16)(noCheckAreaIntfrInq + i);

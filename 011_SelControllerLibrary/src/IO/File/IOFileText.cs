@@ -839,9 +839,9 @@ namespace SelControllerLibrary.IO.File
                 {
                     // Splits at the first '=' only, so the value may itself contain '='. Example:
                     // 'CMNT=a=b' gives {"CMNT", "a=b"}.
-                    string part1 = header.Substring(0, header.IndexOf('='));
-                    string part2 = header.Substring(header.IndexOf('=') + 1, header.Length - 1 - header.IndexOf('='));
-                    result = new[] { part1, part2 };
+                    string symbolHeader = header.Substring(0, header.IndexOf('='));
+                    string infoHeader = header.Substring(header.IndexOf('=') + 1, header.Length - 1 - header.IndexOf('='));
+                    result = new[] { symbolHeader, infoHeader };
                 }
             }
             catch
@@ -4702,16 +4702,16 @@ namespace SelControllerLibrary.IO.File
                 // 「"」を二重化
                 int buffLength = SubFuctionCommon.GetStrLenFromByte(src);
                 int cnt = 0;
-                int cnt2 = 0;
+                int cntBuff = 0;
                 for (; cnt < buffLength; cnt++)
                 {
-                    buffColCSV[cnt2++] = src[cnt];
+                    buffColCSV[cntBuff++] = src[cnt];
                     if (src[cnt] == '\"')
                     {
-                        buffColCSV[cnt2++] = src[cnt];
+                        buffColCSV[cntBuff++] = src[cnt];
                     }
                 }
-                buffColCSV[cnt2] = 0;
+                buffColCSV[cntBuff] = 0;
             }
             else
             {
