@@ -358,18 +358,18 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // Without stored routes, the reply is only the three header fields.
                 if (informationApplication != null && informationApplication.InformationCommunication != null && informationApplication.InformationCommunication.InformationRoute != null)
                 {
-                    List<string> list2 = new List<string>();
-                    list2.Clear();
+                    List<string> listRoute = new List<string>();
+                    listRoute.Clear();
                     InformationRoute[] informationRoute = informationApplication.InformationCommunication.InformationRoute;
                     foreach (InformationRoute informationRoute2 in informationRoute)
                     {
-                        list2.Clear();
+                        listRoute.Clear();
                         // Only routes whose status field matches one of the two address patterns
                         // are listed. Each listed route becomes a single reply field: its status,
                         // then one entry per device, all joined with commas.
                         if (Regex.IsMatch(informationRoute2.StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019) || Regex.IsMatch(informationRoute2.StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternStringIpAddress))
                         {
-                            list2.Add(informationRoute2.StatusRoute);
+                            listRoute.Add(informationRoute2.StatusRoute);
                             if (informationRoute2.InformationConnection != null)
                             {
                                 InformationConnection[] informationConnection = informationRoute2.InformationConnection;
@@ -385,12 +385,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                         // can appear with its status alone.
                                         if (informationConnection2.CodeSerial != null)
                                         {
-                                            list2.Add(string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringSemicolon, informationConnection2.AddressesSlave, informationConnection2.Name, informationConnection2.CodeSystem, informationConnection2.CodeUnit, informationConnection2.VersionApplication, informationConnection2.CodeSerial, informationConnection2.NameUser));
+                                            listRoute.Add(string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringSemicolon, informationConnection2.AddressesSlave, informationConnection2.Name, informationConnection2.CodeSystem, informationConnection2.CodeUnit, informationConnection2.VersionApplication, informationConnection2.CodeSerial, informationConnection2.NameUser));
                                         }
                                     }
                                 }
 
-                                list.Add(string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringComma, list2));
+                                list.Add(string.Join(global::FunctionsLayerLibrary.Properties.Resource_fll.StringComma, listRoute));
                             }
                         }
                     }
@@ -587,16 +587,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 // list and swapping in a new array.
                                 if (!isFound)
                                 {
-                                    List<InformationFunctionParameter> list2 = new List<InformationFunctionParameter>();
-                                    list2.AddRange(informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter);
+                                    List<InformationFunctionParameter> listInformationFunctionParameter = new List<InformationFunctionParameter>();
+                                    listInformationFunctionParameter.AddRange(informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter);
                                     InformationFunctionParameter item = new InformationFunctionParameter
                                     {
                                         IdFunction = idFunctionRequest,
                                         IdTargetProcessing = idTargetProcessingRequest,
                                         ParametersNormal = parametersNormalRequest
                                     };
-                                    list2.Add(item);
-                                    informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter = list2.ToArray();
+                                    listInformationFunctionParameter.Add(item);
+                                    informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter = listInformationFunctionParameter.ToArray();
                                 }
                             }
                         }
@@ -631,16 +631,16 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                 if (!isFound)
                                 {
-                                    List<InformationFunctionParameter> list3 = new List<InformationFunctionParameter>();
-                                    list3.AddRange(informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter);
+                                    List<InformationFunctionParameter> listInformationFunctionParameter = new List<InformationFunctionParameter>();
+                                    listInformationFunctionParameter.AddRange(informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter);
                                     InformationFunctionParameter item2 = new InformationFunctionParameter
                                     {
                                         IdFunction = idFunctionRequest,
                                         IdTargetProcessing = idTargetProcessingRequest,
                                         ParametersNormal = parametersNormalRequest
                                     };
-                                    list3.Add(item2);
-                                    informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter = list3.ToArray();
+                                    listInformationFunctionParameter.Add(item2);
+                                    informationApplication.InformationApplicationParameter.InformationInternalProcessingParameter.InformationFunctionParameter = listInformationFunctionParameter.ToArray();
                                 }
                             }
                         }
@@ -657,10 +657,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // Each device is seven semicolon-separated fields in the order of
                 // IndexInformationMachineConnected. Fields with fewer comma parts than
                 // IndexInformationRoute has names are skipped.
-                List<InformationRoute> list4 = new List<InformationRoute>();
-                list4.Clear();
-                List<InformationConnection> list5 = new List<InformationConnection>();
-                list5.Clear();
+                List<InformationRoute> listInformationRoute = new List<InformationRoute>();
+                listInformationRoute.Clear();
+                List<InformationConnection> listInformationConnection = new List<InformationConnection>();
+                listInformationConnection.Clear();
                 if (!CheckMessageFillLength(messageRequest, OffsetIndexMessageRequest.Option2, isErrorCountOver: false))
                 {
                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
@@ -680,7 +680,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                         }
 
                         informationRoute.StatusRoute = partsRoute[0];
-                        list5.Clear();
+                        listInformationConnection.Clear();
                         for (int k = 1; k < partsRoute.GetLength(0); k++)
                         {
                             string[] partsConnection = partsRoute[k].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringSemicolon.ToCharArray()[0]);
@@ -693,8 +693,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             // byte. A value from 220 to 222 inclusive skips the format checks
                             // below. Any other value must pass them. A non-hex value throws
                             // FormatException from this line.
-                            byte b = Convert.ToByte(Enumerable.First(partsConnection[2].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringColon)), 16);
-                            if (b < 220 || 222 < b)
+                            byte codeSystem = Convert.ToByte(Enumerable.First(partsConnection[2].Split(global::FunctionsLayerLibrary.Properties.Resource_fll.StringColon)), 16);
+                            if (codeSystem < 220 || 222 < codeSystem)
                             {
                                 // These checks repeat the filter used when listing routes, so
                                 // devices accepted here will also be listed by Get.
@@ -717,26 +717,26 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 CodeSerial = partsConnection[5],
                                 NameUser = partsConnection[6]
                             };
-                            list5.Add(item);
+                            listInformationConnection.Add(item);
                         }
 
-                        // list5 is cleared for each route, so every route gets its own array of
+                        // listInformationConnection is cleared for each route, so every route gets its own array of
                         // the devices parsed for it.
-                        informationRoute.InformationConnection = list5.ToArray();
-                        list4.Add(informationRoute);
+                        informationRoute.InformationConnection = listInformationConnection.ToArray();
+                        listInformationRoute.Add(informationRoute);
                     }
                 }
 
                 // The first new route decides which kind is being replaced: routes matching the
                 // first address pattern, or the other kind. A request that yields no route is
                 // reported as a format error.
-                if (list4.Count == 0)
+                if (listInformationRoute.Count == 0)
                 {
                     IssueErrorFormatMessageImpropriety(idTargetSource, idFunctionSource, IdTarget, IdFunction, messageRequest);
                 }
 
                 bool isPatternString019 = false;
-                if (Regex.IsMatch(list4[0].StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019))
+                if (Regex.IsMatch(listInformationRoute[0].StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019))
                 {
                     isPatternString019 = true;
                 }
@@ -750,7 +750,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     {
                         if (Regex.IsMatch(informationRoute2.StatusRoute, global::FunctionsLayerLibrary.Properties.Resource_fll.RegexPatternString019) != isPatternString019)
                         {
-                            list4.Add(informationRoute2);
+                            listInformationRoute.Add(informationRoute2);
                         }
                     }
                 }
@@ -758,7 +758,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 // A new InformationCommunication object replaces the old one, so no other field of
                 // the previous object is carried over.
                 InformationCommunication informationCommunication = new InformationCommunication();
-                informationCommunication.InformationRoute = list4.ToArray();
+                informationCommunication.InformationRoute = listInformationRoute.ToArray();
                 informationApplication.InformationCommunication = informationCommunication;
             }
             else
@@ -863,7 +863,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                         if (informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter != null)
                         {
-                            List<InformationFunctionParameter> list2 = new List<InformationFunctionParameter>();
+                            List<InformationFunctionParameter> listInformationFunctionParameter = new List<InformationFunctionParameter>();
                             InformationFunctionParameter[] informationFunctionParameter = informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter;
                             foreach (InformationFunctionParameter informationFunctionParameter2 in informationFunctionParameter)
                             {
@@ -874,10 +874,10 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     ParametersStartup = informationFunctionParameter2.ParametersStartup,
                                     ParametersNormal = informationFunctionParameter2.ParametersNormal
                                 };
-                                list2.Add(item);
+                                listInformationFunctionParameter.Add(item);
                             }
 
-                            this.informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter = list2.ToArray();
+                            this.informationApplication.InformationApplicationParameter.InformationGuiParameter.InformationFunctionParameter = listInformationFunctionParameter.ToArray();
                         }
                     }
 
@@ -932,8 +932,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                     if (informationApplication.InformationCommunication != null && informationApplication.InformationCommunication.InformationRoute != null)
                     {
-                        List<InformationRoute> list3 = new List<InformationRoute>();
-                        list3.Clear();
+                        List<InformationRoute> listInformationRoute = new List<InformationRoute>();
+                        listInformationRoute.Clear();
                         InformationRoute[] informationRoute = informationApplication.InformationCommunication.InformationRoute;
                         foreach (InformationRoute informationRoute2 in informationRoute)
                         {
@@ -943,8 +943,8 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                             if (informationRoute2 != null && informationRoute2.InformationConnection != null)
                             {
                                 InformationRoute informationRoute3 = new InformationRoute();
-                                List<InformationConnection> list4 = new List<InformationConnection>();
-                                list4.Clear();
+                                List<InformationConnection> listInformationConnection = new List<InformationConnection>();
+                                listInformationConnection.Clear();
                                 InformationConnection[] informationConnection = informationRoute2.InformationConnection;
                                 foreach (InformationConnection informationConnection2 in informationConnection)
                                 {
@@ -960,24 +960,24 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                             VersionApplication = informationConnection2.VersionApplication,
                                             NameUser = informationConnection2.NameUser
                                         };
-                                        list4.Add(item3);
+                                        listInformationConnection.Add(item3);
                                     }
                                 }
 
-                                if (0 < list4.Count)
+                                if (0 < listInformationConnection.Count)
                                 {
-                                    informationRoute3.InformationConnection = list4.ToArray();
+                                    informationRoute3.InformationConnection = listInformationConnection.ToArray();
                                     informationRoute3.StatusRoute = informationRoute2.StatusRoute;
-                                    list3.Add(informationRoute3);
+                                    listInformationRoute.Add(informationRoute3);
                                 }
                             }
                         }
 
                         // If no route survives filtering, InformationRoute stays null on the fresh
                         // communication object.
-                        if (0 < list3.Count)
+                        if (0 < listInformationRoute.Count)
                         {
-                            this.informationApplication.InformationCommunication.InformationRoute = list3.ToArray();
+                            this.informationApplication.InformationCommunication.InformationRoute = listInformationRoute.ToArray();
                         }
                     }
                 }
