@@ -265,7 +265,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 temporaryVirtualSlaveMachine,
                 valueUserParameter.Keys.ToList(),
                 informationParameterSystemOther,
-                isDependencyConsideration ? (Dictionary<ushort, string>)valueUserParameter : null,
+                isDependencyConsideration ? valueUserParameter : null,
                 parameterRegisters);
 
             foreach (var numberParameterUser in valueUserParameter.Keys)

@@ -223,7 +223,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                                 uint valueStn2 = mappingListDeviceAcutuator[Resource_fll.SymbolStn2];
 
-                                valueStn2 = (uint)((valueStn2 & ((ulong)0xFFFF_FFFF_FFFF_0000)) | (ushort)dataRecordAdjusted.DataTypeActuator.LengthStroke);
+                                valueStn2 = (uint)((valueStn2 & (0xFFFF_FFFF_FFFF_0000)) | (ushort)dataRecordAdjusted.DataTypeActuator.LengthStroke);
 
                                 int noBitMapEnableServo = 0;
 
