@@ -643,7 +643,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     throw new FunctionProfile.MessageTriggerProcessingException((ushort)ErrorCommon.VirtualDb, Properties.Resource_fll.MessageRequestPress, [VirtualDb.Path, new ExtensionPressProgramFile().SqlCommand, extension.GetLength(0).ToString()]);
                 }
 
-                bool flag = false;
+                bool isWritable = false;
 
                 // If an extension was read before, the candidates are narrowed to that one
                 // extension, so its write rule decides.
@@ -663,12 +663,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 {
                     if (!CheckAcceptingTypeRestrictionExtension(extension[i].TypeRestrictionExtension, TypeRestrictionExtension.DisabledWrite))
                     {
-                        flag = true;
+                        isWritable = true;
                         break;
                     }
                 }
 
-                if (!flag)
+                if (!isWritable)
                 {
                     // The error shows the file path, or the first candidate extension when the
                     // path is empty.

@@ -19,8 +19,8 @@ namespace SelControllerLibrary.Ctrl.IO {
                 Dictionary<int, InfoAxisStatus> _dictInfoAxisStatus = new Dictionary<int, InfoAxisStatus>();
                 // The axis count comes from the reply itself. Each axis then takes a 6-word record
                 // starting at index 2; for example, axis record 3 starts at 2 + 6*3 = 20.
-                int num = (int)data[1];
-                for (int i = 0; i < num; i++) {
+                int qntAxis = (int)data[1];
+                for (int i = 0; i < qntAxis; i++) {
                     int pos = 2 + (6 * i);
                     // A record that would run past the end of the data is skipped without notice.
                     // The loop keeps going, so every later record is skipped as well.
@@ -586,7 +586,7 @@ namespace SelControllerLibrary.Ctrl.IO {
             // Needs at least 11 words, which is the 2 header words plus one 9-word axis record.
             if (data.Length >= 11) {
                 byte group = (byte)data[0];
-                uint num = data[1];
+                uint qntAxis = data[1];
                 int pos = 2;
 
                 // Fixed at 8 slots, where slot n-1 holds axis n. An axis that is not in the reply
@@ -594,7 +594,7 @@ namespace SelControllerLibrary.Ctrl.IO {
                 uint[] arrayAxis = new uint[8];
                 // Each record is 9 words: the axis number, the value that is kept, and then 7
                 // words that are skipped.
-                for (int i = 0; i < num && pos + 1 < data.Length; i++) {
+                for (int i = 0; i < qntAxis && pos + 1 < data.Length; i++) {
                     byte axis = (byte)data[pos++];
                     // Axis numbers outside 1-8 are read but ignored, and the stride still moves
                     // past their record.
@@ -621,13 +621,13 @@ namespace SelControllerLibrary.Ctrl.IO {
             // Needs the 2 header words plus at least one 2-word (axis, current) pair.
             if (data.Length >= 4) {
                 byte group = (byte)data[0];
-                uint num = data[1];
+                uint qntAxis = data[1];
                 int pos = 2;
 
                 uint[] arrayAxis = new uint[8];
                 // Each pair needs both words in range. Extra pairs beyond the stated count, or a
                 // pair cut short at the end of the data, are not read.
-                for (int i = 0; i < num && pos + 1 < data.Length; i++) {
+                for (int i = 0; i < qntAxis && pos + 1 < data.Length; i++) {
                     byte axis = (byte)data[pos++];
                     uint value = data[pos++];
                     // Out-of-range axis numbers are dropped. A repeated axis keeps the last value
