@@ -122,8 +122,8 @@ public class AttributeInfoConverter
                         var times = int.Parse(Vals[2]);
                         for (var index = 0; index <= times; index++)
                         {
-                            var num = min + index * mod;
-                            range = new BranoFen.Windows.ElephantGui.RangeValue(num, num, mod);
+                            var valueStep = min + index * mod;
+                            range = new BranoFen.Windows.ElephantGui.RangeValue(valueStep, valueStep, mod);
                             ret.Add(range);
                         }
 

@@ -132,11 +132,11 @@ public partial class PositionDataList : MonitorPageBase, IDisposable
 
         // The shown axis number is the slave address minus one, e.g. slave 0x0A appears as axis 9;
         // slave 0 adds no axis suffix.
-        int num = _addressSlave - 1;
-        if (num >= 0)
+        int numberAxis = _addressSlave - 1;
+        if (numberAxis >= 0)
         {
             // 軸名を追加
-            InfoPage.Name += string.Format(ResourceJapanese.AxisNumberWithBrackets, num);
+            InfoPage.Name += string.Format(ResourceJapanese.AxisNumberWithBrackets, numberAxis);
         }
 
         // An axis this session already talks to takes priority over the offline target.

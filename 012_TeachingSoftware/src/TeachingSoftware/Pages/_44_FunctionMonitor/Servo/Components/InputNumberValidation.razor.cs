@@ -71,11 +71,9 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor.Servo.Components
 
         protected override void OnParametersSet()
         {
-            var num = Value;
-
             // Example: 255 shows as "FF" in hex and "255" in decimal. This runs on every parameter
             // set, so any re-render replaces invalid typed text with Value.
-            StringValue = num.ToString(IsHex ? "X" : "D");
+            StringValue = Value.ToString(IsHex ? "X" : "D");
         }
 
         bool TryParse(string? value, out uint result)
