@@ -620,6 +620,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     countRecordSaveTotal = 0;
                                 }
 
+                                //記録内容を最新の記録内容ファイルに追記
+                                VirtualFile.WriteText(pathLogDirectory + VirtualFile.SeparatorPath + nameLogFile, localLog.ToArray(), true);
+
                                 // Counts lines across saves. With a limit of 10000 and a trigger
                                 // of 1000, about ten saves pass before the next rotation.
                                 countRecordSaveTotal += localLog.Count();

@@ -64,6 +64,16 @@ public sealed class ApplicationControlTests : IDisposable
     }
 
     [Fact]
+    public void LogDataIsWrittenToTheLogFileOnAForcedSave()
+    {
+        Assert.Equal(["Seted", "Log", "Data"], applicationControl.SendRequestMessage(null, "Gui", null, "Logger", "l1", ["Set", "Log", "Data", "Error", "first entry"]));
+        Assert.Equal(["Seted", "Log", "Data"], applicationControl.SendRequestMessage(null, "Gui", null, "Logger", "l2", ["Set", "Log", "Data", "File"]));
+        // The buffered entry is appended to the newest log file in the log folder, not only dropped from the buffer.
+        string[] files = Directory.GetFiles(Path.Combine(folder, "area", "Log")).Where(path => !path.EndsWith(".db")).ToArray();
+        Assert.Contains("first entry", File.ReadAllText(Assert.Single(files)));
+    }
+
+    [Fact]
     public void SearchAttributeReadsTheDeviceDatabase()
     {
         string[] known = applicationControl.SendRequestMessage(null, "Gui", null, "ProductSearch", "s3", ["Get", "Search", "Attribute", "SlaveMachine", "20", "01"]);
