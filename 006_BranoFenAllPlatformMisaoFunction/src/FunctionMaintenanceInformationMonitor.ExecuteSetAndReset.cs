@@ -474,7 +474,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
 
                 /* 診断データ設定処理を行います。 */
-                this.ProcessSetDiagnosisData(idTargetSource, idFunctionSource, idSequence, messageRequestData.ToArray(), messageRequest, StatusProcessingSource.TransferingDiagnosis);
+                this.ProcessSetDiagnosisData(idTargetSource, idFunctionSource, idSequence, messageRequest, messageRequestData.ToArray(), StatusProcessingSource.TransferingDiagnosis);
             }
             finally
             {
