@@ -834,7 +834,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
             {
                 Properties.Resource_fll.MessageResponseGot,
                 Properties.Resource_fll.MessageResponseAction,
-                Properties.Resource_fll.MessageResponseParameter,
+                Properties.Resource_fll.MessageResponseStatus,
                 isMonitoriModeAction.ToString().ToLower(),
                 isProcessingWait.ToString().ToLower(),
                 strModbusActionMode,
