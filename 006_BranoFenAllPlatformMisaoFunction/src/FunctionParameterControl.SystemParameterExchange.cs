@@ -887,14 +887,14 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                 }
                             }
                         }
-                        else
-                        {
-                            // A node code that maps to no defined network fails the whole call.
-                            // This happens after the per-id loop, so no partial result is
-                            // returned.
-                            throw new ArgumentException();
-                        }
                     }
+                }
+                else
+                {
+                    // A node code that maps to no defined network fails the whole call.
+                    // This happens after the per-id loop, so no partial result is
+                    // returned.
+                    throw new ArgumentException();
                 }
             }
 
