@@ -1032,6 +1032,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                                     {
                                         throw new MessageTriggerProcessingException((ushort)statusNumber.Exception.CodeDecision, statusNumber.Exception.HistoryTargetProcess, statusNumber.Exception.Details);
                                     }
+                                    numberInternalStatus = statusNumber.Value;
                                     if (NumberInternalStatus.Initialization != numberInternalStatus && NumberInternalStatus.Standby != numberInternalStatus && NumberInternalStatus.ServoOnDisabled != numberInternalStatus && NumberInternalStatus.ServoOff != numberInternalStatus)
                                     {
                                         status = StatusResultCheck.False;
