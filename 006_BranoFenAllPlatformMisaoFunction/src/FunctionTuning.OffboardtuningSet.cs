@@ -478,7 +478,7 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
 
                         messageResponseList.Add(offBrdTuneDll.GetQuantityRecordDataRecordAdjsted().ToString());
                     }
-                    else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Resource_fll.MessageRequestAdd))
+                    else if (CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option2, Resource_fll.MessageRequestUpdate))
                     {
                         offBrdTuneDll.UpdateDataRecordAdjsted(noDataRecordAdjusted, dictionaryDataRecordAdjusted[noDataRecordAdjusted]);
                     }
