@@ -11,7 +11,7 @@ using Microsoft.JSInterop;
 namespace FenvaVan.Blazor.Controls
 {
     /// <summary>
-    /// State of one child grid, identified by Id and ParentRowID, with that grid's IgbGridState
+    /// State of one child grid, identified by Id and ParentRowID, with that grid's IgbGridStateInfo
     /// nested in State.
     /// </summary>
     public  class IgbGridStateCollection : BaseRendererElement
@@ -20,7 +20,7 @@ namespace FenvaVan.Blazor.Controls
 		
         private string _id;
         private object _parentRowID;
-        private IgbGridState _state;
+        private IgbGridStateInfo _state;
 
 		 
 		 
@@ -55,7 +55,7 @@ namespace FenvaVan.Blazor.Controls
 		} 
 
         [Parameter]
-        public IgbGridState State
+        public IgbGridStateInfo State
 		{
 			get { return _state; }
 			set
@@ -112,8 +112,8 @@ namespace FenvaVan.Blazor.Controls
            SuppressParentNotify = true;
           if (args.ContainsKey("id")) { Id = ReturnToString(args["id"]); }
           if (args.ContainsKey("parentRowID")) { ParentRowID = ReturnToPrimitive(args["parentRowID"]); }
-		  // "GridState" names the type the converter builds for the nested state.
-		  if (args.ContainsKey("state")) { State = (IgbGridState)ConvertReturnValue(args["state"], "GridState", true); }
+		  // "GridStateInfo" names the type the converter builds for the nested state.
+		  if (args.ContainsKey("state")) { State = (IgbGridStateInfo)ConvertReturnValue(args["state"], "GridStateInfo", true); }
            SuppressParentNotify = false;
         }
     }

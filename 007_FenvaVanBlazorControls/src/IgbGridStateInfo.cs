@@ -393,7 +393,7 @@ namespace FenvaVan.Blazor.Controls
 		  if (args.ContainsKey("pinningConfig")) { PinningConfig = (IgbPinningConfig)ConvertReturnValue(args["pinningConfig"], "PinningConfig", true); }
           if (args.ContainsKey("expansion")) { Expansion = ReturnToObjectArray(args["expansion"]); }
 		  // Each child-grid entry is rebuilt as an IgbGridStateCollection, which in turn holds its
-		  // own IgbGridState.
+		  // own IgbGridStateInfo.
 		  if (args.ContainsKey("rowIslands")) { RowIslands = ReturnToObjectArray<IgbGridStateCollection>(args["rowIslands"]); }
           if (args.ContainsKey("id")) { Id = ReturnToString(args["id"]); }
 		  if (args.ContainsKey("pivotConfiguration")) { PivotConfiguration = (IgbPivotConfiguration)ConvertReturnValue(args["pivotConfiguration"], "PivotConfiguration", true); }

@@ -364,6 +364,23 @@ public class FenvaVanBlazorControlsTests : IDisposable
     }
 
     [Fact]
+    public async Task AHierarchicalGridsStateKeepsTheColumnsAndSortingOfItsChildGridsWhenAppliedAgain()
+    {
+        var grid = _ctx.Render<IgbHierarchicalGrid>(p => p.AddChildContent<IgbGridState>());
+        var gridState = grid.FindComponent<IgbGridState>().Instance;
+        _ctx.JSInterop.Setup<string>("igInvoke", i => (string)i.Arguments[1] == "getState").SetResult(
+            "{\"type\":\"WebGridStateInfo\",\"columns\":[{\"field\":\"Name\"}],\"rowIslands\":[{\"id\":\"Axes\",\"parentRowID\":1,\"state\":{\"columns\":[{\"field\":\"Speed\"}],\"sorting\":[{\"fieldName\":\"Speed\"}]}}]}");
+
+        var saved = await grid.InvokeAsync(() => gridState.GetStateAsync(new[] { "columns", "sorting" }));
+        await grid.InvokeAsync(() => gridState.ApplyStateAsync(saved, new[] { "columns", "sorting" }));
+
+        var apply = _ctx.JSInterop.Invocations.Last(i => i.Identifier == "igInvoke" && (string)i.Arguments[1] == "applyState");
+        var child = JsonDocument.Parse(JsonDocument.Parse((string)apply.Arguments[2]).RootElement[0].GetString()).RootElement.GetProperty("rowIslands")[0].GetProperty("state");
+        Assert.Equal("Speed", child.GetProperty("columns")[0].GetProperty("field").GetString());
+        Assert.Equal("Speed", child.GetProperty("sorting")[0].GetProperty("fieldName").GetString());
+    }
+
+    [Fact]
     public void FunnelLabelFormattersAndConditionalStyleValuesAreSentByTheirRefs()
     {
         var funnel = new IgbFunnelChart { FormatInnerLabelScript = "innerLabel", FormatOuterLabelScript = "outerLabel" };

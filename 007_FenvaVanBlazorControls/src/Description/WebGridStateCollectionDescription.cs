@@ -17,10 +17,10 @@ namespace FenvaVan.Blazor.Controls.Description
         /// </summary>
         object _parentRowID;
         /// <summary>
-        /// Holds a full GridState directive description, so registering this type also registers
-        /// the GridState metadata and everything that registers.
+        /// Holds the child grid's state info description, so registering this type also registers
+        /// the GridStateInfo metadata and everything that registers.
         /// </summary>
-        WebGridStateDescription _state;
+        WebGridStateInfoDescription _state;
 
         [DontObfuscate]
         static bool __marshalByValue = true;
@@ -71,7 +71,7 @@ namespace FenvaVan.Blazor.Controls.Description
         /// Sets or gets the state of the collection.
         /// </summary>
         [ClientName("state")]
-        public WebGridStateDescription State {
+        public WebGridStateInfoDescription State {
             get {
                 return _state;
             }

@@ -27,9 +27,9 @@ namespace FenvaVan.Blazor.Controls.Description
                 return;
             }
             context.MarkSeen(_metadata);
-            // Registering GridState from here bypasses WebGridStateDescriptionModule, so only the
-            // GridState metadata and what its EnsureMetadata registers are added.
-            WebGridStateDescriptionMetadata.Register(context);
+            // Registering GridStateInfo from here adds only its metadata and what its
+            // EnsureMetadata registers.
+            WebGridStateInfoDescriptionMetadata.Register(context);
         }
 
         internal static void FillMetadata(Dictionary<string, string> metadata) {
@@ -44,8 +44,8 @@ namespace FenvaVan.Blazor.Controls.Description
             metadata["Id"] = "String";
             // ParentRowID has no described type, which matches its object property.
             metadata["ParentRowID"] = "Unknown";
-            // Must equal the name that WebGridStateDescriptionMetadata registers.
-            metadata["State"] = "ExportedType:WebGridState";
+            // Must equal the name that WebGridStateInfoDescriptionMetadata registers.
+            metadata["State"] = "ExportedType:WebGridStateInfo";
         }
 
         /// <summary>

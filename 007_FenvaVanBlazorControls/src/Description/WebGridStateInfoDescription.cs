@@ -29,7 +29,7 @@ namespace FenvaVan.Blazor.Controls.Description
         WebPinningConfigDescription _pinningConfig;
         object[] _expansion;
         /// <summary>
-        /// Each row island entry holds a WebGridState directive, not a nested GridStateInfo.
+        /// Each row island entry holds the nested GridStateInfo of its child grid.
         /// </summary>
         WebGridStateCollectionDescription[] _rowIslands;
         string _id;

@@ -35,8 +35,8 @@ namespace FenvaVan.Blazor.Controls.Description
             WebGroupingStateDescriptionMetadata.Register(context);
             WebGridSelectionRangeDescriptionMetadata.Register(context);
             WebPinningConfigDescriptionMetadata.Register(context);
-            // Row island collections register GridState in turn, so the state info registration
-            // reaches the GridState directive too.
+            // Row island collections register GridStateInfo in turn; the check above stops that
+            // repeat.
             WebGridStateCollectionDescriptionMetadata.Register(context);
             WebPivotConfigurationDescriptionMetadata.Register(context);
         }
