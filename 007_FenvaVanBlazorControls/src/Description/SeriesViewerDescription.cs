@@ -1288,8 +1288,8 @@ public abstract class SeriesViewerDescription : Description
     }
 
 
-    private string _synchronizeVertically;
-    public string SynchronizeVertically {
+    private bool _synchronizeVertically;
+    public bool SynchronizeVertically {
         get { return this._synchronizeVertically; }
         set { this._synchronizeVertically = value; MarkDirty("SynchronizeVertically"); }
     }
