@@ -12,6 +12,7 @@ namespace FenvaVan.Blazor.Controls.Description
 	{
 		public static void Register(TypeDescriptionContext context)
 		{
+			ColorScaleDescriptionMetadata.Register(context);
 			CustomPaletteColorScaleDescriptionMetadata.Register(context);
 		}
 	}
