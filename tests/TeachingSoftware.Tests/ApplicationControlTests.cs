@@ -211,7 +211,7 @@ public sealed class ApplicationControlTests : IDisposable
         // Manual operation, the mode action on and the safety speed off.
         Assert.Equal(["Got", "Action", "Data", "true", "true", "false"], Send(0x0101, "ModeAction", "a1", "Get", "Action", "Data", "false"));
         Assert.Equal(["Checked", "Action", "Status", "Set", "true"], Send(0x0101, "ModeAction", "a2", "Check", "Action", "Status", "Set"));
-        // The status reply names the status it answers: no mode monitor running, no setting confirmed yet.
+        // The status reply names the status it answers; no mode monitor is running.
         Assert.Equal(["Got", "Action", "Status", "false"], Send(0x0101, "ModeAction", "a5", "Get", "Action", "Status").Take(4));
         Assert.Equal(["Processing", "Action", "Data"], Send(0x0101, "ModeAction", "a3", "Set", "Action", "Data", "false", "true"));
         WaitNotice("a3", "Seted");
