@@ -1719,7 +1719,7 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 					}
 					else if (field == "NumberGainSet") {
 						// 列「ゲインセットNo.」
-						window.editValueNumberGainSet = cell.editValue;
+						window.editValueGainSet = cell.editValue;
 					}
 					else if (field == "NumberVibration") {
 						// 列「制振制御No.」
