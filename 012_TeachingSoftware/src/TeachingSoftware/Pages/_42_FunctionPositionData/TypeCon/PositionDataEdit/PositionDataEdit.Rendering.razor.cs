@@ -1723,7 +1723,7 @@ public partial class PositionDataEdit : MonitorPageBase, IDisposable
 					}
 					else if (field == "NumberVibration") {
 						// 列「制振制御No.」
-						window.editValueNumberVibration = cell.editValue;
+						window.editValueVibration = cell.editValue;
 					}
 					else if (field == "NumberCollisionDetection") {
 						// 列「衝突検出No.」
