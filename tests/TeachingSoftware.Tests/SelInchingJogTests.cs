@@ -116,4 +116,16 @@ public class SelInchingJogTests : IDisposable
         area.Render(_ => { });
         Assert.False(area.FindAll("button")[0].HasAttribute("disabled"));
     }
+
+    [Fact]
+    public void AnAxisCellWithoutTheHomeReturnButtonStillShowsTheServoButton()
+    {
+        using var context = new BunitContext();
+        var cell = context.Render<AxisStatusCategoryCell>(p => p
+            .Add(c => c.AxisNumber, 1)
+            .Add(c => c.AxisStatus, new InfoAxisStatus())
+            .Add(c => c.VisibleHM, false));
+
+        Assert.Equal(["SV"], cell.FindAll("button").Select(button => button.TextContent));
+    }
 }

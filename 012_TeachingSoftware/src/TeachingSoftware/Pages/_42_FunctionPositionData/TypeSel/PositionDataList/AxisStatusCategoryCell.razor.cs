@@ -199,27 +199,27 @@ public class AxisStatusCategoryCell : ComponentBase
 		// and the input box still appear.
 		if (AxisStatus != null)
 		{
-			// VisibleHM controls the SV button here, while the HM button below is always rendered
-			// when AxisStatus is present.
+			// The SV button is always rendered when AxisStatus is present; VisibleHM controls the
+			// HM button below.
+			builder.OpenElement(16, "button");
+			builder.AddAttribute(17, "class", AxisStatus.IsServoOn ? "operate-button-on" : "operate-button-off");
+			// Stop propagation so that pressing SV does not also fire the container's status
+			// click.
+			builder.AddEventStopPropagationAttribute(18, "onclick", true);
+			builder.AddAttribute(19, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClickSVEventHandler));
+			builder.AddContent(20, "SV");
+			builder.CloseElement();
+
 			if (VisibleHM)
 			{
-				builder.OpenElement(16, "button");
-				builder.AddAttribute(17, "class", AxisStatus.IsServoOn ? "operate-button-on" : "operate-button-off");
-				// Stop propagation so that pressing SV does not also fire the container's status
-				// click.
-				builder.AddEventStopPropagationAttribute(18, "onclick", true);
-				builder.AddAttribute(19, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClickSVEventHandler));
-				builder.AddContent(20, "SV");
+				builder.OpenElement(21, "button");
+				builder.AddAttribute(22, "class", IsHomeReturnCompleted ? "operate-button-on" : "operate-button-off");
+				// Same as SV: the HM press must not bubble into the status click.
+				builder.AddEventStopPropagationAttribute(23, "onclick", true);
+				builder.AddAttribute(24, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClickHMEventHandler));
+				builder.AddContent(25, "HM");
 				builder.CloseElement();
 			}
-
-			builder.OpenElement(21, "button");
-			builder.AddAttribute(22, "class", IsHomeReturnCompleted ? "operate-button-on" : "operate-button-off");
-			// Same as SV: the HM press must not bubble into the status click.
-			builder.AddEventStopPropagationAttribute(23, "onclick", true);
-			builder.AddAttribute(24, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClickHMEventHandler));
-			builder.AddContent(25, "HM");
-			builder.CloseElement();
 
 			if (IsInputPositionData)
 			{
