@@ -15,6 +15,7 @@ using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList;
 using TeachingSoftware.Pages._44_FunctionMonitor;
 using TeachingSoftware.Pages._44_FunctionMonitor.AllAxis;
+using TeachingSoftware.Pages._44_FunctionMonitor.AllAxis.ViewModel;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel;
@@ -40,8 +41,9 @@ namespace TeachingSoftware.Tests;
 /// layout, over its services, with both controllers of the simulator connected at start): the side menu's user
 /// parameter item through the display-data selection to the edit page, its reconnect, alarm reset and SEL error reset,
 /// the top bar's selected-machine and home buttons, the software reset's completion popup, the Con status monitor's
-/// alarm popup, the I/O monitor of a controller that refuses its allocation, leaving the all-axis monitor, the SEL
-/// port monitor's symbol box, the SEL maintenance page's questions and clear popup, the layout's transfer target popup.
+/// alarm popup, the I/O monitor of a controller that refuses its allocation, the all-axis monitor's panel width reports
+/// and leaving it, the SEL port monitor's symbol box, the SEL maintenance page's questions and clear popup, the layout's
+/// transfer target popup.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
@@ -271,6 +273,30 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         // The page ends as a navigation away ends it; the layout stays.
         await tab.DisposeComponentsAsync();
         Assert.False(layout.IsShowButtonFilter);
+    }
+
+    /// <summary>A panel reports its width after each render; the report must not itself render the page again
+    /// (which renders the panel, which reports again, without end).</summary>
+    [Fact]
+    public async Task AnAllAxisMonitorPanelsWidthReportDoesNotRenderThePageAgain()
+    {
+        var monitor = tab.Render<PageAllAxisMonitor>();
+        monitor.WaitForAssertion(() => Assert.NotEmpty(monitor.FindComponents<PanelAxisMonitor>()), Wait);
+        PanelAxisMonitor panel = monitor.FindComponents<PanelAxisMonitor>()[0].Instance;
+        var report = new InfoPanelAxisMonitor
+        {
+            Width = 300,
+            IpAddress = panel.DataAxisMonitorControllerInformation.IpAddress,
+            SlaveAddress = panel.DataAxisMonitorControllerInformation.AddressSlave,
+        };
+
+        int renders = await monitor.InvokeAsync(async () =>
+        {
+            int before = monitor.RenderCount;
+            await panel.OnAfterRenderAsyncClickCallback.InvokeAsync(report);
+            return monitor.RenderCount - before;
+        });
+        Assert.Equal(0, renders);
     }
 
     [Fact]

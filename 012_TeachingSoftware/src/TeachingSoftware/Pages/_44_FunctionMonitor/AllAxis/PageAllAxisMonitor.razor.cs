@@ -244,8 +244,10 @@ public class PageAllAxisMonitor : MonitorPageBase
                 builder.AddComponentParameter(58, "InformationConnectionTargets", dataAxisMonitor.InformationConnectionTargets);
                 builder.AddComponentParameter(59, "UnitInformation", dataAxisMonitor.UnitInformation);
                 // Only desktop panels report their width. Mobile slides are scaled instead of
-                // being given a fixed width.
-                builder.AddComponentParameter(60, "OnAfterRenderAsyncClickCallback", EventCallback.Factory.Create<InfoPanelAxisMonitor>(this, UpdatePanelWidth));
+                // being given a fixed width. The callback has no receiver, so a report does not
+                // re-render the page (and with it the panel, which would measure and report again);
+                // UpdatePanelWidth requests the renders it needs.
+                builder.AddComponentParameter(60, "OnAfterRenderAsyncClickCallback", new EventCallback<InfoPanelAxisMonitor>(null, (Action<InfoPanelAxisMonitor>)UpdatePanelWidth));
                 builder.CloseComponent();
                 builder.CloseElement();
             }
