@@ -444,6 +444,10 @@ namespace FenvaVan.Blazor.Controls
             {
                 ser.AddNumberProp("clearIconLeft", _clearIconLeft);
             }
+            if (IsPropDirty("FilterValueRef"))
+            {
+                ser.AddStringProp("filterValueRef", _filterValueRef);
+            }
         }
 
         protected internal override void ToEventJson(BaseRendererControl control, Dictionary<string, object> args)

@@ -393,4 +393,10 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Equal("styleValue", sentStyle.GetProperty("valueRef").GetString());
         Assert.Equal(style.Name + "/MinimumInputValue", sentStyle.GetProperty("minimumInputValueRef").GetString());
     }
+
+    [Fact]
+    public void FilterGroupTemplateAndSafeValuesAreSentByTheirRefs()
+    {
+        Assert.Equal("filterValue", JsonDocument.Parse(RendererSerializer.ToJson(new IgbFilterCellInfo { FilterValueScript = "filterValue" })).RootElement.GetProperty("filterValueRef").GetString());
+    }
 }
