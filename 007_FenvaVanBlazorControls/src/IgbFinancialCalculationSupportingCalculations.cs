@@ -324,9 +324,9 @@ namespace FenvaVan.Blazor.Controls
 
         #region Serialize
         /// <summary>
-        /// Base fields first, then each dirty child calculation. Keys lower only the first letter
-        /// of the property name, so EMA becomes eMA and STDEV becomes sTDEV. The renderer's keys
-        /// must match exactly.
+        /// Base fields first, then each dirty child calculation and the MakeSafe ref name. Keys
+        /// lower only the first letter of the property name, so EMA becomes eMA and STDEV becomes
+        /// sTDEV. The renderer's keys must match exactly.
         /// </summary>
         internal override void SerializeCore(RendererSerializer ser)
         {
@@ -362,6 +362,10 @@ namespace FenvaVan.Blazor.Controls
             if (IsPropDirty("LongPriceOscillatorAverage"))
             {
                 ser.AddSerializableProp("longPriceOscillatorAverage", _longPriceOscillatorAverage);
+            }
+            if (IsPropDirty("MakeSafeRef"))
+            {
+                ser.AddStringProp("makeSafeRef", _makeSafeRef);
             }
         }
         #endregion

@@ -398,5 +398,6 @@ public class FenvaVanBlazorControlsTests : IDisposable
     public void FilterGroupTemplateAndSafeValuesAreSentByTheirRefs()
     {
         Assert.Equal("filterValue", JsonDocument.Parse(RendererSerializer.ToJson(new IgbFilterCellInfo { FilterValueScript = "filterValue" })).RootElement.GetProperty("filterValueRef").GetString());
+        Assert.Equal("makeSafe", JsonDocument.Parse(RendererSerializer.ToJson(new IgbFinancialCalculationSupportingCalculations { MakeSafeScript = "makeSafe" })).RootElement.GetProperty("makeSafeRef").GetString());
     }
 }
