@@ -125,6 +125,8 @@ namespace FenvaVan.Blazor.Controls
                 ser.AddSerializableProp("filter", _filter);
             if (IsPropDirty("Expression"))
                 ser.AddSerializableProp("expression", _expression);
+            if (IsPropDirty("ValueRef"))
+                ser.AddStringProp("valueRef", _valueRef);
         }
 
         protected internal override void ToEventJson(BaseRendererControl control, System.Collections.Generic.Dictionary<string, object> args)
