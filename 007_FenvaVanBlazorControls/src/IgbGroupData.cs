@@ -139,6 +139,10 @@ namespace FenvaVan.Blazor.Controls
             {
                 ser.AddStringProp("formattedText", this._formattedText);
             }
+            if (this.IsPropDirty("GroupValueRef"))
+            {
+                ser.AddStringProp("groupValueRef", this._groupValueRef);
+            }
         }
 
     }

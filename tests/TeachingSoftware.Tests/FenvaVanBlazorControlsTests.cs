@@ -400,5 +400,7 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Equal("filterValue", JsonDocument.Parse(RendererSerializer.ToJson(new IgbFilterCellInfo { FilterValueScript = "filterValue" })).RootElement.GetProperty("filterValueRef").GetString());
         Assert.Equal("makeSafe", JsonDocument.Parse(RendererSerializer.ToJson(new IgbFinancialCalculationSupportingCalculations { MakeSafeScript = "makeSafe" })).RootElement.GetProperty("makeSafeRef").GetString());
         Assert.Equal("customValue", JsonDocument.Parse(RendererSerializer.ToJson(new IgbGridCustomFilterRequestedEventArgs { ValueScript = "customValue" })).RootElement.GetProperty("valueRef").GetString());
+        var group = new IgbGroupData { GroupValue = 5 };
+        Assert.Equal(group.Name + "/GroupValue", JsonDocument.Parse(RendererSerializer.ToJson(group)).RootElement.GetProperty("groupValueRef").GetString());
     }
 }
