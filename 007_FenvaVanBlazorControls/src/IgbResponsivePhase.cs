@@ -114,17 +114,17 @@ namespace FenvaVan.Blazor.Controls
         }
 
         /// <summary>@hidden</summary>
-        public async Task<IgbResponsivePhase> ColumnExchangerAsync()
+        public async Task<IgbColumnExchanger> ColumnExchangerAsync()
         {
             var __retVal = await InvokeMethod("columnExchanger",new object[]{},new string[]{},null);
-            return (IgbResponsivePhase)(ConvertReturnValue(__retVal,  null, false));
+            return (IgbColumnExchanger)(ConvertReturnValue(__retVal,  null, false));
         }
 
         /// <summary>@hidden</summary>
-        public IgbResponsivePhase ColumnExchanger()
+        public IgbColumnExchanger ColumnExchanger()
         {
             var __retVal = InvokeMethodSync("columnExchanger",new object[]{},new string[]{},null);
-            return (IgbResponsivePhase)(ConvertReturnValue(__retVal,  null, false));
+            return (IgbColumnExchanger)(ConvertReturnValue(__retVal,  null, false));
         }
 
         #region Serialization

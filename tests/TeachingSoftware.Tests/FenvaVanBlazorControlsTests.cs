@@ -403,4 +403,15 @@ public class FenvaVanBlazorControlsTests : IDisposable
         var group = new IgbGroupData { GroupValue = 5 };
         Assert.Equal(group.Name + "/GroupValue", JsonDocument.Parse(RendererSerializer.ToJson(group)).RootElement.GetProperty("groupValueRef").GetString());
     }
+
+    [Fact]
+    public async Task APhasesColumnExchangerComesBackAsAnExchanger()
+    {
+        var grid = RenderGrid(new List<Row>());
+        var phase = new IgbResponsivePhase { Parent = grid.Instance };
+        _ctx.JSInterop.Setup<string>("igInvoke", i => (string)i.Arguments[1] == "columnExchanger").SetResult("{\"type\":\"ColumnExchanger\"}");
+
+        Assert.IsType<IgbColumnExchanger>(await grid.InvokeAsync(() => phase.ColumnExchangerAsync()));
+        Assert.IsType<IgbColumnExchanger>(phase.ColumnExchanger());
+    }
 }
