@@ -84,6 +84,7 @@ return null;
 
 internal override void SerializeCore(RendererSerializer ser) {
 base.SerializeCore(ser);
+if(IsPropDirty("ValueRef")) ser.AddStringProp("valueRef", _valueRef);
 }
 
 protected internal override void ToEventJson(BaseRendererControl control, Dictionary<string, object> args) {

@@ -402,6 +402,7 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.Equal("customValue", JsonDocument.Parse(RendererSerializer.ToJson(new IgbGridCustomFilterRequestedEventArgs { ValueScript = "customValue" })).RootElement.GetProperty("valueRef").GetString());
         var group = new IgbGroupData { GroupValue = 5 };
         Assert.Equal(group.Name + "/GroupValue", JsonDocument.Parse(RendererSerializer.ToJson(group)).RootElement.GetProperty("groupValueRef").GetString());
+        Assert.Equal("templateValue", JsonDocument.Parse(RendererSerializer.ToJson(new IgbTemplateCellInfo { ValueScript = "templateValue" })).RootElement.GetProperty("valueRef").GetString());
     }
 
     [Fact]
