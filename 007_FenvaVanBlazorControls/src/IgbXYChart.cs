@@ -1431,7 +1431,9 @@ public IgbXYChart()
             // Blazor does not set it from markup.
             if (this._xAxisLabelFormatSpecifiers != value || !IsPropDirty("XAxisLabelFormatSpecifiers"))
             { MarkPropDirty("XAxisLabelFormatSpecifiers"); }
+            this._XAxisLabelFormatSpecifiersAdapter.UnsubcribeToManual(this._xAxisLabelFormatSpecifiers);
             this._xAxisLabelFormatSpecifiers = value;
+            this._XAxisLabelFormatSpecifiersAdapter.SubcribeToManual(value);
         }
     }
 
@@ -1468,7 +1470,9 @@ public IgbXYChart()
             // always marked dirty, and Blazor does not bind it as a parameter.
             if (this._yAxisLabelFormatSpecifiers != value || !IsPropDirty("YAxisLabelFormatSpecifiers"))
             { MarkPropDirty("YAxisLabelFormatSpecifiers"); }
+            this._YAxisLabelFormatSpecifiersAdapter.UnsubcribeToManual(this._yAxisLabelFormatSpecifiers);
             this._yAxisLabelFormatSpecifiers = value;
+            this._YAxisLabelFormatSpecifiersAdapter.SubcribeToManual(value);
         }
     }
 

@@ -415,4 +415,16 @@ public class FenvaVanBlazorControlsTests : IDisposable
         Assert.IsType<IgbColumnExchanger>(await grid.InvokeAsync(() => phase.ColumnExchangerAsync()));
         Assert.IsType<IgbColumnExchanger>(phase.ColumnExchanger());
     }
+
+    [Fact]
+    public void AxisLabelFormatSpecifiersSetAsANewListAreSent()
+    {
+        var chart = new IgbCategoryChart();
+        chart.XAxisLabelFormatSpecifiers = new IgbFormatSpecifierCollection(chart, "XAxisLabelFormatSpecifiers") { new IgbNumberFormatSpecifier() };
+        chart.YAxisLabelFormatSpecifiers = new IgbFormatSpecifierCollection(chart, "YAxisLabelFormatSpecifiers") { new IgbNumberFormatSpecifier() };
+
+        var sent = JsonDocument.Parse(RendererSerializer.ToJson(chart)).RootElement;
+        Assert.Equal(1, sent.GetProperty("xAxisLabelFormatSpecifiers").GetArrayLength());
+        Assert.Equal(1, sent.GetProperty("yAxisLabelFormatSpecifiers").GetArrayLength());
+    }
 }
