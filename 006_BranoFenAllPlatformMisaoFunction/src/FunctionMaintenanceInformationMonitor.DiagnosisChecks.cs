@@ -185,8 +185,9 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     listDetails.Add(string.Empty);
                     listDetails.Add(string.Empty);
                     // The same detail layout is used when the field count itself is wrong, so both
-                    // format faults look alike to the client.
-                    listDetails.Add(informationMaintenanceSeparatePartition[(int)IndexMessageRequestDataSetDivided.Data]);
+                    // format faults look alike to the client; an item sent without a value field
+                    // reports it empty.
+                    listDetails.Add(informationMaintenanceSeparatePartition.ElementAtOrDefault((int)IndexMessageRequestDataSetDivided.Data) ?? string.Empty);
                     listDetails.Add(TypeFormatImpropriety.MistakingCountItem.ToString());
                 }
             }

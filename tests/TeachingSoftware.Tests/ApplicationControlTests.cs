@@ -178,6 +178,8 @@ public sealed class ApplicationControlTests : IDisposable
         Assert.Equal(["Checked", "Maintenance", "Status", "true"], Send(0x0101, "MaintenanceInformationMonitor", "m1", "Check", "Maintenance", "Status"));
         Assert.Equal(["tlmc,1234", "odom,567890", "fmax,500.0"],
             Send(0x0101, "MaintenanceInformationMonitor", "m2", "Get", "Maintenance", "Data", "Machine", "Normal", "false").Skip(3).Take(3));
+        // An item sent with no value field is answered with the format error reply (0xCA2C), not a crash.
+        Assert.Equal(["Failed", "Maintenance", "Data", "CA2C"], Send(0x0101, "MaintenanceInformationMonitor", "m3", "Check", "Maintenance", "Data", "Machine", "tlmc").Take(4));
     }
 
     [Fact]
