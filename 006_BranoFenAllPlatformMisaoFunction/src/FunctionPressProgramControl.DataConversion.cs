@@ -676,12 +676,12 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                 }
             }
 
-            // The address is written as hex with the 003 format and the value as plain decimal, so
-            // the two fields of a record use different number bases.
+            // The address and the value are both written as hex with the 003 format, the record
+            // form that ConvertAddressAndRegisterValueData reads back.
             IEnumerable<string> records = from keyPairDictionaryRegister in sortedRegister.OrderBy((keyPairDictionaryRegister) => keyPairDictionaryRegister.Key)
                                select (keyPairDictionaryRegister.Key.ToString(Resource_fll.HexadecimalFormatString003)) +
                                Resource_fll.StringComma +
-                               (keyPairDictionaryRegister.Value).ToString();
+                               (keyPairDictionaryRegister.Value).ToString(Resource_fll.HexadecimalFormatString003);
 
             resultValue.AddRange(records);
 
