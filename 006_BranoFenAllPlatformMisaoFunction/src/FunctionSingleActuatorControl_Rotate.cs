@@ -134,18 +134,18 @@ namespace BranoFen.AllPlatform.Misao.FunctionsLayerLibrary
                     }
 
                     bool isLeftPush;
-                    // "+" means left push only in the absolute case; in the relative case it means
-                    // push right (false), the same as "-".
+                    // "+" means left push only for home return (position number 0); for an
+                    // absolute position it carries no direction (false), the same as "-".
                     if (this.CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.StringPlus))
                     {
                         // 原点復帰の時の押し付け方向+は左押し付けを意味する。絶対位置の時の+は方向情報無しを意味する。
                         if (isRelative)
                         {
-                            isLeftPush = false;
+                            isLeftPush = true;
                         }
                         else
                         {
-                            isLeftPush = true;
+                            isLeftPush = false;
                         }
                     }
                     else if (this.CheckMessageOption(messageRequest, OffsetIndexMessageRequest.Option1, Resource_fll.StringMinus))
