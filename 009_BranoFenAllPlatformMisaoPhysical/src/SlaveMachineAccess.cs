@@ -399,12 +399,11 @@ namespace BranoFen.AllPlatform.Misao.PhysicalTargetAccessLayer
                 {
                 }
 
-                // Blocks until the in-flight sequence clears packetSendNow, which happens only on
-                // a complete reply, an exhausted retry count or a pause. A packet with no timeout
-                // (-1) keeps this waiting until its reply arrives.
-                while (this.packetSendNow != null)
-                {
-                }
+                // Waits, without spinning a core, until the in-flight sequence clears packetSendNow
+                // (a complete reply, an exhausted retry count or a pause), at most the packet's
+                // timeout, by which its timer has fired. A packet with no timeout (-1) is not
+                // waited for; Connect clears it.
+                SpinWait.SpinUntil(() => this.packetSendNow == null, Math.Max(this.packetSendNow?.Timeout ?? 0, 0));
 
                 //アクセスを切る
                 this.communicationProfile.Disconnect();

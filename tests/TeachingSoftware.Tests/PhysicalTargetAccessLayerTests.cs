@@ -42,7 +42,10 @@ public class PhysicalTargetAccessLayerTests
             Assert.Equal(new byte[] { 1, 3, 2, 0, 7 }, Within(analysed.Task));
             lock (packetLog) Assert.Contains("127.0.0.2 sent: 01-03-00-00-00-01 (attempt 1)", packetLog);
 
-            access.Disconnect();
+            // A packet with no timeout (0) left without a reply does not hold the disconnect.
+            access.SetSendPacket(new InformationSendPacket(new List<object> { this }) { Packet = new byte[] { 1, 3, 0, 0, 0, 1 }, Timeout = 0 });
+            Assert.Equal(6, Within(stream.ReadAsync(request, 0, 6)));
+            Assert.True(Task.Run(access.Disconnect).Wait(Wait));
             Assert.Equal(StatusConnection.Disconnection, access.StatusConnection);
             Assert.Equal(0, Within(stream.ReadAsync(request, 0, 6)));
         }
