@@ -157,11 +157,13 @@ public class Settings : CommonPageComponentBase, IDisposable
 
     /// <summary>
     /// async void because it is attached to a layout event that expects a void handler; exceptions
-    /// here are not observed by the caller.
+    /// here are not observed by the caller. The drawer is rendered only once the view model exists,
+    /// so a click before that, or without a session, does nothing.
     /// </summary>
     private async void ClickButtonNavigationMenuLeftAsync()
     {
-        await _menuSetting.ToggleAsync();
+        if (_menuSetting is not null)
+            await _menuSetting.ToggleAsync();
     }
 
     /// <summary>
