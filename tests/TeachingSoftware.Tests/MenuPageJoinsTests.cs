@@ -11,6 +11,8 @@ using Microsoft.Extensions.DependencyInjection;
 using SelControllerLibrary.Enum;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
+using TeachingSoftware.Pages._00_FunctionBasicApplication.Settings;
+using TeachingSoftware.Pages._00_FunctionBasicApplication.Settings.Items;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterEdit;
 using TeachingSoftware.Pages._41_FunctionParameter.TypeCon.ParameterList;
 using TeachingSoftware.Pages._44_FunctionMonitor;
@@ -409,6 +411,25 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         // The maintenance page renders again (its polling does) while the popup is open.
         popup.Render(p => p.Add(c => c.IsMaintenanceInfoAValidListDict, new Dictionary<int, List<int>> { [1] = [1, 2], [2] = [1, 2] }));
         Assert.Equal((2, 2), (popup.Instance.InitializationData.SelectedAxisGroup, popup.Instance.InitializationData.SelectedAxis));
+    }
+
+    [Fact]
+    public async Task SideMenuRegularBackupSettingOnTheSettingsPageKeepsThePageTrackingItsEdits()
+    {
+        Navigation.NavigateTo("/settings/0");
+        var page = tab.Render<Settings>(p => p.Add(s => s.SettingId, 0));
+        page.WaitForAssertion(() => page.FindComponent<ItemSettingDataColletion>(), Wait);
+
+        // The side menu's regular backup setting opens the other section: the router hands the same page its id.
+        Navigation.NavigateTo("/settings/1");
+        await WaitUntil(() => Navigation.Uri.EndsWith("/settings/1"));
+        page.Render(p => p.Add(s => s.SettingId, 1));
+
+        // An edit there is still unsaved work the browser warns of on leaving.
+        page.FindComponent<ItemSettingDataColletion>().Instance.ViewModel.AddIpAddress("192.168.0.10", null);
+        var dirty = tab.Services.GetRequiredService<DirtyStateService>();
+        await WaitUntil(() => dirty.IsDirty);
+        Assert.True(dirty.IsDirty);
     }
 
     /// <summary>Clicks an item of the side menu's connection category once the tab's session and connections enable it.</summary>

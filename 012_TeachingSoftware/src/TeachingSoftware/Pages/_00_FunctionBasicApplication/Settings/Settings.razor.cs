@@ -257,9 +257,11 @@ public class Settings : CommonPageComponentBase, IDisposable
             return;
         }
 
-        // Dispose is called here before navigating, so the layout handler and view model
-        // subscription are released even while the component is still alive.
-        Dispose();
+        // Dispose is called here before navigating to another page, so the layout handler and view
+        // model subscription are released even while the component is still alive. Another section
+        // of this page keeps the same component, which keeps both.
+        if (!Navigation.ToAbsoluteUri(context.TargetLocation).AbsoluteUri.StartsWith(Navigation.ToAbsoluteUri(PageRouteProvider.GetPageRoute(PageId.SETTING).Route + "/").AbsoluteUri))
+            Dispose();
         // Dispose also unhooks this page's LocationChanged, which clears the browser's leave warning, so it is cleared here.
         await DirtyStateService.ClearDirty();
 
