@@ -1,4 +1,5 @@
 using System.Net;
+using System.Reflection;
 using System.Text.Json;
 using Bunit;
 using ControllerSimulator.Modbus;
@@ -8,6 +9,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.JSInterop;
 using SelControllerLibrary.Enum;
 using TeachingSoftware.Controlling._91_ParameterManagement.TypeCon.UserParameter;
 using TeachingSoftware.Data._01_FunctionAuthentication.Authentication;
@@ -430,6 +432,23 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         var dirty = tab.Services.GetRequiredService<DirtyStateService>();
         await WaitUntil(() => dirty.IsDirty);
         Assert.True(dirty.IsDirty);
+    }
+
+    [Fact]
+    public async Task ParameterEditContextMenuHidesOnAClickElsewhereInTheDocument()
+    {
+        var reported = new List<ContextMenu.ContextMenuAction>();
+        var menu = tab.Render<ContextMenu>(p => p.Add(m => m.OnMenuItemClickedAction, reported.Add));
+        await menu.InvokeAsync(() => menu.Instance.OpenContextMenu(10, 20, true, false, false, false));
+        menu.WaitForAssertion(() => Assert.False(menu.Find(".context-menu-frame").HasAttribute("hidden")), Wait);
+
+        // What the browser's document listener does on a click: calls the named method of the reference it was given.
+        var listener = tab.JSInterop.VerifyInvoke("addDocumentClickListener");
+        var method = typeof(ContextMenu).GetMethod((string)listener.Arguments[1]!)!;
+        Assert.NotNull(method.GetCustomAttribute<JSInvokableAttribute>());
+        await menu.InvokeAsync(() => method.Invoke(((DotNetObjectReference<ContextMenu>)listener.Arguments[0]!).Value, [.. listener.Arguments.Skip(2)]));
+        menu.WaitForAssertion(() => Assert.True(menu.Find(".context-menu-frame").HasAttribute("hidden")), Wait);
+        Assert.Equal([ContextMenu.ContextMenuAction.None], reported);
     }
 
     /// <summary>Clicks an item of the side menu's connection category once the tab's session and connections enable it.</summary>

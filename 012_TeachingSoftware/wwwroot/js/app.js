@@ -143,6 +143,13 @@ window.openNewTab = function (url, target) {
 window.showConfirm = function (message) {
     return window.confirm(message);
 };
+// The ContextMenu of the parameter edit page: a click anywhere in the document calls the component's
+// method with the given arguments; once the component is gone the call fails and the listener goes.
+window.addDocumentClickListener = function (dotNetRef, methodName, ...args) {
+    const listener = () => dotNetRef.invokeMethodAsync(methodName, ...args)
+        .catch(() => document.removeEventListener("click", listener));
+    document.addEventListener("click", listener);
+};
 // The servo monitor's tab strip scrolls vertically within the height of its main area.
 window.enableTabsVerticalScroll = function (tabsId, mainAreaId) {
     const tabs = document.getElementById(tabsId);

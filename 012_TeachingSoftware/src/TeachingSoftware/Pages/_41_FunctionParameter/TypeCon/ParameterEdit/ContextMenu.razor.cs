@@ -25,6 +25,8 @@ public class ContextMenu : RenderControlComponentBase
 
 	private (int X, int Y) _position = (0, 0);
 
+	private DotNetObjectReference<ContextMenu>? _selfReference;
+
 	/// <summary>
 	/// Each entry is the label, the image file name without ".png", and the action it reports. Redo
 	/// reuses the undo image; line 65 gives it the "rotate-arrow" id so the CSS flips it
@@ -172,14 +174,22 @@ public class ContextMenu : RenderControlComponentBase
 		{
 			// Registered once, on the first render only, so a click anywhere in the document
 			// reports None and hides the menu. A click on a menu item also reaches this listener,
-			// so the handler can run a second time with None.
-			await JS.InvokeVoidAsync("document.addEventListener", "click",
-				EventCallback.Factory.Create(this, () => OnMenuItemClicked(ContextMenuAction.None)));
+			// so the handler can run a second time with None. The browser calls back through a
+			// reference to this component, released in Dispose.
+			await JS.InvokeVoidAsync("addDocumentClickListener", _selfReference = DotNetObjectReference.Create(this),
+				nameof(OnMenuItemClicked), ContextMenuAction.None);
 		}
 	}
 
+	public override void Dispose()
+	{
+		_selfReference?.Dispose();
+		base.Dispose();
+	}
+
 	// メニュー選択時
-	private void OnMenuItemClicked(ContextMenuAction menuAction)
+	[JSInvokable]
+	public void OnMenuItemClicked(ContextMenuAction menuAction)
 	{
 		// The callback runs before the menu is hidden and re-rendered, so it still sees the menu
 		// as visible.
