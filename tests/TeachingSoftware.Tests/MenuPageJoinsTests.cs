@@ -21,6 +21,7 @@ using TeachingSoftware.Pages._44_FunctionMonitor;
 using TeachingSoftware.Pages._44_FunctionMonitor.AllAxis;
 using TeachingSoftware.Pages._44_FunctionMonitor.AllAxis.ViewModel;
 using TeachingSoftware.Pages._44_MonitorInfoControl.TypeSel;
+using TeachingSoftware.Pages._46_FunctionMaintenance;
 using TeachingSoftware.Pages._76_FunctionCommon;
 using TeachingSoftware.Pages._95_MaintenanceInfoControl.TypeSel;
 using TeachingSoftware.Properties;
@@ -449,6 +450,19 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         await menu.InvokeAsync(() => method.Invoke(((DotNetObjectReference<ContextMenu>)listener.Arguments[0]!).Value, [.. listener.Arguments.Skip(2)]));
         menu.WaitForAssertion(() => Assert.True(menu.Find(".context-menu-frame").HasAttribute("hidden")), Wait);
         Assert.Equal([ContextMenu.ContextMenuAction.None], reported);
+    }
+
+    [Fact]
+    public void MaintenanceAlarmDialogShowsTheWarningTextAPageGivesIt()
+    {
+        // As a page's markup gives it: <AlarmDialog Message="..." />.
+        var dialog = tab.Render<AlarmDialog>(b =>
+        {
+            b.OpenComponent<AlarmDialog>(0);
+            b.AddAttribute(1, "Message", "Grease the ball screw");
+            b.CloseComponent();
+        });
+        Assert.Equal("Grease the ball screw", dialog.Find(".warning span").TextContent);
     }
 
     /// <summary>Clicks an item of the side menu's connection category once the tab's session and connections enable it.</summary>

@@ -22,7 +22,8 @@ namespace TeachingSoftware.Pages._46_FunctionMaintenance
         public IgbDialog DialogRef;
 
         /// <summary>警告ボックスのメッセージ</summary>
-        private string Message { get; set; } = string.Empty;
+        [Parameter]
+        public string Message { get; set; } = string.Empty;
 
         /// <summary>
         /// 描画
