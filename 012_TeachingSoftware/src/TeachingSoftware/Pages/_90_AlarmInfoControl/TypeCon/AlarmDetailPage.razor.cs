@@ -311,9 +311,10 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
                 _dispAlarmAddress = string.IsNullOrWhiteSpace(address) ? "----" : address;
                 _dispAlarmOccurredTime = string.IsNullOrWhiteSpace(AlarmData.AlarmOccurredTime) ? "-" : AlarmData.AlarmOccurredTime;
                 // Name, image and group data all come from the first display entry. Later entries
-                // in ArrayAlarmDisplayData are not shown.
-                _dispAlarmName = AlarmData.ArrayAlarmDisplayData.First().Name;
-                if (!string.IsNullOrWhiteSpace(AlarmData.ArrayAlarmDisplayData.First().Text))
+                // in ArrayAlarmDisplayData are not shown; an empty array leaves the name and image
+                // empty and hides the group tab.
+                _dispAlarmName = AlarmData.ArrayAlarmDisplayData.FirstOrDefault()?.Name ?? string.Empty;
+                if (!string.IsNullOrWhiteSpace(AlarmData.ArrayAlarmDisplayData.FirstOrDefault()?.Text))
                 {
                     // Text is treated as an image base name; for example, a Text value of X
                     // becomes "X.png".
@@ -326,10 +327,10 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
                 // is chosen only when the alarm's own troubleshooting list starts with the
                 // "EightFreeDial" path. If there is no troubleshooting data, the flag keeps its
                 // previous value, which is false by default.
-                if (AlarmData.ArrayAlarmDisplayData.First().GroupDisplayData == null)
+                if (AlarmData.ArrayAlarmDisplayData.FirstOrDefault()?.GroupDisplayData == null)
                 {
                     _isGroupTabHidden = true;
-                    if(AlarmData.ArrayAlarmDisplayData.First().TroubleShootingData != null)
+                    if(AlarmData.ArrayAlarmDisplayData.FirstOrDefault()?.TroubleShootingData != null)
                     {
                         // Only the first troubleshooting item's Path decides the button type. The
                         // list must therefore hold at least one item.
@@ -757,7 +758,7 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
             // AlarmLevel mapping.
             if (alarmInformation.AlarmCode == ((ushort)206).ToString(Hexa4))
             {
-                if (alarmInformation.ArrayAlarmDisplayData.First().Text == "tsg0CE_AC_0")
+                if (alarmInformation.ArrayAlarmDisplayData.FirstOrDefault()?.Text == "tsg0CE_AC_0")
                 {
                     displayAlarmLevel = AlarmLevelControllerColdStart;
                 }
@@ -768,7 +769,7 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
             }
             else if (alarmInformation.AlarmCode == ((ushort)210).ToString(Hexa4))
             {
-                if (alarmInformation.ArrayAlarmDisplayData.First().Text == "tsg0D2_200_0")
+                if (alarmInformation.ArrayAlarmDisplayData.FirstOrDefault()?.Text == "tsg0D2_200_0")
                 {
                     displayAlarmLevel = AlarmLevelControllerColdStart;
                 }
@@ -779,15 +780,15 @@ namespace TeachingSoftware.Pages._90_AlarmInfoControl.TypeCon
             }
             else if (alarmInformation.AlarmCode == ((ushort)238).ToString(Hexa4))
             {
-                if (alarmInformation.ArrayAlarmDisplayData.First().Text == "tsg0EE_200_0")
+                if (alarmInformation.ArrayAlarmDisplayData.FirstOrDefault()?.Text == "tsg0EE_200_0")
                 {
                     displayAlarmLevel = AlarmLevelControllerColdStart;
                 }
-                else if (alarmInformation.ArrayAlarmDisplayData.First().Text == "tsg0EE_24_0")
+                else if (alarmInformation.ArrayAlarmDisplayData.FirstOrDefault()?.Text == "tsg0EE_24_0")
                 {
                     displayAlarmLevel = AlarmLevelControllerAlarm;
                 }
-                else if (alarmInformation.ArrayAlarmDisplayData.First().Text == "tsg0EE_BLS_0")
+                else if (alarmInformation.ArrayAlarmDisplayData.FirstOrDefault()?.Text == "tsg0EE_BLS_0")
                 {
                     displayAlarmLevel = AlarmLevelControllerAlarm;
                 }
