@@ -48,7 +48,8 @@ namespace TeachingSoftware.Tests;
 /// the top bar's selected-machine and home buttons, the software reset's completion popup, the Con status monitor's
 /// alarm popup, the I/O monitor of a controller that refuses its allocation, the all-axis monitor's panel width reports
 /// and leaving it, the SEL port monitor's symbol box, the SEL maintenance page's questions and clear popup, the layout's
-/// transfer target popup.
+/// transfer target popup, the settings page's other section opened from the side menu, the parameter edit page's
+/// context menu, the maintenance alarm dialog's text.
 /// </summary>
 [Collection(nameof(VirtualizationLayerTests))]
 public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.ConnectedApp>, IAsyncLifetime
