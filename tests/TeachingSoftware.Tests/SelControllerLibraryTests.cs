@@ -174,6 +174,26 @@ public class SelControllerLibraryTests : IDisposable
         }
     }
 
+    /// <summary>Ending an ad-hoc read of a group on its status notice (as the background monitor does) leaves the
+    /// group's periodic monitor in place, still reporting, for StopMonitor to stop.</summary>
+    [Fact]
+    public void StopAdHocMonitor_LeavesThePeriodicMonitorOfTheGroup()
+    {
+        Assert.True(Connect().Result);
+        int seen = 0;
+        var again = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        _manager.FuncAxisOpe.RegistEventNoticeInfoAxisMonitor((_, _) => { if (++seen == 1) _manager.FuncAxisOpe.StopAdHocMonitor(1); else again.TrySetResult(); });
+        Assert.True(_manager.FuncAxisOpe.StartMonitor(1, 100));
+        try
+        {
+            Assert.True(again.Task.Wait(Wait), "the periodic monitor was dropped");
+        }
+        finally
+        {
+            _manager.FuncAxisOpe.StopMonitor(1);
+        }
+    }
+
     /// <summary>A flash ROM write whose status monitor is stopped while it waits for the controller (as a closing
     /// session stops it) ends with a failure instead of waiting for ever.</summary>
     [Fact]

@@ -437,10 +437,10 @@ namespace SelControllerLibrary.Ctrl.Function
         public void StopAdHocMonitor(byte tgtAxisGrpNo)
         {
             // 指定した軸グループが監視中なら、単純に参照を外す
-            if (m_subFuncAxisMonitor.ContainsKey(tgtAxisGrpNo))
+            if (m_subFuncAxisMonitor.ContainsKey(tgtAxisGrpNo) && !m_subFuncAxisMonitor[tgtAxisGrpNo].IsMonitoring)
             {
-                // This removes without Stop. For an entry made by StartMonitor, StopMonitor is the
-                // method that also calls Stop.
+                // This removes without Stop, so an entry still monitoring periodically (made by
+                // StartMonitor or StartMonitorGrpAxis) is left for StopMonitor, which stops it.
                 this.m_subFuncAxisMonitor.Remove(tgtAxisGrpNo);
             }
         }
