@@ -363,12 +363,12 @@ namespace SelControllerLibrary.Ctrl.Function
                         {
                             Marshal.FreeCoTaskMem(ptr);
                         }
-                        // A nonzero result means the library call failed. The rest of the position
-                        // and position comment phases are then skipped and the chain goes on to
-                        // the parameter count request.
+                        // A nonzero result means the library call failed. false then ends the
+                        // backup with an error instead of going on to save a file without the
+                        // positions and their comments.
                         if (resultSetInfoPnt != 0)
                         {
-                            return await InquireMaxQntParameter();
+                            return false;
                         }
 
                         // _noGrpAxisInq is saved so that RecvInqPntEfct carries on from this
@@ -381,9 +381,9 @@ namespace SelControllerLibrary.Ctrl.Function
                     }
                     catch
                     {
-                        // Any failure while preparing the native struct skips positions and
-                        // comments and moves on to parameters, the same as a nonzero result.
-                        return await InquireMaxQntParameter();
+                        // Any failure while preparing the native struct ends the backup with an
+                        // error, the same as a nonzero result.
+                        return false;
                     }
                 }
             }
