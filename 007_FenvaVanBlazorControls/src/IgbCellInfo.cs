@@ -2542,8 +2542,8 @@ namespace FenvaVan.Blazor.Controls
         /// <summary>
         /// The base class writes its own properties first. After that, only flagged properties are
         /// added, so an untouched property, including a defaulted font size of 14, is left out of
-        /// the payload. RowItem and OriginalValue have no entry here; of the object-valued
-        /// properties, only ToEventJson emits them.
+        /// the payload. RowItem and OriginalValue go by the ref names their setters record; the
+        /// objects themselves go through ToEventJson.
         /// </summary>
         internal override void SerializeCore(RendererSerializer ser)
         {
@@ -2603,6 +2603,9 @@ namespace FenvaVan.Blazor.Controls
             }
             if(this.IsPropDirty("Indent")) {
                 ser.AddNumberProp("indent", this._indent);
+            }
+            if(this.IsPropDirty("RowItemRef")) {
+                ser.AddStringProp("rowItemRef", this._rowItemRef);
             }
             if(this.IsPropDirty("X")) {
                 // The double is passed through AddNumberProp unrounded. SnappedX and SnappedY
@@ -2708,6 +2711,9 @@ namespace FenvaVan.Blazor.Controls
             }
             if(this.IsPropDirty("PinnedRowOpacity")) {
                 ser.AddNumberProp("pinnedRowOpacity", this._pinnedRowOpacity);
+            }
+            if(this.IsPropDirty("OriginalValueRef")) {
+                ser.AddStringProp("originalValueRef", this._originalValueRef);
             }
             if(this.IsPropDirty("RenderValue")) {
                 ser.AddStringProp("renderValue", this._renderValue);

@@ -403,6 +403,10 @@ public class FenvaVanBlazorControlsTests : IDisposable
         var group = new IgbGroupData { GroupValue = 5 };
         Assert.Equal(group.Name + "/GroupValue", JsonDocument.Parse(RendererSerializer.ToJson(group)).RootElement.GetProperty("groupValueRef").GetString());
         Assert.Equal("templateValue", JsonDocument.Parse(RendererSerializer.ToJson(new IgbTemplateCellInfo { ValueScript = "templateValue" })).RootElement.GetProperty("valueRef").GetString());
+        var cell = new IgbCellInfo { RowItem = new Row(), OriginalValueScript = "original" };
+        var sentCell = JsonDocument.Parse(RendererSerializer.ToJson(cell)).RootElement;
+        Assert.Equal(cell.Name + "/RowItem", sentCell.GetProperty("rowItemRef").GetString());
+        Assert.Equal("original", sentCell.GetProperty("originalValueRef").GetString());
     }
 
     [Fact]
