@@ -219,6 +219,15 @@ namespace FenvaVan.Blazor.Controls
             {
                 ser.AddIntArrayProp("operandNumber", _operandNumber);
             }
+            // An operand, value or script, goes by the ref name its setter recorded.
+            if (IsPropDirty(nameof(Operand1Ref)))
+            {
+                ser.AddStringProp("operand1Ref", _operand1Ref);
+            }
+            if (IsPropDirty(nameof(Operand2Ref)))
+            {
+                ser.AddStringProp("operand2Ref", _operand2Ref);
+            }
         }
     }
 }

@@ -407,6 +407,10 @@ public class FenvaVanBlazorControlsTests : IDisposable
         var sentCell = JsonDocument.Parse(RendererSerializer.ToJson(cell)).RootElement;
         Assert.Equal(cell.Name + "/RowItem", sentCell.GetProperty("rowItemRef").GetString());
         Assert.Equal("original", sentCell.GetProperty("originalValueRef").GetString());
+        var row = new IgbGridFilterDialogViewModelRow { Operand1 = 5, Operand2Script = "operand" };
+        var sentRow = JsonDocument.Parse(RendererSerializer.ToJson(row)).RootElement;
+        Assert.Equal(row.Name + "/Operand1", sentRow.GetProperty("operand1Ref").GetString());
+        Assert.Equal("operand", sentRow.GetProperty("operand2Ref").GetString());
     }
 
     [Fact]
