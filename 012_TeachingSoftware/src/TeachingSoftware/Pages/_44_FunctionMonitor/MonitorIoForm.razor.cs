@@ -460,7 +460,7 @@ namespace TeachingSoftware.Pages._44_FunctionMonitor
 								// marks an active axis and ends the loop.
 								if (item.StatusConnect == StatusConnection.OnLine)
 								{
-									string[] responseActuatorStatus = _applicationControlGui.SendRequestMessage(SingleActuatorControl.MessageGetActuatorStatus, id, _applicationControlGui.GetIdSequence());
+									string[] responseActuatorStatus = _applicationControlGui.SendRequestMessage(SingleActuatorControl.MessageGetActuatorStatus, item.IdTarget, _applicationControlGui.GetIdSequence());
 
 									dataJudged = ApplicationControlGui.JudgeExchangeMessage(responseActuatorStatus, ResponseGot, ResponseActuator, ResponseStatus);
 
