@@ -61,4 +61,21 @@ public class SelBackupTests : IDisposable
         Assert.Contains(lines, l => l.StartsWith("5,,,100,10.500,-20.250,"));   // number, acc, dcl, speed, axes
         Assert.Contains("00,00,007F,00001234", lines);                          // I/O parameter 127
     }
+
+    [Fact]
+    public async Task Backup_EndsWhenTheControllerIsDisconnectedWhileItRuns()
+    {
+        var backup = new BackupCommonService(_manager, new MonitorManagerService(_manager), new ApplicationControlOfflineService(_manager));
+        IMachineDataBackup machine = backup.GetListTargetMachineSel(true).Single(m => m.IPAddress == _ipAddress);
+        var control = SelCtrlManager.Instance.GetControlSel(_ipAddress)!;
+        var progressed = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        control.FuncBackupAll.RegistEventNoticeBackupResult((_, _) => progressed.TrySetResult());
+
+        Task run = backup.Backup([machine], _folder);
+        await progressed.Task.WaitAsync(Wait);
+        control.FuncCom.Disconnect();
+
+        await Task.WhenAny(run, Task.Delay(Wait));
+        Assert.True(run.IsCompleted);
+    }
 }

@@ -343,10 +343,17 @@ namespace TeachingSoftware.Services._99_FunctionBackup
                     ctrlSel.FuncBackupAll.RejectEventNoticeBackupResult(Noticed_BackupResultSel);
                     ctrlSel.FuncBackupAll.RegistEventNoticeBackupResult(Noticed_BackupResultSel);
                     await ctrlSel.FuncBackupAll.StartBackup(pathBackupFile, FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location), File.GetLastWriteTime(Assembly.GetExecutingAssembly().Location));
-                    // The loop ends only when Noticed_BackupResultSel reports a result or an
-                    // error. There is no timeout here, unlike BackupCon.
+                    // The loop ends when Noticed_BackupResultSel reports a result or an error.
+                    // While connected, 011 reports an unanswered request as an error; a link
+                    // that is gone sends nothing more, so that ends the wait as a communication
+                    // failure, as in BackupCon.
                     while (_isRunning == true)
                     {
+                        if (!ctrlSel.FuncCom.IsConnection)
+                        {
+                            _isRunning = false;
+                            throw new CommunicationException(TypeCommunicationException.State, MethodCommunication.sendAndReceive, string.Empty);
+                        }
                         await Task.Delay(100);
                     }
                     if (_isCompleted)
