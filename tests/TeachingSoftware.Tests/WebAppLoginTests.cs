@@ -39,8 +39,11 @@ public class WebAppLoginTests : IDisposable
         Assert.True(login.Success);
         Assert.Equal("admin", auth.ValidateSession(login.SessionId)!.UserId);
 
+        string? removed = null;
+        _factory.Services.GetRequiredService<AuthenticationStateManager>().OnRemovedSession += (_, e) => removed = e.UserId;
         Assert.True(auth.Logout(login.SessionId!));
         Assert.Null(auth.ValidateSession(login.SessionId));
+        Assert.Equal("admin", removed);   // the open pages are told
     }
 
     [Fact]

@@ -107,9 +107,12 @@ public class AuthenticationStateManager
             {
                 _connectionWithConverterService.DisconnectMachineTargetWithConverterAsync(session.UserOperateInformation.SelectingMachineInformation.IdTarget);
             }
-            // The user map entry is removed last, and only when this call removed the session
+            // The user map entry and the event follow only when this call removed the session
             // itself, so a second removal of the same ID returns false and changes nothing.
             _userToSession.TryRemove(session.UserId, out _);
+
+            // イベント
+            OnRemovedSession?.Invoke(this, new ChangedSessionEventArgs(session.UserId));
             return true;
         }
 
