@@ -47,7 +47,7 @@ namespace TeachingSoftware.Tests;
 /// parameter item through the display-data selection to the edit page, its reconnect, alarm reset and SEL error reset,
 /// the top bar's selected-machine and home buttons, the software reset's completion popup, the Con status monitor's
 /// alarm popup, the I/O monitor of a controller that refuses its allocation, the all-axis monitor's panel width reports
-/// and leaving it, the SEL port monitor's symbol box, the SEL maintenance page's questions and clear popup, the layout's
+/// and leaving it, the SEL port monitor's symbol box, the SEL maintenance page's questions, clear popup and pairing ID clear, the layout's
 /// transfer target popup, the settings page's other section opened from the side menu, the parameter edit page's
 /// context menu, the maintenance alarm dialog's text.
 /// </summary>
@@ -385,6 +385,20 @@ public sealed class MenuPageJoinsTests : IClassFixture<MenuPageJoinsTests.Connec
         page.WaitForAssertion(() => Assert.Contains("\"propertyName\":\"TotalMovementCount\",\"currentValue\":\"777\"",
             JsonSerializer.Serialize(page.FindComponents<IgbGrid>().Select(g => g.Instance.Data))), Wait);
         app.SelState.MaintenanceMemoryError = false;
+    }
+
+    [Fact]
+    public async Task SelMaintenancePagePairingIdClearThatSendsNothingEnds()
+    {
+        Navigation.NavigateTo($"/maintenance/sel/{ConnectedApp.AddressSel}/0/1?displayno={(int)PageId.SEL_MAINTENANCE_INFO}");
+        var page = tab.Render<MaintenanceInfoPage>(p => p.Add(m => m.IpAddress, ConnectedApp.AddressSel)
+            .Add(m => m.MakerPassword2, "0").Add(m => m.MakerPassword3, "1"));
+        page.WaitForAssertion(() => Assert.Contains(page.FindComponents<IgbButton>(), b => !b.Instance.Disabled
+            && b.Find("[data-ig-type]").TextContent.Trim() == "アクチュエーター交換"), Wait);
+
+        // The simulator's axes may not clear their pairing ID (so an RSEL shows no button): the click's handler sends nothing.
+        var clear = typeof(MaintenanceInfoPage).GetMethod("OnClearPairingIdButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic)!;
+        await page.InvokeAsync(() => (Task)clear.Invoke(page.Instance, [new Microsoft.AspNetCore.Components.Web.MouseEventArgs()])!).WaitAsync(Wait);
     }
 
     [Fact]

@@ -321,10 +321,9 @@ public partial class MaintenanceInfoPage : ComponentBase, IDisposable
         _popupMessage = MSG_PAIRING_ID_CLEARED;
         await InvokeAsync(StateHasChanged);
         
-        // This loop ends only when something else sets _isFinPairingIdClr. If ClearPairingId
-        // returned false without sending, the flag must still be set elsewhere for this loop to
-        // exit.
-        while (!_isFinPairingIdClr)
+        // Once command 55 is sent, this loop ends when its reply sets _isFinPairingIdClr. If
+        // ClearPairingId returned false without sending, no reply comes and nothing is waited for.
+        while (cleared && !_isFinPairingIdClr)
         {
             await Task.Delay(50);
         }
