@@ -191,9 +191,8 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._95_MaintenanceMonitor
 
             if (receivedMessageAnalyzed != null)
             {
-                // Passes the raw message rather than the judged part, and always fills the
-                // non-encoder list.
-                AnalyzeMaintenanceInformations(idTarget, resultMessage, false);
+                // Only the judged part of the reply is parsed, and always into the non-encoder list.
+                AnalyzeMaintenanceInformations(idTarget, receivedMessageAnalyzed, false);
                 var controllerData = GetControllerMonitorData(idTarget);
                 if (controllerData != null)
                     dataMaintenance = controllerData.MaintenanceMonitorData;
