@@ -381,8 +381,8 @@ namespace TeachingSoftware.Reference.CALLANO_Expand._95_MaintenanceMonitor
             {
                 ApplicationControlGui.RemoveAnalysisMethod(IdTargetControlDatas[informationMessageError.IdTarget.Value].AnalysisMethodKeyGet);
                 IdTargetControlDatas[informationMessageError.IdTarget.Value].AnalysisMethodKeyGet = null;
-                // The flag passed to the event is true on the error path as well.
-                ReceivedDataGetMaintenanceDataMachineNormal?.Invoke(this, new ReceivedDataGetMaintenanceDataMachineNormal(true,
+                // Reports a failed get: the flag passed to the event is false.
+                ReceivedDataGetMaintenanceDataMachineNormal?.Invoke(this, new ReceivedDataGetMaintenanceDataMachineNormal(false,
                     informationMessageError.IdTarget.Value));
             }
         }
