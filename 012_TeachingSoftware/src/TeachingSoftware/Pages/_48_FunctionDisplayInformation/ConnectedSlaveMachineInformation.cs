@@ -159,8 +159,8 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
                 }
             }
 
-            // Each non-actuator tab gets the enum width plus that maximum. DisplayItem only has
-            // properties c0 to c15, so columns past c15 are silently dropped by SetValue.
+            // Each non-actuator tab gets the enum width plus that maximum. DisplayItem keeps the
+            // columns past its properties c0 to c15 in cFrom16.
             m_arrayLabelDisplayItemController = new string[m_arrayDataGridViewsColumnInfo.Length, Enum.GetNames(typeof(SlaveMachineControllerInformationColumn)).Length + m_maxCountInformationConnectedUnits];
             m_arrayLabelDisplayItemControllerVisible = new bool[m_arrayDataGridViewsColumnInfo.Length, Enum.GetNames(typeof(SlaveMachineControllerInformationColumn)).Length + m_maxCountInformationConnectedUnits];
             m_arrayStringTabPagesLabelsBeforeColon = new string[m_arrayDataGridViewsColumnInfo.Length, Enum.GetNames(typeof(SlaveMachineControllerInformationColumn)).Length + m_maxCountInformationConnectedUnits];
@@ -396,7 +396,7 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
 
         /// <summary>
         /// Copies each key onto the DisplayItem property of the same name. Keys with no matching
-        /// property, such as c16 and above, are ignored.
+        /// property, such as c16 and above, go into cFrom16.
         /// </summary>
         private DisplayItem ToExpandoObject(Dictionary<string, string> dictionary, int rowIndex) {
 
@@ -956,6 +956,8 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
                 if (p != null) {
                     object? r = p.GetValue(this);
                     result = (string)r;
+                } else if (cFrom16.TryGetValue(name, out object? v)) {
+                    result = (string)v;
                 }
                 return result;
             }
@@ -964,6 +966,8 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
                 PropertyInfo? p = t.GetProperty(name);
                 if (p != null) {
                     p.SetValue(this, value);
+                } else {
+                    cFrom16[name] = value;
                 }
             }
             public string c0 { get; set; } = string.Empty;
@@ -982,6 +986,11 @@ namespace TeachingSoftware.Pages._48_FunctionDisplayInformation {
             public string c13 { get; set; } = string.Empty;
             public string c14 { get; set; } = string.Empty;
             public string c15 { get; set; } = string.Empty;
+            /// <summary>
+            /// Columns past c15 (the connected units of a gateway), sent to the grid as fields of their own names.
+            /// </summary>
+            [System.Text.Json.Serialization.JsonExtensionData]
+            public Dictionary<string, object> cFrom16 { get; } = new Dictionary<string, object>();
         }
     }
 }
